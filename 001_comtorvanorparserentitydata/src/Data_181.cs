@@ -1,0 +1,107 @@
+using System;
+using System.Runtime.CompilerServices;
+using IKVM.Attributes;
+using java.lang;
+using java.util;
+using com.alibaba.fastjson.annotation;
+
+namespace com.torvanor.parser.entity.data
+{
+	/// <summary>
+	/// Beacon list with 10-byte records: type, 6-byte MAC, signed RSSI and 2-byte voltage.
+	/// </summary>
+	public class Data_181 : Data_ID
+	{
+		[JSONField(ordinal = 1)]
+		public Integer Number;
+		[JSONField(ordinal = 2)]
+		public List Beacons;
+
+		[LineNumberTable(new byte[]
+		{
+			159, 165, 105
+		})]
+		public Data_181(byte[] data) : base(data)
+		{
+		}
+
+		[LineNumberTable(new byte[]
+		{
+			159, 170, 105, 129, 115, 98, 99, 107, 115, 103,
+			115, 127, 2, 119, 127, 10, 109, 228, 57, 233,
+			73
+		})]
+		protected internal override void parse()
+		{
+			// Empty input leaves Number and Beacons null.
+			bool flag = this.data.Length == 0;
+			if (!flag)
+			{
+				this.Number = Integer.valueOf((int)this.data[0]);
+				int num = 1;
+				int num2 = 10;
+				this.Beacons = new ArrayList();
+				int i = 0;
+				for (;;)
+				{
+					bool flag2 = i >= this.Number.intValue();
+					bool flag3 = flag2;
+					if (flag3)
+					{
+						break;
+					}
+					// A short trailing record ends the loop, so Beacons may be shorter than
+					// Number.
+					if (num + num2 > this.data.Length)
+					{
+						break;
+					}
+					Data_181.Beacon beacon = new Data_181.Beacon(null);
+					beacon.Type = Integer.valueOf((int)this.data[num]);
+					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
+					beacon.RSSI = Integer.valueOf((int)(sbyte)this.data[num + 7]);
+					// The two bytes are parsed as one hex number with the first byte high, so 0x0B
+					// 0xB8 gives 3000.
+					beacon.Voltage = Integer.valueOf(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 8, num + 10)), 16));
+					this.Beacons.add(beacon);
+					num += num2;
+					i++;
+				}
+			}
+		}
+
+		[SpecialName]
+		[Modifiers(Modifiers.Synthetic | Modifiers.Super)]
+		[EnclosingMethod(null, null, null)]
+		[InnerClass(null, Modifiers.Synthetic | Modifiers.Static)]
+		internal class BeaconAccess : java.lang.Object
+		{
+			internal BeaconAccess()
+			{
+				throw new InvalidOperationException();
+			}
+		}
+
+		[InnerClass(null, Modifiers.Private | Modifiers.Static)]
+		internal class Beacon : java.lang.Object
+		{
+			[Modifiers(Modifiers.Synthetic)]
+			[LineNumberTable((ushort)46)]
+			internal Beacon(Data_181.BeaconAccess @this) : this()
+			{
+			}
+			[JSONField(ordinal = 1)]
+			public Integer Type;
+			[JSONField(ordinal = 2)]
+			public string MAC;
+			[JSONField(ordinal = 3)]
+			public Integer RSSI;
+			[JSONField(ordinal = 4)]
+			public Integer Voltage;
+			[LineNumberTable((ushort)46)]
+			private Beacon()
+			{
+			}
+		}
+	}
+}

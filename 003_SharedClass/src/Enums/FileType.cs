@@ -1,0 +1,12 @@
+namespace SharedClass.Enums
+{
+    /// <summary>
+    /// Windows is 0, so a value never set counts as Windows.
+    /// </summary>
+    public enum FileType
+    {
+        Windows = 0,
+        Unix = 1,
+        Mac = 2
+    }
+}

@@ -1,0 +1,35 @@
+using Newtonsoft.Json;
+using ServerPlatform.Comm.Config;
+using ServerPlatform.Comm.Config.MqttModels;
+using SharedClass.Comm;
+using SharedClass.Models;
+using SocketServer.Comm.Protocol.LSGPS2;
+using System.Collections.Generic;
+using System.Reflection.Emit;
+using System.Security.Policy;
+using static SocketServer.Comm.Protocol.Queclink.EnumModels;
+
+namespace ServerPlatform.Comm
+{
+    /// <summary>
+    /// Each Modify_Type value matches one field of this class, with Items standing for List_Items.
+    /// List_Modifytypes holds a list of such values.
+    /// </summary>
+    public class FieldDefineClass
+    {
+        public string Default = string.Empty;
+        public int Len = 0;
+        public int Left = 0;
+        public int Right = 0;
+        public List<string> List_Items = new List<string>();
+        public List<Modify_Type> List_Modifytypes = new List<Modify_Type>();
+        public enum Modify_Type
+        {
+            Len,
+            Default,
+            Left,
+            Right,
+            Items
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+using CommandUC.Helper;
+
+namespace CommandUC.Comm
+{
+    /// <summary>
+    /// Online is zero, so an unset value reads as Online.
+    /// </summary>
+    public enum EnmConnectionMode
+    {
+        Online,
+        Offline
+    }
+}

@@ -1,0 +1,14 @@
+using CommandUC.Helper;
+using System.ComponentModel.DataAnnotations;
+
+namespace CommandUC.Comm
+{
+    /// <summary>
+    /// Send is zero, so an unset value reads as Send.
+    /// </summary>
+    public enum EnmSendEmailType
+    {
+        Send,
+        Receive
+    }
+}

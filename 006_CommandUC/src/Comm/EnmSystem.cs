@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+using CommandUC.Helper;
+
+namespace CommandUC.Comm
+{
+    /// <summary>
+    /// Values start at one; zero, the default, is not defined.
+    /// </summary>
+    public enum EnmSystem
+    {
+        Windows = 1,
+        Apple = 2
+    }
+}

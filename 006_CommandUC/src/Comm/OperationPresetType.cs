@@ -1,0 +1,13 @@
+using CommandUC.Helper;
+
+namespace CommandUC.Comm
+{
+    /// <summary>
+    /// Add is zero, so an unset value reads as Add.
+    /// </summary>
+    public enum OperationPresetType
+    {
+        Add,
+        Replace,
+    }
+}

@@ -1,0 +1,9 @@
+namespace CommandUC.Comm
+{
+    /// <summary>
+    /// Represents project helper methods from loaded project
+    /// </summary>
+    public class ProjectHelper
+    {
+    }
+}

@@ -1,0 +1,200 @@
+namespace CommandUC.Usercontrol
+{
+    partial class QRC66
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private CommandUC.CB CB_ACTION;
+        private System.Windows.Forms.PictureBox BTN_EDIT;
+        private CommandUC.TB TB_DATAID;
+        private System.Windows.Forms.Label label1;
+        private NUD NUD_TimeInterval;
+        private System.Windows.Forms.Label label2;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC66));
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.CB_ACTION = new CommandUC.CB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
+            this.BTN_EDIT = new System.Windows.Forms.PictureBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.NUD_TimeInterval = new CommandUC.NUD(this.components);
+            this.label2 = new System.Windows.Forms.Label();
+            this.PANEL_CENTER.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NUD_TimeInterval)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // LB_COMMAND
+            // 
+            this.LB_COMMAND.Size = new System.Drawing.Size(272, 22);
+            this.LB_COMMAND.Text = "Anti Theft Alarm Report (66H) Settings";
+            // 
+            // LB_DESCRIPTION
+            // 
+            this.LB_DESCRIPTION.Location = new System.Drawing.Point(12, 14);
+            this.LB_DESCRIPTION.Size = new System.Drawing.Size(500, 16);
+            this.LB_DESCRIPTION.Text = "The 66H report is used to configure the generation and content of 66H report.";
+            // 
+            // PANEL_CENTER
+            // 
+            this.PANEL_CENTER.Controls.Add(this.label2);
+            this.PANEL_CENTER.Controls.Add(this.NUD_TimeInterval);
+            this.PANEL_CENTER.Controls.Add(this.label1);
+            this.PANEL_CENTER.Controls.Add(this.BTN_EDIT);
+            this.PANEL_CENTER.Controls.Add(this.TB_DATAID);
+            this.PANEL_CENTER.Controls.Add(this.CB_ACTION);
+            this.PANEL_CENTER.Controls.Add(this.label4);
+            this.PANEL_CENTER.Controls.Add(this.label3);
+            this.PANEL_CENTER.Size = new System.Drawing.Size(780, 166);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.LB_DESCRIPTION, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.label3, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.label4, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.CB_ACTION, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.TB_DATAID, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.BTN_EDIT, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.label1, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.NUD_TimeInterval, 0);
+            this.PANEL_CENTER.Controls.SetChildIndex(this.label2, 0);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("Alibaba Sans", 10.13F);
+            this.label3.Location = new System.Drawing.Point(60, 47);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(53, 22);
+            this.label3.TabIndex = 3;
+            this.label3.Text = "Action";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("Alibaba Sans", 10.13F);
+            this.label4.Location = new System.Drawing.Point(46, 89);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(67, 22);
+            this.label4.TabIndex = 4;
+            this.label4.Text = "Data IDs";
+            // 
+            // CB_ACTION
+            // 
+            this.CB_ACTION.DropDownWidth = 121;
+            this.CB_ACTION.Font = new System.Drawing.Font("Alibaba Sans", 10.13F);
+            this.CB_ACTION.FormattingEnabled = true;
+            this.CB_ACTION.Items.AddRange(new object[] {
+            "Empty-No change the data IDs in the terminal",
+            "0-Append the data IDs carried in the \'Data IDs\' field to the terminal",
+            "1-Replace the data IDs in the terminal with the data IDs carried by the \'Data IDs\'" +
+                " field",
+            "2-Clear the data IDs carried in the \'Data IDs\' field from the terminal"});
+            this.CB_ACTION.Location = new System.Drawing.Point(130, 44);
+            this.CB_ACTION.Name = "CB_ACTION";
+            this.CB_ACTION.Real_Value = "0";
+            this.CB_ACTION.Size = new System.Drawing.Size(548, 30);
+            this.CB_ACTION.TabIndex = 6;
+            // 
+            // TB_DATAID
+            // 
+            this.TB_DATAID.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.TB_DATAID.Font = new System.Drawing.Font("Alibaba Sans", 10.13F);
+            this.TB_DATAID.IsBanComma = true;
+            this.TB_DATAID.IsDataIDs = false;
+            this.TB_DATAID.Location = new System.Drawing.Point(130, 87);
+            this.TB_DATAID.Name = "TB_DATAID";
+            this.TB_DATAID.Range_Format = "";
+            this.TB_DATAID.Size = new System.Drawing.Size(548, 28);
+            this.TB_DATAID.TabIndex = 7;
+            // 
+            // BTN_EDIT
+            // 
+            this.BTN_EDIT.Image = ((System.Drawing.Image)(resources.GetObject("BTN_EDIT.Image")));
+            this.BTN_EDIT.Location = new System.Drawing.Point(684, 88);
+            this.BTN_EDIT.Name = "BTN_EDIT";
+            this.BTN_EDIT.Size = new System.Drawing.Size(24, 26);
+            this.BTN_EDIT.TabIndex = 8;
+            this.BTN_EDIT.TabStop = false;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(16, 129);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(97, 22);
+            this.label1.TabIndex = 9;
+            this.label1.Text = "Time Interval";
+            // 
+            // NUD_TimeInterval
+            // 
+            this.NUD_TimeInterval.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.NUD_TimeInterval.Invalid_Range = "1-9";
+            this.NUD_TimeInterval.Location = new System.Drawing.Point(130, 127);
+            this.NUD_TimeInterval.Maximum = new decimal(new int[] {
+            600,
+            0,
+            0,
+            0});
+            this.NUD_TimeInterval.Name = "NUD_TimeInterval";
+            this.NUD_TimeInterval.Size = new System.Drawing.Size(120, 28);
+            this.NUD_TimeInterval.TabIndex = 10;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(256, 129);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(66, 22);
+            this.label2.TabIndex = 11;
+            this.label2.Text = "seconds";
+            // 
+            // QRC66
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 18F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Command = "QRC66";
+            this.Command_Descritpion = "Anti Theft Alarm";
+            this.Command_Query = "AT@QRC?\\password\\,66,FFFF$";
+            this.Font = new System.Drawing.Font("Alibaba Sans", 9F);
+            this.Name = "QRC66";
+            this.Size = new System.Drawing.Size(780, 256);
+            this.Size_1050 = new System.Drawing.Size(780, 256);
+            this.Size_1440 = new System.Drawing.Size(780, 480);
+            this.Size_1920 = new System.Drawing.Size(780, 500);
+            this.PANEL_CENTER.ResumeLayout(false);
+            this.PANEL_CENTER.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NUD_TimeInterval)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

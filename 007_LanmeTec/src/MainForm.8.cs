@@ -1,0 +1,704 @@
+using CommandUC;
+using CommandUC.Comm;
+using CommandUC.Component;
+using CommandUC.Models;
+using Communication;
+using LanmeTec.Comm;
+using LanmeTec.Controls;
+using LanmeTec.RightPanel;
+using SharedClass.Models;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace LanmeTec
+{
+    public partial class MainForm : TForm
+    {
+        public void BindMenuOperation(int start = 1, int end = 4, string message = "", List<string> keyword = null)
+        {
+            bool isKeyWord = false;
+            // An empty list is treated like null: no filtering takes place, and the first item is
+            // not forced visible. Duplicate keywords are removed before matching.
+            if (keyword != null && keyword.Count > 0)
+            {
+                keyword = keyword.Distinct().ToList();
+                isKeyWord = true;
+            }
+            #region 左侧菜单
+            // Builds one MENU per workspace, with index 1 to 4 mapped to First through Forth. An
+            // index outside 1 to 4 gives its items Preset First, but that MENU is never added to a
+            // panel.
+            for (int i = start; i <= end; i++)
+            {
+                MENU MENU = new MENU();
+                #region 
+                MENU.MenuStyle = MenuStyle.Simple;
+                MENU.IsShowFirstItem = isKeyWord;
+                MENU.Dock = DockStyle.Fill;
+                // The child area gets half the left panel's height minus the bottom strip. For
+                // example, 800 / 2 - 120 = 280 pixels.
+                MENU.ChildrenTotalHeight = PAN_MAIN_LEFT.Height / 2 - PAN_LEFT_BOTTOM.Height;
+                #endregion
+                #region 组装DataSource
+                List<MenuItemModel> dataSource = new List<MenuItemModel>();
+                #region navigation_name
+                List<string> list_navigation = new List<string>();
+                list_navigation = UCStaticParams.list_navigations_2;
+                #endregion
+                foreach (var item in UCStaticParams.dic_navigation_parent)
+                {
+
+                    // Keys are prefixed "p" for groups, "c" for command children and "h" for
+                    // history rows. A fresh Guid per build means every key changes each time the
+                    // menu is rebuilt.
+                    MenuItemModel MenuItemModel = new MenuItemModel
+                    {
+                        Key = ("p" + Guid.NewGuid().ToString()),
+                        Text = item.Key,
+                        Text_Lower = item.Key.ToLower(),
+                        Text_Upper = item.Key.ToUpper(),
+                        TextTips = item.Key,
+                        TextTips_Lower = item.Key.ToLower(),
+                        TextTips_Upper = item.Key.ToUpper(),
+                        DataSource = null,
+                        IsHideRows = isKeyWord,
+                        Image = UCStaticParams.GetNavigationParentImage(item.Key, 1),
+                        Image_1050 = UCStaticParams.GetNavigationParentImage(item.Key, 1),
+                        Image_1440 = UCStaticParams.GetNavigationParentImage(item.Key, 2),
+                        Image_1920 = UCStaticParams.GetNavigationParentImage(item.Key, 3),
+                        CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
+                        Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                    };
+                    MenuItemModel.Childrens = new List<MenuItemModel>();
+                    #region 右侧面板
+                    PanelControlMenuModel panelMenu = new PanelControlMenuModel();
+                    panelMenu.Key = MenuItemModel.Key;
+                    panelMenu.Text = MenuItemModel.Text;
+                    panelMenu.Preset = MenuItemModel.Preset;
+                    panelMenu.Children = new List<PanelControlMenuModel>();
+                    #endregion
+                    foreach (var itemkey in item.Value)
+                    {
+                        // Blank entries in a group's list are skipped.
+                        if (!string.IsNullOrWhiteSpace(itemkey))
+                        {
+                            // Children come only from list_navigations_2 entries equal to this
+                            // key. A key absent there adds nothing, and a key listed twice adds
+                            // two children.
+                            var val_list = list_navigation.Where(w => w == itemkey).ToList();
+                            foreach (var val in val_list)
+                            {
+                                #region 右侧面板
+                                PanelControlMenuModel panelMenuChildren = new PanelControlMenuModel();
+                                #endregion
+                                MenuItemModel item2 = new MenuItemModel()
+                                {
+                                    Key = "c" + Guid.NewGuid().ToString(),
+                                    Text = UCStaticParams.navigation_abbreviation(val, false),
+                                    Text_Lower = UCStaticParams.navigation_abbreviation(val, false).ToLower(),
+                                    Text_Upper = UCStaticParams.navigation_abbreviation(val, false).ToUpper(),
+                                    TextTips = val,
+                                    TextTips_Lower = val.ToLower(),
+                                    TextTips_Upper = val.ToUpper(),
+                                    DataSource = null,
+                                    IsHideBG2 = MenuItemModel.Image != null ? false : true,
+                                    CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
+                                    Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                                };
+
+                                // A child is kept if any keyword equals, or occurs inside, its
+                                // abbreviation or its full name. Comparing the lower and upper
+                                // forms makes the substring test case-insensitive. For example,
+                                // keyword "ab" matches a full name "xAbc" through the upper forms
+                                // "XABC" and "AB".
+                                if (isKeyWord)
+                                {
+                                    if (keyword.Contains(item2.Text) || keyword.Contains(item2.TextTips) || keyword.Contains(item2.Text_Lower) || keyword.Contains(item2.TextTips_Lower) || keyword.Contains(item2.Text_Upper) || keyword.Contains(item2.TextTips_Upper))
+                                    {
+                                        MenuItemModel.Childrens.Add(item2);
+                                    }
+                                    else if (keyword.Exists(w => item2.Text.Contains(w) || item2.TextTips.Contains(w) || item2.Text_Lower.Contains(w.ToLower()) || item2.TextTips_Lower.Contains(w.ToLower()) || item2.Text_Upper.Contains(w.ToUpper()) || item2.TextTips_Upper.Contains(w.ToUpper())))
+                                    {
+                                        MenuItemModel.Childrens.Add(item2);
+                                    }
+                                }
+                                else
+                                {
+                                    MenuItemModel.Childrens.Add(item2);
+                                }
+                                #region 右侧面板
+                                // The right-panel model receives every child, whether or not the
+                                // keyword filter kept it in the left menu.
+                                panelMenuChildren.Key = item2.Key;
+                                panelMenuChildren.Text = item2.Text;
+                                panelMenuChildren.Preset = item2.Preset;
+                                panelMenu.Children.Add(panelMenuChildren);
+                                #endregion
+                            }
+                        }
+                    }
+                    // Appended for every group of every workspace built, History included, whether
+                    // or not the group reaches the left menu.
+                    panelControlMenuList.Add(panelMenu);
+
+                    #region 处理搜索
+                    // The history group is recognised by its text "History", so renaming that
+                    // group key turns off this block.
+                    if (MenuItemModel.Text == "History")
+                    {
+                        List<string> searchKeyWordList11 = new List<string>();
+                        List<string> searchKeyWordList22 = new List<string>();
+                        List<string> searchKeyWordList33 = new List<string>();
+                        List<string> searchKeyWordList44 = new List<string>();
+                        // The history is copied before reversing, so the RemoveAt calls below
+                        // consume the copy and leave searchKeyWordListN untouched. Reversing puts
+                        // the last appended search first. Only the copy for the current workspace
+                        // is filled; the other three stay empty.
+                        if (i == 1 && searchKeyWordList1.Count > 0)
+                        {
+                            searchKeyWordList11.AddRange(searchKeyWordList1);
+                            searchKeyWordList11.Reverse();
+                        }
+                        else if (i == 2 && searchKeyWordList2.Count > 0)
+                        {
+                            searchKeyWordList22.AddRange(searchKeyWordList2);
+                            searchKeyWordList22.Reverse();
+                        }
+                        else if (i == 3 && searchKeyWordList3.Count > 0)
+                        {
+                            searchKeyWordList33.AddRange(searchKeyWordList3);
+                            searchKeyWordList33.Reverse();
+                        }
+                        else if (i == 4 && searchKeyWordList4.Count > 0)
+                        {
+                            searchKeyWordList44.AddRange(searchKeyWordList4);
+                            searchKeyWordList44.Reverse();
+                        }
+
+                        // Always emits exactly searchKeyWordCount rows. With searchKeyWordCount 5
+                        // and history [a, b, c], the rows are c, b, a, "", "". The two blank rows
+                        // get IsHideRows, so the group keeps a fixed length.
+                        for (int j = 0; j < searchKeyWordCount; j++)
+                        {
+                            string valChildKey = string.Empty;
+
+                            if (i == 1 && searchKeyWordList11.Count > 0)
+                            {
+                                valChildKey = searchKeyWordList11.FirstOrDefault();
+                                searchKeyWordList11.RemoveAt(0);
+                            }
+                            else if (i == 2 && searchKeyWordList22.Count > 0)
+                            {
+                                valChildKey = searchKeyWordList22.FirstOrDefault();
+                                searchKeyWordList22.RemoveAt(0);
+                            }
+                            else if (i == 3 && searchKeyWordList33.Count > 0)
+                            {
+                                valChildKey = searchKeyWordList33.FirstOrDefault();
+                                searchKeyWordList33.RemoveAt(0);
+                            }
+                            else if (i == 4 && searchKeyWordList44.Count > 0)
+                            {
+                                valChildKey = searchKeyWordList44.FirstOrDefault();
+                                searchKeyWordList44.RemoveAt(0);
+                            }
+                            MenuItemModel item2 = new MenuItemModel()
+                            {
+                                Key = "h" + Guid.NewGuid().ToString(),
+                                Text = valChildKey,
+                                Text_Lower = valChildKey.ToLower(),
+                                Text_Upper = valChildKey.ToUpper(),
+                                TextTips = valChildKey,
+                                TextTips_Lower = valChildKey.ToLower(),
+                                TextTips_Upper = valChildKey.ToUpper(),
+                                DataSource = null,
+                                IsHideBG2 = MenuItemModel.Image != null ? false : true,
+                                IsHideRows = string.IsNullOrWhiteSpace(valChildKey) ? true : false,
+                                IsSearchKeyWord = true,
+                                CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
+                                Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                            };
+                            MenuItemModel.Childrens.Add(item2);
+                        }
+                    }
+                    #endregion
+                    // 处理当搜索的内容为空时会一起把和对应的标签也隐藏了
+                    if (MenuItemModel.Childrens.Count > 0 || MenuItemModel.Text == "History")
+                    {
+                        if (isKeyWord)
+                        {
+                            if (MenuItemModel.Childrens.Count > 0)
+                            {
+                                dataSource.Add(MenuItemModel);
+                            }
+                        }
+                        else
+                        {
+                            dataSource.Add(MenuItemModel);
+                        }
+                    }
+                }
+                #region 处理搜索标题
+                // In keyword mode the surviving groups are flattened into one "Search" parent.
+                // Their children move under it in group order, and the original parent entries are
+                // dropped. Children keep their own keys and Preset. When nothing matched,
+                // dataSource stays empty and the menu shows no entries.
+                if (isKeyWord)
+                {
+                    if (dataSource.Count > 0)
+                    {
+                        string titleSearch = "Search";
+                        MenuItemModel MenuItemModel = new MenuItemModel
+                        {
+                            Key = ("p" + Guid.NewGuid().ToString()),
+                            Text = titleSearch,
+                            Text_Lower = titleSearch.ToLower(),
+                            Text_Upper = titleSearch.ToUpper(),
+                            TextTips = titleSearch,
+                            TextTips_Lower = titleSearch.ToLower(),
+                            TextTips_Upper = titleSearch.ToUpper(),
+                            DataSource = null,
+                            IsHideRows = isKeyWord,
+                            Image = UCStaticParams.GetNavigationParentImage(titleSearch, 1),
+                            Image_1050 = UCStaticParams.GetNavigationParentImage(titleSearch, 1),
+                            Image_1440 = UCStaticParams.GetNavigationParentImage(titleSearch, 2),
+                            Image_1920 = UCStaticParams.GetNavigationParentImage(titleSearch, 3),
+                            CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
+                            Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                        };
+                        MenuItemModel.Childrens = new List<MenuItemModel>();
+                        foreach (var item in dataSource)
+                        {
+                            foreach (var item2 in item.Childrens)
+                            {
+                                MenuItemModel.Childrens.Add(item2);
+                            }
+                        }
+                        dataSource.Clear();
+                        dataSource.Add(MenuItemModel);
+                    }
+                }
+                #endregion
+                #endregion
+                MENU.DataSource = dataSource;
+                // Handlers are attached only to the newly created MENU instance.
+                MENU.SelectedItem += SelectedItem_Click;
+                MENU.SelectedItemExt += SelectedItemExt_Click;
+
+                #region 添加控件
+                // The MENU's own Preset is set here to match the Preset given to its items.
+                if (i == 1)
+                {
+                    MENU.Preset = OperationPreset.First;
+                    PAN_NAVIGATION.Controls.Add(MENU);
+                }
+                else if (i == 2)
+                {
+                    MENU.Preset = OperationPreset.Second;
+                    PAN_NAVIGATION2.Controls.Add(MENU);
+                }
+                else if (i == 3)
+                {
+                    MENU.Preset = OperationPreset.Third;
+                    PAN_NAVIGATION3.Controls.Add(MENU);
+                }
+                else if (i == 4)
+                {
+                    MENU.Preset = OperationPreset.Forth;
+                    PAN_NAVIGATION4.Controls.Add(MENU);
+                }
+                #endregion
+            }
+
+            #endregion
+
+        }
+
+        /// <summary>
+        /// Handles clicks from both parent and child items in all four workspaces. The sender's
+        /// Preset selects which workspace's state is updated.
+        /// </summary>
+        private void SelectedItem_Click(object sender, EventArgs e)
+        {
+            // Any menu click clears isHome.
+            isHome = false;
+            #region 处理主页不展开右侧子菜单
+
+            bool result_menu_parent = false;
+            try
+            {
+                // Remembers the last parent title for each workspace. Any exception is discarded,
+                // so the child-item handling below still runs.
+                if (sender is MENU_PARENT_ITEM)
+                {
+                    result_menu_parent = true;
+                    MENU_PARENT_ITEM sender2 = sender as MENU_PARENT_ITEM;
+                    string val = sender2.GetLabTitle();
+                    switch (sender2.Preset)
+                    {
+                        case OperationPreset.First:
+                            last_navigation_parent1 = val;
+                            break;
+                        case OperationPreset.Second:
+                            last_navigation_parent2 = val;
+                            break;
+                        case OperationPreset.Third:
+                            last_navigation_parent3 = val;
+                            break;
+                        case OperationPreset.Forth:
+                            last_navigation_parent4 = val;
+                            break;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            #endregion
+
+            #region 处理 菜单Item
+
+            try
+            {
+                if (sender is MENU_CHILDREN_ITEM)
+                {
+                    MENU_CHILDREN_ITEM sender2 = sender as MENU_CHILDREN_ITEM;
+                    sender2.SetSelectedItemOperation();
+                    bool isSearchKeyWord = sender2.GetIsSearchKeyWord();
+                    #region 点击的时候处理原始navigation匹配Info信息给前台
+                    string navigation = UCStaticParams.navigation_abbreviation(sender2.GetLabTitle(), true);
+                    // History rows, and any title that maps to a non-blank navigation, go through
+                    // this workspace's search box handler. The method then returns here, so the
+                    // panel code below does not run for them.
+                    if (isSearchKeyWord || !string.IsNullOrWhiteSpace(navigation))
+                    {
+                        switch (sender2.Preset)
+                        {
+                            case OperationPreset.First:
+                                // The previously checked item is unchecked only when the
+                                // navigation changed; clicking the same navigation again leaves
+                                // its check state alone. The clicked item then becomes the one
+                                // remembered for this workspace.
+                                if (last_navigation1 != navigation)
+                                {
+                                    lastMENU_CHILDREN_ITEM_0.SetUncheckSelectItemOperation();
+                                }
+                                lastMENU_CHILDREN_ITEM_0 = sender2;
+                                SEARCHBOX_SearchChangedEvent(navigation, false, true, false);
+                                last_navigation1 = navigation;
+                                break;
+                            case OperationPreset.Second:
+                                if (last_navigation2 != navigation)
+                                {
+                                    lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
+                                }
+                                lastMENU_CHILDREN_ITEM_1 = sender2;
+                                SEARCHBOX_2_SearchChangedEvent(navigation, false, true, false);
+                                last_navigation2 = navigation;
+                                break;
+                            case OperationPreset.Third:
+                                if (last_navigation3 != navigation)
+                                {
+                                    lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
+                                }
+                                lastMENU_CHILDREN_ITEM_2 = sender2;
+                                SEARCHBOX_3_SearchChangedEvent(navigation, false, true, false);
+                                last_navigation3 = navigation;
+                                break;
+                            case OperationPreset.Forth:
+                                if (last_navigation4 != navigation)
+                                {
+                                    lastMENU_CHILDREN_ITEM_3.SetUncheckSelectItemOperation();
+                                }
+                                lastMENU_CHILDREN_ITEM_3 = sender2;
+                                SEARCHBOX_4_SearchChangedEvent(navigation, false, true, false);
+                                last_navigation4 = navigation;
+                                break;
+                        }
+                        return;
+                    }
+                    #endregion
+
+                    // The four cases below repeat the same steps on each workspace's own fields,
+                    // panel and search box. A change to one case usually belongs in all four.
+                    FramePanel framepanel = null;
+                    switch (sender2.Preset)
+                    {
+                        case OperationPreset.First:
+                            if (last_navigation1 != navigation)
+                            {
+                                lastMENU_CHILDREN_ITEM_0.SetUncheckSelectItemOperation();
+                            }
+                            lastMENU_CHILDREN_ITEM_0 = sender2;
+                            // The previously shown panel is hidden and deselected before the new
+                            // one is looked up.
+                            if (last_navigation_framepanel_1 != null)
+                            {
+                                last_navigation_framepanel_1.Visible = false;
+                                last_navigation_framepanel_1.Set_Selected(false);
+                            }
+                            if (dic_navigation_framepanel_1.Keys.Contains(navigation))
+                            {
+                                #region 显示panel
+                                dic_navigation_framepanel_1[navigation].Visible = true;
+                                framepanel = dic_navigation_framepanel_1[navigation];
+                                PANEL_COMMAND.Visible = false;
+                                SEARCHBOX.SetSearchTextBoxEmpty();
+                                // The panel is removed and rebuilt by Add_Framepanel from this
+                                // navigation's command list. PANEL_COMMAND stays hidden until the
+                                // fonts and size are applied. It is then shown, refreshed and
+                                // scrolled to the new panel.
+                                PANEL_COMMAND.Controls.Remove(framepanel);
+                                framepanel = Add_Framepanel(PANEL_COMMAND, UCStaticParams.dic_navigation_commands[navigation], navigation, 1);
+                                #region 判断当前屏幕并调用方法
+                                // Font sizes per screen class are 13/14 at 1050, 14/14 at 1440 and
+                                // 16/16 at 1920. Any other size type leaves the fonts unchanged.
+                                switch (defaultCurrentSizeType)
+                                {
+                                    case EnmCurrentSize._1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, null);
+                                        break;
+                                    case EnmCurrentSize._1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                        break;
+                                    case EnmCurrentSize._1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                        break;
+                                }
+                                #endregion
+                                framepanel.SetSelectedSize(defaultCurrentSizeType, preset);
+                                PANEL_COMMAND.Visible = true;
+                                StaticExtForm.SetControlRefresh(PANEL_COMMAND);
+                                PANEL_COMMAND.ScrollControlIntoView(framepanel);
+                                #endregion
+                                framepanel.Set_Selected(true);
+                            }
+                            // If the navigation has no panel, null is stored here, so the next
+                            // click has nothing to hide.
+                            last_navigation_framepanel_1 = framepanel;
+                            last_navigation1 = navigation;
+                            break;
+                        case OperationPreset.Second:
+                            if (last_navigation2 != navigation)
+                            {
+                                lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
+                            }
+                            lastMENU_CHILDREN_ITEM_1 = sender2;
+                            if (last_navigation_framepanel_2 != null)
+                            {
+                                last_navigation_framepanel_2.Visible = false;
+                                last_navigation_framepanel_2.Set_Selected(false);
+                            }
+                            if (dic_navigation_framepanel_2.Keys.Contains(navigation))
+                            {
+                                #region 显示panel
+
+                                dic_navigation_framepanel_2[navigation].Visible = true;
+                                framepanel = dic_navigation_framepanel_2[navigation];
+                                PANEL_COMMAND2.Visible = false;
+                                SEARCHBOX2.SetSearchTextBoxEmpty();
+                                PANEL_COMMAND2.Controls.Remove(framepanel);
+                                framepanel = Add_Framepanel(PANEL_COMMAND2, UCStaticParams.dic_navigation_commands[navigation], navigation, 2);
+                                #region 判断当前屏幕并调用方法
+                                switch (defaultCurrentSizeType)
+                                {
+                                    case EnmCurrentSize._1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, this);
+                                        break;
+                                    case EnmCurrentSize._1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                        break;
+                                    case EnmCurrentSize._1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                        break;
+                                }
+                                #endregion
+                                framepanel.SetSelectedSize(defaultCurrentSizeType, preset);
+                                PANEL_COMMAND2.Visible = true;
+                                StaticExtForm.SetControlRefresh(PANEL_COMMAND2);
+                                PANEL_COMMAND2.ScrollControlIntoView(framepanel);
+                                #endregion
+                                framepanel.Set_Selected(true);
+                            }
+                            last_navigation_framepanel_2 = framepanel;
+                            last_navigation2 = navigation;
+                            break;
+                        case OperationPreset.Third:
+                            if (last_navigation3 != navigation)
+                            {
+                                lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
+                            }
+                            lastMENU_CHILDREN_ITEM_2 = sender2;
+                            if (last_navigation_framepanel_3 != null)
+                            {
+                                last_navigation_framepanel_3.Visible = false;
+                                last_navigation_framepanel_3.Set_Selected(false);
+                            }
+                            if (dic_navigation_framepanel_3.Keys.Contains(navigation))
+                            {
+                                #region 显示panel
+
+                                dic_navigation_framepanel_3[navigation].Visible = true;
+                                framepanel = dic_navigation_framepanel_3[navigation];
+                                PANEL_COMMAND3.Visible = false;
+                                SEARCHBOX3.SetSearchTextBoxEmpty();
+                                PANEL_COMMAND3.Controls.Remove(framepanel);
+                                framepanel = Add_Framepanel(PANEL_COMMAND3, UCStaticParams.dic_navigation_commands[navigation], navigation, 3);
+                                #region 判断当前屏幕并调用方法
+                                switch (defaultCurrentSizeType)
+                                {
+                                    case EnmCurrentSize._1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, null);
+                                        break;
+                                    case EnmCurrentSize._1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                        break;
+                                    case EnmCurrentSize._1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                        break;
+                                }
+                                #endregion
+                                framepanel.SetSelectedSize(defaultCurrentSizeType, preset);
+                                PANEL_COMMAND3.Visible = true;
+                                StaticExtForm.SetControlRefresh(PANEL_COMMAND3);
+                                PANEL_COMMAND3.ScrollControlIntoView(framepanel);
+                                #endregion
+                                framepanel.Set_Selected(true);
+                            }
+                            last_navigation_framepanel_3 = framepanel;
+                            last_navigation3 = navigation;
+                            break;
+                        case OperationPreset.Forth:
+                            if (last_navigation4 != navigation)
+                            {
+                                lastMENU_CHILDREN_ITEM_3.SetUncheckSelectItemOperation();
+                            }
+                            lastMENU_CHILDREN_ITEM_3 = sender2;
+                            if (last_navigation_framepanel_4 != null)
+                            {
+                                last_navigation_framepanel_4.Visible = false;
+                                last_navigation_framepanel_4.Set_Selected(false);
+                            }
+                            if (dic_navigation_framepanel_4.Keys.Contains(navigation))
+                            {
+                                #region 显示panel
+
+                                dic_navigation_framepanel_4[navigation].Visible = true;
+                                framepanel = dic_navigation_framepanel_4[navigation];
+                                PANEL_COMMAND4.Visible = false;
+                                SEARCHBOX4.SetSearchTextBoxEmpty();
+                                PANEL_COMMAND4.Controls.Remove(framepanel);
+                                framepanel = Add_Framepanel(PANEL_COMMAND4, UCStaticParams.dic_navigation_commands[navigation], navigation, 4);
+                                #region 判断当前屏幕并调用方法
+                                switch (defaultCurrentSizeType)
+                                {
+                                    case EnmCurrentSize._1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, null);
+                                        break;
+                                    case EnmCurrentSize._1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                        break;
+                                    case EnmCurrentSize._1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                        break;
+                                }
+                                #endregion
+                                framepanel.SetSelectedSize(defaultCurrentSizeType, preset);
+                                PANEL_COMMAND4.Visible = true;
+                                StaticExtForm.SetControlRefresh(PANEL_COMMAND4);
+                                PANEL_COMMAND4.ScrollControlIntoView(framepanel);
+                                #endregion
+                                framepanel.Set_Selected(true);
+                            }
+                            last_navigation_framepanel_4 = framepanel;
+                            last_navigation4 = navigation;
+                            break;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+
+            #endregion
+
+            // Only parent-item clicks reconfigure the scroll bars.
+            if (result_menu_parent)
+            {
+                IsShowScrollBar();
+            }
+            return;
+        }
+        /// <summary>
+        /// Opens the right-panel menu for a parent group, placed using the item's bottom edge. This
+        /// happens only while isUnfold is false; child items and other senders are ignored.
+        /// </summary>
+        private void SelectedItemExt_Click(object sender, EventArgs e)
+        {
+            if (!isUnfold)
+            {
+                if (sender != null)
+                {
+                    if (sender is MENU_PARENT_ITEM)
+                    {
+                        MENU_PARENT_ITEM sender2 = sender as MENU_PARENT_ITEM;
+                        string keyVal = sender2.GetLabTitle();
+                        RightPanelControlMenu(keyVal, sender2.Preset, ((MENU_PARENT_ITEM)sender).Bottom);
+                    }
+                }
+            }
+            return;
+        }
+
+        /// <summary>
+        /// Works on the workspace named by the preset field, not on the workspace of the clicked
+        /// item. It touches only the MENU controls in that workspace's navigation panel.
+        /// </summary>
+        private void IsShowScrollBar()
+        {
+            switch (preset)
+            {
+                case OperationPreset.First:
+                    foreach (var item in PAN_NAVIGATION.Controls)
+                    {
+                        if (item is MENU)
+                        {
+                            (item as MENU).Custom_ScrollBar_Config();
+                        }
+                    }
+                    break;
+                case OperationPreset.Second:
+                    foreach (var item in PAN_NAVIGATION2.Controls)
+                    {
+                        if (item is MENU)
+                        {
+                            (item as MENU).Custom_ScrollBar_Config();
+                        }
+                    }
+                    break;
+                case OperationPreset.Third:
+                    foreach (var item in PAN_NAVIGATION3.Controls)
+                    {
+                        if (item is MENU)
+                        {
+                            (item as MENU).Custom_ScrollBar_Config();
+                        }
+                    }
+                    break;
+                case OperationPreset.Forth:
+                    foreach (var item in PAN_NAVIGATION4.Controls)
+                    {
+                        if (item is MENU)
+                        {
+                            (item as MENU).Custom_ScrollBar_Config();
+                        }
+                    }
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+
+
+namespace Communication
+{
+    /// <summary>
+    /// Reports upgrade progress for one step. Messages are null until set. Nothing clamps
+    /// Progress_Value to Progress_Maximum or keeps the maximum above zero, so a handler computing a
+    /// percentage must guard against zero. For example, 30 of 120 gives 25%.
+    /// </summary>
+    public class AfterUpgradeEventArgs : EventArgs
+    {
+        private Upgrade_Step upgrade_step;
+        private string tip_message;
+        private string error_message;
+        private int progress_maximum;
+        private int progress_value;
+        /// <summary>
+        /// Gets or sets the upgrade step.
+        /// </summary>
+        /// <value>The upgrade step.</value>
+        public Upgrade_Step UpgradeStep
+        {
+            get
+            {
+                return upgrade_step;
+            }
+            set
+            {
+                upgrade_step = value;
+            }
+        }
+
+        public string Tip_Message
+        {
+            get
+            {
+                return tip_message;
+            }
+            set
+            {
+                tip_message = value;
+            }
+        }
+
+        public string Error_Message
+        {
+            get
+            {
+                return error_message;
+            }
+            set
+            {
+                error_message = value;
+            }
+        }
+
+        public int Progress_Maximum
+        {
+            get
+            {
+                return progress_maximum;
+            }
+            set
+            {
+                progress_maximum = value;
+            }
+        }
+
+        public int Progress_Value
+        {
+            get
+            {
+                return progress_value;
+            }
+            set
+            {
+                progress_value = value;
+            }
+        }
+    }
+}
