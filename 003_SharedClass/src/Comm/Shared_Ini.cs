@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace SharedClass.Comm
 {
-    public class Shared_Ini
+    public partial class Shared_Ini
     {
         private string sPath;
         [DllImport("kernel32")]
@@ -20,6 +20,7 @@ namespace SharedClass.Comm
         }
         public void WriteValue(string section, string key, string value)
         {
+            if (!UseProfileApi) { ManagedWrite(section, key, value); return; }
             WritePrivateProfileString(section, key, value, sPath);
         }
         public string ReadValue(string section, string key)
@@ -27,7 +28,8 @@ namespace SharedClass.Comm
             // Values over 254 characters are truncated. A missing key or section returns the empty
             // default.
             StringBuilder RetVal = new StringBuilder(255);
-            GetPrivateProfileString(section, key, "", RetVal, 255, sPath);
+            if (UseProfileApi) GetPrivateProfileString(section, key, "", RetVal, 255, sPath);
+            else RetVal.Append(ManagedRead(section, key, "", 255));
             return RetVal.ToString();
         }
     }

@@ -77,17 +77,17 @@ namespace SharedClass.Helpers
 
             // Crash logs go under the working directory, one folder per day plus a subfolder per
             // port when a port is given. A blank imei names the file Unknown_SharedCrashLog.txt.
-            filepath += "\\SharedCrash_Logs\\" + DateTime.Now.ToString("yyyyMMdd");
+            filepath = Path.Combine(filepath, "SharedCrash_Logs", DateTime.Now.ToString("yyyyMMdd"));
             if (!string.IsNullOrWhiteSpace(port))
             {
-                filepath += "\\" + port;
+                filepath = Path.Combine(filepath, port);
             }
             if (!Directory.Exists(filepath))
             {
                 Directory.CreateDirectory(filepath);
             }
             string name = SharedGetUnknown(imei) + "_SharedCrashLog" + ".txt";
-            filepath += "\\" + name;
+            filepath = Path.Combine(filepath, name);
             // FileMode.Append creates the file or adds to its end. There is no try here, so IO
             // errors reach the caller.
             StreamWriter sw = new StreamWriter(new FileStream(filepath, FileMode.Append));
@@ -105,19 +105,19 @@ namespace SharedClass.Helpers
             // so this one must not throw.
             try
             {
-                const string directory = "{0}_Error_Logs\\";
+                const string directory = "{0}_Error_Logs";
 
                 const string split = @"---------------------- Date:{0} ----------------------";
 
                 // The path is relative, so it resolves under the current working directory, e.g.
                 // Platform_Error_Logs\yyyyMMdd\yyyyMMdd.txt.
-                string filepath = string.Format(directory, type) + DateTime.Now.ToString("yyyyMMdd");
+                string filepath = Path.Combine(string.Format(directory, type), DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(filepath))
                 {
                     Directory.CreateDirectory(filepath);
                 }
                 string name = DateTime.Now.ToString("yyyyMMdd") + ".txt";
-                filepath += "\\" + name;
+                filepath = Path.Combine(filepath, name);
                 StreamWriter sw = new StreamWriter(new FileStream(filepath, FileMode.Append));
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine(string.Format(split, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")));
@@ -145,14 +145,14 @@ namespace SharedClass.Helpers
                 // The path is relative to the working directory. The day folder comes from
                 // DateTime.Now at each call, so entries after midnight go to the next day's
                 // folder.
-                string path = string.Format("{0}\\{1}", folderName, DateTime.Now.ToString("yyyyMMdd"));
+                string path = Path.Combine(folderName, DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
 
                 // The text is appended as given, with no header or line break added.
-                using (StreamWriter sw = new StreamWriter(new FileStream(path + string.Format("\\{0}.txt", fileName), FileMode.Append)))
+                using (StreamWriter sw = new StreamWriter(new FileStream(Path.Combine(path, fileName + ".txt"), FileMode.Append)))
                 {
                     sw.Write(sb);
                 }
@@ -176,13 +176,13 @@ namespace SharedClass.Helpers
         {
             try
             {
-                string path = string.Format("{0}\\{1}", folderName, DateTime.Now.ToString("yyyyMMdd"));
+                string path = Path.Combine(folderName, DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
 
-                using (StreamWriter sw = new StreamWriter(new FileStream(path + string.Format("\\{0}.txt", fileName), FileMode.Append)))
+                using (StreamWriter sw = new StreamWriter(new FileStream(Path.Combine(path, fileName + ".txt"), FileMode.Append)))
                 {
                     sw.Write(sb);
                 }
@@ -202,14 +202,14 @@ namespace SharedClass.Helpers
         {
             try
             {
-                string path = string.Format("{0}\\{1}", folderName, DateTime.Now.ToString("yyyyMMdd"));
+                string path = Path.Combine(folderName, DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
 
                 // Each entry is wrapped in a header line with its time and a dashed footer.
-                StreamWriter sw = new StreamWriter(new FileStream(path + string.Format("\\{0}.txt", fileName), FileMode.Append));
+                StreamWriter sw = new StreamWriter(new FileStream(Path.Combine(path, fileName + ".txt"), FileMode.Append));
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine(string.Format("---------------------- Date:{0} ----------------------", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")));
                 sb.AppendLine(msg);

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using SharedClass;
-using SharedClass.External.MapDotNet;
 using SharedClass.Enums;
 
 
