@@ -2275,6 +2275,7 @@ namespace Communication
                 {
                 }
                 sp.Open();
+                SerialPortDataReceived.Watch(sp);
                 try
                 {
                     // Stored so GetStream can return it after the port closes.
@@ -2316,6 +2317,7 @@ namespace Communication
                 {
                 }
                 sp.Open();
+                SerialPortDataReceived.Watch(sp);
                 try
                 {
                     portBaseStream = sp.BaseStream;
@@ -3682,11 +3684,11 @@ namespace Communication
         /// </summary>
         void upgradeProcess_upgradeResultEvent(object sender, UpgradeProcess.UpgradeResult upgradeResult, double taskTime)
         {
-            upgrade_v2_arge.Tip_Message = upgradeResult == UpgradeResult.SUCCESS ? "Success" : "Fail";
+            upgrade_v2_arge.Tip_Message = upgradeResult == UpgradeResult.Success ? "Success" : "Fail";
 
             sp.DataReceived -= new SerialDataReceivedEventHandler(upgrade_v2_DataReceived);
             sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
-            upgrade_v2_arge.UpgradeStep = upgradeResult == UpgradeResult.SUCCESS ? Upgrade_Step.Ok : Upgrade_Step.Fail;
+            upgrade_v2_arge.UpgradeStep = upgradeResult == UpgradeResult.Success ? Upgrade_Step.Ok : Upgrade_Step.Fail;
             send_upgrade_v2_event();
             change_baudrate();
             sp_close();        //type 1方式，[升级完成后需要关闭端口]

@@ -649,9 +649,8 @@ namespace Communication.Bluetooth
             try
             {
                 string input = string.Empty;
-                // A non-empty val takes priority over the text box. Even when bt_val is given,
-                // either val or the text box must be non-empty, or the write is refused as empty
-                // data.
+                // A non-empty val takes priority over the text box. Without bt_val, either val or
+                // the text box must be non-empty, or the write is refused as empty data.
                 if (!string.IsNullOrEmpty(val))
                 {
                     input = val;
@@ -660,7 +659,7 @@ namespace Communication.Bluetooth
                 {
                     input = txt_write.Text;
                 }
-                if (string.IsNullOrEmpty(input))
+                if (string.IsNullOrEmpty(input) && bt_val == null)
                 {
                     log("Data is empty");
                     return;
