@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using com.torvanor.parser.utility;
 using IKVM.Attributes;
 using java.util;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using com.alibaba.fastjson.annotation;
-using com.torvanor.parser.utility;
 using IKVM.Attributes;
 using java.util;
 

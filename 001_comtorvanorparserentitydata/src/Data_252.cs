@@ -1,7 +1,6 @@
 namespace com.torvanor.parser.entity.data
 {
 	using JSONFieldAttribute = com.alibaba.fastjson.annotation.JSONFieldAttribute;
-	using HexUtil = com.torvanor.parser.util.HexUtil;
 	using java.lang;
 	using java.util;
 	

@@ -74,7 +74,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			// The cause is passed to the constructor here, so the trim below touches only the new
 			// exception's trace, not the cause's.
-			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000113: The regular expression '%1$s' is invalid.", new object[0]), (Exception)e);
+			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000113: The regular expression '%1$s' is invalid.", new object[1] { e.getPattern() }), (Exception)e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
 			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;

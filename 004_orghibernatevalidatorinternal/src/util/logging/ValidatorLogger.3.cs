@@ -8,6 +8,7 @@ using java.util;
 using javax.validation;
 using org.hibernate.validator.@internal.util.logging.formatter;
 using org.jboss.logging;
+using Object = System.Object;
 
 #pragma warning disable 1591
 
@@ -371,7 +372,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// The class comes first and the field name second, which is the reverse of the order
 			// in getIsDefinedTwiceInMappingXmlForBeanException; each order must match its own
 			// pattern.
-			ValidationException res = new ValidationException(java.lang.String.format(this.getLoggingLocale(), this.MissingField(), new object[]
+			ValidationException res = new ValidationException(java.lang.String.format(this.getLoggingLocale(), this.MissingFieldType(), new object[]
 			{
 				new ClassObjectFormatter(beanClass),
 				fieldName

@@ -79,7 +79,7 @@ namespace org.hibernate.validator.@internal.util.logging {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public global::javax.validation.ConstraintDefinitionException getValidationAppliesToParameterMustHaveDefaultValueImplicitException(global::java.lang.Class constraint) {
             // One wrapped constraint class is the only argument.
-            global::javax.validation.ConstraintDefinitionException constraintDefinitionException = new global::javax.validation.ConstraintDefinitionException(global::java.lang.String.format(this.getLoggingLocale(), ValidationAppliesToWithoutImplicitDefault(), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(constraint)));
+            global::javax.validation.ConstraintDefinitionException constraintDefinitionException = new global::javax.validation.ConstraintDefinitionException(global::java.lang.String.format(this.getLoggingLocale(), ValidationAppliesToWrongDefaultValue(), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(constraint)));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(constraintDefinitionException);
             global::java.lang.Throwable.instancehelper_setStackTrace(constraintDefinitionException, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange((object[])stackTrace, (int)1, (int)stackTrace.Length));
             return constraintDefinitionException;
@@ -108,7 +108,7 @@ namespace org.hibernate.validator.@internal.util.logging {
         public global::javax.validation.ConstraintDeclarationException getMethodsFromParallelTypesMustNotDefineGroupConversionsForCascadedReturnValueException(global::java.lang.reflect.Executable method1, global::java.lang.reflect.Executable method2) {
             // Same argument shape as the parallel-methods parameter error: two executables, each
             // wrapped, in the order given.
-            global::javax.validation.ConstraintDeclarationException constraintDeclarationException = new global::javax.validation.ConstraintDeclarationException(global::java.lang.String.format(this.getLoggingLocale(), ParallelMethodsDefineReturnValueGroupConversions(), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ExecutableFormatter(method1), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ExecutableFormatter(method2)));
+            global::javax.validation.ConstraintDeclarationException constraintDeclarationException = new global::javax.validation.ConstraintDeclarationException(global::java.lang.String.format(this.getLoggingLocale(), ParallelMethodsDefineGroupConversions(), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ExecutableFormatter(method1), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ExecutableFormatter(method2)));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(constraintDeclarationException);
             global::java.lang.Throwable.instancehelper_setStackTrace(constraintDeclarationException, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange((object[])stackTrace, (int)1, (int)stackTrace.Length));
             return constraintDeclarationException;
@@ -148,10 +148,10 @@ namespace org.hibernate.validator.@internal.util.logging {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public global::java.lang.IllegalArgumentException getMixingImplicitWithOtherExecutableTypesException() {
-            // The empty argument array means the MixedImplicitExecutableTypes pattern must hold no
+            // The empty argument array means the MixingImplicitWithOtherExecutableTypes pattern must hold no
             // placeholders. Otherwise Java's formatter throws for a missing argument instead of
             // returning a message.
-            global::java.lang.IllegalArgumentException illegalArgumentException = new global::java.lang.IllegalArgumentException(global::java.lang.String.format(this.getLoggingLocale(), MixedImplicitExecutableTypes(), new object[0]));
+            global::java.lang.IllegalArgumentException illegalArgumentException = new global::java.lang.IllegalArgumentException(global::java.lang.String.format(this.getLoggingLocale(), MixingImplicitWithOtherExecutableTypes(), new object[0]));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
             global::java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange((object[])stackTrace, (int)1, (int)stackTrace.Length));
             return illegalArgumentException;
@@ -231,7 +231,7 @@ namespace org.hibernate.validator.@internal.util.logging {
         public global::javax.validation.ValidationException getBeanClassHasAlreadyBeConfiguredViaProgrammaticApiException(global::java.lang.Class beanClass) {
             // Only the bean class is formatted. The other "configured more than once" errors add
             // the member after the class.
-            global::javax.validation.ValidationException validationException = new global::javax.validation.ValidationException(global::java.lang.String.format(this.getLoggingLocale(), BeanClassConfiguredMoreThanOnce(), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(beanClass)));
+            global::javax.validation.ValidationException validationException = new global::javax.validation.ValidationException(global::java.lang.String.format(this.getLoggingLocale(), TypeConfiguredMoreThanOnce(), (object)new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(beanClass)));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(validationException);
             global::java.lang.Throwable.instancehelper_setStackTrace(validationException, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange((object[])stackTrace, (int)1, (int)stackTrace.Length));
             return validationException;

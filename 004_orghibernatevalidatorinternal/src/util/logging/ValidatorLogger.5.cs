@@ -37,7 +37,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // There is only one argument, the type wrapped for display. No index is passed,
             // because this message covers a type with several type arguments where none was
             // chosen.
-            global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), MultipleTypeArgumentsWithoutIndex(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(type)}));
+            global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ArgumentIndexRequired(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(type)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
             global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
@@ -48,7 +48,7 @@ namespace org.hibernate.validator.@internal.util.logging {
         public global::javax.validation.ValidationException getContainerElementTypeHasAlreadyBeenConfiguredViaProgrammaticApiException(global::java.lang.reflect.Type type) {
             // Same construction and trimming as above, using the programmatic-API duplicate
             // template.
-            global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ContainerElementTypeDuplicateInProgrammaticApi(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(type)}));
+            global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ContainerElementTypeConfiguredMoreThanOnce(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(type)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
             global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;

@@ -6,7 +6,6 @@ using com.alibaba.fastjson;
 using com.torvanor.parser;
 using com.torvanor.parser.entity.frame;
 using com.torvanor.parser.info;
-using java = global::java;
 
 #pragma warning disable 1591, 0169, 1634, 0162, 0219
 

@@ -4,7 +4,6 @@ using IKVM.Attributes;
 using IKVM.Runtime;
 using com.torvanor.parser.entity.data;
 using com.torvanor.parser.entity.frame;
-using java = global::java;
 
 #pragma warning disable 1591, 0169, 1634, 0162, 0219
 

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using java = global::java;
 
 #pragma warning disable 1591, 0169, 1634, 0162, 0219
 

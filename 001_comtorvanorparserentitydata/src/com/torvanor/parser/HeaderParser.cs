@@ -3,7 +3,6 @@ namespace com.torvanor.parser
 	using System;
 	using System.Text;
 	using Arrays = java.util.Arrays;
-	using HexUtil = com.torvanor.parser.utils.HexUtil;
 	using Frame = com.torvanor.parser.entity.frame.Frame;
 	using ACKHeader = com.torvanor.parser.entity.frame.Header.ACKHeader;
 	using HBDHeader = com.torvanor.parser.entity.frame.Header.HBDHeader;
