@@ -4920,12 +4920,12 @@ namespace Communication
             // silently.
             try
             {
-                String path = String.Format(type + "_Error_Logs\\") + DateTime.Now.ToString("yyyyMMdd");
+                String path = Path.Combine(type + "_Error_Logs", DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
-                StreamWriter writer = new StreamWriter(new FileStream(path + @"\" + DateTime.Now.ToString("yyyyMMdd") + ".txt", FileMode.Append));
+                StreamWriter writer = new StreamWriter(new FileStream(Path.Combine(path, DateTime.Now.ToString("yyyyMMdd") + ".txt"), FileMode.Append));
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine(String.Format("---------------------- Date:{0} ----------------------", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")));
                 sb.AppendLine(msg);
@@ -4967,12 +4967,12 @@ namespace Communication
             // anything else a "[OUT] [time]   message" line. Write failures drop the entry.
             try
             {
-                String path = String.Format(type + "_Info_Logs\\") + DateTime.Now.ToString("yyyyMMdd");
+                String path = Path.Combine(type + "_Info_Logs", DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
-                StreamWriter writer = new StreamWriter(new FileStream(path + @"\" + DateTime.Now.ToString("yyyyMMddHH") + ".txt", FileMode.Append));
+                StreamWriter writer = new StreamWriter(new FileStream(Path.Combine(path, DateTime.Now.ToString("yyyyMMddHH") + ".txt"), FileMode.Append));
                 StringBuilder sb = new StringBuilder();
                 //回显中的转义字符不再显示\r\n\t，且增加时间戳区分
                 if (format == 1)
