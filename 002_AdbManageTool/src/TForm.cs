@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-namespace Adb_Manage_Tool
+namespace CommandUC
 {
     /// <summary>
     /// A borderless Form that draws its own caption, buttons and border, and emulates maximise
@@ -106,10 +106,12 @@ namespace Adb_Manage_Tool
             // off.
             AutoScaleMode = AutoScaleMode.None;
             // A window region has a fixed shape, so it is rebuilt on every resize to keep the
-            // 4-pixel rounded corners matching the current Width and Height.
+            // 4-pixel rounded corners matching the current Width and Height. The region calls are
+            // Windows' own (user32/gdi32); elsewhere the window keeps square corners.
             this.Resize += (sender, e) =>
             {
-                SetWindowRgn(Handle, CreateRoundRectRgn(0, 0, this.Width, this.Height, 4, 4), true);
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    SetWindowRgn(Handle, CreateRoundRectRgn(0, 0, this.Width, this.Height, 4, 4), true);
             };
         }
 
@@ -879,8 +881,20 @@ namespace Adb_Manage_Tool
             // This is meant to be called from a child control's MouseDown handler. Capture is
             // released first so the system move loop gets the mouse. SC_MOVE + HTCAPTION is
             // 0xF012, which starts a drag of the window.
+            // The calls are Windows' own (user32); elsewhere the window is not dragged this way.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return;
             ReleaseCapture();
             SendMessage(this.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
+        }
+
+        /// <summary>
+        /// Toggles between maximised and normal, as the maximise button does (callers use it on a
+        /// double-click of their own caption panel).
+        /// </summary>
+        public void SetWindowsMaxMin()
+        {
+            WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
         }
 
         //更多菜单事件

@@ -12,7 +12,7 @@ namespace CommandUC {
         public bool is_multi_key;
         public List<Control> list_relatived_controls;
 
-        public ControlObj(Control _control, List<Control> _relatived_controls, string _default_value) {
+        public ControlObj(Control _control = null, List<Control> _relatived_controls = null, string _default_value = "") {
             this.control = _control;
             this.list_relatived_controls = _relatived_controls;
             this.default_value = _default_value;

@@ -1,5 +1,4 @@
 using CommandUC.Comm;
-using SharedClass.Comms;
 using System;
 using System.Linq;
 using System.Windows.Forms;

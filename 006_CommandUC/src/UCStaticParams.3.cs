@@ -1,6 +1,5 @@
 using CommandUC.Comm;
 using CommandUC.Usercontrol;
-using Communication.Protocol.Classes;
 using System;
 using System.Linq;
 

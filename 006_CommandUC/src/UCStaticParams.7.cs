@@ -38,21 +38,6 @@ namespace CommandUC
         public static string Device_Password_Original = string.Empty;
 
         /// <summary>
-        /// Typed only as object and null until set. Readers must null-check it and cast to whatever
-        /// type the setter stored; a wrong cast throws InvalidCastException at the read, not where
-        /// the value was stored.
-        /// </summary>
-        public static object device_obj = null;
-
-        /// <summary>
-        /// Null until assigned. Version's &lt; and &lt;= operators throw ArgumentNullException when
-        /// the left side is null, and &gt; and &gt;= do so when the right side is. Calling a member
-        /// on it throws NullReferenceException, so check for null before comparing it against a
-        /// required version.
-        /// </summary>
-        public static Version MT_Version = null;
-
-        /// <summary>
         /// Four separate maps from a string key to a UC instance, numbered 1 to 4. Each starts
         /// empty and is shared by all code in the process, so entries stay until removed and
         /// outlive the form that added them. Add throws ArgumentException on a key already present,

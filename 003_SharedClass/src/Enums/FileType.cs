@@ -7,6 +7,8 @@ namespace SharedClass.Enums
     {
         Windows = 0,
         Unix = 1,
-        Mac = 2
+        Mac = 2,
+        JCM_BIN = 3,
+        JCM_XGGL = 4
     }
 }

@@ -27,6 +27,10 @@ namespace SharedClass.Helpers
         /// <returns></returns>
         public static  FileType DetermineFileFormat(string fileName)
         {
+            // JCM files are told by their suffix alone: .bin and .ggl.
+            string extension = Path.GetExtension(fileName).ToLower();
+            if (extension == ".bin") return FileType.JCM_BIN;
+            if (extension == ".ggl") return FileType.JCM_XGGL;
             byte[] data = File.ReadAllBytes(fileName);
             int index = 0;
 

@@ -1938,12 +1938,12 @@ namespace CommandUC.ChildForms
             lbInfo.ForeColor = color;
 
 
-            // ShowMessage always reports CHECK_FIRMWARE as the step. Both event-args objects are
+            // ShowMessage always reports Upgrading as the step. Both event-args objects are
             // single instances reused for every raise, so a subscriber that keeps one sees later
             // values.
             upgrade_arge.Progress_Maximum = pbProcess.Maximum;
             upgrade_arge.Progress_Value = pbProcess.Value;
-            upgrade_arge.UpgradeStep = Upgrade_Step_Custom.CHECK_FIRMWARE;
+            upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
             upgrade_arge.Tip_Message = msg;
             send_upgrade_event();
         }

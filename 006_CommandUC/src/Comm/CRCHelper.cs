@@ -64,6 +64,8 @@ namespace CommandUC.Comm
                 // extension is kept.
                 tempFilePath = SharedPublicHelper.SharedCombinePath(tempFilePath, Guid.NewGuid().ToString().Replace("-","")+ Path.GetExtension(path));
                 StreamWriter newfs = new StreamWriter(new FileStream(tempFilePath, FileMode.Create));
+                // The length below drops a two-byte line ending, so lines end with \r\n on every OS.
+                newfs.NewLine = "\r\n";
                 // The reader skips a byte order mark and the writer re-encodes as UTF-8 without
                 // one, so the hash runs over the re-encoded bytes.
                 StreamReader oldfs = new StreamReader(new FileStream(path, FileMode.Open));
@@ -96,8 +98,7 @@ namespace CommandUC.Comm
                         else newfs.WriteLine(strLine);
                         break;
                     }
-                    // JCM lines end with a bare \n. Other lines get Environment.NewLine, which is
-                    // \r\n on Windows.
+                    // JCM lines end with a bare \n, other lines with \r\n.
                     if (isJCM)//JCM需要特殊处理，部分读取加\n
                     {
                         newfs.Write(strLine + "\n");

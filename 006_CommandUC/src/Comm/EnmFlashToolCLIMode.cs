@@ -1,6 +1,5 @@
 namespace CommandUC.Comm
 {
-    using CommandUC.Helper;
     using System.ComponentModel;
 
     /// <summary>

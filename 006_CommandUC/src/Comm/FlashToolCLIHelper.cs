@@ -525,7 +525,7 @@ namespace CommandUC.Comm
                 // at burn in UART mode.
                 upgrade_arge.Progress_Maximum = progressMaximum;
                 upgrade_arge.Progress_Value = 1;
-                upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Preparing;
+                upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Prepare;
                 upgrade_arge.Tip_Message = "Preparing...";
                 send_upgrade_event();
             }
@@ -536,7 +536,7 @@ namespace CommandUC.Comm
             result = CopyFile(filePath, 0);
 
             upgrade_arge.Progress_Value = 3;
-            upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Preparing;
+            upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Prepare;
             upgrade_arge.Tip_Message = "Preparing...";
             send_upgrade_event();
             if (result.IsSuccess)
@@ -547,7 +547,7 @@ namespace CommandUC.Comm
                 filePath = Get_FlashToolCLI_FilePath(SharedPublicHelper.GetFileName_Shared(filePath));
                 result = Init(filePath, baudRate);
                 upgrade_arge.Progress_Value = 6;
-                upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Preparing;
+                upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Prepare;
                 upgrade_arge.Tip_Message = "Preparing...";
                 send_upgrade_event();
                 if (result.IsSuccess)
@@ -556,7 +556,7 @@ namespace CommandUC.Comm
                     if (flashToolCLIMode == EnmFlashToolCLIMode.UART)
                     {
                         upgrade_arge.Progress_Value = 10;
-                        upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Wait_Download;
+                        upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
                         upgrade_arge.Tip_Message = "Connect...";
                         send_upgrade_event();
                         // UART steps run with isPath false, so they depend on ExecuteProcess
@@ -567,7 +567,7 @@ namespace CommandUC.Comm
                         if (result.IsSuccess)
                         {
                             upgrade_arge.Progress_Value = 25;
-                            upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Wait_Download;
+                            upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
                             if (isErase)
                             {
                                 upgrade_arge.Tip_Message = "Erase...";
@@ -582,7 +582,7 @@ namespace CommandUC.Comm
                             if (result.IsSuccess)
                             {
                                 upgrade_arge.Progress_Value = 50;
-                                upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Wait_Download;
+                                upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
                                 upgrade_arge.Tip_Message = "Burning...";
                                 send_upgrade_event();
                                 // The 6000 ms auto-reset timer adds 1 to progress per tick during
@@ -618,17 +618,17 @@ namespace CommandUC.Comm
                                     // Before the reset, progress is set to maxTime whatever value
                                     // the timer reached, so the bar never goes back.
                                     upgrade_arge.Progress_Value = maxTime;
-                                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Wait_Download;
+                                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
                                     upgrade_arge.Tip_Message = "Reset...";
                                     send_upgrade_event();
                                     result = reset_uart(portName, false);
 
                                     if (result.IsSuccess)
                                     {
-                                        // Only UART mode reports Download_Success. The other modes
+                                        // Only UART mode reports Ok. The other modes
                                         // return the result without a final event.
                                         upgrade_arge.Progress_Value = progressMaximum;
-                                        upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Download_Success;
+                                        upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Ok;
                                         upgrade_arge.Tip_Message = "Success";
                                         send_upgrade_event();
                                     }
@@ -639,7 +639,7 @@ namespace CommandUC.Comm
                     else if (flashToolCLIMode == EnmFlashToolCLIMode.USB)
                     {
                         // USB mode sends no progress events between steps, so the last event the
-                        // caller sees is the Preparing one at value 6.
+                        // caller sees is the Prepare one at value 6.
                         result = connect_usb(portName);
 
                         if (result.IsSuccess)
@@ -724,7 +724,7 @@ namespace CommandUC.Comm
                     {
                         upgrade_arge.Progress_Value = value;
                     }
-                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Wait_Download;
+                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
                     upgrade_arge.Tip_Message = "Burning...";
                     send_upgrade_event();
                 }
@@ -793,7 +793,7 @@ namespace CommandUC.Comm
                 // counts as failure and becomes FailMessage, so an empty return is the only
                 // success signal. The cli_log and customErrors parameters do not affect the
                 // outcome.
-                value = new CmdHelper().ExeCommand(commands, "", EnmExternalUpgraderType.FlashToolCliX64);
+                value = new CmdHelper().ExeCommand(commands, "", EnmExternalUpgraderType.FlashTools);
 
                 if (!string.IsNullOrWhiteSpace(value))
                 {

@@ -16,7 +16,7 @@ using System.Text.RegularExpressions;
 
 namespace CommandUC.Comm
 {
-    public class MultimodeUpgradeHelper
+    public partial class MultimodeUpgradeHelper
     {
         private ExSerialPort spCom;
 

@@ -1,4 +1,3 @@
-using CommandUC.Helper;
 
 namespace CommandUC.Comm
 {

@@ -32,7 +32,7 @@ namespace CommandUC.Comm
             IPEndPoint[] activePorts = null;
 
             //Tcp active ports
-            if (type == PortType.Tcp)
+            if (type == PortType.TCP)
                 activePorts = ipGlobalProperties.GetActiveTcpListeners();
             else //udp active ports
                 activePorts = ipGlobalProperties.GetActiveUdpListeners();

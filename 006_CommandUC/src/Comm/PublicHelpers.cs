@@ -11,7 +11,6 @@ using System.Drawing.Drawing2D;
 using System.Text;
 using SharedClass.Helpers;
 using CommandUC.Models;
-using CommandUC.Common;
 using System.Management;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;

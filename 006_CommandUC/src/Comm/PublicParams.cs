@@ -8,6 +8,16 @@ namespace CommandUC.Comm
     /// </summary>
     public class PublicParams
     {
+        /// <summary>
+        /// The log type of this program and command keys of the protocol tables.
+        /// </summary>
+        public const string StrMT = "MT";
+        public const string StrOUT = "OUT";
+        public const string StrAIS = "AIS";
+        public const string StrDIS = "DIS";
+        public const string StrCANALM = "CANALM";
+        public const string StrCANQL = "CANQL";
+
         public static int StartIndexParseCommand = 7;
 
         public static int StartIndexParseCommandLength = 3;

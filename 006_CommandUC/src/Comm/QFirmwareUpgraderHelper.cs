@@ -210,7 +210,7 @@ namespace CommandUC.Comm
                         progress_Value = 1;
                         upgrade_arge.Progress_Maximum = progressMaximum;
                         upgrade_arge.Progress_Value = progress_Value;
-                        upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Normal;
+                        upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Prepare;
                         upgrade_arge.Tip_Message = "Preparing...";
                         this.send_upgrade_event();
 
@@ -376,7 +376,7 @@ namespace CommandUC.Comm
                 }
 
                 cmdTexts = arrs.ToArray();
-                errLogs = this.cmdHelper.ExeCommand(cmdTexts, string.Empty, EnmExternalUpgraderType.Huawei);
+                errLogs = this.cmdHelper.ExeCommand(cmdTexts, string.Empty, EnmExternalUpgraderType.QFirmwareUpgrader);
                 // Any non-blank error text from the shell counts as failure, even if the upgrader
                 // went on to finish.
                 if (!string.IsNullOrWhiteSpace(errLogs))
@@ -825,7 +825,7 @@ namespace CommandUC.Comm
                 {
                     upgrade_arge.Progress_Maximum = maxValue;
                     upgrade_arge.Progress_Value = progress_Value;
-                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.MTUpgrade;
+                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
                     upgrade_arge.Tip_Message = cmdMessage;
 
                     this.send_upgrade_event();
@@ -865,7 +865,7 @@ namespace CommandUC.Comm
                     {
                         upgrade_arge.Progress_Value = value;
                     }
-                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.MTUpgrade;
+                    upgrade_arge.UpgradeStep = Upgrade_Step_Custom.Upgrading;
 
                     send_upgrade_event();
                 }

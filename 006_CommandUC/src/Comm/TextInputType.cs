@@ -1,4 +1,3 @@
-using CommandUC.Helper;
 using System.ComponentModel;
 
 namespace CommandUC.Comm

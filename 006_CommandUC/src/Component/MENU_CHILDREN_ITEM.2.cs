@@ -28,7 +28,9 @@ namespace CommandUC.Component
             InitializeComponent();
 
             tooltip = new ToolTip();
-            tooltip.BackColor = Color.Transparent;
+            // Mono's tool tip window refuses a transparent back colour (ArgumentException); it keeps its own there.
+            if (Type.GetType("Mono.Runtime") == null)
+                tooltip.BackColor = Color.Transparent;
             tooltip.ForeColor = Color.Green;
             tooltip.AutoPopDelay = 30000;
             tooltip.InitialDelay = 100;

@@ -1,0 +1,242 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using CommandUC;
+using CommandUC.Comm;
+using Communication;
+using CommandUC.Component;
+using CommandUC.Models;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class CommandUCTests
+    {
+        [Fact]
+        public void ControlObj_ReadsAndWritesEachControlKind()
+        {
+            var cb = new CB();
+            cb.Items.AddRange(new object[] { "0-Disable", "1-Enable", "2" });
+            var cbObj = new ControlObj(cb, null, "1");
+            Assert.Equal("1-Enable", cb.SelectedItem);
+            Assert.True(cbObj.Parse_Control_Value("2"));
+            Assert.Equal("2", cbObj.Get_Control_Value());
+            Assert.True(cbObj.Parse_Control_Value("-1"));
+            Assert.Equal(-1, cb.SelectedIndex);
+            Assert.Equal("", cbObj.Get_Control_Value());
+
+            var nudObj = new ControlObj(new NUD { Minimum = 0, Maximum = 100 }, null, "5");
+            Assert.Equal("5", nudObj.Get_Control_Value());
+            Assert.False(nudObj.Parse_Control_Value("101"));
+            Assert.False(nudObj.Parse_Control_Value("x"));
+            Assert.Equal("5", nudObj.Get_Control_Value());
+
+            var tbObj = new ControlObj(new TB(), null, "");
+            Assert.True(tbObj.Parse_Control_Value("abc"));
+            Assert.Equal("abc", tbObj.Get_Control_Value());
+
+            foreach (Control toggle in new Control[] { new CHECK(), new SWITCH() })
+            {
+                var obj = new ControlObj(toggle, null, "1");
+                Assert.Equal("1", obj.Get_Control_Value());
+                obj.Parse_Control_Value("0");
+                Assert.Equal("0", obj.Get_Control_Value());
+            }
+        }
+
+        [Fact]
+        public void ControlObj_AdaptsToTheProtocolFieldAndHidesAReservedOne()
+        {
+            var cb = new CB();
+            var cbObj = new ControlObj(cb, null, "");
+            var field = new FieldDefineClass { Left = 1, Right = 3, Default = "2" };
+            field.List_Modifytypes.AddRange(new[] { FieldDefineClass.Modify_Type.Left, FieldDefineClass.Modify_Type.Right, FieldDefineClass.Modify_Type.Default });
+            cbObj.Set_Control_Adapt(field);
+            Assert.Equal(new object[] { "1", "2", "3" }, cb.Items.Cast<object>().ToArray());
+            Assert.Equal("2", cbObj.Get_Control_Value());
+
+            var label = new Label();
+            var tbObj = new ControlObj(new TB { Text = "x" }, new List<Control> { label }, "");
+            var len = new FieldDefineClass { Len = 0 };
+            len.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Len);
+            tbObj.Set_Control_Adapt(len);
+            Assert.False(label.Visible);
+            Assert.Equal("", tbObj.Get_Control_Value());
+        }
+
+        class Page : UC
+        {
+            public readonly CB Mode = new CB();
+            public readonly NUD Time = new NUD { Maximum = 100 };
+
+            public Page()
+            {
+                Command = "TST";
+                Mode.Items.AddRange(new object[] { "0-Off", "1-On" });
+                PANEL_CENTER.Controls.Add(Mode);
+                PANEL_CENTER.Controls.Add(Time);
+                Dic_Index_ControlObj = new Dictionary<int, ControlObj>
+                {
+                    { 1, new ControlObj(Mode, null, "0") },
+                    { 2, new ControlObj(Time, null, "30") },
+                };
+                Refresh_CommandContext();
+            }
+        }
+
+        [Fact]
+        public void UC_BuildsItsCommandFromItsControlsAndFillsThemFromAReply()
+        {
+            UCStaticParams.Current_Operation_Preset = OperationPreset.Preset0;
+            UCStaticParams.Device_Password_Original = "pw";
+            var page = new Page();
+            Assert.Equal("AT@TST=pw,0,30,FFFF$", page.Command_Context);
+
+            page.Time.Value = 45;
+            Assert.Equal("AT@TST=pw,0,45,FFFF$", page.Command_Context);
+
+            Assert.True(page.ParseCommand("+QRY:TST,a,b,c,d,e,f,1,7,FFFF,20260101,0001$"));
+            Assert.Equal("AT@TST=pw,1,7,FFFF$", page.Command_Context);
+            Assert.False(page.ParseCommand("+QRY:TST,a,b,c,d,e,f,1,700,FFFF,20260101,0001$"));
+            Assert.True(page.ParseCommandContext("AT@TST=pw,0,9,FFFF$", ",,,,,,"));
+            Assert.Equal("AT@TST=pw,0,9,FFFF$", page.Command_Context);
+
+            object sent = null;
+            page.CommandSendEvent += s => sent = s;
+            ((Button)page.Controls.Find("BTN_SEND", true)[0]).PerformClick();
+            Assert.Same(page, sent);
+        }
+
+        class CaptionForm : TForm
+        {
+            public bool MoreClicked;
+            protected override void MoreMenuClick(object sender, EventArgs e) => MoreClicked = true;
+            public void ClickAt(int x, int y) => OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        [Fact]
+        public void TForm_OpensWithItsCaptionButtonsWorking()
+        {
+            var form = new CaptionForm { Text = "Caption", Width = 640, MoreMenuIsHide = false };
+            Assert.NotNull(form.CloseButtonImage);
+            form.Show();
+            form.Refresh();
+            Application.DoEvents();
+            using (var bmp = new Bitmap(form.Width, form.Height))
+            {
+                form.DrawToBitmap(bmp, new Rectangle(0, 0, form.Width, form.Height));
+                Assert.Equal(Color.FromArgb(6, 93, 162).ToArgb(), bmp.GetPixel(300, 2).ToArgb());
+            }
+
+            // Right to left, 25 pixels apart: close 615, maximise 590, minimise 565, more menu 540.
+            form.ClickAt(545, 12);
+            Assert.True(form.MoreClicked);
+            form.ClickAt(595, 12);
+            Assert.Equal(FormWindowState.Maximized, form.WindowState);
+            form.SetWindowsMaxMin();
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
+            form.ClickAt(620, 12);
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void Menu_OpensASectionsPagesAndPassesOnThePageClicked()
+        {
+            var sections = new List<MenuItemModel>();
+            foreach (string name in new[] { "Network", "Report" })
+            {
+                sections.Add(new MenuItemModel { Text = name, Childrens = new List<MenuItemModel> { new MenuItemModel { Text = name + " page" } } });
+            }
+            var menu = new MENU { Size = new Size(220, 400), DataSource = sections };
+            object clicked = null;
+            menu.SelectedItem += (sender, e) => clicked = sender;
+            var parents = menu.Controls.OfType<MENU_PARENT_ITEM>().ToList();
+            Assert.Equal(new[] { "Network", "Report" }, parents.Select(p => p.GetLabTitle()));
+
+            parents[1].lblParentTitle_MouseDown(parents[1], null);
+            Assert.Same(parents[1], clicked);
+            var page = menu.Controls.OfType<Panel>().Single(p => p.Visible).Controls.OfType<MENU_CHILDREN_ITEM>().Single();
+            Assert.Equal("Report page", page.GetLabTitle());
+            Assert.True(page.Parent.Top >= parents[1].Bottom);
+            page.lblTitle_MouseDown(page, null);
+            Assert.Same(page, clicked);
+        }
+
+        [Fact]
+        public void MyParser_SplitsRepliesIntoLinesAndWaitsForTheRest()
+        {
+            var parser = new MyParser();
+            parser.Write("AT+MCUV\r\nOK\r\n+ACK:MCUV,1.02");
+            Assert.Equal("AT+MCUV\r\n", parser.NextSentence().ToString());
+            Assert.Equal("OK\r\n", parser.NextSentence().ToString());
+            Assert.Null(parser.NextSentence());
+            parser.Write(",0001\r\n");
+            Sentence reply = parser.NextSentence();
+            Assert.Equal("+ACK:MCUV,1.02,0001\r\n", reply.ToString());
+            Assert.Equal("1.02", reply[1]);
+        }
+
+        [Fact]
+        public void CommParser_DropsSentencesWithABadChecksum()
+        {
+            var parser = new Comm_Parser();
+            // XOR of "AB" is 0x03.
+            parser.Write("noise$AB*03\r\n$AB*04\r\n$CD*07\r\n");
+            Assert.Equal("$AB*03\r\n", parser.NextSentence().ToString());
+            Assert.Equal("$CD*07\r\n", parser.NextSentence().ToString());
+            Assert.Null(parser.NextSentence());
+        }
+
+        [Fact]
+        public void PortHelper_SeesListenersAndRefusesAMissingSerialPort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Assert.True(PortHelper.PortInUse(port, PortType.TCP));
+            listener.Stop();
+            Assert.False(PortHelper.PortInUse(port, PortType.TCP));
+
+            using (var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                Assert.True(PortHelper.PortInUse(((IPEndPoint)udp.Client.LocalEndPoint).Port, PortType.UDP));
+            }
+            Assert.False(PortHelper.IsPortOpen("/dev/no-such-port"));
+        }
+
+        [Fact]
+        public void FieldsHelper_HidesAFieldOnlyBelowTheModelsProtocolVersion()
+        {
+            StaticParams.probe_obj = new ProbeArgs { Device_Type = "8001" };
+            try
+            {
+                StaticParams.login_protocolver = "V15";
+                Assert.False(FieldsHelper.IsShow_BSS_Greater_Equal_P11());
+                StaticParams.login_protocolver = "v16";
+                Assert.True(FieldsHelper.IsShow_BSS_Greater_Equal_P11());
+                StaticParams.login_protocolver = "1.x";
+                Assert.False(FieldsHelper.IsShow_BSS_Greater_Equal_P11());
+
+                StaticParams.probe_obj.Device_Type = "FFFF";
+                Assert.True(FieldsHelper.IsShow_BSS_Greater_Equal_P11());
+
+                UCStaticParams.device_obj = new DeviceObj();
+                UCStaticParams.device_obj.Protocol_Obj.Protocol_Root = "v40";
+                StaticParams.probe_obj.Protocol_Root = "35";
+                Assert.True(FieldsHelper.IsShowFromRoot("GTC", "Type99"));
+                StaticParams.probe_obj.Protocol_Root = "34";
+                Assert.False(FieldsHelper.IsShowFromRoot("GTC", "Type99"));
+            }
+            finally
+            {
+                StaticParams.probe_obj = null;
+                StaticParams.login_protocolver = string.Empty;
+                UCStaticParams.device_obj = null;
+            }
+        }
+    }
+}
