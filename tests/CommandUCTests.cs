@@ -20,9 +20,10 @@ namespace Program.Tests
         public void ControlObj_ReadsAndWritesEachControlKind()
         {
             var cb = new CB();
-            cb.Items.AddRange(new object[] { "0-Disable", "1-Enable", "2" });
+            cb.Items.AddRange(new object[] { "0-Disable", "1 – Enable", "2" });
             var cbObj = new ControlObj(cb, null, "1");
-            Assert.Equal("1-Enable", cb.SelectedItem);
+            new ControlObj(cb, null); // no default: the control keeps what the page set
+            Assert.Equal("1 – Enable", cb.SelectedItem);
             Assert.True(cbObj.Parse_Control_Value("2"));
             Assert.Equal("2", cbObj.Get_Control_Value());
             Assert.True(cbObj.Parse_Control_Value("-1"));

@@ -12,12 +12,15 @@ namespace CommandUC {
         public bool is_multi_key;
         public List<Control> list_relatived_controls;
 
-        public ControlObj(Control _control = null, List<Control> _relatived_controls = null, string _default_value = "") {
+        public ControlObj(Control _control = null, List<Control> _relatived_controls = null, string _default_value = null) {
             this.control = _control;
             this.list_relatived_controls = _relatived_controls;
-            this.default_value = _default_value;
+            this.default_value = _default_value ?? string.Empty;
 
-            Parse_Control_Value(this.default_value);
+            // Without a default the control keeps what the page set it to.
+            if (_default_value != null) {
+                Parse_Control_Value(this.default_value);
+            }
         }
 
 

@@ -321,6 +321,7 @@ namespace CommandUC
         /// <summary>
         /// Fills the controls from a saved command text (e.g. "AT@ACK=pwd,1,0,FFFF$"): the prefix
         /// (",,,,,,", also when left out) moves its first value to the field a device reply has it in.
+        /// Parsed as an imported command text is, so only the closing "FFFF$" is left off.
         /// </summary>
         public bool ParseCommandContext(string command_context, string prefix = ",,,,,,")
         {
@@ -328,7 +329,27 @@ namespace CommandUC
             {
                 return false;
             }
-            return ParseCommand(prefix + command_context);
+            bool from_import = UCStaticParams.PublicCurrentFromImport;
+            UCStaticParams.PublicCurrentFromImport = true;
+            try
+            {
+                return ParseCommand(prefix + command_context);
+            }
+            finally
+            {
+                UCStaticParams.PublicCurrentFromImport = from_import;
+            }
+        }
+
+        /// <summary>
+        /// Opens this command's page of the device's protocol in the browser.
+        /// </summary>
+        public void CommandDetailsView()
+        {
+            if (Command_Browse_Protocol_Details)
+            {
+                StaticPublicHelpers.ProcessStart("", "", "", EnmProcessStartType.ProtocolDetails, this.Command);
+            }
         }
 
         public void Show_Tip(Control control, string tip)

@@ -21,14 +21,14 @@ namespace CommandUC
         }
 
         /// <summary>
-        /// The code of an item: the text before its first '-' (or ':'), or the whole item.
+        /// The code of an item: the text before its first '-' or '–' (or ':'), or the whole item, trimmed.
         /// </summary>
         public static string ItemCode(object item)
         {
             string s = item == null ? string.Empty : item.ToString();
-            int i = s.IndexOf('-');
+            int i = s.IndexOfAny(new[] { '-', '–' });
             if (i < 0) i = s.IndexOf(':');
-            return i > 0 ? s.Substring(0, i) : s;
+            return (i > 0 ? s.Substring(0, i) : s).Trim();
         }
 
         [Browsable(true)]

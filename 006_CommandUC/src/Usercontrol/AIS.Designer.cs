@@ -24,18 +24,18 @@ namespace CommandUC.Usercontrol
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.CB_AIS_InputID = new CommandUC.Comm.CB(this.components);
+            this.CB_AIS_InputID = new CommandUC.CB(this.components);
             this.label6 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.NUD_MaxVoltageThreshold = new CommandUC.Comm.NUD(this.components);
+            this.NUD_MaxVoltageThreshold = new CommandUC.NUD(this.components);
             this.label9 = new System.Windows.Forms.Label();
             this.flowLayoutPanel_AIS = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.flp_panel_2 = new System.Windows.Forms.Panel();
             this.flp_panel_3 = new System.Windows.Forms.Panel();
             this.flp_panel_4 = new System.Windows.Forms.Panel();
-            this.CB_AIS_Mode = new CommandUC.Comm.CB(this.components);
-            this.NUD_MinVoltageThreshold = new CommandUC.Comm.NUD(this.components);
+            this.CB_AIS_Mode = new CommandUC.CB(this.components);
+            this.NUD_MinVoltageThreshold = new CommandUC.NUD(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_MaxVoltageThreshold)).BeginInit();
             this.flowLayoutPanel_AIS.SuspendLayout();
@@ -273,12 +273,12 @@ namespace CommandUC.Usercontrol
 
         private System.Windows.Forms.Label label3;
 
-        private Comm.CB CB_AIS_InputID;
+        private CommandUC.CB CB_AIS_InputID;
 
         private System.Windows.Forms.Label label6;
 
         private System.Windows.Forms.Label label8;
-        private Comm.NUD NUD_MaxVoltageThreshold;
+        private CommandUC.NUD NUD_MaxVoltageThreshold;
 
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_AIS;
@@ -287,8 +287,8 @@ namespace CommandUC.Usercontrol
         private System.Windows.Forms.Panel flp_panel_3;
         private System.Windows.Forms.Panel flp_panel_4;
 
-        private Comm.CB CB_AIS_Mode;
+        private CommandUC.CB CB_AIS_Mode;
 
-        private Comm.NUD NUD_MinVoltageThreshold;
+        private CommandUC.NUD NUD_MinVoltageThreshold;
     }
 }

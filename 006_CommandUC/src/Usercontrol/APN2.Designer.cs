@@ -36,20 +36,20 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label4 = new System.Windows.Forms.Label();
-            this.TB_APN = new CommandUC.Usercontrol.TB(this.components);
+            this.TB_APN = new CommandUC.TB(this.components);
             this.label3 = new System.Windows.Forms.Label();
-            this.TB_USERNAME = new CommandUC.Usercontrol.TB(this.components);
+            this.TB_USERNAME = new CommandUC.TB(this.components);
             this.label5 = new System.Windows.Forms.Label();
-            this.TB_PASSWORD = new CommandUC.Usercontrol.TB(this.components);
+            this.TB_PASSWORD = new CommandUC.TB(this.components);
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_AUTH = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_AUTH = new CommandUC.CB(this.components);
             this.flowLayoutPanel_APN2 = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.flp_panel_2 = new System.Windows.Forms.Panel();
             this.flp_panel_3 = new System.Windows.Forms.Panel();
             this.flp_panel_4 = new System.Windows.Forms.Panel();
             this.flp_panel_5 = new System.Windows.Forms.Panel();
-            this.CB_Mode = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_Mode = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_APN2.SuspendLayout();

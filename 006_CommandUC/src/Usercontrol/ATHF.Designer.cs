@@ -35,7 +35,7 @@ namespace CommandUC.Usercontrol
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.CB_Mode = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_Mode = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             this.SuspendLayout();

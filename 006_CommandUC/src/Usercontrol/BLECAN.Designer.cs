@@ -24,13 +24,13 @@ namespace CommandUC.Usercontrol
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.CB_MODE_BLECAN = new CommandUC.Comm.CB(this.components);
+            this.CB_MODE_BLECAN = new CommandUC.CB(this.components);
             this.flowLayoutPanel_BLECAN = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.flp_panel_2 = new System.Windows.Forms.Panel();
             this.flp_panel_3 = new System.Windows.Forms.Panel();
-            this.TB_TargetMACAddress = new CommandUC.Comm.TB(this.components);
-            this.TB_PINCode = new CommandUC.Comm.TB(this.components);
+            this.TB_TargetMACAddress = new CommandUC.TB(this.components);
+            this.TB_PINCode = new CommandUC.TB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_BLECAN.SuspendLayout();
             this.flp_panel_1.SuspendLayout();
@@ -199,12 +199,12 @@ namespace CommandUC.Usercontrol
         private System.Windows.Forms.Label label3;
         
         private System.Windows.Forms.Label label2;
-        private Comm.CB CB_MODE_BLECAN;
+        private CommandUC.CB CB_MODE_BLECAN;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_BLECAN;
         private System.Windows.Forms.Panel flp_panel_1;
         private System.Windows.Forms.Panel flp_panel_2;
         private System.Windows.Forms.Panel flp_panel_3;
-        private Comm.TB TB_TargetMACAddress;
-        private Comm.TB TB_PINCode;
+        private CommandUC.TB TB_TargetMACAddress;
+        private CommandUC.TB TB_PINCode;
     }
 }

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SharedClass;
 using CommandUC.Comm;
-using CommandUC.Class;
 
 namespace CommandUC.Usercontrol
 {

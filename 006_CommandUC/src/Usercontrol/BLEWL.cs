@@ -150,7 +150,7 @@ namespace CommandUC.Usercontrol
                             // remaining fields are applied.
                             CB_INDEX_BLEWL.Real_Value = items[7];
 
-                            for (int i = PublicParams.StartIndexParseCommand; i < items.Length - PublicParams.StartIndexParseCommandLength; i++)
+                            for (int i = PublicParams.StartIndexParseCommand; i < items.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str); i++)
                             {
                                 // Field i maps to key i - (StartIndexParseCommand - 1), so the
                                 // first parsed field lands on key 1 (Index).

@@ -87,7 +87,7 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label2 = new System.Windows.Forms.Label();
-            this.CB_BTSENSE_Mode = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_BTSENSE_Mode = new CommandUC.CB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.SuspendLayout();
             // 

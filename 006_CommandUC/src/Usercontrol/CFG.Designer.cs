@@ -542,9 +542,9 @@ namespace CommandUC.Usercontrol
                 {
                     if (StaticParams.probe_obj.Dic_InfoType_Value != null)
                     {
-                        if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.DEVICE_TYPE))
+                        if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.DeviceTypeName))
                         {
-                            deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.DEVICE_TYPE];
+                            deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.DeviceTypeName];
                         }
                     }
                 }
@@ -832,7 +832,7 @@ namespace CommandUC.Usercontrol
                         dicIndex = 2;
                     }
 
-                    if (UCStaticParams.Current_Operation_Preset != OperationPreset.Nothing)
+                    if (UCStaticParams.Current_Operation_Preset != OperationPreset.Preset0)
                     {
                         StaticParams.dic_cfg_command[dicIndex] = isChecked;
                     }
@@ -984,7 +984,7 @@ namespace CommandUC.Usercontrol
             {
                 res_read = string.Format("AT@{0}={1},{2}FFFF$", this.Command, StaticPublicHelpers.GetDevicePassword(false), res_read);
 
-                if (UCStaticParams.Current_Operation_Preset != OperationPreset.Nothing)
+                if (UCStaticParams.Current_Operation_Preset != OperationPreset.Preset0)
                 {
                     try
                     {

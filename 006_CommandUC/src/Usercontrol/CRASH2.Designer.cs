@@ -30,13 +30,13 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_MODE_CRASH2 = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_MODE_CRASH2 = new CommandUC.CB(this.components);
             this.label3 = new System.Windows.Forms.Label();
-            this.CB_SamplingFrequency = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_SamplingFrequency = new CommandUC.CB(this.components);
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.NUD_ThresholdX = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_ThresholdX = new CommandUC.NUD(this.components);
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
@@ -45,36 +45,36 @@ namespace CommandUC.Usercontrol
             this.label1 = new System.Windows.Forms.Label();
             this.label18 = new System.Windows.Forms.Label();
             this.label19 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_CRASH2 = new CommandUC.Usercontrol.CFlowLayoutPanel(this.components);
+            this.flowLayoutPanel_CRASH2 = new CommandUC.CFlowLayoutPanel(this.components);
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.flp_panel_2 = new System.Windows.Forms.Panel();
             this.flp_panel_3 = new System.Windows.Forms.Panel();
             this.flp_panel_4 = new System.Windows.Forms.Panel();
             this.label12 = new System.Windows.Forms.Label();
-            this.NUD_ThresholdY = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_ThresholdY = new CommandUC.NUD(this.components);
             this.label17 = new System.Windows.Forms.Label();
             this.flp_panel_5 = new System.Windows.Forms.Panel();
             this.label15 = new System.Windows.Forms.Label();
-            this.NUD_ThresholdZ = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_ThresholdZ = new CommandUC.NUD(this.components);
             this.flp_panel_6 = new System.Windows.Forms.Panel();
-            this.CB_RecordSensorData = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_RecordSensorData = new CommandUC.CB(this.components);
             this.flp_panel_7 = new System.Windows.Forms.Panel();
-            this.CB_AccelerationDirectionControl = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_AccelerationDirectionControl = new CommandUC.CB(this.components);
             this.flp_panel_8 = new System.Windows.Forms.Panel();
-            this.NUD_SamplesBeforeCrash = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_SamplesBeforeCrash = new CommandUC.NUD(this.components);
             this.flp_panel_9 = new System.Windows.Forms.Panel();
-            this.NUD_SamplesAfterCrash = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_SamplesAfterCrash = new CommandUC.NUD(this.components);
             this.flp_panel_10 = new System.Windows.Forms.Panel();
-            this.CB_RecordGNSSData = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_RecordGNSSData = new CommandUC.CB(this.components);
             this.flp_panel_11 = new System.Windows.Forms.Panel();
             this.label16 = new System.Windows.Forms.Label();
-            this.NUD_GNSSTimeBeforeCrash = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_GNSSTimeBeforeCrash = new CommandUC.NUD(this.components);
             this.flp_panel_12 = new System.Windows.Forms.Panel();
-            this.NUD_GNSSTimeAfterCrash = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_GNSSTimeAfterCrash = new CommandUC.NUD(this.components);
             this.label10 = new System.Windows.Forms.Label();
             this.flp_panel_13 = new System.Windows.Forms.Panel();
             this.label20 = new System.Windows.Forms.Label();
-            this.NUD_CrashDuration = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_CrashDuration = new CommandUC.NUD(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_ThresholdX)).BeginInit();
@@ -743,10 +743,10 @@ namespace CommandUC.Usercontrol
         }
 
         #endregion
-        private CommandUC.Usercontrol.CB CB_MODE_CRASH2;
+        private CommandUC.CB CB_MODE_CRASH2;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label3;
-        private CommandUC.Usercontrol.CB CB_SamplingFrequency;
+        private CommandUC.CB CB_SamplingFrequency;
         private System.Windows.Forms.Label label4;
         private NUD NUD_ThresholdX;
         private System.Windows.Forms.Label label7;
@@ -759,7 +759,7 @@ namespace CommandUC.Usercontrol
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.Label label18;
-        private CommandUC.Usercontrol.CFlowLayoutPanel flowLayoutPanel_CRASH2;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_CRASH2;
         private System.Windows.Forms.Panel flp_panel_1;
         private System.Windows.Forms.Panel flp_panel_2;
         private System.Windows.Forms.Panel flp_panel_3;

@@ -163,10 +163,10 @@ namespace CommandUC.Usercontrol
             try
             {
                 // Without a BUILD_ID the device name stays empty, and no input is filtered.
-                if (StaticParams.probe_obj != null && StaticParams.probe_obj.Dic_InfoType_Value != null && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.BUILD_ID))
+                if (StaticParams.probe_obj != null && StaticParams.probe_obj.Dic_InfoType_Value != null && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.DeviceTypeName))
                 {
                     // An exception here leaves the device name empty.
-                    this.deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.BUILD_ID];
+                    this.deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.DeviceTypeName];
                 }
             }
             catch (Exception)

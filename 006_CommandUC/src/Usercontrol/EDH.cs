@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static CommandUC.Comm.MetaData;
 
 namespace CommandUC.Usercontrol
 {
@@ -68,17 +67,17 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_MODE_EDH = new CommandUC.Comm.CB(this.components);
+            this.CB_MODE_EDH = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.NUD_DRIVING = new CommandUC.Comm.NUD(this.components);
+            this.NUD_DRIVING = new CommandUC.NUD(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.NUD_REST = new CommandUC.Comm.NUD(this.components);
-            this.flowLayoutPanel_EDH = new CommandUC.Comm.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_3 = new CommandUC.Comm.CPanel(this.components);
+            this.NUD_REST = new CommandUC.NUD(this.components);
+            this.flowLayoutPanel_EDH = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_DRIVING)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_REST)).BeginInit();
@@ -290,18 +289,18 @@ namespace CommandUC.Usercontrol
 
         }
 
-        private CommandUC.Comm.CB CB_MODE_EDH;
+        private CommandUC.CB CB_MODE_EDH;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label1;
-        private CommandUC.Comm.NUD NUD_REST;
+        private CommandUC.NUD NUD_REST;
         private System.Windows.Forms.Label label4;
-        private CommandUC.Comm.NUD NUD_DRIVING;
+        private CommandUC.NUD NUD_DRIVING;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
-        private CommandUC.Comm.CFlowLayoutPanel flowLayoutPanel_EDH;
-        private CommandUC.Comm.CPanel flp_panel_1;
-        private CommandUC.Comm.CPanel flp_panel_2;
-        private CommandUC.Comm.CPanel flp_panel_3;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_EDH;
+        private CommandUC.CPanel flp_panel_1;
+        private CommandUC.CPanel flp_panel_2;
+        private CommandUC.CPanel flp_panel_3;
         #endregion
     }
 }

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static CommandUC.Comm.MetaData;
 
 namespace CommandUC.Usercontrol
 {
@@ -60,15 +59,15 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_ALGORITHM = new CommandUC.Comm.CB(this.components);
-            this.CB_ECUTYPE = new CommandUC.Comm.CB(this.components);
+            this.CB_ALGORITHM = new CommandUC.CB(this.components);
+            this.CB_ECUTYPE = new CommandUC.CB(this.components);
             this.CB_TYPE = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.TB_KEY = new CommandUC.Comm.TB(this.components);
-            this.flowLayoutPanel_ENC = new CommandUC.Comm.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_3 = new CommandUC.Comm.CPanel(this.components);
+            this.TB_KEY = new CommandUC.TB(this.components);
+            this.flowLayoutPanel_ENC = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_ENC.SuspendLayout();
             this.flp_panel_1.SuspendLayout();
@@ -238,16 +237,16 @@ namespace CommandUC.Usercontrol
         /// Each item starts with its code: 0, 13, 21 or 22. Codes are not list positions, so the
         /// third item is code 21.
         /// </summary>
-        private CommandUC.Comm.CB CB_ALGORITHM;
+        private CommandUC.CB CB_ALGORITHM;
         private System.Windows.Forms.Label label6;
-        private CommandUC.Comm.CB CB_ECUTYPE;
+        private CommandUC.CB CB_ECUTYPE;
         private System.Windows.Forms.Label CB_TYPE;
-        private CommandUC.Comm.TB TB_KEY;
+        private CommandUC.TB TB_KEY;
         private System.Windows.Forms.Label label2;
-        private CommandUC.Comm.CFlowLayoutPanel flowLayoutPanel_ENC;
-        private CommandUC.Comm.CPanel flp_panel_1;
-        private CommandUC.Comm.CPanel flp_panel_2;
-        private CommandUC.Comm.CPanel flp_panel_3;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_ENC;
+        private CommandUC.CPanel flp_panel_1;
+        private CommandUC.CPanel flp_panel_2;
+        private CommandUC.CPanel flp_panel_3;
         #endregion
     }
 }

@@ -32,15 +32,15 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_ALGORITHM = new CommandUC.Comm.BaseClass.CB(this.components);
-            this.CB_ECU_KEY_TYPE = new CommandUC.Comm.BaseClass.CB(this.components);
+            this.CB_ALGORITHM = new CommandUC.CB(this.components);
+            this.CB_ECU_KEY_TYPE = new CommandUC.CB(this.components);
             this.CB_TYPE = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.TB_KEY = new CommandUC.Comm.BaseClass.TB(this.components);
-            this.flowLayoutPanel_ENCR = new CommandUC.Comm.BaseClass.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Comm.BaseClass.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Comm.BaseClass.CPanel(this.components);
-            this.flp_panel_3 = new CommandUC.Comm.BaseClass.CPanel(this.components);
+            this.TB_KEY = new CommandUC.TB(this.components);
+            this.flowLayoutPanel_ENCR = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_ENCR.SuspendLayout();
             this.flp_panel_1.SuspendLayout();
@@ -209,14 +209,14 @@ namespace CommandUC.Usercontrol
         #endregion
 
         private Label label6;
-        private CommandUC.Comm.BaseClass.CB CB_ALGORITHM;
-        private CommandUC.Comm.BaseClass.CB CB_ECU_KEY_TYPE;
+        private CommandUC.CB CB_ALGORITHM;
+        private CommandUC.CB CB_ECU_KEY_TYPE;
         private Label CB_TYPE;
-        private CommandUC.Comm.BaseClass.TB TB_KEY;
+        private CommandUC.TB TB_KEY;
         private Label label2;
-        private CommandUC.Comm.BaseClass.CFlowLayoutPanel flowLayoutPanel_ENCR;
-        private CommandUC.Comm.BaseClass.CPanel flp_panel_1;
-        private CommandUC.Comm.BaseClass.CPanel flp_panel_2;
-        private CommandUC.Comm.BaseClass.CPanel flp_panel_3;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_ENCR;
+        private CommandUC.CPanel flp_panel_1;
+        private CommandUC.CPanel flp_panel_2;
+        private CommandUC.CPanel flp_panel_3;
     }
 }

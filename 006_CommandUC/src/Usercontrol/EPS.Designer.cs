@@ -32,22 +32,22 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
-            this.NUD_TIME = new CommandUC.Comm.BaseClass.NUD(this.components);
+            this.NUD_TIME = new CommandUC.NUD(this.components);
             this.label3 = new System.Windows.Forms.Label();
-            this.NUD_THRE = new CommandUC.Comm.BaseClass.NUD(this.components);
+            this.NUD_THRE = new CommandUC.NUD(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
-            this.NUD_ProtectVoltageThreshold = new CommandUC.Comm.BaseClass.NUD(this.components);
-            this.NUD_ProtectVoltageDebounceTime = new CommandUC.Comm.BaseClass.NUD(this.components);
+            this.NUD_ProtectVoltageThreshold = new CommandUC.NUD(this.components);
+            this.NUD_ProtectVoltageDebounceTime = new CommandUC.NUD(this.components);
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_EPS = new CommandUC.Comm.BaseClass.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Comm.BaseClass.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Comm.BaseClass.CPanel(this.components);
-            this.flp_panel_3 = new CommandUC.Comm.BaseClass.CPanel(this.components);
-            this.flp_panel_4 = new CommandUC.Comm.BaseClass.CPanel(this.components);
+            this.flowLayoutPanel_EPS = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
+            this.flp_panel_4 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_TIME)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_THRE)).BeginInit();
@@ -324,21 +324,21 @@ namespace CommandUC.Usercontrol
         #endregion
 
         private Label label1;
-        private CommandUC.Comm.BaseClass.NUD NUD_TIME;
-        private CommandUC.Comm.BaseClass.NUD NUD_THRE;
+        private CommandUC.NUD NUD_TIME;
+        private CommandUC.NUD NUD_THRE;
         private Label label3;
         private Label label2;
         private Label label4;
         private Label label5;
         private Label label6;
-        private CommandUC.Comm.BaseClass.NUD NUD_ProtectVoltageThreshold;
-        private CommandUC.Comm.BaseClass.NUD NUD_ProtectVoltageDebounceTime;
+        private CommandUC.NUD NUD_ProtectVoltageThreshold;
+        private CommandUC.NUD NUD_ProtectVoltageDebounceTime;
         private Label label7;
         private Label label8;
-        private CommandUC.Comm.BaseClass.CFlowLayoutPanel flowLayoutPanel_EPS;
-        private CommandUC.Comm.BaseClass.CPanel flp_panel_1;
-        private CommandUC.Comm.BaseClass.CPanel flp_panel_2;
-        private CommandUC.Comm.BaseClass.CPanel flp_panel_3;
-        private CommandUC.Comm.BaseClass.CPanel flp_panel_4;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_EPS;
+        private CommandUC.CPanel flp_panel_1;
+        private CommandUC.CPanel flp_panel_2;
+        private CommandUC.CPanel flp_panel_3;
+        private CommandUC.CPanel flp_panel_4;
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using CommandUC.Comm;
-using Communication.Comm;
-using Communication.Entity;
 using System.Collections.Generic;
 
 namespace CommandUC.Usercontrol

@@ -75,13 +75,13 @@ namespace CommandUC.Usercontrol
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.CB_MODE_GMC = new CommandUC.Usercontrol.CB(this.components);
-            this.CB_LRNL = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_MODE_GMC = new CommandUC.CB(this.components);
+            this.CB_LRNL = new CommandUC.CB(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_GMC = new CommandUC.Usercontrol.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Usercontrol.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Usercontrol.CPanel(this.components);
+            this.flowLayoutPanel_GMC = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_GMC.SuspendLayout();
             this.flp_panel_1.SuspendLayout();

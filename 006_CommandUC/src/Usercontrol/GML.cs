@@ -210,11 +210,11 @@ namespace CommandUC.Usercontrol
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GML));
             this.label6 = new System.Windows.Forms.Label();
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
-            this.CB_ACTION = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_GML = new CommandUC.Usercontrol.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Usercontrol.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Usercontrol.CPanel(this.components);
+            this.flowLayoutPanel_GML = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();
             this.flowLayoutPanel_GML.SuspendLayout();

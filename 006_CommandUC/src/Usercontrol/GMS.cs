@@ -107,12 +107,12 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_MODE = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.CB_LIMIT = new CommandUC.Usercontrol.CB(this.components);
-            this.flowLayoutPanel_GMS = new CommandUC.Usercontrol.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Usercontrol.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Usercontrol.CPanel(this.components);
+            this.CB_LIMIT = new CommandUC.CB(this.components);
+            this.flowLayoutPanel_GMS = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
             this.linkLabelPWL = new System.Windows.Forms.LinkLabel();
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_GMS.SuspendLayout();

@@ -50,16 +50,16 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_MODE = new CommandUC.Comm.CB(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.NUD_STATIONARY = new CommandUC.Comm.NUD(this.components);
+            this.NUD_STATIONARY = new CommandUC.NUD(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.NUD_IGNITIONOFF = new CommandUC.Comm.NUD(this.components);
+            this.NUD_IGNITIONOFF = new CommandUC.NUD(this.components);
             this.label5 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.NUD_MOVEMENT = new CommandUC.Comm.NUD(this.components);
+            this.NUD_MOVEMENT = new CommandUC.NUD(this.components);
             this.flowLayoutPanel_IDLE = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.flp_panel_2 = new System.Windows.Forms.Panel();

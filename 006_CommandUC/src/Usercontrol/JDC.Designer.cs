@@ -7,12 +7,12 @@ namespace CommandUC.Usercontrol
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private SharedClass.CFlowLayoutPanel flowLayoutPanel_JDC;
-        private SharedClass.CPanel flp_panel_1;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_JDC;
+        private CommandUC.CPanel flp_panel_1;
         private System.Windows.Forms.Label label6;
-        private SharedClass.CB CB_JDC_Mode;
-        private SharedClass.CPanel flp_panel_2;
-        private SharedClass.CB CB_EmergencyEnable;
+        private CommandUC.CB CB_JDC_Mode;
+        private CommandUC.CPanel flp_panel_2;
+        private CommandUC.CB CB_EmergencyEnable;
         private System.Windows.Forms.Label label1;
 
         /// <summary> 
@@ -39,11 +39,11 @@ namespace CommandUC.Usercontrol
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JDC));
             this.label6 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_JDC = new SharedClass.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new SharedClass.CPanel(this.components);
-            this.CB_JDC_Mode = new SharedClass.CB(this.components);
-            this.flp_panel_2 = new SharedClass.CPanel(this.components);
-            this.CB_EmergencyEnable = new SharedClass.CB(this.components);
+            this.flowLayoutPanel_JDC = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.CB_JDC_Mode = new CommandUC.CB(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.CB_EmergencyEnable = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_JDC.SuspendLayout();

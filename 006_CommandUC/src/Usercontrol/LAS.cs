@@ -294,9 +294,9 @@ namespace CommandUC.Usercontrol
                 // stays empty and the default case keeps every item.
                 if (StaticParams.probe_obj != null
                     && StaticParams.probe_obj.Dic_InfoType_Value != null
-                    && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.Nomenclature))
+                    && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.DeviceTypeName))
                 {
-                    deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.Nomenclature];
+                    deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.DeviceTypeName];
                 }
             }
             catch (Exception ex)

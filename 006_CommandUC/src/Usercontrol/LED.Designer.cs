@@ -7,10 +7,10 @@ namespace CommandUC.Usercontrol
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private SharedClass.CFlowLayoutPanel flowLayoutPanel_LED;
-        private SharedClass.CPanel flp_panel_1;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_LED;
+        private CommandUC.CPanel flp_panel_1;
         private System.Windows.Forms.Label label6;
-        private SharedClass.NUD NUD_WorkingTime;
+        private CommandUC.NUD NUD_WorkingTime;
         private System.Windows.Forms.Label label1;
 
         /// <summary> 
@@ -36,10 +36,10 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_LED = new SharedClass.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new SharedClass.CPanel(this.components);
+            this.flowLayoutPanel_LED = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.NUD_WorkingTime = new SharedClass.NUD(this.components);
+            this.NUD_WorkingTime = new CommandUC.NUD(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_LED.SuspendLayout();
             this.flp_panel_1.SuspendLayout();

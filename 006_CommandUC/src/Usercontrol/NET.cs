@@ -139,8 +139,8 @@ namespace CommandUC.Usercontrol
                 // If the probe has no device name, deviceTypeName stays empty, and no
                 // model-specific rule applies.
                 if (StaticParams.probe_obj != null && StaticParams.probe_obj.Dic_InfoType_Value != null &&
-                    StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.INFO_DEVICE_NAME))
-                    deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.INFO_DEVICE_NAME];
+                    StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.DeviceTypeName))
+                    deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.DeviceTypeName];
             }
             catch (Exception)
             {

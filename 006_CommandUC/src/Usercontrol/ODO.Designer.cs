@@ -31,12 +31,12 @@ namespace CommandUC.Usercontrol
             this.components = new System.ComponentModel.Container();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.CB_MODE = new CommandUC.Usercontrol.CB(this.components);
-            this.NUD_INITIAL_MILEAGE = new CommandUC.Usercontrol.NUD(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
+            this.NUD_INITIAL_MILEAGE = new CommandUC.NUD(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_ODO = new CommandUC.Usercontrol.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Usercontrol.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Usercontrol.CPanel(this.components);
+            this.flowLayoutPanel_ODO = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_INITIAL_MILEAGE)).BeginInit();
             this.flowLayoutPanel_ODO.SuspendLayout();

@@ -242,10 +242,10 @@ namespace CommandUC.Usercontrol
             {
                 if (StaticParams.probe_obj != null
                     && StaticParams.probe_obj.Dic_InfoType_Value != null
-                    && StaticParams.probe_obj.Dic_InfoType_Value.Keys. Contains(Info_Type.Device_Type))
+                    && StaticParams.probe_obj.Dic_InfoType_Value.Keys. Contains(Info_Type.DeviceTypeName))
                 {
                     // Left empty when the probe has no device type.
-                    deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.Device_Type];
+                    deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.DeviceTypeName];
                 }
             }
             catch (Exception)

@@ -92,7 +92,7 @@ namespace CommandUC.Usercontrol
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.NUD_ParkingEnterTime = new CommandUC.Usercontrol.NUD(this.components);
+            this.NUD_ParkingEnterTime = new CommandUC.NUD(this.components);
             this.flowLayoutPanel_PARKING = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.PANEL_CENTER.SuspendLayout();

@@ -8,8 +8,8 @@ namespace CommandUC.Usercontrol
         private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.Label label6;
-        private SharedClass.CB CB_MODE_PASSCAN;
-        private SharedClass.TB TB_CANIDs;
+        private CommandUC.CB CB_MODE_PASSCAN;
+        private CommandUC.TB TB_CANIDs;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_PASSCAN;
         private System.Windows.Forms.Panel flp_panel_1;
@@ -38,12 +38,12 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_MODE_PASSCAN = new SharedClass.CB(this.components);
+            this.CB_MODE_PASSCAN = new CommandUC.CB(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.flowLayoutPanel_PASSCAN = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.flp_panel_2 = new System.Windows.Forms.Panel();
-            this.TB_CANIDs = new SharedClass.TB(this.components);
+            this.TB_CANIDs = new CommandUC.TB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_PASSCAN.SuspendLayout();
             this.flp_panel_1.SuspendLayout();

@@ -1,5 +1,4 @@
 using CommandUC.Comm;
-using CommandUC.Utils;
 using SharedClass;
 using System;
 using System.Collections.Generic;

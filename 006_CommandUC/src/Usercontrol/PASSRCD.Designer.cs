@@ -8,8 +8,8 @@ namespace CommandUC.Usercontrol
         private System.ComponentModel.IContainer components = null;
 
         private System.Windows.Forms.Label label6;
-        private SharedClass.CB CB_MODE_PASSRCD;
-        private SharedClass.TB TB_RecordIDs;
+        private CommandUC.CB CB_MODE_PASSRCD;
+        private CommandUC.TB TB_RecordIDs;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_PASSRCD;
         private System.Windows.Forms.Panel flp_panel_1;
@@ -40,13 +40,13 @@ namespace CommandUC.Usercontrol
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PASSRCD));
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_MODE_PASSRCD = new SharedClass.CB(this.components);
+            this.CB_MODE_PASSRCD = new CommandUC.CB(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.flowLayoutPanel_PASSRCD = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
             this.flp_panel_2 = new System.Windows.Forms.Panel();
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
-            this.TB_RecordIDs = new SharedClass.TB(this.components);
+            this.TB_RecordIDs = new CommandUC.TB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_PASSRCD.SuspendLayout();
             this.flp_panel_1.SuspendLayout();

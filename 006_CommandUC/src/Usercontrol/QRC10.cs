@@ -13,7 +13,7 @@ namespace CommandUC.Usercontrol
     /// Panel for the QRC command with report type 10. It writes five fields after the device
     /// password and reads the same layout back from a device reply.
     /// </summary>
-    public class QRC10 : CommandUC.Usercontrol.UC
+    public class QRC10 : UC
     {
         private bool isShowP3_11 = true;
 
@@ -305,9 +305,9 @@ namespace CommandUC.Usercontrol
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.components = new System.ComponentModel.Container();
-            this.CB_MODE = new CommandUC.Usercontrol.CB(this.components);
-            this.CB_ACTION = new CommandUC.Usercontrol.CB(this.components);
-            this.TB_DATAID = new CommandUC.Usercontrol.TB(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();

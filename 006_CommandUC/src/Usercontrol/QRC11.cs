@@ -13,7 +13,7 @@ namespace CommandUC.Usercontrol
     /// Panel for the QRC command with report type 11. It has no mode choice, only an action and the
     /// data IDs, in the same five-field layout as type 10.
     /// </summary>
-    public class QRC11 : CommandUC.Usercontrol.UC
+    public class QRC11 : UC
     {
         public QRC11()
         {
@@ -275,9 +275,9 @@ namespace CommandUC.Usercontrol
             this.components = new System.ComponentModel.Container();
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.TB_DATAID = new CommandUC.Usercontrol.TB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
             this.label2 = new System.Windows.Forms.Label();
-            this.CB_ACTION = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();
             this.SuspendLayout();

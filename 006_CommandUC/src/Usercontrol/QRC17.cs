@@ -64,7 +64,7 @@ namespace CommandUC.Usercontrol
                     // IDs share one comma field, joined with '|'. For example, {3, 7, 12} becomes
                     // "3|7|12" once the trailing bar is cut. An empty list gives an empty field.
                     value += item.ToString() + "|";
-                    value_display += string.Format("{0} {1}{2}", item, StaticParams.UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
+                    value_display += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
 
                 }
 
@@ -228,7 +228,7 @@ namespace CommandUC.Usercontrol
                 string dataids_display = string.Empty;
                 foreach (var item in this.list_dataids)
                 {
-                    dataids_display += string.Format("{0} {1}{2}", item, StaticParams.UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataids_display += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
 
                 }
 

@@ -61,7 +61,7 @@ namespace CommandUC.Usercontrol
                     // "2|5" after the final bar is removed, and an empty list leaves the field
                     // empty.
                     value += item.ToString() + "|";
-                    value_display += string.Format("{0} {1}{2}", item, StaticParams.UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
+                    value_display += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
 
                 }
 
@@ -223,7 +223,7 @@ namespace CommandUC.Usercontrol
                 string dataids_display = string.Empty;
                 foreach (var item in this.list_dataids)
                 {
-                    dataids_display += string.Format("{0} {1}{2}", item, StaticParams.UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataids_display += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
 
                 }
 

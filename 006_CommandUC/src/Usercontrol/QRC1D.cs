@@ -131,7 +131,7 @@ namespace CommandUC.Usercontrol
                 }
 
                 // The command ends with "FFFF$".
-                Command_Context = $"AT@{nameof(QRC)}={StaticPublicHelpers.GetDevicePassword()},{stradd}FFFF$";
+                Command_Context = $"AT@QRC={StaticPublicHelpers.GetDevicePassword()},{stradd}FFFF$";
             };
             childForm.ShowDialog();
         }
@@ -176,7 +176,7 @@ namespace CommandUC.Usercontrol
                 }
             }
 
-            return $"AT@{nameof(QRC)}={StaticPublicHelpers.GetDevicePassword()},{stradd}FFFF$";
+            return $"AT@QRC={StaticPublicHelpers.GetDevicePassword()},{stradd}FFFF$";
         }
 
         public override bool ParseCommand(string str)
@@ -293,7 +293,7 @@ namespace CommandUC.Usercontrol
                 }
             }
 
-            Command_Context = $"AT@{nameof(QRC)}={StaticPublicHelpers.GetDevicePassword()},{stradd}FFFF$";
+            Command_Context = $"AT@QRC={StaticPublicHelpers.GetDevicePassword()},{stradd}FFFF$";
 
             // Runs after the command is built, so the default IDs reload the list and text box but
             // are not in Command_Context.

@@ -22,9 +22,9 @@ namespace CommandUC.Usercontrol
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.CB_MODE = new CommandUC.Usercontrol.CB(this.components);
-            this.CB_ACTION = new CommandUC.Usercontrol.CB(this.components);
-            this.TB_DATAID = new CommandUC.Usercontrol.TB(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();

@@ -101,7 +101,7 @@ namespace CommandUC.Usercontrol
                 }
                 // With a mode value of 1, action "Empty-No" and ids 3 and 5, the command ends
                 // "1,,3|5,FFFF$".
-                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(isMT: false), str_Extend);
+                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
             };
             mDataID.ShowDialog();
 
@@ -145,7 +145,7 @@ namespace CommandUC.Usercontrol
                 }
             }
             // Same field layout as the command built on confirm, so both must change together.
-            string strOut = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(isMT: false), str_Extend);
+            string strOut = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
             return strOut;
         }
 
@@ -254,7 +254,7 @@ namespace CommandUC.Usercontrol
                     str_Extend = str_Extend + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(isMT: false), str_Extend);
+            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
 
             GetUIReference();
         }

@@ -100,7 +100,7 @@ namespace CommandUC.Usercontrol
                 }
                 // With a mode value of 0, the "Empty-No" action and ids 7 and 12, the tail is
                 // "0,,7|12,FFFF$".
-                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(isMT: false), str_Extend);
+                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
             };
             mDataID.ShowDialog();
         }
@@ -144,7 +144,7 @@ namespace CommandUC.Usercontrol
                 }
             }
             // Must keep the same layout as the confirm handler and Refresh_Params.
-            string strOut = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(isMT: false), str_Extend);
+            string strOut = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
             return strOut;
         }
 
@@ -251,7 +251,7 @@ namespace CommandUC.Usercontrol
                     str_Extend = str_Extend + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(isMT: false), str_Extend);
+            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
 
             GetUIReference();
         }

@@ -99,10 +99,10 @@ namespace CommandUC.Usercontrol
 					});
 				}
 				// The key is the profile number before '-', so "3-Profile 3 (x)" gives "3". Add
-				// throws if that key is already in the shared dictionary.
+				// throws if that key is already in the page's dictionary.
 				foreach (string text in this.CB_2BH_ProfileID.Items)
 				{
-					UCStaticParams.Dic_Index_CommandContext.Add(text.Split(new char[]
+					this.Dic_Index_CommandContext.Add(text.Split(new char[]
 					{
 						'-'
 					})[0].Trim(), string.Format("AT@QRC={0},{1},{2},{3},{4},{5},{6},{7},FFFF$", new object[]

@@ -341,11 +341,11 @@ namespace CommandUC.Usercontrol
             this.components = new Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC31));
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_MODE = new CommandUC.Comm.CB(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.TB_DATAID = new CommandUC.Comm.TB(this.components);
-            this.CB_ACTION = new CommandUC.Comm.CB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using CommandUC.ChildForms;
 using CommandUC.Comm;
 using Communication;
-using SHomeMessage = SharedClass.HomeMsg;
 
 namespace CommandUC.Usercontrol
 {

@@ -1,11 +1,10 @@
 using CommandUC.ChildForms;
 using CommandUC.Comm;
-using CommandUC.CommonUserControl;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static CommandUC.Comm.UCStaticParams;
+using static CommandUC.UCStaticParams;
 
 namespace CommandUC.Usercontrol
 {
@@ -282,12 +281,12 @@ namespace CommandUC.Usercontrol
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRCD0));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC39));
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.TB_DATAID = new CommandUC.CommonUserControl.TB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
             this.label2 = new System.Windows.Forms.Label();
-            this.CB_ACTION = new CommandUC.CommonUserControl.CB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();
             this.SuspendLayout();

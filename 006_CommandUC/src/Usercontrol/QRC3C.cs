@@ -8,7 +8,7 @@ namespace CommandUC.Usercontrol
     /// <summary>
     /// CANQL Alarm Report (3CH) Settings
     /// </summary>
-    public partial class QRC3C : Usercontrol.UC
+    public partial class QRC3C : UC
     {
         #region 构造函数
 

@@ -8,7 +8,7 @@ namespace CommandUC.Usercontrol
     /// <summary>
     /// GNSS Antenna Switch Notification Report (3DH) Settings
     /// </summary>
-    public partial class QRC3D : Usercontrol.UC
+    public partial class QRC3D : UC
     {
         #region 构造函数
 

@@ -153,7 +153,7 @@ namespace CommandUC.Usercontrol
             try
             {
                 // Command is set to "QRC40" in InitializeComponent, which must run before this.
-                Dictionary<int, FieldDefineClass> dic = CommandUC.Comm.UCStaticParams.device_obj.Protocol_Obj.Dic_Reports_IdxDetails[Command];
+                Dictionary<int, FieldDefineClass> dic = UCStaticParams.device_obj.Protocol_Obj.Dic_Reports_IdxDetails[Command];
                 if (dic[IDX].List_Modifytypes.Contains(FieldDefineClass.Modify_Type.Len) && dic[IDX].Len == 0)
                 {
                     isProfileIds = false;
@@ -532,7 +532,7 @@ namespace CommandUC.Usercontrol
                 }
                 catch (Exception ex)
                 {
-                    PublicHelpers.SaveErrorLog(string.Format("ParseCommand【{0}】Error Reason: ", str) + ex.ToString(), CommandUC.Comm.EnmErrorLog.MT.ToString());
+                    PublicHelpers.SaveErrorLog(string.Format("ParseCommand【{0}】Error Reason: ", str) + ex.ToString(), "MT");
                     isChanged_parse_status = false;
                 }
 

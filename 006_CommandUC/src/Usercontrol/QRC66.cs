@@ -1,5 +1,4 @@
 using CommandUC.ChildForms;
-using CommandUC.ChildForms.PhotoAlbumForms;
 using CommandUC.Comm;
 using System;
 using System.Collections.Generic;

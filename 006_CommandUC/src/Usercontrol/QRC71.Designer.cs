@@ -32,16 +32,16 @@ namespace CommandUC.Usercontrol
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC71));
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.TB_DATAID = new CommandUC.Comm.TB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
             this.label2 = new System.Windows.Forms.Label();
-            this.NUD_ALARMINTERVAL = new CommandUC.Comm.NUD(this.components);
+            this.NUD_ALARMINTERVAL = new CommandUC.NUD(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.CB_ACTION = new CommandUC.Comm.CB(this.components);
-            this.flowLayoutPanel_QRC71 = new CommandUC.Comm.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_3 = new CommandUC.Comm.CPanel(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
+            this.flowLayoutPanel_QRC71 = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_ALARMINTERVAL)).BeginInit();
@@ -237,15 +237,15 @@ namespace CommandUC.Usercontrol
 
         private System.Windows.Forms.PictureBox BTN_EDIT;
         private System.Windows.Forms.Label label1;
-        private Comm.TB TB_DATAID;
-        private Comm.NUD NUD_ALARMINTERVAL;
+        private CommandUC.TB TB_DATAID;
+        private CommandUC.NUD NUD_ALARMINTERVAL;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
-        private Comm.CB CB_ACTION;
+        private CommandUC.CB CB_ACTION;
         private System.Windows.Forms.Label label4;
-        private Comm.CFlowLayoutPanel flowLayoutPanel_QRC71;
-        private Comm.CPanel flp_panel_1;
-        private Comm.CPanel flp_panel_2;
-        private Comm.CPanel flp_panel_3;
+        private CommandUC.CFlowLayoutPanel flowLayoutPanel_QRC71;
+        private CommandUC.CPanel flp_panel_1;
+        private CommandUC.CPanel flp_panel_2;
+        private CommandUC.CPanel flp_panel_3;
     }
 }

@@ -32,8 +32,8 @@ namespace CommandUC.Usercontrol
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC72));
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.TB_DATAID = new CommandUC.Comm.TB(this.components);
-            this.CB_ACTION = new CommandUC.Comm.CB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();
@@ -147,8 +147,8 @@ namespace CommandUC.Usercontrol
 
         private System.Windows.Forms.PictureBox BTN_EDIT;
         private System.Windows.Forms.Label label1;
-        private Comm.TB TB_DATAID;
-        private Comm.CB CB_ACTION;
+        private CommandUC.TB TB_DATAID;
+        private CommandUC.CB CB_ACTION;
         private System.Windows.Forms.Label label2;
     }
 }

@@ -36,8 +36,8 @@ namespace CommandUC.Usercontrol
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC87));
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.TB_DATAID = new CommandUC.Usercontrol.TB(this.components);
-            this.CB_ACTION = new CommandUC.Usercontrol.CB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
             this.label2 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();

@@ -18,7 +18,7 @@ namespace CommandUC.Usercontrol
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC09));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC8A));
 			this.label6 = new System.Windows.Forms.Label();
 			this.CB_MODE = new CB(this.components);
 			this.BTN_EDIT = new System.Windows.Forms.PictureBox();

@@ -281,7 +281,7 @@ namespace CommandUC.Usercontrol
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC9F));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRC91));
             BTN_EDIT = new PictureBox();
             label1 = new Label();
             TB_DATAID = new CommandUC.TB(components);

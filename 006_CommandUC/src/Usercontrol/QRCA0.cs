@@ -102,7 +102,7 @@ namespace CommandUC.Usercontrol
             this.BTN_EDIT.Click += this.BTN_EDIT_Click;
             base.Refresh_CommandContext();
             this.GetUIReference();
-            base.Show_Tip(this.NUD_INTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_INTERVAL.Minimum, this.NUD_INTERVAL.Maximum, this.NUD_INTERVAL.Invalid_Range, null, false, false, false));
+            base.Show_Tip(this.NUD_INTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_INTERVAL.Minimum, this.NUD_INTERVAL.Maximum, this.NUD_INTERVAL.Invalid_Range));
         }
 
         /// <summary>

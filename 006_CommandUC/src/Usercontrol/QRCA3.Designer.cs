@@ -32,16 +32,16 @@ namespace CommandUC.Usercontrol
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QRCA3));
             this.BTN_EDIT = new System.Windows.Forms.PictureBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.TB_DATAID = new CommandUC.Comm.TB(this.components);
-            this.CB_ACTION = new Comm.CB(this.components);
+            this.TB_DATAID = new CommandUC.TB(this.components);
+            this.CB_ACTION = new CommandUC.CB(this.components);
             this.label2 = new System.Windows.Forms.Label();
-            this.CB_A3H_ProfileID = new Comm.CB(this.components);
+            this.CB_A3H_ProfileID = new CommandUC.CB(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.NUD_TimeInterval = new CommandUC.Comm.NUD(this.components);
+            this.NUD_TimeInterval = new CommandUC.NUD(this.components);
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.CB_A3_Mode = new Comm.CB(this.components);
+            this.CB_A3_Mode = new CommandUC.CB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.BTN_EDIT)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_TimeInterval)).BeginInit();
@@ -248,15 +248,15 @@ namespace CommandUC.Usercontrol
 
         private System.Windows.Forms.PictureBox BTN_EDIT;
         private System.Windows.Forms.Label label1;
-        private CommandUC.Comm.TB TB_DATAID;
+        private CommandUC.TB TB_DATAID;
         private System.Windows.Forms.Label label2;
-        private Comm.CB CB_ACTION;
+        private CommandUC.CB CB_ACTION;
         private System.Windows.Forms.Label label3;
-        private Comm.CB CB_A3H_ProfileID;
+        private CommandUC.CB CB_A3H_ProfileID;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
-        private Comm.NUD NUD_TimeInterval;
+        private CommandUC.NUD NUD_TimeInterval;
         private System.Windows.Forms.Label label6;
-        private Comm.CB CB_A3_Mode;
+        private CommandUC.CB CB_A3_Mode;
     }
 }

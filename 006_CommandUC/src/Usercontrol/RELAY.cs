@@ -1,5 +1,4 @@
 using CommandUC.Comm;
-using SharedClass.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -32,22 +32,22 @@ namespace CommandUC.Usercontrol
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.CB_MODE = new CommandUC.Comm.CB(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.NUD_THRESHOLD = new CommandUC.Comm.NUD(this.components);
-            this.NUD_VALIDITY = new CommandUC.Comm.NUD(this.components);
-            this.NUD_ALARM_INTERVAL = new CommandUC.Comm.NUD(this.components);
+            this.NUD_THRESHOLD = new CommandUC.NUD(this.components);
+            this.NUD_VALIDITY = new CommandUC.NUD(this.components);
+            this.NUD_ALARM_INTERVAL = new CommandUC.NUD(this.components);
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_SHOCK2 = new CommandUC.Comm.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_3 = new CommandUC.Comm.CPanel(this.components);
-            this.flp_panel_4 = new CommandUC.Comm.CPanel(this.components);
+            this.flowLayoutPanel_SHOCK2 = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
+            this.flp_panel_4 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_THRESHOLD)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_VALIDITY)).BeginInit();

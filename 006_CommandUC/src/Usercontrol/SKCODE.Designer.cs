@@ -33,7 +33,7 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             this.label2 = new System.Windows.Forms.Label();
-            this.TB_SKCODE = new CommandUC.Comm.TB(this.components);
+            this.TB_SKCODE = new CommandUC.TB(this.components);
             this.PANEL_CENTER.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -121,12 +121,12 @@ namespace CommandUC.Usercontrol
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.NUD_MOTION_SENSITIVITY = new CommandUC.Comm.NUD(this.components);
-            this.NUD_MOTION_DURATION = new CommandUC.Comm.NUD(this.components);
-            this.NUD_MOTIONLESS_DURATION = new CommandUC.Comm.NUD(this.components);
+            this.NUD_MOTION_SENSITIVITY = new CommandUC.NUD(this.components);
+            this.NUD_MOTION_DURATION = new CommandUC.NUD(this.components);
+            this.NUD_MOTIONLESS_DURATION = new CommandUC.NUD(this.components);
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_SNSR = new CommandUC.Comm.CFlowLayoutPanel(this.components);
+            this.flowLayoutPanel_SNSR = new CommandUC.CFlowLayoutPanel(this.components);
             this.flp_panel_1 = new CPanel(this.components);
             this.flp_panel_2 = new CPanel(this.components);
             this.flp_panel_3 = new CPanel(this.components);

@@ -19,13 +19,13 @@ namespace CommandUC.Usercontrol
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SPS));
             this.flowLayoutPanel_SPS = new System.Windows.Forms.FlowLayoutPanel();
             this.flp_panel_1 = new System.Windows.Forms.Panel();
-            this.CB_SPS_SerialPort = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_SPS_SerialPort = new CommandUC.CB(this.components);
             this.label4 = new System.Windows.Forms.Label();
             this.flp_panel_2 = new System.Windows.Forms.Panel();
-            this.CB_SPS_FunctionMode = new CommandUC.Usercontrol.CB(this.components);
+            this.CB_SPS_FunctionMode = new CommandUC.CB(this.components);
             this.label5 = new System.Windows.Forms.Label();
             this.flp_panel_3 = new System.Windows.Forms.Panel();
-            this.TB_SPS_FunctionParameter = new CommandUC.Usercontrol.TB(this.components);
+            this.TB_SPS_FunctionParameter = new CommandUC.TB(this.components);
             this.label3 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();
             this.flowLayoutPanel_SPS.SuspendLayout();
@@ -216,13 +216,13 @@ namespace CommandUC.Usercontrol
 
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_SPS;
         private System.Windows.Forms.Panel flp_panel_1;
-        private CommandUC.Usercontrol.CB CB_SPS_SerialPort;
+        private CommandUC.CB CB_SPS_SerialPort;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Panel flp_panel_2;
-        private CommandUC.Usercontrol.CB CB_SPS_FunctionMode;
+        private CommandUC.CB CB_SPS_FunctionMode;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Panel flp_panel_3;
-        private CommandUC.Usercontrol.TB TB_SPS_FunctionParameter;
+        private CommandUC.TB TB_SPS_FunctionParameter;
         private System.Windows.Forms.Label label3;
     }
 }

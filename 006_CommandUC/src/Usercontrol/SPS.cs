@@ -157,9 +157,9 @@ namespace CommandUC.Usercontrol
                 {
                     if (StaticParams.probe_obj.Dic_InfoType_Value != null)
                     {
-                        if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.DeviceType))
+                        if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.DeviceTypeName))
                         {
-                            deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.DeviceType];
+                            deviceTypeName = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.DeviceTypeName];
                         }
                     }
                 }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using static CommandUC.Comm.PublicDataSets;
-using static SharedClass.PublicMethods;
 
 namespace CommandUC.Usercontrol
 {

@@ -1,4 +1,3 @@
-using CommandUC.Comm.Command_Components;
 using CommandUC.Comm;
 
 namespace CommandUC.Usercontrol
@@ -53,21 +52,21 @@ namespace CommandUC.Usercontrol
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.CB_MODE = new CommandUC.Comm.Command_Components.CB(this.components);
-            this.NUD_ENGINE_OFF_TO_TOW = new CommandUC.Comm.Command_Components.NUD(this.components);
-            this.NUD_FAKE_TOW_DELAY = new CommandUC.Comm.Command_Components.NUD(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
+            this.NUD_ENGINE_OFF_TO_TOW = new CommandUC.NUD(this.components);
+            this.NUD_FAKE_TOW_DELAY = new CommandUC.NUD(this.components);
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_TOW = new CommandUC.Comm.Command_Components.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new CommandUC.Comm.Command_Components.CPanel(this.components);
-            this.flp_panel_2 = new CommandUC.Comm.Command_Components.CPanel(this.components);
-            this.flp_panel_3 = new CommandUC.Comm.Command_Components.CPanel(this.components);
-            this.flp_panel_4 = new CommandUC.Comm.Command_Components.CPanel(this.components);
+            this.flowLayoutPanel_TOW = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
+            this.flp_panel_4 = new CommandUC.CPanel(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.flp_panel_5 = new CommandUC.Comm.Command_Components.CPanel(this.components);
+            this.flp_panel_5 = new CommandUC.CPanel(this.components);
             this.label7 = new System.Windows.Forms.Label();
-            this.NUD_FakeTowDelayAdditional = new CommandUC.Comm.Command_Components.NUD(this.components);
-            this.NUD_DistancetoTow = new CommandUC.Comm.Command_Components.NUD(this.components);
+            this.NUD_FakeTowDelayAdditional = new CommandUC.NUD(this.components);
+            this.NUD_DistancetoTow = new CommandUC.NUD(this.components);
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.PANEL_CENTER.SuspendLayout();

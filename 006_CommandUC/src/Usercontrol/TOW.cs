@@ -1,4 +1,3 @@
-using CommandUC.Comm.Command_Components;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

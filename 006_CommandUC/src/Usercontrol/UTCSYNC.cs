@@ -96,17 +96,17 @@ namespace CommandUC.Usercontrol
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UTCSYNC));
-            this.CB_MODE = new SharedClass.CB(this.components);
-            this.TB_REFERENCE_TIME = new SharedClass.TB(this.components);
-            this.NUD_STEP_TIME = new SharedClass.NUD(this.components);
+            this.CB_MODE = new CommandUC.CB(this.components);
+            this.TB_REFERENCE_TIME = new CommandUC.TB(this.components);
+            this.NUD_STEP_TIME = new CommandUC.NUD(this.components);
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.flowLayoutPanel_UTCSYNC = new SharedClass.CFlowLayoutPanel(this.components);
-            this.flp_panel_1 = new SharedClass.CPanel(this.components);
-            this.flp_panel_2 = new SharedClass.CPanel(this.components);
-            this.flp_panel_3 = new SharedClass.CPanel(this.components);
+            this.flowLayoutPanel_UTCSYNC = new CommandUC.CFlowLayoutPanel(this.components);
+            this.flp_panel_1 = new CommandUC.CPanel(this.components);
+            this.flp_panel_2 = new CommandUC.CPanel(this.components);
+            this.flp_panel_3 = new CommandUC.CPanel(this.components);
             this.PANEL_CENTER.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_STEP_TIME)).BeginInit();
             this.flowLayoutPanel_UTCSYNC.SuspendLayout();
