@@ -33,7 +33,7 @@ namespace LanmeTec
         private Dictionary<string, string> dic_infotype_infovalue = new Dictionary<string, string>();
         #endregion
         #region Form
-        public DeviceInfo(Form owner, EnmCurrentSize defaultCurrentSizeType = EnmCurrentSize.Auto)
+        public DeviceInfo(Form owner, EnmCurrentSize defaultCurrentSizeType = EnmCurrentSize.CurrentSizeUnknown)
         {
             InitializeComponent();
             PublicHelpers.SET_FORM_BORDER(this);
@@ -56,18 +56,18 @@ namespace LanmeTec
         private void Add_Label_Info()
         {
             Add_Label_Pair("Model", StaticParams.login_projectname);
-            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.ProductName))
+            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.DeviceTypeName))
             {
-                Add_Label_Pair("Device Name", StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.ProductName]);
+                Add_Label_Pair("Device Name", StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.DeviceTypeName]);
             }
             else
             {
                 Add_Label_Pair("Device Name", string.Empty);
             }
 
-            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.SerialNo))
+            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.SN))
             {
-                Add_Label_Pair("SN", StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.SerialNo]);
+                Add_Label_Pair("SN", StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.SN]);
             }
             else
             {
@@ -303,7 +303,7 @@ namespace LanmeTec
                 StreamWriter sw = new StreamWriter(new FileStream(sfd.FileName, FileMode.Create));
                 sw.Write(str.Trim());
                 sw.Close();
-                new CustomMessageBox(this, true, OperationType.Success, "Export successfully").ShowDialog();
+                new CustomMessageBox(this, true, OperationType.Other, "Export successfully").ShowDialog();
             }
         }
         #endregion

@@ -203,10 +203,10 @@ namespace LanmeTec
 
                 switch (preset)
                 {
-                    case OperationPreset.SMS:
-                        if (UCStaticParams.dic_command_uc_1.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.SMS, OperationPresetType.GEN)))
+                    case OperationPreset.Preset0:
+                        if (UCStaticParams.dic_command_uc_1.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset0, OperationPresetType.Add)))
                         {
-                            var ucUc = UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.SMS, OperationPresetType.GEN)];
+                            var ucUc = UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset0, OperationPresetType.Add)];
                             if (ucUc != null)
                             {
                                 height_100 += ucUc.Size.Height;
@@ -219,10 +219,10 @@ namespace LanmeTec
                             }
                         }
                         break;
-                    case OperationPreset.VOICE:
-                        if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.VOICE, OperationPresetType.GEN)))
+                    case OperationPreset.Preset1:
+                        if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset1, OperationPresetType.Add)))
                         {
-                            var ucUc = UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.VOICE, OperationPresetType.GEN)];
+                            var ucUc = UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset1, OperationPresetType.Add)];
                             if (ucUc != null)
                             {
                                 height_100 += ucUc.Size.Height;
@@ -232,10 +232,10 @@ namespace LanmeTec
                             }
                         }
                         break;
-                    case OperationPreset.GPRS:
-                        if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.GPRS, OperationPresetType.GEN)))
+                    case OperationPreset.Preset2:
+                        if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset2, OperationPresetType.Add)))
                         {
-                            var ucUc = UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.GPRS, OperationPresetType.GEN)];
+                            var ucUc = UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset2, OperationPresetType.Add)];
                             if (ucUc != null)
                             {
                                 height_100 += ucUc.Size.Height;
@@ -245,10 +245,10 @@ namespace LanmeTec
                             }
                         }
                         break;
-                    case OperationPreset.RS232:
-                        if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.RS232, OperationPresetType.GEN)))
+                    case OperationPreset.Preset3:
+                        if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset3, OperationPresetType.Add)))
                         {
-                            var ucUc = UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.RS232, OperationPresetType.GEN)];
+                            var ucUc = UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(uc.Name, OperationPreset.Preset3, OperationPresetType.Add)];
                             if (ucUc != null)
                             {
                                 height_100 += ucUc.Size.Height;
@@ -263,16 +263,16 @@ namespace LanmeTec
 
                 switch (currentSize)
                 {
-                    case EnmCurrentSize.w_1050:
+                    case EnmCurrentSize.CurrentSize1050:
                         // A zero or negative resolution height falls back to height_100. A child
                         // whose key is missing, or whose entry is null, leaves all four heights at
                         // 0 and adds nothing to y.
                         y += height_1050 > 0 ? height_1050 : height_100;
                         break;
-                    case EnmCurrentSize.w_1440:
+                    case EnmCurrentSize.CurrentSize1440:
                         y += height_1440 > 0 ? height_1440 : height_100;
                         break;
-                    case EnmCurrentSize.w_1920:
+                    case EnmCurrentSize.CurrentSize1920:
                         y += height_1920 > 0 ? height_1920 : height_100;
                         break;
                     default:
@@ -316,10 +316,10 @@ namespace LanmeTec
 
             switch (preset)
             {
-                case OperationPreset.SMS:
-                    if (UCStaticParams.dic_command_uc_1.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.SMS, OperationPresetType.GEN)))
+                case OperationPreset.Preset0:
+                    if (UCStaticParams.dic_command_uc_1.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset0, OperationPresetType.Add)))
                     {
-                        var ucUc = UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.SMS, OperationPresetType.GEN)];
+                        var ucUc = UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset0, OperationPresetType.Add)];
                         if (ucUc != null)
                         {
                             height_100 += ucUc.Size.Height;
@@ -329,10 +329,10 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.VOICE:
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.VOICE, OperationPresetType.GEN)))
+                case OperationPreset.Preset1:
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        var ucUc = UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.VOICE, OperationPresetType.GEN)];
+                        var ucUc = UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset1, OperationPresetType.Add)];
                         if (ucUc != null)
                         {
                             height_100 += ucUc.Size.Height;
@@ -342,10 +342,10 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.GPRS:
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.GPRS, OperationPresetType.GEN)))
+                case OperationPreset.Preset2:
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        var ucUc = UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.GPRS, OperationPresetType.GEN)];
+                        var ucUc = UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset2, OperationPresetType.Add)];
                         if (ucUc != null)
                         {
                             height_100 += ucUc.Size.Height;
@@ -355,10 +355,10 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.RS232:
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.RS232, OperationPresetType.GEN)))
+                case OperationPreset.Preset3:
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        var ucUc = UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.RS232, OperationPresetType.GEN)];
+                        var ucUc = UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(commandName, OperationPreset.Preset3, OperationPresetType.Add)];
                         if (ucUc != null)
                         {
                             height_100 += ucUc.Size.Height;
@@ -373,13 +373,13 @@ namespace LanmeTec
 
             switch (currentSize)
             {
-                case EnmCurrentSize.w_1050:
+                case EnmCurrentSize.CurrentSize1050:
                     y += height_1050 > 0 ? height_1050 : height_100;
                     break;
-                case EnmCurrentSize.w_1440:
+                case EnmCurrentSize.CurrentSize1440:
                     y += height_1440 > 0 ? height_1440 : height_100;
                     break;
-                case EnmCurrentSize.w_1920:
+                case EnmCurrentSize.CurrentSize1920:
                     y += height_1920 > 0 ? height_1920 : height_100;
                     break;
                 default:

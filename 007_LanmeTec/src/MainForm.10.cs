@@ -88,7 +88,7 @@ namespace LanmeTec
                             {
                                 item3.BackColor = Color.FromArgb(22, 77, 120);
                                 item3.ForeColor = Color.FromArgb(255, 255, 255);
-                                item3.Font = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.Microsoft_YaHei), item3.Font.Size);
+                                item3.Font = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), item3.Font.Size);
                             }
                         }
                     }
@@ -105,7 +105,7 @@ namespace LanmeTec
                         Label label = (item.Controls.Find(LabelName, true))[0] as Label;
                         label.BackColor = Color.FromArgb(232, 237, 242);
                         label.ForeColor = Color.FromArgb(22, 77, 120);
-                        label.Font = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑字体), label.Font.Size);
+                        label.Font = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSansMedium), label.Font.Size);
                     }
                     if (item.Controls.Find(PanelName, true).Length <= 0) break;
                     Panel panel = (item.Controls.Find(PanelName, true))[0] as Panel;
@@ -118,7 +118,7 @@ namespace LanmeTec
         {
             // Hover shows the "pressed" images for the current resolution, and the folded state
             // uses the unfold set. An unlisted size type leaves the images unchanged.
-            if (defaultCurrentSizeType == EnmCurrentSize.FullHD)
+            if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050)
             {
                 if (isUnfold)
                 {
@@ -131,7 +131,7 @@ namespace LanmeTec
                     panelControl_PictureBox_2.Image = LanmeTec.Properties.Resources.panel_control_unfold_pressed_2_1050;
                 }
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.SuperHD)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440)
             {
                 if (isUnfold)
                 {
@@ -144,7 +144,7 @@ namespace LanmeTec
                     panelControl_PictureBox_2.Image = LanmeTec.Properties.Resources.panel_control_unfold_pressed_2_1440;
                 }
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.Ultra_HD)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920)
             {
                 if (isUnfold)
                 {
@@ -162,7 +162,7 @@ namespace LanmeTec
         {
             // Restores the "normal" images, matching the choice made on hover in
             // PanelControl_MouseMove.
-            if (defaultCurrentSizeType == EnmCurrentSize.FullHD)
+            if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050)
             {
                 if (isUnfold)
                 {
@@ -175,7 +175,7 @@ namespace LanmeTec
                     panelControl_PictureBox_2.Image = LanmeTec.Properties.Resources.panel_control_unfold_normal_2_1050;
                 }
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.SuperHD)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440)
             {
                 if (isUnfold)
                 {
@@ -188,7 +188,7 @@ namespace LanmeTec
                     panelControl_PictureBox_2.Image = LanmeTec.Properties.Resources.panel_control_unfold_normal_2_1440;
                 }
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.Ultra_HD)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920)
             {
                 if (isUnfold)
                 {
@@ -209,7 +209,7 @@ namespace LanmeTec
             isUnfold = !isUnfold;
             // Widths per resolution, unfolded/folded: FullHD 220/34, SuperHD 240/45, Ultra_HD
             // 300/53. Any other size type changes neither the width nor the target.
-            if (defaultCurrentSizeType == EnmCurrentSize.FullHD)
+            if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050)
             {
                 if (isUnfold)
                 {
@@ -227,7 +227,7 @@ namespace LanmeTec
                 }
                 panelControl_Search.Size = new System.Drawing.Size(15, 16);
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.SuperHD)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440)
             {
                 if (isUnfold)
                 {
@@ -245,7 +245,7 @@ namespace LanmeTec
                 }
                 panelControl_Search.Size = new System.Drawing.Size(20, 21);
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.Ultra_HD)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920)
             {
                 if (isUnfold)
                 {

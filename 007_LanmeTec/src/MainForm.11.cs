@@ -2,9 +2,6 @@ using Communication;
 using CommandUC;
 using CommandUC.ChildForms;
 using CommandUC.Comm;
-using CommandUC.SerialPortTools;
-using CommandUC.SerialPortTools.Events;
-using CommandUC.UCMessageBox;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System;
@@ -16,8 +13,6 @@ using LanmeTec.ChildForms;
 using LanmeTec.Controls;
 using SharedClass.Helpers;
 using System.Collections.Concurrent;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Core;
 
 namespace LanmeTec
 {
@@ -50,7 +45,7 @@ namespace LanmeTec
             // The strip stays hidden while its items, size and position are reset, and is shown
             // again at the end.
             mainmenu_strip.Visible = false;
-            if (StaticParams.login_mode == LoginMode.Prod)
+            if (StaticParams.login_mode == LoginMode.Offline)
             {
                 mainmenu_strip.SetIsVisible(MainMenu_Type.Login);
             }
@@ -103,7 +98,7 @@ namespace LanmeTec
             };
             this.opaque_layer.Show();
             #endregion
-            if (this.preset == OperationPreset.Preset1)
+            if (this.preset == OperationPreset.Preset0)
             {
                 frm_configuremenu_strip.SetIsVisible(false);
             }
@@ -145,16 +140,16 @@ namespace LanmeTec
             // A preset outside these four clears nothing, and the new panel is never attached.
             switch (preset)
             {
-                case OperationPreset.Preset1:
+                case OperationPreset.Preset0:
                     this.PANEL_COMMAND.Controls.Clear();
                     break;
-                case OperationPreset.Preset2:
+                case OperationPreset.Preset1:
                     this.PANEL_COMMAND2.Controls.Clear();
                     break;
-                case OperationPreset.Preset3:
+                case OperationPreset.Preset2:
                     this.PANEL_COMMAND3.Controls.Clear();
                     break;
-                case OperationPreset.Preset4:
+                case OperationPreset.Preset3:
                     this.PANEL_COMMAND4.Controls.Clear();
                     break;
             }
@@ -166,16 +161,16 @@ namespace LanmeTec
             this.PAN_HOME.AutoScroll = true;
             switch (preset)
             {
-                case OperationPreset.Preset1:
+                case OperationPreset.Preset0:
                     this.PANEL_COMMAND.Controls.Add(contentPanel);
                     break;
-                case OperationPreset.Preset2:
+                case OperationPreset.Preset1:
                     this.PANEL_COMMAND2.Controls.Add(contentPanel);
                     break;
-                case OperationPreset.Preset3:
+                case OperationPreset.Preset2:
                     this.PANEL_COMMAND3.Controls.Add(contentPanel);
                     break;
-                case OperationPreset.Preset4:
+                case OperationPreset.Preset3:
                     this.PANEL_COMMAND4.Controls.Add(contentPanel);
                     break;
             }

@@ -8,7 +8,6 @@ using CommandUC.ChildForms;
 using CommandUC.Comm;
 using System.Linq;
 using System.Security.Cryptography;
-using CommandUC.UserControls;
 using LanmeTec.Comm;
 using System.Drawing;
 using LanmeTec.ChildForms;
@@ -109,7 +108,7 @@ namespace LanmeTec
                         }
                         else
                         {
-                            new CustomMessageBox(this, false, OperationType.ErrorMessage, "File does not exist").ShowDialog();
+                            new CustomMessageBox(this, false, OperationType.Warning, "File does not exist").ShowDialog();
                             this.Activate();
                         }
                     }
@@ -128,7 +127,7 @@ namespace LanmeTec
                         }
                         else
                         {
-                            new CustomMessageBox(this, false, OperationType.ErrorMessage, "File does not exist").ShowDialog();
+                            new CustomMessageBox(this, false, OperationType.Warning, "File does not exist").ShowDialog();
                             this.Activate();
                         }
                     }
@@ -148,7 +147,7 @@ namespace LanmeTec
                         }
                         else
                         {
-                            new CustomMessageBox(this, false, OperationType.ErrorMessage, "File does not exist").ShowDialog();
+                            new CustomMessageBox(this, false, OperationType.Warning, "File does not exist").ShowDialog();
                             this.Activate();
                         }
                     }
@@ -159,7 +158,7 @@ namespace LanmeTec
 
                     if (string.IsNullOrWhiteSpace(StaticPublicHelpers.GetCurrentDeviceProtocols()))
                     {
-                        new CustomMessageBox(this, false, OperationType.ErrorMessage, "No corresponding help document was found").ShowDialog();
+                        new CustomMessageBox(this, false, OperationType.Warning, "No corresponding help document was found").ShowDialog();
                         this.Activate();
                     }
                     else
@@ -189,7 +188,7 @@ namespace LanmeTec
 
                     if (string.IsNullOrWhiteSpace(StaticPublicHelpers.GetCurrentDeviceProtocols()))
                     {
-                        new CustomMessageBox(this, false, OperationType.ErrorMessage, "No corresponding help document was found").ShowDialog();
+                        new CustomMessageBox(this, false, OperationType.Warning, "No corresponding help document was found").ShowDialog();
                         this.Activate();
                     }
                     else
@@ -207,7 +206,7 @@ namespace LanmeTec
                     var server_path = @"ServerPlatform\ServerPlatform.exe";
                     if (!File.Exists(server_path))
                     {
-                        new MyMessageBox(this, false, OperationType.OK, false, "Program not found").ShowDialog();
+                        new MyMessageBox(this, false, OperationType.Warning, false, "Program not found").ShowDialog();
                         return;
                     }
                     Process.Start(server_path);
@@ -233,7 +232,7 @@ namespace LanmeTec
                     {
                         // Warning-type failures set the first message box flag, and a blank
                         // FailMessage falls back to a generic text.
-                        new CustomMessageBox(this, upgradeResult.MessageType == EnmMessageType.Warning, OperationType.ErrorMessage, string.IsNullOrWhiteSpace(upgradeResult.FailMessage) ? "Upgrade fail" : upgradeResult.FailMessage).ShowDialog();
+                        new CustomMessageBox(this, upgradeResult.MessageType == EnmMessageType.Successfully, OperationType.Warning, string.IsNullOrWhiteSpace(upgradeResult.FailMessage) ? "Upgrade fail" : upgradeResult.FailMessage).ShowDialog();
                         this.Activate();
                     }
 
@@ -315,7 +314,7 @@ namespace LanmeTec
                 this.othermenu_strip.OtherMenuItem_Click += new frmOtherMenuStrip.OtherMenuClickEvent(othermenu_strip_MenuItem_Click);
             }
             this.othermenu_strip.SetAutoSizeAdaptive(defaultCurrentSizeType);
-            if (menu_type == OtherMenu_Type.SendAll)
+            if (menu_type == OtherMenu_Type.Send)
             {
                 // PointToScreen is needed because the strip is a separate form placed in screen
                 // coordinates. For example, X=200, CaptionHeight=30 and a panel height of 40 give
@@ -360,7 +359,7 @@ namespace LanmeTec
         {
             switch (othermenu_button)
             {
-                case OtherMenu_Button.Search_Channels:
+                case OtherMenu_Button.Unknown:
 
                     break;
             }
@@ -543,7 +542,7 @@ namespace LanmeTec
 
                         // On close in remote mode the serial link is closed and opened again. Once
                         // this block ends, login_mode is Remote.
-                        if (StaticParams.login_mode == LoginMode.Remote)
+                        if (StaticParams.login_mode == LoginMode.Connected)
                         {
                             try
                             {
@@ -554,12 +553,12 @@ namespace LanmeTec
                                 PublicHelpers.SaveErrorLog(ex0.ToString(), "MT");
                             }
 
-                            StaticParams.login_mode = LoginMode.Local;
+                            StaticParams.login_mode = LoginMode.Null;
 
-                            if (StaticParams.login_mode != LoginMode.Remote)
+                            if (StaticParams.login_mode != LoginMode.Connected)
                             {
                                 this.uart_connection.User_Open();
-                                StaticParams.login_mode = LoginMode.Remote;
+                                StaticParams.login_mode = LoginMode.Connected;
                             }
 
                             // A second open attempt, made if the port is still not open after the
@@ -567,7 +566,7 @@ namespace LanmeTec
                             if (!uart_connection.sp.IsOpen)
                             {
                                 this.uart_connection.User_Open();
-                                StaticParams.login_mode = LoginMode.Remote;
+                                StaticParams.login_mode = LoginMode.Connected;
                             }
 
 
@@ -582,7 +581,7 @@ namespace LanmeTec
                                 this.uart_connection.User_Open();
                                 if (this.uart_connection.sp.IsOpen)
                                 {
-                                    StaticParams.login_mode = LoginMode.Remote;
+                                    StaticParams.login_mode = LoginMode.Connected;
                                 }
                             }
                         }
@@ -725,7 +724,7 @@ namespace LanmeTec
                 // menu is rebound.
                 if (!string.IsNullOrWhiteSpace(context))
                 {
-                    l = this.list_navigations_keyword(context, OperationPreset.Send, true);
+                    l = this.list_navigations_keyword(context, OperationPreset.Preset0, true);
                 }
 
               
@@ -774,7 +773,7 @@ namespace LanmeTec
                             // Panel 2 looks up the Receive preset key for the command. Panel 1
                             // compares raw command names, so the keys stored in
                             // dic_navigation_commands differ per panel.
-                            if (UCStaticParams.dic_navigation_commands[s2].Contains(StaticPublicHelpers.GetUcPresetKey(s, OperationPreset.Receive, OperationPresetType.Combination)))
+                            if (UCStaticParams.dic_navigation_commands[s2].Contains(StaticPublicHelpers.GetUcPresetKey(s, OperationPreset.Preset1, OperationPresetType.Add)))
                             {
                                 operation_list.Add(s2);
                                 string s3 = s2.Substring(0, 1);
@@ -809,7 +808,7 @@ namespace LanmeTec
                 List<string> l = new List<string>();
                 if (!string.IsNullOrWhiteSpace(context))
                 {
-                    l = this.list_navigations_keyword(context, OperationPreset.Receive, true);
+                    l = this.list_navigations_keyword(context, OperationPreset.Preset1, true);
                 }
 
                 PAN_NAVIGATION2.Controls.Clear();
@@ -856,7 +855,7 @@ namespace LanmeTec
                         {
                             // Panel 3 uses the Response preset key, the same way panel 2 uses
                             // Receive.
-                            if (UCStaticParams.dic_navigation_commands[s2].Contains(StaticPublicHelpers.GetUcPresetKey(s, OperationPreset.Response, OperationPresetType.Combination)))
+                            if (UCStaticParams.dic_navigation_commands[s2].Contains(StaticPublicHelpers.GetUcPresetKey(s, OperationPreset.Preset2, OperationPresetType.Add)))
                             {
                                 operation_list.Add(s2);
                                 string s3 = s2.Substring(0, 1);
@@ -891,7 +890,7 @@ namespace LanmeTec
                 List<string> l = new List<string>();
                 if (!string.IsNullOrWhiteSpace(context))
                 {
-                    l = this.list_navigations_keyword(context, OperationPreset.Response, true);
+                    l = this.list_navigations_keyword(context, OperationPreset.Preset2, true);
                 }
 
                 PAN_NAVIGATION3.Controls.Clear();

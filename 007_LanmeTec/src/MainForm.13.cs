@@ -25,7 +25,7 @@ namespace LanmeTec
                 // ADD mixes key styles. APN and QRC50 are tested and looked up by their bare
                 // names. BSS, NET and MQTT are tested by bare name but looked up and recorded
                 // under the key returned by GetUcPresetKey.
-                case CommandUC.Comm.OperationPreset.ADD:
+                case CommandUC.Comm.OperationPreset.Preset0:
                     #region ADD
                     #region ADD_APN
                     // KeyCollection implements ICollection, so the Linq Contains call goes through
@@ -70,17 +70,17 @@ namespace LanmeTec
                         // null parent from an earlier detach is never stored over the original.
                         try
                         {
-                            dic_wizardcontrols_parent_1.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_1.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_1.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_1.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_1.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_1.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         // The detach comes last for the same reason as APN: Parent, Size and
@@ -88,7 +88,7 @@ namespace LanmeTec
                         // runs whether or not the recording steps above succeeded.
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
@@ -98,22 +98,22 @@ namespace LanmeTec
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_1.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_1.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_1.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_1.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_1.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_1.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
@@ -155,22 +155,22 @@ namespace LanmeTec
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_1.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_1.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_1.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_1.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_1.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_1.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
@@ -181,36 +181,36 @@ namespace LanmeTec
                 // test, the lookups and the record keys all use the same GetUcPresetKey key. When
                 // the test passes the indexer finds the entry, so the catches mostly absorb
                 // duplicate keys from a repeated call.
-                case CommandUC.Comm.OperationPreset.SET:
+                case CommandUC.Comm.OperationPreset.Preset1:
                     #region SET
                     #region SET_APN
                     // The key passed to GetUcPresetKey includes opr_preset and
-                    // OperationPresetType.NORMAL. Code that restores this panel has to build the
+                    // OperationPresetType.Add. Code that restores this panel has to build the
                     // key the same way to find its records in the _2 dictionaries.
-                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)))
                     {
                         // The order among the parent, size and location records does not matter.
                         // Only the detach has to come after all three.
                         try
                         {
-                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
                             // Detaching after the records keeps the stored parent pointing at the
                             // form. This step still runs if a record step above threw.
-                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
@@ -218,52 +218,52 @@ namespace LanmeTec
                     #region SET_BSS
                     // BSS under SET follows the same rules as APN above: one key for the test, the
                     // lookups and the records.
-                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region SET_NET
                     // NET under SET follows the same rules as APN above.
-                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
@@ -271,52 +271,52 @@ namespace LanmeTec
                     #region SET_QRC50
                     // QRC50 under SET is looked up through GetUcPresetKey, unlike under ADD, where
                     // its bare name is used.
-                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region SET_MQTT
                     // MQTT under SET follows the same rules as APN above.
-                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_2.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_2.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_2.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
@@ -325,133 +325,133 @@ namespace LanmeTec
                 #endregion
                 // CONTROL repeats the SET steps against dic_command_uc_3 and the _3 records. It
                 // uses the same single-key rule, the same per-step catches, and detaches last.
-                case CommandUC.Comm.OperationPreset.CONTROL:
+                case CommandUC.Comm.OperationPreset.Preset2:
                     #region CONTROL
                     #region CONTROL_APN
                     // The key is built with the CONTROL preset, so restore code must use the same
                     // preset to find these records in the _3 dictionaries.
-                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
                             // Detaching after the records keeps the stored parent pointing at the
                             // form.
-                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CONTROL_BSS
-                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CONTROL_NET
-                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CONTROL_QRC50
-                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CONTROL_MQTT
-                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_3.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_3.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_3.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
@@ -460,133 +460,133 @@ namespace LanmeTec
                     #endregion
                 // CLEAR repeats the SET steps against dic_command_uc_4 and the _4 records. It uses
                 // the same single-key rule, the same per-step catches, and detaches last.
-                case CommandUC.Comm.OperationPreset.CLEAR:
+                case CommandUC.Comm.OperationPreset.Preset3:
                     #region CLEAR
                     #region CLEAR_APN
                     // The key is built with the CLEAR preset, so restore code must use the same
                     // preset to find these records in the _4 dictionaries.
-                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
                             // Detaching after the records keeps the stored parent pointing at the
                             // form.
-                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CLEAR_BSS
-                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CLEAR_NET
-                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CLEAR_QRC50
-                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }
                     #endregion
                     #region CLEAR_MQTT
-                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)))
+                    if (CommandUC.UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)))
                     {
                         try
                         {
-                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent);
+                            dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Size);
+                            dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Size);
                         }
                         catch (Exception) { }
                         try
                         {
-                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Location);
+                            dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add), CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Location);
                         }
                         catch (Exception) { }
                         try
                         {
-                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.NORMAL)].Parent = null;
+                            CommandUC.UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", opr_preset, OperationPresetType.Add)].Parent = null;
                         }
                         catch (Exception) { }
                     }

@@ -53,24 +53,24 @@ namespace LanmeTec
             // A preset outside these four leaves the selected tab unchanged.
             switch (this.preset)
             {
-                case CommandUC.Comm.OperationPreset.change_config:
+                case CommandUC.Comm.OperationPreset.Preset0:
                     TC_MAIN.SelectedIndex = 0;
                     break;
-                case CommandUC.Comm.OperationPreset.simulator:
+                case CommandUC.Comm.OperationPreset.Preset1:
                     TC_MAIN.SelectedIndex = 2;
                     break;
-                case CommandUC.Comm.OperationPreset.upload_log:
+                case CommandUC.Comm.OperationPreset.Preset2:
                     TC_MAIN.SelectedIndex = 4;
                     break;
-                case CommandUC.Comm.OperationPreset.upload_device_model:
+                case CommandUC.Comm.OperationPreset.Preset3:
                     TC_MAIN.SelectedIndex = 6;
                     break;
             }
             // Only the simulator wizard is set up here, whatever the preset; Wizard_Display2 sets
             // up the other three. Occupy runs before Init for a preset, the same order as in
             // Wizard_Display2.
-            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.simulator);
-            Init_Wizard_Controls(this.PANEL_WIZARDCENTER2, CommandUC.Comm.OperationPreset.simulator);
+            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset1);
+            Init_Wizard_Controls(this.PANEL_WIZARDCENTER2, CommandUC.Comm.OperationPreset.Preset1);
         }
 
         /// <summary>
@@ -80,13 +80,13 @@ namespace LanmeTec
         /// </summary>
         private void Wizard_Display2()
         {
-            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.change_config);
-            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.upload_log);
-            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.upload_device_model);
+            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset0);
+            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset2);
+            Occupy_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset3);
 
-            Init_Wizard_Controls(this.PANEL_WIZARDCENTER, CommandUC.Comm.OperationPreset.change_config);
-            Init_Wizard_Controls(this.PANEL_WIZARDCENTER3, CommandUC.Comm.OperationPreset.upload_log);
-            Init_Wizard_Controls(this.PANEL_WIZARDCENTER4, CommandUC.Comm.OperationPreset.upload_device_model);
+            Init_Wizard_Controls(this.PANEL_WIZARDCENTER, CommandUC.Comm.OperationPreset.Preset0);
+            Init_Wizard_Controls(this.PANEL_WIZARDCENTER3, CommandUC.Comm.OperationPreset.Preset2);
+            Init_Wizard_Controls(this.PANEL_WIZARDCENTER4, CommandUC.Comm.OperationPreset.Preset3);
         }
 
         /// <summary>
@@ -104,24 +104,24 @@ namespace LanmeTec
 
             // All four presets are released, not just the current one, so this covers controls set
             // up by both Wizard_Display and Wizard_Display2.
-            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.change_config);
-            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.simulator);
-            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.upload_log);
-            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.upload_device_model);
+            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset0);
+            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset1);
+            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset2);
+            Release_Wizard_Controls(CommandUC.Comm.OperationPreset.Preset3);
 
             // Each odd index is the home page paired with the wizard page one index lower.
             switch (this.preset)
             {
-                case CommandUC.Comm.OperationPreset.change_config:
+                case CommandUC.Comm.OperationPreset.Preset0:
                     TC_MAIN.SelectedIndex = 1;
                     break;
-                case CommandUC.Comm.OperationPreset.simulator:
+                case CommandUC.Comm.OperationPreset.Preset1:
                     TC_MAIN.SelectedIndex = 3;
                     break;
-                case CommandUC.Comm.OperationPreset.upload_log:
+                case CommandUC.Comm.OperationPreset.Preset2:
                     TC_MAIN.SelectedIndex = 5;
                     break;
-                case CommandUC.Comm.OperationPreset.upload_device_model:
+                case CommandUC.Comm.OperationPreset.Preset3:
                     TC_MAIN.SelectedIndex = 7;
                     break;
             }

@@ -11,9 +11,7 @@ using CefSharp;
 using CommandUC;
 using CommandUC.ChildForms;
 using CommandUC.Comm;
-using CommandUC.DeviceSelect;
 using Communication;
-using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SharedClass;
@@ -198,19 +196,19 @@ namespace LanmeTec
                                         // PRESET1 through Config3 is PRESET4. Seeing any of them
                                         // disables the single-config CRC shortcut below.
                                         if (read_line.Contains("Config0")) {
-                                            operationPresetRead = OperationPreset.PRESET1;
+                                            operationPresetRead = OperationPreset.Preset0;
                                             isExistMultiConfig = true;
                                         }
                                         else if (read_line.Contains("Config1")) {
-                                            operationPresetRead = OperationPreset.PRESET2;
+                                            operationPresetRead = OperationPreset.Preset1;
                                             isExistMultiConfig = true;
                                         }
                                         else if (read_line.Contains("Config2")) {
-                                            operationPresetRead = OperationPreset.PRESET3;
+                                            operationPresetRead = OperationPreset.Preset2;
                                             isExistMultiConfig = true;
                                         }
                                         else if (read_line.Contains("Config3")) {
-                                            operationPresetRead = OperationPreset.PRESET4;
+                                            operationPresetRead = OperationPreset.Preset3;
                                             isExistMultiConfig = true;
                                         }
                                         else if (read_line.Contains("AT@") && read_line.Contains("$")) {
@@ -301,26 +299,26 @@ namespace LanmeTec
                                                             // PRESET1 looks up the raw key; the other presets
                                                             // map it through GetUcPresetKey.
                                                             switch (operationPresetRead) {
-                                                                case OperationPreset.PRESET1:
+                                                                case OperationPreset.Preset0:
                                                                     if (!UCStaticParams.dic_command_uc_1.Keys.Contains(operation_item_key) || !UCStaticParams.dic_command_uc_1[operation_item_key].ParseCommandContext(itemReadLine3, ",,,,,,")) {
                                                                         resultRead += (operation_item_key + " ");
                                                                     }
                                                                     break;
-                                                                case OperationPreset.PRESET2:
-                                                                    if (!UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.PRESET2)) ||
-                                                                        !UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.PRESET2)].ParseCommandContext(itemReadLine3, ",,,,,,")) {
+                                                                case OperationPreset.Preset1:
+                                                                    if (!UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.Preset1)) ||
+                                                                        !UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.Preset1)].ParseCommandContext(itemReadLine3, ",,,,,,")) {
                                                                         resultRead += (operation_item_key + " ");
                                                                     }
                                                                     break;
-                                                                case OperationPreset.PRESET3:
-                                                                    if (!UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.PRESET3)) ||
-                                                                        !UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.PRESET3)].ParseCommandContext(itemReadLine3, ",,,,,,")) {
+                                                                case OperationPreset.Preset2:
+                                                                    if (!UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.Preset2)) ||
+                                                                        !UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.Preset2)].ParseCommandContext(itemReadLine3, ",,,,,,")) {
                                                                         resultRead += (operation_item_key + " ");
                                                                     }
                                                                     break;
-                                                                case OperationPreset.PRESET4:
-                                                                    if (!UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.PRESET4)) ||
-                                                                        !UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.PRESET4)].ParseCommandContext(itemReadLine3, ",,,,,,")) {
+                                                                case OperationPreset.Preset3:
+                                                                    if (!UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.Preset3)) ||
+                                                                        !UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(operation_item_key, OperationPreset.Preset3)].ParseCommandContext(itemReadLine3, ",,,,,,")) {
                                                                         resultRead += (operation_item_key + " ");
                                                                     }
                                                                     break;
@@ -351,13 +349,13 @@ namespace LanmeTec
                                             isSingleConfigExecute = false;
                                             isConfigReadAll = false;
                                             if (string.IsNullOrWhiteSpace(resultRead)) {
-                                                new CustomMessageBox(this, true, OperationType.READ, "Succeed to Query All Commands").ShowDialog();
+                                                new CustomMessageBox(this, true, OperationType.Read, "Succeed to Query All Commands").ShowDialog();
                                             }
                                             else {
                                                 // Keys that failed in several presets or on repeated
                                                 // lines are reported once.
                                                 resultRead = string.Join(" ", resultRead.GetStringListAssistV7().Distinct());
-                                                new CustomMessageBox(this, false, OperationType.READ, "Failed to Query " + resultRead).ShowDialog();
+                                                new CustomMessageBox(this, false, OperationType.Read, "Failed to Query " + resultRead).ShowDialog();
                                             }
                                             // Cleared so the next read-all starts with no failures
                                             // carried over.
@@ -409,11 +407,11 @@ namespace LanmeTec
                     isSingleConfigExecute = false;
                     isConfigReadAll = false;
                     if (string.IsNullOrWhiteSpace(resultRead)) {
-                        new CustomMessageBox(this, true, OperationType.READ, "Succeed to Query All Commands").ShowDialog();
+                        new CustomMessageBox(this, true, OperationType.Read, "Succeed to Query All Commands").ShowDialog();
                     }
                     else {
                         resultRead = string.Join(" ", resultRead.GetStringListAssistV7().Distinct());
-                        new CustomMessageBox(this, false, OperationType.READ, "Failed to Query " + resultRead).ShowDialog();
+                        new CustomMessageBox(this, false, OperationType.Read, "Failed to Query " + resultRead).ShowDialog();
                     }
                     resultRead = string.Empty;
                     try {
@@ -463,7 +461,7 @@ namespace LanmeTec
                     }
                     catch (Exception) {
                     }
-                    new CustomMessageBox(this, true, OperationType.WRITE, "Succeed to Configure All Commands").ShowDialog();
+                    new CustomMessageBox(this, true, OperationType.Send, "Succeed to Configure All Commands").ShowDialog();
                 }
                 else if (_message.Contains("Fail") || _message.Contains("doesn't match") || _message.Contains("Invalid ENC File")) {
                     isConfigSendRead = false;
@@ -477,7 +475,7 @@ namespace LanmeTec
                     }
                     catch (Exception) {
                     }
-                    new CustomMessageBox(this, false, OperationType.WRITE, "Failed to Configure All Commands").ShowDialog();
+                    new CustomMessageBox(this, false, OperationType.Send, "Failed to Configure All Commands").ShowDialog();
                 }
             }
         }
@@ -506,7 +504,7 @@ namespace LanmeTec
                 RealtimeOperation ctrl_uc = (RealtimeOperation)sender;
                 var sendCommandList = new List<Command>();
                 var sendCommand = new Command {
-                    command_type = Command_Type.SET_PARAM,
+                    command_type = Command_Type.SpecialSend,
                     command_preset = (int)preset
                 };
                 // A device reporting no supported configurations is sent commands without a
@@ -575,7 +573,7 @@ namespace LanmeTec
             }
             catch (Exception ex) {
                 PublicHelpers.SaveErrorLog(ex.ToString());
-                ShowError(Command_Type.SET_PARAM);
+                ShowError(Command_Type.SpecialSend);
             }
             // The dialog is modal, so this handler does not return until it is closed.
             if (is_scanninggif) {
@@ -598,7 +596,7 @@ namespace LanmeTec
                 RealtimeOperation ctrl_uc = (RealtimeOperation)sender;
                 var sendCommandList = new List<Command>();
                 var sendCommand = new Command {
-                    command_type = Command_Type.SET_PARAM,
+                    command_type = Command_Type.SpecialSend,
                     command_preset = (int)preset
                 };
                 if (supportedConfigs <= 0) {
@@ -649,7 +647,7 @@ namespace LanmeTec
             }
             catch (Exception ex) {
                 PublicHelpers.SaveErrorLog(ex.ToString());
-                ShowError(Command_Type.SET_PARAM);
+                ShowError(Command_Type.SpecialSend);
             }
         }
 
@@ -682,7 +680,7 @@ namespace LanmeTec
             // afterwards; a failed open leaves it as it was.
             if (isRebootTerminalRemotely || isRebootTerminal) {
                 uart_connection.User_Close(true, true);
-                StaticParams.login_mode = LoginMode.CONN_DISCONNECTED;
+                StaticParams.login_mode = LoginMode.Null;
             }
             else {
                 if (!PortHelper.IsPortOpen(StaticParams.probe_obj.Conn_Portname)) {
@@ -690,7 +688,7 @@ namespace LanmeTec
                 }
                 uart_connection.User_Open();
                 if (uart_connection.sp.IsOpen) {
-                    StaticParams.login_mode = LoginMode.CONNECTED;
+                    StaticParams.login_mode = LoginMode.Connected;
                 }
             }
             Is_PORT_STATUS_OPERATION();
@@ -718,13 +716,13 @@ namespace LanmeTec
             // Only GET_PARAM is shown as a read failure. SET_PARAM shows "Send fail", and any
             // other type gets an empty message shown as a write.
             string msg_ = "";
-            if (commandType == Command_Type.GET_PARAM) {
+            if (commandType == Command_Type.Read) {
                 msg_ = "Read fail";
             }
-            else if (commandType == Command_Type.SET_PARAM) {
+            else if (commandType == Command_Type.SpecialSend) {
                 msg_ = "Send fail";
             }
-            new CustomMessageBox(this, false, commandType == Command_Type.GET_PARAM ? OperationType.READ : OperationType.WRITE, msg_).ShowDialog();
+            new CustomMessageBox(this, false, commandType == Command_Type.Read ? OperationType.Read : OperationType.Send, msg_).ShowDialog();
             // Returns focus to this form after the modal message box closes.
             Activate();
         }
@@ -761,25 +759,25 @@ namespace LanmeTec
             FramePanel tc = ((sender as UC).Parent.Parent as FramePanel);
             var temp_preset = preset;
             switch (temp_preset) {
-                case OperationPreset.PRESET1:
+                case OperationPreset.Preset0:
                     PANEL_COMMAND.Select();
                     if (dic_navigation_linkbutton_1.Count > 0) {
                         Handle_NavigationEvent_1(dic_navigation_linkbutton_1[tc.FrameNavigation], false);
                     }
                     break;
-                case OperationPreset.PRESET2:
+                case OperationPreset.Preset1:
                     PANEL_COMMAND2.Select();
                     if (dic_navigation_linkbutton_2.Count > 0) {
                         Handle_NavigationEvent_2(dic_navigation_linkbutton_2[tc.FrameNavigation], false);
                     }
                     break;
-                case OperationPreset.PRESET3:
+                case OperationPreset.Preset2:
                     PANEL_COMMAND3.Select();
                     if (dic_navigation_linkbutton_3.Count > 0) {
                         Handle_NavigationEvent_3(dic_navigation_linkbutton_3[tc.FrameNavigation], false);
                     }
                     break;
-                case OperationPreset.PRESET4:
+                case OperationPreset.Preset3:
                     PANEL_COMMAND4.Select();
                     if (dic_navigation_linkbutton_4.Count > 0) {
                         Handle_NavigationEvent_4(dic_navigation_linkbutton_4[tc.FrameNavigation], false);

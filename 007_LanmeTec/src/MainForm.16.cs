@@ -8,13 +8,8 @@ using Communication;
 using CommandUC.Comm;
 using CefSharp;
 using System.Net.Http;
-using ICSharpCode.SharpZipLib.Core;
-using ICSharpCode.SharpZipLib.Zip;
-using torvanor_protocol_parser_1.model;
 using Newtonsoft.Json;
-using torvanor_protocol_parser_1.utils;
 using System.Web;
-using CommandUC.Comm.UDPHandle;
 
 namespace LanmeTec
 {
@@ -54,7 +49,7 @@ namespace LanmeTec
             // ignores the jump.
             switch (this.preset)
             {
-                case OperationPreset.Command1:
+                case OperationPreset.Preset0:
                     PANEL_COMMAND.Controls.Clear();
                     if (PANEL_COMMAND.Controls.Count > 1)
                     {
@@ -81,7 +76,7 @@ namespace LanmeTec
                         this.lastMENU_CHILDREN_ITEM_0.SetUncheckSelectItemOperation();
                     }
                     break;
-                case OperationPreset.Command2:
+                case OperationPreset.Preset1:
                     this.PANEL_COMMAND2.Controls.Clear();
                     if (PANEL_COMMAND2.Controls.Count > 1)
                     {
@@ -103,7 +98,7 @@ namespace LanmeTec
                         this.lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
                     }
                     break;
-                case OperationPreset.Command3:
+                case OperationPreset.Preset2:
                     this.PANEL_COMMAND3.Controls.Clear();
                     if (PANEL_COMMAND3.Controls.Count > 1)
                     {
@@ -125,7 +120,7 @@ namespace LanmeTec
                         this.lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
                     }
                     break;
-                case OperationPreset.Command4:
+                case OperationPreset.Preset3:
                     this.PANEL_COMMAND4.Controls.Clear();
                     if (PANEL_COMMAND4.Controls.Count > 1)
                     {

@@ -36,7 +36,7 @@ namespace LanmeTec
         {
             // In UART mode the port is opened before building, so the send at the end has an open
             // port.
-            if (StaticParams.login_mode == LoginMode.UART && !this.uart_connection.sp.IsOpen)
+            if (StaticParams.login_mode == LoginMode.Connected && !this.uart_connection.sp.IsOpen)
             {
                 this.uart_connection.User_Open();
             }
@@ -57,25 +57,25 @@ namespace LanmeTec
                 // dictionary.
                 switch (preset)
                 {
-                    case OperationPreset.NormalPreset:
+                    case OperationPreset.Preset0:
                         if (!UCStaticParams.dic_command_uc_1.Values.Contains(uc_value) || !uc_value.Command_SendEnable)
                         {
                             execute_flag = true;
                         }
                         break;
-                    case OperationPreset.SpecificSensorPreset:
+                    case OperationPreset.Preset1:
                         if (!UCStaticParams.dic_command_uc_2.Values.Contains(uc_value) || !uc_value.Command_SendEnable)
                         {
                             execute_flag = true;
                         }
                         break;
-                    case OperationPreset.ProductTestPreset:
+                    case OperationPreset.Preset2:
                         if (!UCStaticParams.dic_command_uc_3.Values.Contains(uc_value) || !uc_value.Command_SendEnable)
                         {
                             execute_flag = true;
                         }
                         break;
-                    case OperationPreset.ConfigurationPreset:
+                    case OperationPreset.Preset3:
                         if (!UCStaticParams.dic_command_uc_4.Values.Contains(uc_value) || !uc_value.Command_SendEnable)
                         {
                             execute_flag = true;
@@ -108,7 +108,7 @@ namespace LanmeTec
                         cs_command.isSkipPreset = true;
                     }
                     cs_command.isSkipCSUB = PublicHelpers.IsSkipCSUB();
-                    cs_command.command_type = Command_Type.At;
+                    cs_command.command_type = Command_Type.SpecialSend;
                     cs_command.shown_command = uc_value.Command;
                     // 检查UC的命令是不是以QRC开头，如果是，则将批量发送的命令修改成QRC，避免引起QUERY WEBSTORAGE错误
                     if (uc_value.Command.StartsWith("QRC"))
@@ -208,7 +208,7 @@ namespace LanmeTec
                         {
                             switch (preset)
                             {
-                                case OperationPreset.NormalPreset:
+                                case OperationPreset.Preset0:
                                     if (UCStaticParams.dic_command_uc_1.Keys.Where(w => w == profile_title).Count() > 0)
                                     {
                                         profileid_1 = UCStaticParams.dic_command_uc_1.Where(w => w.Key == profile_title).Select(s => s.Value.Dic_Index_CommandContext.Values.ToList()).FirstOrDefault();
@@ -218,7 +218,7 @@ namespace LanmeTec
                                         }
                                     }
                                     break;
-                                case OperationPreset.SpecificSensorPreset:
+                                case OperationPreset.Preset1:
                                     if (UCStaticParams.dic_command_uc_2.Values.Contains(uc_value))
                                     {
                                         profileid_1 = UCStaticParams.dic_command_uc_2.Where(w => w.Key == profile_title).Select(s => s.Value.Dic_Index_CommandContext.Values.ToList()).FirstOrDefault();
@@ -228,7 +228,7 @@ namespace LanmeTec
                                         }
                                     }
                                     break;
-                                case OperationPreset.ProductTestPreset:
+                                case OperationPreset.Preset2:
                                     if (UCStaticParams.dic_command_uc_3.Values.Contains(uc_value))
                                     {
                                         profileid_1 = UCStaticParams.dic_command_uc_3.Where(w => w.Key == profile_title).Select(s => s.Value.Dic_Index_CommandContext.Values.ToList()).FirstOrDefault();
@@ -238,7 +238,7 @@ namespace LanmeTec
                                         }
                                     }
                                     break;
-                                case OperationPreset.ConfigurationPreset:
+                                case OperationPreset.Preset3:
                                     if (UCStaticParams.dic_command_uc_4.Values.Contains(uc_value))
                                     {
                                         profileid_1 = UCStaticParams.dic_command_uc_4.Where(w => w.Key == profile_title).Select(s => s.Value.Dic_Index_CommandContext.Values.ToList()).FirstOrDefault();
@@ -594,14 +594,14 @@ namespace LanmeTec
             if (!string.IsNullOrWhiteSpace(password_error))
             {
                 is_scanninggif = false;
-                new CustomMessageBox(this, false, OperationType.OK, password_error, -1).ShowDialog();
+                new CustomMessageBox(this, false, OperationType.Warning, password_error, -1).ShowDialog();
                 Activate();
                 return;
             }
             if (C031outBTBCN)
             {
                 is_scanninggif = false;
-                new CustomMessageBox(this, false, OperationType.OK, "The max number of Bluetooth peripherals set for the group ID of BTBCN cannot exceed 10", -1).ShowDialog();
+                new CustomMessageBox(this, false, OperationType.Warning, "The max number of Bluetooth peripherals set for the group ID of BTBCN cannot exceed 10", -1).ShowDialog();
                 Activate();
                 return;
             }
@@ -622,7 +622,7 @@ namespace LanmeTec
                     bool isadd = true;
                     switch (preset)
                     {
-                        case OperationPreset.NormalPreset:
+                        case OperationPreset.Preset0:
                             // The panel is cleared before the Count > 1 test, so isadd stays true
                             // and the Profiles frame is always added again.
                             PANEL_COMMAND.Controls.Clear();
@@ -652,7 +652,7 @@ namespace LanmeTec
                                 lastMENU_CHILDREN_ITEM_0.SetUncheckSelectItemOperation();
                             }
                             break;
-                        case OperationPreset.SpecificSensorPreset:
+                        case OperationPreset.Preset1:
                             PANEL_COMMAND2.Controls.Clear();
                             // 加入判断裢隋从压栈
                             if (PANEL_COMMAND2.Controls.Count > 1)
@@ -678,7 +678,7 @@ namespace LanmeTec
                                 lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
                             }
                             break;
-                        case OperationPreset.ProductTestPreset:
+                        case OperationPreset.Preset2:
                             PANEL_COMMAND3.Controls.Clear();
                             // 加入判断裢隋从压栈
                             if (PANEL_COMMAND3.Controls.Count > 1)
@@ -704,7 +704,7 @@ namespace LanmeTec
                                 lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
                             }
                             break;
-                        case OperationPreset.ConfigurationPreset:
+                        case OperationPreset.Preset3:
                             PANEL_COMMAND4.Controls.Clear();
                             // 加入判断裢隋从压栈
                             if (PANEL_COMMAND4.Controls.Count > 1)
@@ -743,7 +743,7 @@ namespace LanmeTec
                 {
                     error_value = "Command Sent fail";
                 }
-                new CustomMessageBox(this, false, OperationType.OK, error_value, -1).ShowDialog();
+                new CustomMessageBox(this, false, OperationType.Warning, error_value, -1).ShowDialog();
                 Activate();
                 return;
             }
@@ -757,7 +757,7 @@ namespace LanmeTec
             catch (Exception ex)
             {
                 CommandUC.Comm.PublicHelpers.SaveErrorLog(ex.ToString(), "MT");
-                ShowError(Command_Type.At);
+                ShowError(Command_Type.SpecialSend);
             }
 
         }

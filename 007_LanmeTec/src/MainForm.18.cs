@@ -10,7 +10,6 @@ using CommandUC;
 using CommandUC.ChildForms;
 using CommandUC.Comm;
 using CommandUC.Models;
-using XmlClass;
 using LanmeTec.ChildForms;
 using LanmeTec.Comm;
 using SharedClass.Enums;
@@ -19,31 +18,12 @@ using SharedClass.Models;
 using System.Runtime;
 using System.Net.Http;
 using LanmeTec.Models;
-using queclink_protocol_parser;
 
 namespace LanmeTec
 {
     public partial class MainForm : CommandUC.TForm
     {
-        private Ini ini = null;
-        private OpaqueLayer opaque_layer = null;
-        private ScanningGif scanninggif = null;
-        private bool is_scanninggif = false;
-        private bool isRebootTerminal = false;//Whether to update the device status during each reboot~~~2021-9-30
-        private bool isupdatepwd = false;
-        private UartConnection uart_connection = null;
-        public const int WM_DEVICE_CHANGE = 0x0219;
-        public const int DBT_DEVICEARRIVAL = 0x8000;//有硬件设备插入
-        public const int DBT_DEVICE_REMOVE_COMPLETE = 0x8004;//有硬件设备拔出
         #region 一键操作
-        private OperationPreset preset = OperationPreset.Default;
-        /// <summary>
-        /// Zero or less means every read command is sent flagged to skip the preset.
-        /// </summary>
-        int supportedConfigs = 0;
-        private string updatepwd = "";
-        private string updatedevicename = "";
-        private string oldlastpwd = "";//记录原来的密码~~2022-2-14
         #endregion
 
         #region 重写方法
@@ -56,7 +36,7 @@ namespace LanmeTec
         private void Generate_Read_Event(List<CommandUC.UC> list_uc, bool isSkipPreset = false, bool isSkipCheck = false)
         {
             //如果是掉电连接时可能会出现串口已经被关闭了，这时需要重新打开~~2021-5-21
-            if (StaticParams.login_mode == LoginMode.Suspend)
+            if (StaticParams.login_mode == LoginMode.Connected)
             {
                 // In suspend mode the port may already have been closed, so it is reopened before
                 // any command is queued.
@@ -71,7 +51,7 @@ namespace LanmeTec
                 bool isSkip = false;
                 switch (preset)
                 {
-                    case OperationPreset.Default:
+                    case OperationPreset.Preset0:
                         // The preset picks which command dictionary a control must belong to. An
                         // unknown preset falls back to the first dictionary, the same as Default.
                         // A control is also skipped unless reading is enabled for it.
@@ -80,19 +60,19 @@ namespace LanmeTec
                             isSkip = true;
                         }
                         break;
-                    case OperationPreset.Advance:
+                    case OperationPreset.Preset1:
                         if (!UCStaticParams.dic_command_uc_2.Values.Contains(uc) || uc.Command_ReadEnable != true)
                         {
                             isSkip = true;
                         }
                         break;
-                    case OperationPreset.Special:
+                    case OperationPreset.Preset2:
                         if (!UCStaticParams.dic_command_uc_3.Values.Contains(uc) || uc.Command_ReadEnable != true)
                         {
                             isSkip = true;
                         }
                         break;
-                    case OperationPreset.Ply:
+                    case OperationPreset.Preset3:
                         if (!UCStaticParams.dic_command_uc_4.Values.Contains(uc) || uc.Command_ReadEnable != true)
                         {
                             isSkip = true;
@@ -180,7 +160,7 @@ namespace LanmeTec
                 UCStaticParams.Device_Password = this.updatepwd;
 
                 //==================设备名称~~2022-2-10
-                StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.Device_Name] = this.updatedevicename;
+                StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.DeviceTypeName] = this.updatedevicename;
                 try
                 {
                     //修改連上以前登錄過的密碼
@@ -340,7 +320,7 @@ namespace LanmeTec
                         OperationResult or = new CRCHelper().VerifyCRC(fileDialog.FileName);
                         if (or.IsSuccess == false)
                         {
-                            CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Common, or.FailMessage);
+                            CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, or.FailMessage);
                             msg.ShowDialog();
                             return;
                         }
@@ -348,7 +328,7 @@ namespace LanmeTec
                     catch (Exception ex)
                     {
                         PublicHelpers.SaveErrorLog(ex.ToString());
-                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Common, "Import fail");
+                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, "Import fail");
                         msg.ShowDialog();
                         return;
                     }
@@ -372,7 +352,7 @@ namespace LanmeTec
                         UCStaticParams.PublicCurrentFromImport = false;
                         if (result.IsSuccess)
                         {
-                            CustomMessageBox msg = new CustomMessageBox(this, true, OperationType.Common, "Succeed to import all configurations");
+                            CustomMessageBox msg = new CustomMessageBox(this, true, OperationType.Other, "Succeed to import all configurations");
                             msg.ShowDialog();
                         }
                         else
@@ -592,12 +572,12 @@ namespace LanmeTec
                                     UCStaticParams.PublicCurrentFromImport = false;
                                     if (result.IsSuccess)
                                     {
-                                        CustomMessageBox msg = new CustomMessageBox(this, true, OperationType.Common, "Succeed to import all configurations");
+                                        CustomMessageBox msg = new CustomMessageBox(this, true, OperationType.Other, "Succeed to import all configurations");
                                         msg.ShowDialog();
                                     }
                                     else
                                     {
-                                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Common, "Failed to import command: " + result.FailMessage.Trim());
+                                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, "Failed to import command: " + result.FailMessage.Trim());
                                         msg.ShowDialog();
                                     }
                                 }
@@ -609,12 +589,12 @@ namespace LanmeTec
                                     UCStaticParams.PublicCurrentFromImport = false;
                                     if (result.IsSuccess)
                                     {
-                                        CustomMessageBox msg = new CustomMessageBox(this, true, OperationType.Common, "Succeed to import all configurations");
+                                        CustomMessageBox msg = new CustomMessageBox(this, true, OperationType.Other, "Succeed to import all configurations");
                                         msg.ShowDialog();
                                     }
                                     else
                                     {
-                                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Common, "Failed to import command: " + result.FailMessage.Trim());
+                                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, "Failed to import command: " + result.FailMessage.Trim());
                                         msg.ShowDialog();
                                     }
                                 }
@@ -622,7 +602,7 @@ namespace LanmeTec
                             }
                             else
                             {
-                                CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Common, "Failed to import command: " + result.FailMessage.Trim());
+                                CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, "Failed to import command: " + result.FailMessage.Trim());
                                 msg.ShowDialog();
                             }
                         }
@@ -630,7 +610,7 @@ namespace LanmeTec
                     catch (Exception ex)
                     {
                         PublicHelpers.SaveErrorLog(ex.ToString());
-                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Common, "Import fail");
+                        CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, "Import fail");
                         msg.ShowDialog();
                     }
                     try
@@ -645,7 +625,7 @@ namespace LanmeTec
             catch (Exception ex)
             {
                 PublicHelpers.SaveErrorLog(ex.ToString());
-                CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Common, "Import fail");
+                CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, "Import fail");
                 msg.ShowDialog();
             }
         }
@@ -676,7 +656,7 @@ namespace LanmeTec
                     // thread with Invoke.
                     Thread thread = new Thread(() =>
                     {
-                        getPortDeviceName(EnmUSBDeviceState.USB_Add, portName);
+                        getPortDeviceName(EnmUSBDeviceState.DeviceArrival, portName);
                     });
                     thread.IsBackground = true;
                     thread.Start();
@@ -692,7 +672,7 @@ namespace LanmeTec
                     }
                     Thread thread = new Thread(() =>
                     {
-                        getPortDeviceName(EnmUSBDeviceState.USB_Remove, portName);
+                        getPortDeviceName(EnmUSBDeviceState.DeviceRemove, portName);
                     });
                     thread.IsBackground = true;
                     thread.Start();
@@ -724,7 +704,7 @@ namespace LanmeTec
                 }
                 else
                 {
-                    if (deviceState == EnmUSBDeviceState.USB_Add && CommandUC.Comm.StaticParams.IsDownlodProtocol)
+                    if (deviceState == EnmUSBDeviceState.DeviceArrival && CommandUC.Comm.StaticParams.IsDownlodProtocol)
                     {
                         try
                         {
@@ -747,11 +727,11 @@ namespace LanmeTec
                         }
                     }
 
-                    if (deviceState == EnmUSBDeviceState.USB_Add || deviceState == EnmUSBDeviceState.USB_Remove)
+                    if (deviceState == EnmUSBDeviceState.DeviceArrival || deviceState == EnmUSBDeviceState.DeviceRemove)
                     {
-                        if (StaticParams.login_mode != LoginMode.Default && StaticParams.probe_obj != null && !string.IsNullOrWhiteSpace(StaticParams.probe_obj.Conn_Portname))
+                        if (StaticParams.login_mode != LoginMode.Null && StaticParams.probe_obj != null && !string.IsNullOrWhiteSpace(StaticParams.probe_obj.Conn_Portname))
                         {
-                            if (deviceState == EnmUSBDeviceState.USB_Add)
+                            if (deviceState == EnmUSBDeviceState.DeviceArrival)
                             {
                                 // Reconnect only when it is the same port the device was using,
                                 // the device counted as connected, and the serial port is
@@ -763,7 +743,7 @@ namespace LanmeTec
                                     this.RebootTerminalRemotelyConnectedDisconnected(false);
                                 }
                             }
-                            else if (deviceState == EnmUSBDeviceState.USB_Remove)
+                            else if (deviceState == EnmUSBDeviceState.DeviceRemove)
                             {
                                 if (StaticParams.probe_obj.Conn_Portname == portName)
                                 {

@@ -4,10 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommandUC;
 using CommandUC.Comm;
-using CommandUC.Comm.Cmd;
-using CommandUC.Comm.Help;
-using CommandUC.Comm.UC;
-using CommandUC.Comm.Upgrade;
 using CommandUC.Models;
 using Communication;
 using LanmeTec.Comm;
@@ -16,13 +12,9 @@ using System.Media;
 using System.Drawing.Drawing2D;
 using static CommandUC.UCStaticParams;
 using SharedClass;
-using static CommandUC.Themes.ThemeResources;
-using CommandUC.Themes;
 using CefSharp.WinForms;
 using static CommandUC.Comm.PublicHelpers;
-using static CommandUC.UCStaticParams.FrameUpgrade;
 using System.Security.Cryptography;
-using static CommandUC.Comm.PublicHelpers.ComparedVersion;
 using System.IO;
 using Newtonsoft.Json.Linq;
 
@@ -45,7 +37,7 @@ namespace LanmeTec
             {
                 old_Protocol_Device_Type = UCStaticParams.device_obj == null ? "" : UCStaticParams.device_obj.Device_Type;
             }
-            if (StaticParams.login_mode == LoginMode.Probe && !string.IsNullOrWhiteSpace(Protocol_Device_Type))
+            if (StaticParams.login_mode == LoginMode.Connected && !string.IsNullOrWhiteSpace(Protocol_Device_Type))
             {
                 if (!string.IsNullOrWhiteSpace(login_protocolver))
                 {
@@ -343,23 +335,23 @@ namespace LanmeTec
                 }
                 BindMenu();
 
-                if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.Is_Current_Config))
+                if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.CURR_RUNNING_CONFIG))
                 {
-                    runningconfig = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.Is_Current_Config];
+                    runningconfig = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.CURR_RUNNING_CONFIG];
                     // Only "0" to "3" map to a preset; any other value leaves preset as it was.
                     switch (runningconfig)
                     {
                         case "0":
-                            preset = OperationPreset.Preset_EMMC_QPS_NAZ;
+                            preset = OperationPreset.Preset0;
                             break;
                         case "1":
-                            preset = OperationPreset.Preset_FLASH_QPS_NAZ;
+                            preset = OperationPreset.Preset1;
                             break;
                         case "2":
-                            preset = OperationPreset.Preset_FLASH_LTE_QPS_CCU;
+                            preset = OperationPreset.Preset2;
                             break;
                         case "3":
-                            preset = OperationPreset.Preset_EMMC_QPS_CCU;
+                            preset = OperationPreset.Preset3;
                             break;
                     }
                 }

@@ -21,13 +21,13 @@ namespace LanmeTec
         private Queue<Log_Data> queue_log = new Queue<Log_Data>();
         private StringBuilder stringbuilder_log = new StringBuilder();
         private List<string> update_pwd_list = new List<string>();
-        private EnmCurrentSize defaultCurrentSizeType = EnmCurrentSize.HEIGHT;
+        private EnmCurrentSize defaultCurrentSizeType = EnmCurrentSize.CurrentSize1050;
         private List<int> configMoreList = new List<int>();
         private string configSendReadTempPath = string.Empty;
-        private OperationPreset operationPresetRead = OperationPreset.ConfigSendRead;
+        private OperationPreset operationPresetRead = OperationPreset.Preset0;
         private string resultRead = string.Empty;
         private List<UC> outUCList = new List<UC>();
-        private OperationPreset preset = OperationPreset.ConfigSendRead;
+        private OperationPreset preset = OperationPreset.Preset0;
         private string runningconfig = "1";
         private int supportedConfigs = 1;
         /// <summary>

@@ -1,18 +1,10 @@
 using CommandUC;
 using CommandUC.Comm;
 using CommandUC.Models;
-using CommandUC.Models.Sets;
-using CommandUC.Models.Sets.Conds;
-using CommandUC.Models.Cmds;
-using CommandUC.Models.Cmds.Sets;
-using CommandUC.Models.Knows;
-using CommandUC.Models.Kvs;
-using CommandUC.Models.Maps;
-using CommandUC.UC;
 using Communication;
 using LanmeTec.Comm;
+using LanmeTec.AutoSizeAdaptive.ChildForms;
 using LanmeTec.Properties;
-using LanmeTec.KnowMaps;
 using SharedClass;
 using System;
 using System.Collections.Generic;
@@ -21,7 +13,6 @@ using System.IO;
 using System.Linq;
 using System.Timers;
 using System.Windows.Forms;
-using CommandUC.Models.KeyObjs;
 
 namespace LanmeTec {
     public partial class MainForm : TForm {
@@ -40,9 +31,9 @@ namespace LanmeTec {
                     login.ShowDialog();
                 }
 
-                if (StaticParams.login_mode == LoginMode.Cancel) {
+                if (StaticParams.login_mode == LoginMode.Null) {
                     this.Close();
-                } else if (StaticParams.login_mode == LoginMode.Connect) {
+                } else if (StaticParams.login_mode == LoginMode.Connected) {
                     SetConnectedInfo();
                     isHasBeenConnected = true;
                 } else {
@@ -62,7 +53,7 @@ namespace LanmeTec {
                 string protocol_version = string.Empty;
                 // Only files directly in SystemConfig and one level of subfolders are collected.
                 // Deeper folders are not searched.
-                string selectedDevicefolder = Environment.CurrentDirectory + @"\" + "SystemConfig";
+                string selectedDevicefolder = Path.Combine(Environment.CurrentDirectory, "SystemConfig");
                 List<string> filenames = new List<string>();
                 string[] AllFiles = Directory.GetFiles(selectedDevicefolder);
                 foreach (string item in AllFiles) {
@@ -194,23 +185,23 @@ namespace LanmeTec {
                         }
                     }
                     if (rollBack_flag == 1) {
-                        CustomMessageBox customMessageBox = new CustomMessageBox(this, false, OperationType.NotFound,
+                        CustomMessageBox customMessageBox = new CustomMessageBox(this, false, OperationType.Warning,
                         "The firmware of the device is too old. Please use offline upgrade first", -1);
                         customMessageBox.ShowDialog();
                     } else if (rollBack_flag == 2) {
-                        CustomMessageBox customMessageBox = new CustomMessageBox(this, false, OperationType.NotFound,
+                        CustomMessageBox customMessageBox = new CustomMessageBox(this, false, OperationType.Warning,
                         "There is no matching XML configuration file. Please update the XML file", -1);
                         customMessageBox.ShowDialog();
                     } else {
-                        CustomMessageBox customMessageBox = new CustomMessageBox(this, false, OperationType.NotFound,
+                        CustomMessageBox customMessageBox = new CustomMessageBox(this, false, OperationType.Warning,
                         "No corresponding *.xml file found", -1);
                         customMessageBox.ShowDialog();
                     }
                     // When autoscan connected, the mode is reset to Cancel and the loop retries
                     // with manual Login. Otherwise the form closes and the loop ends.
-                    if (StaticParams.is_autoscan_enabled && StaticParams.login_mode == LoginMode.Connect) {
+                    if (StaticParams.is_autoscan_enabled && StaticParams.login_mode == LoginMode.Connected) {
                         isRollBack = true;
-                        StaticParams.login_mode = LoginMode.Cancel;
+                        StaticParams.login_mode = LoginMode.Null;
                         operation_is_scanninggif(2);
                     } else {
                         this.Close();
@@ -287,23 +278,23 @@ namespace LanmeTec {
             BindMenu();
             // Running config codes map to presets as 0→Preset_3, 1→Preset_1, 2→Preset_2,
             // 3→Preset_4. Any other value leaves preset unchanged.
-            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.Running_Config))
+            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.CURR_RUNNING_CONFIG))
             {
-                runningconfig = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.Running_Config];
+                runningconfig = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.CURR_RUNNING_CONFIG];
 
                 switch (runningconfig)
                 {
                     case "0":
-                        preset = OperationPreset.Preset_3;
+                        preset = OperationPreset.Preset2;
                         break;
                     case "1":
-                        preset = OperationPreset.Preset_1;
+                        preset = OperationPreset.Preset0;
                         break;
                     case "2":
-                        preset = OperationPreset.Preset_2;
+                        preset = OperationPreset.Preset1;
                         break;
                     case "3":
-                        preset = OperationPreset.Preset_4;
+                        preset = OperationPreset.Preset3;
                         break;
                 }
             }
@@ -378,7 +369,7 @@ namespace LanmeTec {
                 case 4:
                     break;
             }
-            AutoSizeAdaptive.MainFormAutoSizeHelpers.SetAutoSizeForm(this);
+            Comm.AutoSizeAdaptive.MainFormAutoSizeHelpers.SetAutoSizeForm(this);
             SEARCHBOX.SetSearchTextBoxAutoSizeAdaptive(defaultCurrentSizeType);
             SEARCHBOX2.SetSearchTextBoxAutoSizeAdaptive(defaultCurrentSizeType);
             SEARCHBOX3.SetSearchTextBoxAutoSizeAdaptive(defaultCurrentSizeType);
@@ -396,7 +387,7 @@ namespace LanmeTec {
             mainform_showned = true;
 
             // Auto-read runs only when the login actually connected.
-            if (StaticParams.is_autoread_enabled && StaticParams.login_mode == LoginMode.Connect) {
+            if (StaticParams.is_autoread_enabled && StaticParams.login_mode == LoginMode.Connected) {
                 READ_ALL_Click(this, null);
             }
             // Handlers are attached once, at Shown. Controls added to these panels later do not
@@ -479,7 +470,7 @@ namespace LanmeTec {
                 disp = "Log access denied, whether to continue to exit the manage tool?";
             }
             // Only Yes exits. Any other answer cancels the close and keeps the form open.
-            if (new CustomMessageBox(this, true, OperationType.Warning, disp,-1).ShowDialog() != DialogResult.Yes) {
+            if (new CustomMessageBox(this, true, OperationType.YesNo, disp,-1).ShowDialog() != DialogResult.Yes) {
                 e.Cancel = true;
             } else {
                 e.Cancel = false;
@@ -529,7 +520,7 @@ namespace LanmeTec {
             this.PICTURE_UART_STATUS.SetControlIsVisible(this.LB_UART_STATUS, this.LB_SERIAL_PORT_OPENED, this.LAB_RUNNING_CONFIG, this.LAB_SHOW_CONFIG, this.LB_IMEI, null, null, false);
 
             this.panelControl_PictureBox_1.SetControlIsVisible(this.panelControl_PictureBox_2, null, null, null, null, null, null, false);
-            AutoSizeAdaptive.MainFormAutoSizeHelpers.SetAutoSizeForm(this);
+            Comm.AutoSizeAdaptive.MainFormAutoSizeHelpers.SetAutoSizeForm(this);
             // Updated after the autosize pass, so the next SizeChanged compares against the new
             // category.
             defaultCurrentSizeType = currentSizeType;

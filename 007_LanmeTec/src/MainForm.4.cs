@@ -179,7 +179,7 @@ namespace LanmeTec
                 LB_UART_STATUS.Click += SERIAL_PORT_STATUS_OPERATION_Click;
             }
             
-            if (StaticParams.login_mode == LoginMode.Tools)
+            if (StaticParams.login_mode == LoginMode.Connected)
             {
                 isHasBeenConnected = true;
             }

@@ -1,25 +1,8 @@
 using CommandUC;
-using CommandUC.Box;
 using CommandUC.Comm;
-using CommandUC.Custom;
-using CommandUC.DeviceComm;
-using CommandUC.DeviceConfigDisplay;
-using CommandUC.DeviceConnect;
-using CommandUC.DeviceInfomationDisplay;
-using CommandUC.DeviceInfomationDisplay.DeviceInfomationDisplay1;
-using CommandUC.Parameter;
-using CommandUC.Parameter.Mozambique;
-using CommandUC.UC_History;
-using CommandUC.UC_MessageTest;
-using CommandUC.UpdateProgram;
-using CommandUC.UpdateProgram.FirmwareUpgrade;
-using CommandUC.UpdateProgram.OtherFunctions;
 using Communication;
-using CustomClass;
-using DevComponents.DotNetBar.Rendering;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using LanmeTec.Mozambique;
 using LanmeTec.Properties;
 using SharedClass;
 using System;
@@ -31,7 +14,6 @@ using System.Web;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using static CommandUC.DeviceConnect.DLG_WRITE_USER_PASSWORD;
 
 namespace LanmeTec
 {
@@ -57,9 +39,9 @@ namespace LanmeTec
 			// an empty model.
 			try
 			{
-				if (StaticParams.probe_obj != null && StaticParams.probe_obj.Dic_InfoType_Value != null && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.Info_MODEL))
+				if (StaticParams.probe_obj != null && StaticParams.probe_obj.Dic_InfoType_Value != null && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.DeviceTypeName))
 				{
-					text = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.Info_MODEL];
+					text = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.DeviceTypeName];
 				}
 			}
 			catch (Exception)
@@ -77,24 +59,24 @@ namespace LanmeTec
 				case "GV650MG_STD":
 				case "GV650CEU_STD":
 				case "GV650LAU_STD":
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset1, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset0, OperationPresetType.Add);
 					// Each of the four preset dictionaries is checked for null and emptiness
 					// before Remove, and a missing one is simply skipped.
 					if (UCStaticParams.dic_command_uc_1 != null && UCStaticParams.dic_command_uc_1.Count() > 0 && UCStaticParams.dic_command_uc_1.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_1.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset2, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset1, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_2 != null && UCStaticParams.dic_command_uc_2.Count() > 0 && UCStaticParams.dic_command_uc_2.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_2.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset3, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset2, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_3 != null && UCStaticParams.dic_command_uc_3.Count() > 0 && UCStaticParams.dic_command_uc_3.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_3.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset4, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset3, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_4 != null && UCStaticParams.dic_command_uc_4.Count() > 0 && UCStaticParams.dic_command_uc_4.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_4.Remove(ucPresetKey);
@@ -115,62 +97,62 @@ namespace LanmeTec
 				case "GV650MG_LITE":
 				case "GV650CEU_LITE":
 				case "GV650LAU_LITE":
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset1, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset0, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_1 != null && UCStaticParams.dic_command_uc_1.Count() > 0 && UCStaticParams.dic_command_uc_1.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_1.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset2, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset1, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_2 != null && UCStaticParams.dic_command_uc_2.Count() > 0 && UCStaticParams.dic_command_uc_2.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_2.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset3, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset2, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_3 != null && UCStaticParams.dic_command_uc_3.Count() > 0 && UCStaticParams.dic_command_uc_3.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_3.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset4, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3C", OperationPreset.Preset3, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_4 != null && UCStaticParams.dic_command_uc_4.Count() > 0 && UCStaticParams.dic_command_uc_4.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_4.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset1, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset0, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_1 != null && UCStaticParams.dic_command_uc_1.Count() > 0 && UCStaticParams.dic_command_uc_1.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_1.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset2, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset1, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_2 != null && UCStaticParams.dic_command_uc_2.Count() > 0 && UCStaticParams.dic_command_uc_2.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_2.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset3, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset2, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_3 != null && UCStaticParams.dic_command_uc_3.Count() > 0 && UCStaticParams.dic_command_uc_3.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_3.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset4, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC3D", OperationPreset.Preset3, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_4 != null && UCStaticParams.dic_command_uc_4.Count() > 0 && UCStaticParams.dic_command_uc_4.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_4.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset1, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset0, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_1 != null && UCStaticParams.dic_command_uc_1.Count() > 0 && UCStaticParams.dic_command_uc_1.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_1.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset2, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset1, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_2 != null && UCStaticParams.dic_command_uc_2.Count() > 0 && UCStaticParams.dic_command_uc_2.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_2.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset3, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset2, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_3 != null && UCStaticParams.dic_command_uc_3.Count() > 0 && UCStaticParams.dic_command_uc_3.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_3.Remove(ucPresetKey);
 					}
-					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset4, OperationPresetType.Normal);
+					ucPresetKey = StaticPublicHelpers.GetUcPresetKey("QRC40", OperationPreset.Preset3, OperationPresetType.Add);
 					if (UCStaticParams.dic_command_uc_4 != null && UCStaticParams.dic_command_uc_4.Count() > 0 && UCStaticParams.dic_command_uc_4.Where((KeyValuePair<string, UC> w) => w.Key == ucPresetKey).Count() > 0)
 					{
 						UCStaticParams.dic_command_uc_4.Remove(ucPresetKey);

@@ -2,9 +2,6 @@ namespace LanmeTec
 {
     using CommandUC;
     using CommandUC.Comm;
-    using CommandUC.Comm.Backstages;
-    using CommandUC.Comm.ServerType.ReturnData;
-    using CommandUC.Comm.ServerType.ReturnData.TorvanorGSC.AboutRestart.Restart;
     using Communication;
     using Newtonsoft.Json.Linq;
     using LanmeTec.Comm;
@@ -193,7 +190,7 @@ namespace LanmeTec
             }
             this.asynchronousCompleteCount++;
             this.asynchronousCompleteOperation();
-            LanmeTec.Comm.StaticExtForm.Custom_ResetExcessCommandContext(OperationPreset.Config_1);
+            LanmeTec.Comm.StaticExtForm.Custom_ResetExcessCommandContext(OperationPreset.Preset1);
         }
 
         private void getModeBind_3()
@@ -277,28 +274,28 @@ namespace LanmeTec
         private void LAB_CONFIG0_Click(object sender, EventArgs e)
         {
             this.iscustomconfig = true;
-            UCStaticParams.Current_Operation_Preset = OperationPreset.Config_0;
+            UCStaticParams.Current_Operation_Preset = OperationPreset.Preset0;
             this.ConfigChange(0);
         }
 
         private void LAB_CONFIG1_Click(object sender, EventArgs e)
         {
             this.iscustomconfig = true;
-            UCStaticParams.Current_Operation_Preset = OperationPreset.Config_1;
+            UCStaticParams.Current_Operation_Preset = OperationPreset.Preset1;
             this.ConfigChange(1);
         }
 
         private void LAB_CONFIG2_Click(object sender, EventArgs e)
         {
             this.iscustomconfig = true;
-            UCStaticParams.Current_Operation_Preset = OperationPreset.Config_2;
+            UCStaticParams.Current_Operation_Preset = OperationPreset.Preset2;
             this.ConfigChange(2);
         }
 
         private void LAB_CONFIG3_Click(object sender, EventArgs e)
         {
             this.iscustomconfig = true;
-            UCStaticParams.Current_Operation_Preset = OperationPreset.Config_3;
+            UCStaticParams.Current_Operation_Preset = OperationPreset.Preset3;
             this.ConfigChange(3);
         }
 
@@ -313,7 +310,7 @@ namespace LanmeTec
             // it was. In that case only the tips and the scroll bar are refreshed.
             if (type == 0)
             {
-                this.preset = OperationPreset.Config_0;
+                this.preset = OperationPreset.Preset0;
                 if (this.is_quicksetup)
                 {
                     this.TC_MAIN.SelectedIndex = (0);
@@ -360,7 +357,7 @@ namespace LanmeTec
             }
             else if (type == 1)
             {
-                preset = OperationPreset.Config_1;
+                preset = OperationPreset.Preset1;
                 if (this.is_quicksetup)
                 {
                     this.TC_MAIN.SelectedIndex = (2);
@@ -402,7 +399,7 @@ namespace LanmeTec
             }
             else if (type == 2)
             {
-                preset = OperationPreset.Config_2;
+                preset = OperationPreset.Preset2;
                 if (this.is_quicksetup)
                 {
                     this.TC_MAIN.SelectedIndex = (4);
@@ -444,7 +441,7 @@ namespace LanmeTec
             }
             else if (type == 3)
             {
-                preset = OperationPreset.Config_3;
+                preset = OperationPreset.Preset3;
                 if (this.is_quicksetup)
                 {
                     this.TC_MAIN.SelectedIndex = (6);
@@ -511,22 +508,22 @@ namespace LanmeTec
         {            
             switch(preset)
             {
-                case OperationPreset.Config_0:
+                case OperationPreset.Preset0:
                     LAB_SHOW_CONFIG.Text = "Configure 0";
                     PIC_showconfiquration.Image = Resources.showconfiquration2_1050;
                     this.toolconntip.SetToolTip(this.PIC_showconfiquration, "Show Configuration:Configure 0");
                     break;
-                case OperationPreset.Config_1:
+                case OperationPreset.Preset1:
                     LAB_SHOW_CONFIG.Text = "Configure 1";
                     PIC_showconfiquration.Image = Resources.showconfiquration2_1050;
                     this.toolconntip.SetToolTip(this.PIC_showconfiquration, "Show Configuration:Configure 1");
                     break;
-                case OperationPreset.Config_2:
+                case OperationPreset.Preset2:
                     LAB_SHOW_CONFIG.Text = "Configure 2";
                     PIC_showconfiquration.Image = Resources.showconfiquration2_1050;
                     this.toolconntip.SetToolTip(this.PIC_showconfiquration, "Show Configuration:Configure 2");
                     break;
-                case OperationPreset.Config_3:
+                case OperationPreset.Preset3:
                     LAB_SHOW_CONFIG.Text = "Configure 3";
                     PIC_showconfiquration.Image = Resources.showconfiquration2_1050;
                     this.toolconntip.SetToolTip(this.PIC_showconfiquration, "Show Configuration:Configure 3");
@@ -547,9 +544,9 @@ namespace LanmeTec
         {
             // The running configuration is updated only when the probe holds an AT_HEARBIT2 value.
             // Otherwise the label, picture and tooltip keep whatever the previous call set.
-            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains<Info_Type>(Info_Type.AT_HEARBIT2))
+            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains<Info_Type>(Info_Type.CURR_RUNNING_CONFIG))
             {
-                runningconfig = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.AT_HEARBIT2];
+                runningconfig = StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.CURR_RUNNING_CONFIG];
                 // The match is on exact strings, so a value such as "01", or one with surrounding
                 // spaces, falls to the NA branch.
                 switch (runningconfig)
@@ -581,14 +578,14 @@ namespace LanmeTec
                         break;
                 }
             }
-            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains<Info_Type>(Info_Type.AT_BCFG))
+            if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains<Info_Type>(Info_Type.SUPPORTED_CONFIGS))
             {
                 byte num =1;
                 // The AT_BCFG value is parsed as hexadecimal, so text that is not hex makes
                 // Convert throw FormatException, and nothing in this method catches it. Only the
                 // low four bits are read, one per configuration: bit 0 is configuration 0, and so
                 // on up to bit 3 for configuration 3.
-                ulong num2 = Convert.ToUInt64(StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.AT_BCFG], 16);
+                ulong num2 = Convert.ToUInt64(StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.SUPPORTED_CONFIGS], 16);
                 List<int> list = new List<int>();
                 // After this loop, list holds the indices whose bit is clear. Example: "5" is
                 // binary 0101, so bits 0 and 2 are set, list becomes {1, 3}, and those two labels
@@ -659,7 +656,7 @@ namespace LanmeTec
         {
             // In LoginAndViewMode the COM button does not highlight. MouseLeave still sets its
             // normal colour, so the button simply keeps that colour.
-            if (StaticParams.login_mode != LoginMode.LoginAndViewMode)
+            if (StaticParams.login_mode != LoginMode.Offline)
             {
                 // The hover colour is RGB (51, 166, 209). Leaving restores RGB (13, 76, 127);
                 // every menu button below uses the same pair.
@@ -824,7 +821,7 @@ namespace LanmeTec
                     SetDefaultMoreMenu2ButtonImage();
                     if (this.mainmenu_strip != null)
                     {
-                        this.mainmenu_strip.SetToolUpdateState(EnmVersionState.NeedToolUpgrade);
+                        this.mainmenu_strip.SetToolUpdateState(EnmVersionState.New);
                     }
                 }
                 else
@@ -832,7 +829,7 @@ namespace LanmeTec
                     SetDefaultMoreMenuButtonImage();
                     if (this.mainmenu_strip != null)
                     {
-                        this.mainmenu_strip.SetToolUpdateState(EnmVersionState.NeedModelUpgrade);
+                        this.mainmenu_strip.SetToolUpdateState(EnmVersionState.New);
                     }
                 }
                 // The config XML is downloaded in both branches whenever remote info exists.

@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using CommandUC;
 using CommandUC.ChildForms;
 using CommandUC.Comm;
-using CommandUC.ProtocolAnalysis;
 using Communication;
 using LanmeTec.ChildForms;
 using SharedClass.Helpers;
-using CommandUC.Codes;
 using LanmeTec.Comm;
 using System.IO;
 using Newtonsoft.Json;
@@ -123,7 +121,7 @@ namespace LanmeTec
             // The path is built from the current working directory, not the executable's folder.
             // Starting the tool from another directory reads or creates a different file.
             ini = new Ini(System.Environment.CurrentDirectory + "\\SysConfiguration.ini");
-            if (System.IO.File.Exists(System.Environment.CurrentDirectory + "\\SysConfiguration.ini") == true)
+            if (System.IO.File.Exists(System.IO.Path.Combine(System.Environment.CurrentDirectory, "SysConfiguration.ini")) == true)
             {
                 /* Document
                  * 说明： 对于System字段的配置AutoScan、QuickSetup、 Read、AutoUpgrade，读取报错异常抛出的问题，源头是创建Ini对象的问题，导致文件 句柄 未释放，
@@ -225,7 +223,7 @@ namespace LanmeTec
         private void TSMI_COM_WIZARD_Click(object sender, EventArgs e)
         {
             TopMenuBar(2);
-            if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Logged)
+            if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Connected)
             {
                 opaque_layer = new CommandUC.ChildForms.OpaqueLayer(this);
                 opaque_layer.Show();
@@ -262,7 +260,7 @@ namespace LanmeTec
                     // Auto-read needs both the setting and a successful login. is_scanninggif is
                     // set through operation_is_scanninggif before the read starts.
                     if (CommandUC.Comm.StaticParams.is_autoread_enabled == true
-                      && CommandUC.Comm.StaticParams.login_mode == CommandUC.Comm.LoginMode.Logged)
+                      && CommandUC.Comm.StaticParams.login_mode == CommandUC.Comm.LoginMode.Connected)
                     {
                         //ReadAll_Click方式自动执行读取
                         operation_is_scanninggif(2);
@@ -293,9 +291,9 @@ namespace LanmeTec
         /// </summary>
         private void READ_ALL_Click(object sender, EventArgs e)
         {
-            if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Logged)
+            if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Connected)
             {
-                new CustomMessageBox(this, false,CommandUC.Comm.OperationType.SIG_PortUnconnected, "The serial port is disconnected",-1).ShowDialog();
+                new CustomMessageBox(this, false,CommandUC.Comm.OperationType.Warning, "The serial port is disconnected",-1).ShowDialog();
                 this.Activate();
                 return;
             }
@@ -305,7 +303,7 @@ namespace LanmeTec
                 // An exception while checking the port is swallowed, and the read goes ahead.
                 if (uart_connection.sp == null || uart_connection.sp.IsOpen == false)
                 {
-                    new CustomMessageBox(this, false, CommandUC.Comm.OperationType.SIG_PortUnconnected, "The serial port is disconnected",-1).ShowDialog();
+                    new CustomMessageBox(this, false, CommandUC.Comm.OperationType.Warning, "The serial port is disconnected",-1).ShowDialog();
                     this.Activate();//【必须】检测功能菜单依旧显示状态
                     return;
                 }
@@ -396,7 +394,7 @@ namespace LanmeTec
                     text = text.Replace(start, end);
                 }
                 Command cmd = new Command();
-                cmd.command_type = Command_Type.READ;
+                cmd.command_type = Command_Type.Read;
                 cmd.command_preset = 1;
                 // With no config sets on the device there is no preset to select, so the preset
                 // step is skipped.
@@ -426,19 +424,19 @@ namespace LanmeTec
                 // An unknown preset falls back to the Simple command list.
                 switch (preset)
                 {
-                    case OperationPreset.Simple:
+                    case OperationPreset.Preset0:
                         // Line1
                         Generate_Read_Event(CommandUC.UCStaticParams.dic_command_uc_1.Values.ToList<CommandUC.UC>(), false, false);
                         break;
-                    case OperationPreset.Regular:
+                    case OperationPreset.Preset1:
                         // Line2
                         Generate_Read_Event(CommandUC.UCStaticParams.dic_command_uc_2.Values.ToList<CommandUC.UC>(), false, false);
                         break;
-                    case OperationPreset.Advanced:
+                    case OperationPreset.Preset2:
                         // Line3
                         Generate_Read_Event(CommandUC.UCStaticParams.dic_command_uc_3.Values.ToList<CommandUC.UC>(), false, false);
                         break;
-                    case OperationPreset.Cloud:
+                    case OperationPreset.Preset3:
                         // Line4
                         Generate_Read_Event(CommandUC.UCStaticParams.dic_command_uc_4.Values.ToList<CommandUC.UC>(), false, false);
                         break;
@@ -495,7 +493,7 @@ namespace LanmeTec
                 }
                 try
                 {
-                    new CustomMessageBox(this, false, CommandUC.Comm.OperationType.FAIL, "Failed to Query All Commands ",-1).ShowDialog();
+                    new CustomMessageBox(this, false, CommandUC.Comm.OperationType.Warning, "Failed to Query All Commands ",-1).ShowDialog();
                 }
                 catch (Exception) { }
             }
@@ -507,9 +505,9 @@ namespace LanmeTec
         /// </summary>
         private void SEND_ALL_Click(object sender, EventArgs e)
         {
-            if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Logged)
+            if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Connected)
             {
-                new CustomMessageBox(this, false, CommandUC.Comm.OperationType.SIG_PortUnconnected, "The serial port is disconnected",-1).ShowDialog();
+                new CustomMessageBox(this, false, CommandUC.Comm.OperationType.Warning, "The serial port is disconnected",-1).ShowDialog();
                 this.Activate();
                 return;
             }
@@ -518,7 +516,7 @@ namespace LanmeTec
             {
                 if (uart_connection.sp == null || uart_connection.sp.IsOpen == false)
                 {
-                    new CustomMessageBox(this, false, CommandUC.Comm.OperationType.SIG_PortUnconnected, "The serial port is disconnected",-1).ShowDialog();
+                    new CustomMessageBox(this, false, CommandUC.Comm.OperationType.Warning, "The serial port is disconnected",-1).ShowDialog();
                     this.Activate();//【必须】检测功能菜单依旧显示状态
                     return;
                 }
@@ -582,16 +580,16 @@ namespace LanmeTec
                 //S5.4.2f，导入的配置值预设页面不为0时，sendall显示的的配置集页面不会存在0
                 switch (preset)
                 {
-                    case OperationPreset.Simple:
+                    case OperationPreset.Preset0:
                         simple = true;
                         break;
-                    case OperationPreset.Regular:
+                    case OperationPreset.Preset1:
                         regular = true;
                         break;
-                    case OperationPreset.Advanced:
+                    case OperationPreset.Preset2:
                         advanced = true;
                         break;
-                    case OperationPreset.Cloud:
+                    case OperationPreset.Preset3:
                         cloud = true;
                         break;
                 }
@@ -649,19 +647,19 @@ namespace LanmeTec
                 // An unknown preset falls back to the Simple command list, the same as Read All.
                 switch (preset)
                 {
-                    case OperationPreset.Simple:
+                    case OperationPreset.Preset0:
                         // Line1
                         Generate_Send_Event(CommandUC.UCStaticParams.dic_command_uc_1.Values.ToList<CommandUC.UC>(), true, false, false);
                         break;
-                    case OperationPreset.Regular:
+                    case OperationPreset.Preset1:
                         // Line2
                         Generate_Send_Event(CommandUC.UCStaticParams.dic_command_uc_2.Values.ToList<CommandUC.UC>(), true, false, false);
                         break;
-                    case OperationPreset.Advanced:
+                    case OperationPreset.Preset2:
                         // Line3
                         Generate_Send_Event(CommandUC.UCStaticParams.dic_command_uc_3.Values.ToList<CommandUC.UC>(), true, false, false);
                         break;
-                    case OperationPreset.Cloud:
+                    case OperationPreset.Preset3:
                         // Line4  
                         Generate_Send_Event(CommandUC.UCStaticParams.dic_command_uc_4.Values.ToList<CommandUC.UC>(), true, false, false);
                         break;
@@ -731,7 +729,7 @@ namespace LanmeTec
 
                         #region [Document] 【注意】Connection = 5 | TCP 默认方式连接状态  5.3.4+ 强制性状态调为【Comm】状态，调回登陆状态，防止影响其他业务，违背注册初始状态）
                         //升级结束也需要恢复先前状态
-                        if (StaticParams.login_mode == CommandUC.Comm.LoginMode.Logged)
+                        if (StaticParams.login_mode == CommandUC.Comm.LoginMode.Connected)
                         {
                             //只进行升级只涉及Upgrade中ESLP的设置
                             try
@@ -741,10 +739,10 @@ namespace LanmeTec
                                 // just before, the reopen always runs.
                                 uart_connection.User_Close(true, true);
                                 CommandUC.Comm.StaticParams.login_mode = CommandUC.Comm.LoginMode.Offline;
-                                if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Logged)
+                                if (CommandUC.Comm.StaticParams.login_mode != CommandUC.Comm.LoginMode.Connected)
                                 {
                                     uart_connection.User_Open();
-                                    CommandUC.Comm.StaticParams.login_mode = CommandUC.Comm.LoginMode.Logged;
+                                    CommandUC.Comm.StaticParams.login_mode = CommandUC.Comm.LoginMode.Connected;
                                 }
                             }
                             catch (Exception ex)
@@ -763,7 +761,7 @@ namespace LanmeTec
                                     uart_connection.User_Open();
                                     if (uart_connection.sp.IsOpen)
                                     {
-                                        CommandUC.Comm.StaticParams.login_mode = CommandUC.Comm.LoginMode.Logged;
+                                        CommandUC.Comm.StaticParams.login_mode = CommandUC.Comm.LoginMode.Connected;
                                     }
                                 }
                             }
@@ -854,7 +852,7 @@ namespace LanmeTec
             this.PAN_NAVIGATION4.Controls.Clear();
             switch (preset)
             {
-                case OperationPreset.Simple:
+                case OperationPreset.Preset0:
                     // The current preset's menu is built synchronously. The other three are queued
                     // through FuncBindMenuN and built on the UI thread afterwards, so the visible
                     // menu appears first.
@@ -863,19 +861,19 @@ namespace LanmeTec
                     FuncBindMenu3();
                     FuncBindMenu4();
                     break;
-                case OperationPreset.Regular:
+                case OperationPreset.Preset1:
                     ModeBindMenu2();
                     FuncBindMenu1();
                     FuncBindMenu3();
                     FuncBindMenu4();
                     break;
-                case OperationPreset.Advanced:
+                case OperationPreset.Preset2:
                     ModeBindMenu3();
                     FuncBindMenu1();
                     FuncBindMenu2();
                     FuncBindMenu4();
                     break;
-                case OperationPreset.Cloud:
+                case OperationPreset.Preset3:
                     ModeBindMenu4();
                     FuncBindMenu1();
                     FuncBindMenu2();
@@ -960,7 +958,7 @@ namespace LanmeTec
                 var fuzzy_keyword = this.SEARCHBOX.GetSearchTextBoxText();
                 if (!string.IsNullOrWhiteSpace(fuzzy_keyword))
                 {
-                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Simple, true);
+                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Preset0, true);
                 }
             }
             BindMenuOperation(1, 1, message, keyword);
@@ -978,7 +976,7 @@ namespace LanmeTec
                 var fuzzy_keyword = this.SEARCHBOX2.GetSearchTextBoxText();
                 if (!string.IsNullOrWhiteSpace(fuzzy_keyword))
                 {
-                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Regular, true);
+                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Preset1, true);
                 }
             }
 
@@ -995,7 +993,7 @@ namespace LanmeTec
                 var fuzzy_keyword = this.SEARCHBOX3.GetSearchTextBoxText();
                 if (!string.IsNullOrWhiteSpace(fuzzy_keyword))
                 {
-                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Advanced, true);
+                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Preset2, true);
                 }
             }
             BindMenuOperation(3, 3, message, keyword);
@@ -1011,7 +1009,7 @@ namespace LanmeTec
                 var fuzzy_keyword = this.SEARCHBOX4.GetSearchTextBoxText();
                 if (!string.IsNullOrWhiteSpace(fuzzy_keyword))
                 {
-                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Cloud, true);
+                    keyword = list_navigations_keyword(fuzzy_keyword, OperationPreset.Preset3, true);
                 }
             }
             BindMenuOperation(4, 4, message, keyword);

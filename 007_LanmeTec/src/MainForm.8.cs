@@ -5,7 +5,6 @@ using CommandUC.Models;
 using Communication;
 using LanmeTec.Comm;
 using LanmeTec.Controls;
-using LanmeTec.RightPanel;
 using SharedClass.Models;
 using System;
 using System.Collections.Generic;
@@ -70,7 +69,7 @@ namespace LanmeTec
                         Image_1440 = UCStaticParams.GetNavigationParentImage(item.Key, 2),
                         Image_1920 = UCStaticParams.GetNavigationParentImage(item.Key, 3),
                         CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
-                        Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                        Preset = i == 4 ? OperationPreset.Preset3 : i == 3 ? OperationPreset.Preset2 : i == 2 ? OperationPreset.Preset1 : OperationPreset.Preset0
                     };
                     MenuItemModel.Childrens = new List<MenuItemModel>();
                     #region 右侧面板
@@ -106,7 +105,7 @@ namespace LanmeTec
                                     DataSource = null,
                                     IsHideBG2 = MenuItemModel.Image != null ? false : true,
                                     CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
-                                    Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                                    Preset = i == 4 ? OperationPreset.Preset3 : i == 3 ? OperationPreset.Preset2 : i == 2 ? OperationPreset.Preset1 : OperationPreset.Preset0
                                 };
 
                                 // A child is kept if any keyword equals, or occurs inside, its
@@ -219,7 +218,7 @@ namespace LanmeTec
                                 IsHideRows = string.IsNullOrWhiteSpace(valChildKey) ? true : false,
                                 IsSearchKeyWord = true,
                                 CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
-                                Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                                Preset = i == 4 ? OperationPreset.Preset3 : i == 3 ? OperationPreset.Preset2 : i == 2 ? OperationPreset.Preset1 : OperationPreset.Preset0
                             };
                             MenuItemModel.Childrens.Add(item2);
                         }
@@ -267,7 +266,7 @@ namespace LanmeTec
                             Image_1440 = UCStaticParams.GetNavigationParentImage(titleSearch, 2),
                             Image_1920 = UCStaticParams.GetNavigationParentImage(titleSearch, 3),
                             CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
-                            Preset = i == 4 ? OperationPreset.Forth : i == 3 ? OperationPreset.Third : i == 2 ? OperationPreset.Second : OperationPreset.First
+                            Preset = i == 4 ? OperationPreset.Preset3 : i == 3 ? OperationPreset.Preset2 : i == 2 ? OperationPreset.Preset1 : OperationPreset.Preset0
                         };
                         MenuItemModel.Childrens = new List<MenuItemModel>();
                         foreach (var item in dataSource)
@@ -292,22 +291,22 @@ namespace LanmeTec
                 // The MENU's own Preset is set here to match the Preset given to its items.
                 if (i == 1)
                 {
-                    MENU.Preset = OperationPreset.First;
+                    MENU.Preset = OperationPreset.Preset0;
                     PAN_NAVIGATION.Controls.Add(MENU);
                 }
                 else if (i == 2)
                 {
-                    MENU.Preset = OperationPreset.Second;
+                    MENU.Preset = OperationPreset.Preset1;
                     PAN_NAVIGATION2.Controls.Add(MENU);
                 }
                 else if (i == 3)
                 {
-                    MENU.Preset = OperationPreset.Third;
+                    MENU.Preset = OperationPreset.Preset2;
                     PAN_NAVIGATION3.Controls.Add(MENU);
                 }
                 else if (i == 4)
                 {
-                    MENU.Preset = OperationPreset.Forth;
+                    MENU.Preset = OperationPreset.Preset3;
                     PAN_NAVIGATION4.Controls.Add(MENU);
                 }
                 #endregion
@@ -339,16 +338,16 @@ namespace LanmeTec
                     string val = sender2.GetLabTitle();
                     switch (sender2.Preset)
                     {
-                        case OperationPreset.First:
+                        case OperationPreset.Preset0:
                             last_navigation_parent1 = val;
                             break;
-                        case OperationPreset.Second:
+                        case OperationPreset.Preset1:
                             last_navigation_parent2 = val;
                             break;
-                        case OperationPreset.Third:
+                        case OperationPreset.Preset2:
                             last_navigation_parent3 = val;
                             break;
-                        case OperationPreset.Forth:
+                        case OperationPreset.Preset3:
                             last_navigation_parent4 = val;
                             break;
                     }
@@ -378,7 +377,7 @@ namespace LanmeTec
                     {
                         switch (sender2.Preset)
                         {
-                            case OperationPreset.First:
+                            case OperationPreset.Preset0:
                                 // The previously checked item is unchecked only when the
                                 // navigation changed; clicking the same navigation again leaves
                                 // its check state alone. The clicked item then becomes the one
@@ -391,7 +390,7 @@ namespace LanmeTec
                                 SEARCHBOX_SearchChangedEvent(navigation, false, true, false);
                                 last_navigation1 = navigation;
                                 break;
-                            case OperationPreset.Second:
+                            case OperationPreset.Preset1:
                                 if (last_navigation2 != navigation)
                                 {
                                     lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
@@ -400,7 +399,7 @@ namespace LanmeTec
                                 SEARCHBOX_2_SearchChangedEvent(navigation, false, true, false);
                                 last_navigation2 = navigation;
                                 break;
-                            case OperationPreset.Third:
+                            case OperationPreset.Preset2:
                                 if (last_navigation3 != navigation)
                                 {
                                     lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
@@ -409,7 +408,7 @@ namespace LanmeTec
                                 SEARCHBOX_3_SearchChangedEvent(navigation, false, true, false);
                                 last_navigation3 = navigation;
                                 break;
-                            case OperationPreset.Forth:
+                            case OperationPreset.Preset3:
                                 if (last_navigation4 != navigation)
                                 {
                                     lastMENU_CHILDREN_ITEM_3.SetUncheckSelectItemOperation();
@@ -428,7 +427,7 @@ namespace LanmeTec
                     FramePanel framepanel = null;
                     switch (sender2.Preset)
                     {
-                        case OperationPreset.First:
+                        case OperationPreset.Preset0:
                             if (last_navigation1 != navigation)
                             {
                                 lastMENU_CHILDREN_ITEM_0.SetUncheckSelectItemOperation();
@@ -459,14 +458,14 @@ namespace LanmeTec
                                 // 16/16 at 1920. Any other size type leaves the fonts unchanged.
                                 switch (defaultCurrentSizeType)
                                 {
-                                    case EnmCurrentSize._1050:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, null);
+                                    case EnmCurrentSize.CurrentSize1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 13f, 14f, true, null);
                                         break;
-                                    case EnmCurrentSize._1440:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                    case EnmCurrentSize.CurrentSize1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 14f, 14f, true, null);
                                         break;
-                                    case EnmCurrentSize._1920:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                    case EnmCurrentSize.CurrentSize1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 16f, 16f, true, null);
                                         break;
                                 }
                                 #endregion
@@ -482,7 +481,7 @@ namespace LanmeTec
                             last_navigation_framepanel_1 = framepanel;
                             last_navigation1 = navigation;
                             break;
-                        case OperationPreset.Second:
+                        case OperationPreset.Preset1:
                             if (last_navigation2 != navigation)
                             {
                                 lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
@@ -506,14 +505,14 @@ namespace LanmeTec
                                 #region 判断当前屏幕并调用方法
                                 switch (defaultCurrentSizeType)
                                 {
-                                    case EnmCurrentSize._1050:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, this);
+                                    case EnmCurrentSize.CurrentSize1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 13f, 14f, true, this);
                                         break;
-                                    case EnmCurrentSize._1440:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                    case EnmCurrentSize.CurrentSize1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 14f, 14f, true, null);
                                         break;
-                                    case EnmCurrentSize._1920:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                    case EnmCurrentSize.CurrentSize1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 16f, 16f, true, null);
                                         break;
                                 }
                                 #endregion
@@ -527,7 +526,7 @@ namespace LanmeTec
                             last_navigation_framepanel_2 = framepanel;
                             last_navigation2 = navigation;
                             break;
-                        case OperationPreset.Third:
+                        case OperationPreset.Preset2:
                             if (last_navigation3 != navigation)
                             {
                                 lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
@@ -551,14 +550,14 @@ namespace LanmeTec
                                 #region 判断当前屏幕并调用方法
                                 switch (defaultCurrentSizeType)
                                 {
-                                    case EnmCurrentSize._1050:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, null);
+                                    case EnmCurrentSize.CurrentSize1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 13f, 14f, true, null);
                                         break;
-                                    case EnmCurrentSize._1440:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                    case EnmCurrentSize.CurrentSize1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 14f, 14f, true, null);
                                         break;
-                                    case EnmCurrentSize._1920:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                    case EnmCurrentSize.CurrentSize1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 16f, 16f, true, null);
                                         break;
                                 }
                                 #endregion
@@ -572,7 +571,7 @@ namespace LanmeTec
                             last_navigation_framepanel_3 = framepanel;
                             last_navigation3 = navigation;
                             break;
-                        case OperationPreset.Forth:
+                        case OperationPreset.Preset3:
                             if (last_navigation4 != navigation)
                             {
                                 lastMENU_CHILDREN_ITEM_3.SetUncheckSelectItemOperation();
@@ -596,14 +595,14 @@ namespace LanmeTec
                                 #region 判断当前屏幕并调用方法
                                 switch (defaultCurrentSizeType)
                                 {
-                                    case EnmCurrentSize._1050:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 13f, 14f, true, null);
+                                    case EnmCurrentSize.CurrentSize1050:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 13f, 14f, true, null);
                                         break;
-                                    case EnmCurrentSize._1440:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 14f, 14f, true, null);
+                                    case EnmCurrentSize.CurrentSize1440:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 14f, 14f, true, null);
                                         break;
-                                    case EnmCurrentSize._1920:
-                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.Regular, 16f, 16f, true, null);
+                                    case EnmCurrentSize.CurrentSize1920:
+                                        CommandUC.Comm.StaticPublicHelpers.SetControlsFont(framepanel, EnmFamilyName.AlibabaSans, 16f, 16f, true, null);
                                         break;
                                 }
                                 #endregion
@@ -662,7 +661,7 @@ namespace LanmeTec
         {
             switch (preset)
             {
-                case OperationPreset.First:
+                case OperationPreset.Preset0:
                     foreach (var item in PAN_NAVIGATION.Controls)
                     {
                         if (item is MENU)
@@ -671,7 +670,7 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.Second:
+                case OperationPreset.Preset1:
                     foreach (var item in PAN_NAVIGATION2.Controls)
                     {
                         if (item is MENU)
@@ -680,7 +679,7 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.Third:
+                case OperationPreset.Preset2:
                     foreach (var item in PAN_NAVIGATION3.Controls)
                     {
                         if (item is MENU)
@@ -689,7 +688,7 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.Forth:
+                case OperationPreset.Preset3:
                     foreach (var item in PAN_NAVIGATION4.Controls)
                     {
                         if (item is MENU)

@@ -2,8 +2,6 @@ using CommandUC;
 using CommandUC.Comm;
 using CommandUC.Component;
 using CommandUC.Models;
-using LanmeTec.Views;
-using LanmeTec.Views.Form;
 using SharedClass.Helpers;
 using System;
 using System.Collections.Generic;
@@ -27,7 +25,7 @@ namespace LanmeTec
 
             switch (preset)
             {
-                case OperationPreset.Set_Up_1:
+                case OperationPreset.Preset0:
 
                     ls.AddRange(searchKeyWordList1);
                     // Keywords are appended at the end of the list, so reversing puts the latest
@@ -58,7 +56,7 @@ namespace LanmeTec
                     }
 
                     break;
-                case OperationPreset.Set_Up_2:
+                case OperationPreset.Preset1:
                     ls.AddRange(searchKeyWordList2);
                     ls.Reverse();
                     foreach (var obj in PAN_NAVIGATION2.Controls)
@@ -81,7 +79,7 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.Set_Up_3:
+                case OperationPreset.Preset2:
                     ls.AddRange(searchKeyWordList3);
                     ls.Reverse();
                     foreach (var obj in PAN_NAVIGATION3.Controls)
@@ -104,7 +102,7 @@ namespace LanmeTec
                         }
                     }
                     break;
-                case OperationPreset.Set_Up_4:
+                case OperationPreset.Preset3:
                     ls.AddRange(searchKeyWordList4);
                     ls.Reverse();
                     foreach (var obj in PAN_NAVIGATION4.Controls)
@@ -138,7 +136,7 @@ namespace LanmeTec
         {
             switch (preset)
             {
-                case OperationPreset.Set_Up_1:
+                case OperationPreset.Preset0:
                     // Each list is a bounded first-in first-out queue with the oldest keyword at
                     // index 0. Only one item is dropped per call, so the bound holds only while
                     // the list grows through this method. For example, with a limit of 5 and a b c
@@ -150,21 +148,21 @@ namespace LanmeTec
                     }
                     searchKeyWordList1.Add(keyWord);
                     break;
-                case OperationPreset.Set_Up_2:
+                case OperationPreset.Preset1:
                     if (searchKeyWordList2.Count >= searchKeyWordCount)
                     {
                         searchKeyWordList2.RemoveAt(0);
                     }
                     searchKeyWordList2.Add(keyWord);
                     break;
-                case OperationPreset.Set_Up_3:
+                case OperationPreset.Preset2:
                     if (searchKeyWordList3.Count >= searchKeyWordCount)
                     {
                         searchKeyWordList3.RemoveAt(0);
                     }
                     searchKeyWordList3.Add(keyWord);
                     break;
-                case OperationPreset.Set_Up_4:
+                case OperationPreset.Preset3:
                     if (searchKeyWordList4.Count >= searchKeyWordCount)
                     {
                         searchKeyWordList4.RemoveAt(0);
@@ -177,22 +175,22 @@ namespace LanmeTec
 
         private void PIC_LEFT_BOTTOM_IMG1_Click(Object sender, System.EventArgs e)
         {
-            StaticPublicHelpers.ProcessStart("http://www.vendor.example/", "", "", EnmProcessStartType.Default);
+            StaticPublicHelpers.ProcessStart("http://www.vendor.example/", "", "", EnmProcessStartType.Browser);
         }
 
         private void PIC_LEFT_BOTTOM_IMG2_Click(Object sender, System.EventArgs e)
         {
-            StaticPublicHelpers.ProcessStart("https://www.linkedin.com/company/example-company/", "", "", EnmProcessStartType.Default);
+            StaticPublicHelpers.ProcessStart("https://www.linkedin.com/company/example-company/", "", "", EnmProcessStartType.Browser);
         }
 
         private void PIC_LEFT_BOTTOM_IMG3_Click(Object sender, System.EventArgs e)
         {
-            StaticPublicHelpers.ProcessStart("https://www.youtube.com/channel/EXAMPLE_CHANNEL_ID", "", "", EnmProcessStartType.Default);
+            StaticPublicHelpers.ProcessStart("https://www.youtube.com/channel/EXAMPLE_CHANNEL_ID", "", "", EnmProcessStartType.Browser);
         }
 
         private void PIC_LEFT_BOTTOM_IMG4_Click(Object sender, System.EventArgs e)
         {
-            StaticPublicHelpers.ProcessStart("https://www.facebook.com/examplecompany", "", "", EnmProcessStartType.Default);
+            StaticPublicHelpers.ProcessStart("https://www.facebook.com/examplecompany", "", "", EnmProcessStartType.Browser);
         }
 
         private void PIC_LEFT_BOTTOM_IMG5_Click(Object sender, System.EventArgs e)
@@ -221,7 +219,7 @@ namespace LanmeTec
             panelControl_Search = new PictureBox();
             panelControl_Search.Image = LanmeTec.Properties.Resources.search;
             panelControl_Search.Dock = DockStyle.None;
-            panelControl_Search.BorderStyle = BorderStyle.None;
+            panelControl_Search.BorderStyle = System.Windows.Forms.BorderStyle.None;
             panelControl_Search.SizeMode = PictureBoxSizeMode.Normal;
             panelControl_Search.BackColor = Color.Transparent;
             panelControl_Search.Cursor = Cursors.Hand;
@@ -233,7 +231,7 @@ namespace LanmeTec
             // The handle images are 16 pixels wide; the unfolded positions depend on this width.
             panelControl_PictureBox_1.Size = new Size(16, 32);
             panelControl_PictureBox_1.Dock = DockStyle.None;
-            panelControl_PictureBox_1.BorderStyle = BorderStyle.None;
+            panelControl_PictureBox_1.BorderStyle = System.Windows.Forms.BorderStyle.None;
             panelControl_PictureBox_1.SizeMode = PictureBoxSizeMode.Normal;
             panelControl_PictureBox_1.BackColor = Color.Transparent;
             panelControl_PictureBox_1.Cursor = Cursors.Hand;
@@ -243,7 +241,7 @@ namespace LanmeTec
             panelControl_PictureBox_2.Image = LanmeTec.Properties.Resources.panel_control_normal_2_1050;
             panelControl_PictureBox_2.Size = new Size(16, 32);
             panelControl_PictureBox_2.Dock = DockStyle.None;
-            panelControl_PictureBox_2.BorderStyle = BorderStyle.None;
+            panelControl_PictureBox_2.BorderStyle = System.Windows.Forms.BorderStyle.None;
             panelControl_PictureBox_2.SizeMode = PictureBoxSizeMode.Normal;
             panelControl_PictureBox_2.BackColor = Color.Transparent;
             panelControl_PictureBox_2.Cursor = Cursors.Hand;
@@ -297,7 +295,7 @@ namespace LanmeTec
         /// </summary>
         private void LeftPanelControlLocation()
         {
-            if (defaultCurrentSizeType == EnmCurrentSize.min)
+            if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050)
             {
                 // The unfolded x of the left handle is the menu width minus the 16 pixel handle
                 // width, for example 220 - 16 = 204 here.
@@ -315,7 +313,7 @@ namespace LanmeTec
                     panelControl_Search.Location = new Point(11, 14);
                 }
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.small)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440)
             {
                 if (isUnfold)
                 {
@@ -330,7 +328,7 @@ namespace LanmeTec
                     panelControl_Search.Location = new Point(16, 14);
                 }
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.normal)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920)
             {
                 if (isUnfold)
                 {
@@ -370,24 +368,24 @@ namespace LanmeTec
             int defaultTotalHeight = 0;
             // This font is replaced in every recognised size branch and remains only for an
             // unrecognised size type.
-            System.Drawing.Font defaultFont = new System.Drawing.Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
-            if (defaultCurrentSizeType == EnmCurrentSize.min)
+            System.Drawing.Font defaultFont = new System.Drawing.Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
+            if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050)
             {
                 defaultWidth = 220;
                 defaultHeight = 38;
-                defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
+                defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.small)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440)
             {
                 defaultWidth = 240;
                 defaultHeight = 52;
-                defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
+                defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
             }
-            else if (defaultCurrentSizeType == EnmCurrentSize.normal)
+            else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920)
             {
                 defaultWidth = 300;
                 defaultHeight = 60;
-                defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(16));
+                defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(16));
             }
             // The total starts with one row for the search box itself.
             defaultTotalHeight += defaultHeight;
@@ -483,24 +481,24 @@ namespace LanmeTec
                 int defaultWidth = 0;
                 int defaultHeight = 0;
                 int defaultTotalHeight = 0;
-                System.Drawing.Font defaultFont = new System.Drawing.Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
-                if (defaultCurrentSizeType == EnmCurrentSize.min)
+                System.Drawing.Font defaultFont = new System.Drawing.Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
+                if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050)
                 {
                     defaultWidth = 220;
                     defaultHeight = 38;
-                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
+                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
                 }
-                else if (defaultCurrentSizeType == EnmCurrentSize.small)
+                else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440)
                 {
                     defaultWidth = 240;
                     defaultHeight = 52;
-                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
+                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
                 }
-                else if (defaultCurrentSizeType == EnmCurrentSize.normal)
+                else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920)
                 {
                     defaultWidth = 300;
                     defaultHeight = 60;
-                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(16));
+                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(16));
                 }
                 // The height counts the search box row plus one row per match. For example, at
                 // normal size with 3 matches it is 60 * 4 = 240.
@@ -588,24 +586,24 @@ namespace LanmeTec
                 int defaultWidth = 0;
                 int defaultHeight = 0;
                 int defaultTotalHeight = 0;
-                System.Drawing.Font defaultFont = new System.Drawing.Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
-                if (defaultCurrentSizeType == EnmCurrentSize.min)
+                System.Drawing.Font defaultFont = new System.Drawing.Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
+                if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050)
                 {
                     defaultWidth = 220;
                     defaultHeight = 38;
-                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
+                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
                 }
-                else if (defaultCurrentSizeType == EnmCurrentSize.small)
+                else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440)
                 {
                     defaultWidth = 240;
                     defaultHeight = 52;
-                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(15));
+                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(15));
                 }
-                else if (defaultCurrentSizeType == EnmCurrentSize.normal)
+                else if (defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920)
                 {
                     defaultWidth = 300;
                     defaultHeight = 60;
-                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.微软雅黑), StaticPublicHelpers.ConversionPixelToPoint(16));
+                    defaultFont = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), StaticPublicHelpers.ConversionPixelToPoint(16));
                 }
 
                 foreach (PanelControlMenuModel menud in menu.Children)
@@ -692,18 +690,18 @@ namespace LanmeTec
                 string title = UCStaticParams.navigation_abbreviation(menu.Text);
                 switch (menu.Preset)
                 {
-                    case OperationPreset.Set_Up_1:
+                    case OperationPreset.Preset0:
                         // The flags open the page as a navigation click without adding a history
                         // keyword and without resetting the scroll bar.
                         SEARCHBOX_SearchChangedEvent(title, isAddSearchKeyWord: false, isClickNavigation: true, isResetScrollBar: false);
                         break;
-                    case OperationPreset.Set_Up_2:
+                    case OperationPreset.Preset1:
                         SEARCHBOX_2_SearchChangedEvent(title, isAddSearchKeyWord: false, isClickNavigation: true, isResetScrollBar: false);
                         break;
-                    case OperationPreset.Set_Up_3:
+                    case OperationPreset.Preset2:
                         SEARCHBOX_3_SearchChangedEvent(title, isAddSearchKeyWord: false, isClickNavigation: true, isResetScrollBar: false);
                         break;
-                    case OperationPreset.Set_Up_4:
+                    case OperationPreset.Preset3:
                         SEARCHBOX_4_SearchChangedEvent(title, isAddSearchKeyWord: false, isClickNavigation: true, isResetScrollBar: false);
                         break;
                 };

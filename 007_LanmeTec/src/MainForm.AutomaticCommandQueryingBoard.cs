@@ -61,8 +61,8 @@ namespace LanmeTec
                     {
                         foreach (var cmd in UCStaticParams.dic_navigation_commands.Keys)
                         {
-                            if (UCStaticParams.dic_navigation_commands[cmd].Contains(key.GetUcPresetKey(OperationPreset.OtherSet,
-                                                                                                        OperationPresetType.Requre)))
+                            if (UCStaticParams.dic_navigation_commands[cmd].Contains(StaticPublicHelpers.GetUcPresetKey(key, OperationPreset.Preset3,
+                                                                                                        OperationPresetType.Add)))
                             {
                                 navigation_key_list.Add(cmd);
 
@@ -111,7 +111,7 @@ namespace LanmeTec
                 List<string> dic_list_constrains = new List<string>();
                 // A blank keyword skips the search and rebinds the menu with an empty list.
                 if (!string.IsNullOrWhiteSpace(context))
-                    dic_list_constrains = list_navigations_keyword(context, OperationPreset.OtherSet);
+                    dic_list_constrains = list_navigations_keyword(context, OperationPreset.Preset3);
 
                 // The old menu entries are removed before rebinding so they are not duplicated.
                 PAN_NAVIGATION4.Controls.Clear();
@@ -143,7 +143,7 @@ namespace LanmeTec
             // context.ToUpper(). Any other preset returns only the keyword entries.
             switch (_preset)
             {
-                case OperationPreset.Parameter:
+                case OperationPreset.Preset0:
                     {
                         foreach (var item in UCStaticParams.dic_command_uc_1.Keys)
                         {
@@ -185,7 +185,7 @@ namespace LanmeTec
                         }
                         break;
                     }
-                case OperationPreset.Query:
+                case OperationPreset.Preset1:
                     {
                         foreach (var item in UCStaticParams.dic_command_uc_2.Keys)
                         {
@@ -206,8 +206,8 @@ namespace LanmeTec
                         {
                             foreach (var cmd in UCStaticParams.dic_navigation_commands.Keys)
                             {
-                                if (UCStaticParams.dic_navigation_commands[cmd].Contains(key.GetUcPresetKey(OperationPreset.Query,
-                                                                                                            OperationPresetType.Requre)))
+                                if (UCStaticParams.dic_navigation_commands[cmd].Contains(StaticPublicHelpers.GetUcPresetKey(key, OperationPreset.Preset1,
+                                                                                                            OperationPresetType.Add)))
                                 {
                                     navigation_key_list.Add(cmd);
 
@@ -223,7 +223,7 @@ namespace LanmeTec
                         }
                         break;
                     }
-                case OperationPreset.TimeSet:
+                case OperationPreset.Preset2:
                     {
                         foreach (var item in UCStaticParams.dic_command_uc_3.Keys)
                         {
@@ -244,8 +244,8 @@ namespace LanmeTec
                         {
                             foreach (var cmd in UCStaticParams.dic_navigation_commands.Keys)
                             {
-                                if (UCStaticParams.dic_navigation_commands[cmd].Contains(key.GetUcPresetKey(OperationPreset.TimeSet,
-                                                                                                            OperationPresetType.Requre)))
+                                if (UCStaticParams.dic_navigation_commands[cmd].Contains(StaticPublicHelpers.GetUcPresetKey(key, OperationPreset.Preset2,
+                                                                                                            OperationPresetType.Add)))
                                 {
                                     navigation_key_list.Add(cmd);
 
@@ -261,7 +261,7 @@ namespace LanmeTec
                         }
                         break;
                     }
-                case OperationPreset.OtherSet:
+                case OperationPreset.Preset3:
                     {
                         foreach (var item in UCStaticParams.dic_command_uc_4.Keys)
                         {
@@ -282,8 +282,8 @@ namespace LanmeTec
                         {
                             foreach (var cmd in UCStaticParams.dic_navigation_commands.Keys)
                             {
-                                if (UCStaticParams.dic_navigation_commands[cmd].Contains(key.GetUcPresetKey(OperationPreset.OtherSet,
-                                                                                                            OperationPresetType.Requre)))
+                                if (UCStaticParams.dic_navigation_commands[cmd].Contains(StaticPublicHelpers.GetUcPresetKey(key, OperationPreset.Preset3,
+                                                                                                            OperationPresetType.Add)))
                                 {
                                     navigation_key_list.Add(cmd);
 

@@ -198,7 +198,7 @@ namespace LanmeTec {
             FramePanel frame_panel = null;//FramePanel
             string navigation_name = string.Empty;
             switch (curr_preset) {
-                case OperationPreset.SettingO:
+                case OperationPreset.Preset0:
                     // Acts only when the last navigation on this level both had a button and found
                     // a panel; otherwise nothing is scrolled or selected.
                     if (last_navigation_button_1 != null && last_navigation_framepanel_1 != null) {
@@ -213,7 +213,7 @@ namespace LanmeTec {
                         }
                     }
                     break;
-                case OperationPreset.SettingTeletext:
+                case OperationPreset.Preset1:
                     if (last_navigation_button_2 != null && last_navigation_framepanel_2 != null) {
                         navigation_name = last_navigation_button_2.Text;
                         if (dic_navigation_framepanel_2.Keys.Contains(navigation_name)) {
@@ -224,7 +224,7 @@ namespace LanmeTec {
                         }
                     }
                     break;
-                case OperationPreset.SettingTranspCap:
+                case OperationPreset.Preset2:
                     if (last_navigation_button_3 != null && last_navigation_framepanel_3 != null) {
                         navigation_name = last_navigation_button_3.Text;
                         if (dic_navigation_framepanel_3.Keys.Contains(navigation_name)) {
@@ -235,7 +235,7 @@ namespace LanmeTec {
                         }
                     }
                     break;
-                case OperationPreset.SettingAppend:
+                case OperationPreset.Preset3:
                     if (last_navigation_button_4 != null && last_navigation_framepanel_4 != null) {
                         navigation_name = last_navigation_button_4.Text;
                         if (dic_navigation_framepanel_4.Keys.Contains(navigation_name)) {
@@ -296,7 +296,7 @@ namespace LanmeTec {
         #region COMWizard登录
         private void COMWizardLogin() {
             // Runs only in COMWizard mode; any exception from SetConnectedInfo is ignored.
-            if (StaticParams.login_mode == LoginMode.COMWizard) {
+            if (StaticParams.login_mode == LoginMode.Connected) {
                 try {
                     #region 获取登录成功后的信息
                     SetConnectedInfo();
@@ -319,11 +319,11 @@ namespace LanmeTec {
             isRebootTerminalRemotely = false;
             #region 串口打开状态切换
             // COMWizard mode means connected, so a click here disconnects.
-            if (StaticParams.login_mode == LoginMode.COMWizard) {
+            if (StaticParams.login_mode == LoginMode.Connected) {
                 #region 关闭串口
                 // 切换到前一个通信口：关闭终端
                 uart_connection.User_Close(true, true);
-                StaticParams.login_mode = LoginMode.PortMT;
+                StaticParams.login_mode = LoginMode.Null;
                 StaticParams.IsMTConnected = false;
                 #endregion
             } else {
@@ -339,13 +339,13 @@ namespace LanmeTec {
                 // unchanged.
                 if (!PortHelper.IsPortOpen(StaticParams.probe_obj.Conn_Portname)) {
                     // 串口不可用
-                    CustomMessageBox messagebox = new CustomMessageBox(this, false, OperationType.INFO, "The serial port is unavailable.", -1);
+                    CustomMessageBox messagebox = new CustomMessageBox(this, false, OperationType.Warning, "The serial port is unavailable.", -1);
                     messagebox.ShowDialog();
                     return;
                 }
                 uart_connection.User_Open();
                 // Mode and connected flag change only after User_Open has been called.
-                StaticParams.login_mode = LoginMode.COMWizard;
+                StaticParams.login_mode = LoginMode.Connected;
                 StaticParams.IsMTConnected = true;
                 #endregion
             }
@@ -359,7 +359,7 @@ namespace LanmeTec {
         /// 显示串口可选状态
         /// </summary>
         private void Is_PORT_STATUS_OPERATION() {
-            if (StaticParams.login_mode == LoginMode.COMWizard) {
+            if (StaticParams.login_mode == LoginMode.Connected) {
                 // 已连接
                 PICTURE_UART_STATUS.Image = Resources.line;
                 // The tooltip names the action a click will perform, which is the opposite of the
@@ -382,22 +382,22 @@ namespace LanmeTec {
         private void ChangeCOMImage() {
             // Com_1 images mean connected and Com_2 disconnected. A size type outside the three
             // handled leaves the current image.
-            if (StaticParams.login_mode == LoginMode.COMWizard) {
+            if (StaticParams.login_mode == LoginMode.Connected) {
                 // 已连接
-                if (this.defaultCurrentSizeType == EnmCurrentSize.SOne) {
+                if (this.defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050) {
                     this.PIC_COM.Image = Resources.Com_1_1050;
-                } else if (this.defaultCurrentSizeType == EnmCurrentSize.STwo) {
+                } else if (this.defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440) {
                     this.PIC_COM.Image = Resources.Com_1_1440;
-                } else if (this.defaultCurrentSizeType == EnmCurrentSize.SThree) {
+                } else if (this.defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920) {
                     this.PIC_COM.Image = Resources.Com_1_1920;
                 }
             } else {
                 // 未连接
-                if (this.defaultCurrentSizeType == EnmCurrentSize.SOne) {
+                if (this.defaultCurrentSizeType == EnmCurrentSize.CurrentSize1050) {
                     this.PIC_COM.Image = Resources.Com_2_1050;
-                } else if (this.defaultCurrentSizeType == EnmCurrentSize.STwo) {
+                } else if (this.defaultCurrentSizeType == EnmCurrentSize.CurrentSize1440) {
                     this.PIC_COM.Image = Resources.Com_2_1440;
-                } else if (this.defaultCurrentSizeType == EnmCurrentSize.SThree) {
+                } else if (this.defaultCurrentSizeType == EnmCurrentSize.CurrentSize1920) {
                     this.PIC_COM.Image = Resources.Com_2_1920;
                 }
             }
@@ -437,26 +437,26 @@ namespace LanmeTec {
                     case 2:
                         // Levels 2–4 look up their controls by the preset-specific key from
                         // GetUcPresetKey, not by the raw command name.
-                        if (Linq.Enumerable.Contains(UCStaticParams.dic_command_uc_2.Keys, StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingTeletext, OperationPresetType.Null))) {
-                            frame_panel.Add_UC(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingTeletext, OperationPresetType.Null)]);
+                        if (Linq.Enumerable.Contains(UCStaticParams.dic_command_uc_2.Keys, StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset1, OperationPresetType.Add))) {
+                            frame_panel.Add_UC(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset1, OperationPresetType.Add)]);
                             if (new PublicHelpers().IsExcludeReadCommand(item)) {
-                                UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingTeletext, OperationPresetType.Null)].Command_ReadEnable = false;
+                                UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset1, OperationPresetType.Add)].Command_ReadEnable = false;
                             }
                         }
                         break;
                     case 3:
-                        if (Linq.Enumerable.Contains(UCStaticParams.dic_command_uc_3.Keys, StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingTranspCap, OperationPresetType.Null))) {
-                            frame_panel.Add_UC(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingTranspCap, OperationPresetType.Null)]);
+                        if (Linq.Enumerable.Contains(UCStaticParams.dic_command_uc_3.Keys, StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset2, OperationPresetType.Add))) {
+                            frame_panel.Add_UC(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset2, OperationPresetType.Add)]);
                             if (new PublicHelpers().IsExcludeReadCommand(item)) {
-                                UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingTranspCap, OperationPresetType.Null)].Command_ReadEnable = false;
+                                UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset2, OperationPresetType.Add)].Command_ReadEnable = false;
                             }
                         }
                         break;
                     case 4:
-                        if (Linq.Enumerable.Contains(UCStaticParams.dic_command_uc_4.Keys, StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingAppend, OperationPresetType.Null))) {
-                            frame_panel.Add_UC(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingAppend, OperationPresetType.Null)]);
+                        if (Linq.Enumerable.Contains(UCStaticParams.dic_command_uc_4.Keys, StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset3, OperationPresetType.Add))) {
+                            frame_panel.Add_UC(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset3, OperationPresetType.Add)]);
                             if (new PublicHelpers().IsExcludeReadCommand(item)) {
-                                UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.SettingAppend, OperationPresetType.Null)].Command_ReadEnable = false;
+                                UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(item, OperationPreset.Preset3, OperationPresetType.Add)].Command_ReadEnable = false;
                             }
 
                         }
@@ -529,7 +529,7 @@ namespace LanmeTec {
             if (e.Is_Single_Operation) {
                 #region 更新密码
                 if (!string.IsNullOrWhiteSpace(updatepwd) && isupdatepwd) {
-                    if (e.Command_Result && (e.CommandType == Command_Type.Configure)) {
+                    if (e.Command_Result && (e.CommandType == Command_Type.SpecialSend)) {
                         // For a single command, the pending password is applied only after a
                         // successful configure of KPS or CFG; in a batch, any successful configure
                         // applies it.
@@ -543,10 +543,10 @@ namespace LanmeTec {
 
                 // On this branch CommandType is always Configure, so the read/write argument below
                 // always resolves to WRITE.
-                if (e.CommandType == Command_Type.Configure && e.Single_Shown_Command == "GTC" && is_realtimeoperation_gtc_zero) {
+                if (e.CommandType == Command_Type.SpecialSend && e.Single_Shown_Command == "GTC" && is_realtimeoperation_gtc_zero) {
                     #region 通用查询指令，返回全为0的情况下使用Ok按钮
                     MyMessageBoxOpen myMessageBoxOpen = new MyMessageBoxOpen(this, e.Command_Result,
-                        e.CommandType == Command_Type.Query ? OperationType.READ : OperationType.WRITE,
+                        e.CommandType == Command_Type.Read ? OperationType.Read : OperationType.Send,
                         string.Empty, string.Empty,
                         e.Command_Result_Cause);
                     myMessageBoxOpen.ShowDialog();
@@ -555,7 +555,7 @@ namespace LanmeTec {
                     // The realtime flags are read here, before the reset further down, so this
                     // dialog still sees the state of the operation that produced this result.
                     MyMessageBox messagebox = new MyMessageBox(this, e.Command_Result,
-                        e.CommandType == Command_Type.Query ? OperationType.READ : OperationType.WRITE,
+                        e.CommandType == Command_Type.Read ? OperationType.Read : OperationType.Send,
                         is_realtimeoperation, string.Empty, is_realtimeoperation_gtc, e.Single_Shown_Command, false,
                         e.Command_Result_Cause);
                     // ShowDialog is modal: the flag reset and the closing of the progress and
@@ -568,7 +568,7 @@ namespace LanmeTec {
                     // The OUT controls are reset only after a successful configure; on failure or
                     // query the list is kept. Once reset, the list is cleared and set to null, so
                     // later results skip this block until it is filled again.
-                    if (outUCList != null && outUCList.Count > 0 && e.CommandType == Command_Type.Configure && e.Command_Result) {
+                    if (outUCList != null && outUCList.Count > 0 && e.CommandType == Command_Type.SpecialSend && e.Command_Result) {
                         foreach (UC item in outUCList) {
                             if (item is CommandUC.Usercontrol.OUT) {
                                 ((CommandUC.Usercontrol.OUT)item).SetOutputID_First();
@@ -584,7 +584,7 @@ namespace LanmeTec {
             } else {
                 #region 更新密码
                 if (!string.IsNullOrWhiteSpace(updatepwd) && isupdatepwd) {
-                    if (e.Command_Result && (e.CommandType == Command_Type.Configure)) {
+                    if (e.Command_Result && (e.CommandType == Command_Type.SpecialSend)) {
                         UpdatePwd();
                         StaticPublicHelpers.SynchronizationCommandDisplaysPassword(oldlastpwd);// 配置或者查询密码命令时候，切换命令中的密码
                     }
@@ -602,14 +602,14 @@ namespace LanmeTec {
                 }
                 // Yields titles such as "Succeed to Query All Commands" or "Failed to Configure
                 // A,B".
-                string messageBoxTitle = string.Format("{0} to {1} {2}", e.Command_Result ? "Succeed" : "Failed", e.CommandType == Command_Type.Query ? "Query" : "Configure", e.Command_Result ? "All Commands" : errorType);
+                string messageBoxTitle = string.Format("{0} to {1} {2}", e.Command_Result ? "Succeed" : "Failed", e.CommandType == Command_Type.Read ? "Query" : "Configure", e.Command_Result ? "All Commands" : errorType);
 
-                CustomMessageBox messagebox = new CustomMessageBox(this, e.Command_Result, e.CommandType == Command_Type.Query ? OperationType.READ : OperationType.WRITE, messageBoxTitle, e.Command_Result_Cause);
+                CustomMessageBox messagebox = new CustomMessageBox(this, e.Command_Result, e.CommandType == Command_Type.Read ? OperationType.Read : OperationType.Send, messageBoxTitle, e.Command_Result_Cause);
                 messagebox.ShowDialog();
 
                 try {
                     #region 所有指令，是否输出，将输出状态字置为Null
-                    if (outUCList != null && outUCList.Count > 0 && e.CommandType == Command_Type.Configure && e.Command_Result) {
+                    if (outUCList != null && outUCList.Count > 0 && e.CommandType == Command_Type.SpecialSend && e.Command_Result) {
                         foreach (UC item in outUCList) {
                             if (item is CommandUC.Usercontrol.OUT) {
                                 ((CommandUC.Usercontrol.OUT)item).SetOutputID_First();
@@ -681,14 +681,14 @@ namespace LanmeTec {
         private bool uart_connection_After_Read_Event(object sender, AfterReadEventArgs e) {
             // Picks the command dictionary that matches the active preset. Levels 2–4 are keyed
             // through GetUcPresetKey, level 1 by the raw command name.
-            if (preset == OperationPreset.SettingO) {
+            if (preset == OperationPreset.Preset0) {
                 return UCStaticParams.dic_command_uc_1[e.ShownCommand].ParseCommand(e.Read_String);
-            } else if (preset == OperationPreset.SettingTeletext) {
-                return UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(e.ShownCommand, OperationPreset.SettingTeletext, OperationPresetType.Null)].ParseCommand(e.Read_String);
-            } else if (preset == OperationPreset.SettingTranspCap) {
-                return UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(e.ShownCommand, OperationPreset.SettingTranspCap, OperationPresetType.Null)].ParseCommand(e.Read_String);
-            } else if (preset == OperationPreset.SettingAppend) {
-                return UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(e.ShownCommand, OperationPreset.SettingAppend, OperationPresetType.Null)].ParseCommand(e.Read_String);
+            } else if (preset == OperationPreset.Preset1) {
+                return UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(e.ShownCommand, OperationPreset.Preset1, OperationPresetType.Add)].ParseCommand(e.Read_String);
+            } else if (preset == OperationPreset.Preset2) {
+                return UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(e.ShownCommand, OperationPreset.Preset2, OperationPresetType.Add)].ParseCommand(e.Read_String);
+            } else if (preset == OperationPreset.Preset3) {
+                return UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(e.ShownCommand, OperationPreset.Preset3, OperationPresetType.Add)].ParseCommand(e.Read_String);
             }
             // Any other preset falls back to the level 1 dictionary. An indexer throws
             // KeyNotFoundException when the command has no control in the chosen dictionary.

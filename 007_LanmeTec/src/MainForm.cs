@@ -8,14 +8,11 @@ using CefSharp;
 using CommandUC;
 using CommandUC.ChildForms;
 using Communication;
-using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
-using torvanor_protocol_parser;
 using LanmeTec;
 using LanmeTec.ChildForms;
 using LanmeTec.Controls;
 using LanmeTec.Models;
-using LanmeTec.Property;
 using SharedClass;
 using Timer = System.Windows.Forms.Timer;
 

@@ -62,7 +62,7 @@ namespace LanmeTec
             }
             // Hiding a docked button moves everything below it up. BTN_AUTOSCAN still has its
             // designer height of 30 here, so the form becomes 300 high.
-            if (menu_type == MainMenu_Type.Server)
+            if (menu_type == MainMenu_Type.Login)
             {
                 BTN_DEVICEINFO.Visible = false;
                 BTN_LOG.Visible = false;
@@ -199,7 +199,8 @@ namespace LanmeTec
             // multi-line auto-read text.
             ToolTip ttShow = new ToolTip()
             {
-                BackColor = Color.Transparent,
+                // Mono's tool tip window refuses a transparent back colour (ArgumentException); it keeps its own there.
+                BackColor = Type.GetType("Mono.Runtime") == null ? Color.Transparent : SystemColors.Info,
                 ForeColor = Color.FromArgb(0, 66, 119),
                 AutoPopDelay = 30000,
                 InitialDelay = 100,
@@ -458,7 +459,7 @@ namespace LanmeTec
         /// </summary>
         public void SetIsVisible(MainMenu_Type menu_type)
         {
-            if (menu_type == MainMenu_Type.Server)
+            if (menu_type == MainMenu_Type.Login)
             {
                 BTN_DEVICEINFO.Visible = false;
                 BTN_LOG.Visible = false;
@@ -484,14 +485,14 @@ namespace LanmeTec
             // Only_Device gets one extra 30-pixel row, so 212 + 30 = 242. 212 is where
             // BTN_SETTINGS starts in the designer layout.
             int add_height = 0;
-            if (StaticParams.login_mode == LoginMode.Only_Device)
+            if (StaticParams.login_mode == LoginMode.Connected)
                 add_height += 30;
 
             switch (currentSizeType)
             {
-                case EnmCurrentSize.Minimum:
+                case EnmCurrentSize.CurrentSize1050:
                     this.Width = 170;
-                    if (StaticParams.login_mode == LoginMode.Only_Device || StaticParams.login_mode == LoginMode.ServerAndDevice)
+                    if (StaticParams.login_mode == LoginMode.Connected || StaticParams.login_mode == LoginMode.Offline)
                         this.Height = 212 + add_height;
                     else
                         this.Height = 302;
@@ -528,9 +529,9 @@ namespace LanmeTec
                     this.BTN_CONTACT_US.Size = new System.Drawing.Size(210, 30);
                     this.BTN_LOGOUT.Size = new System.Drawing.Size(210, 30);
                     break;
-                case EnmCurrentSize.Medium:
+                case EnmCurrentSize.CurrentSize1440:
                     this.Width = 180;
-                    if (StaticParams.login_mode == LoginMode.Only_Device || StaticParams.login_mode == LoginMode.ServerAndDevice)
+                    if (StaticParams.login_mode == LoginMode.Connected || StaticParams.login_mode == LoginMode.Offline)
                         this.Height = 212 + add_height;
                     else
                         this.Height = 302;
@@ -565,9 +566,9 @@ namespace LanmeTec
                     this.BTN_CONTACT_US.Size = new System.Drawing.Size(230, 30);
                     this.BTN_LOGOUT.Size = new System.Drawing.Size(230, 30);
                     break;
-                case EnmCurrentSize.Maximum:
+                case EnmCurrentSize.CurrentSize1920:
                     this.Width = 190;
-                    if (StaticParams.login_mode == LoginMode.Only_Device || StaticParams.login_mode == LoginMode.ServerAndDevice)
+                    if (StaticParams.login_mode == LoginMode.Connected || StaticParams.login_mode == LoginMode.Offline)
                         this.Height = 212 + add_height;
                     else
                         this.Height = 302;
@@ -668,7 +669,7 @@ namespace LanmeTec
         /// </summary>
         public void SetToolUpdateState(SharedClass.Enums.EnmVersionState versionState)
         {
-            if (versionState == SharedClass.Enums.EnmVersionState.AVAILABLE)
+            if (versionState == SharedClass.Enums.EnmVersionState.New)
                 this.BTN_UPGRADE.Image = Resources.version_state_1050;
             else
                 this.BTN_UPGRADE.Image = null;

@@ -39,7 +39,7 @@ namespace LanmeTec
             openPath = path;
             // ReadOne and NO leave the picture box with no image. Every other operation shows a
             // success or failure icon according to is_positive.
-            if (opertype != OperationType.ReadOne && opertype != OperationType.NO)
+            if (opertype != OperationType.Other && opertype != OperationType.Warning)
             {
                 if (is_positive)
                 {
@@ -251,7 +251,7 @@ namespace LanmeTec
             this.Add_OpaqueLayer(owner);
             // ReadOne and NO ignore is_positive and show the caller's text unchanged. In ReadOne
             // the form grows 40 px each way, and OK moves from 258,36 to 298,76.
-            if (opertype == OperationType.ReadOne)
+            if (opertype == OperationType.Other)
             {
                 this.label1.Text = messages;
                 this.pictureBox1.Image = global::LanmeTec.Properties.Resources.Message_Successfully;
@@ -261,7 +261,7 @@ namespace LanmeTec
                 this.label1.Location = new Point(label1.Location.X + 20, label1.Location.Y + 6);
                 this.BTN_OK.Location = new Point(this.BTN_OK.Location.X + 40, this.BTN_OK.Location.Y + 40);
             }
-            else if (opertype == OperationType.NO)
+            else if (opertype == OperationType.Warning)
             {
                 this.label1.Text = messages;
                 this.pictureBox1.Image = global::LanmeTec.Properties.Resources.Message_Exclamation;

@@ -65,7 +65,7 @@ namespace LanmeTec
                                     // List_Modifytypes records every property set, in document
                                     // order. Each range item adds its own ITEM entry, so the list
                                     // can hold repeats.
-                                    field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.DEFAULT);
+                                    field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Default);
                                     break;
                                 case "range":
                                 case "Range":
@@ -80,14 +80,14 @@ namespace LanmeTec
                                                 // name="On">1</item> gives "1-On"; an item with no
                                                 // name attribute gives just "1".
                                                 field.List_Items.Add(xn_range.InnerText + (!string.IsNullOrWhiteSpace(name) ? ("-" + name) : name));
-                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.ITEM);
+                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Items);
                                             }
                                             else if(xn_range.Name.Equals("left") || xn_range.Name.Equals("Left"))
                                             {
                                                 // Unlike Right, a non-numeric Left or Len throws and
                                                 // stops the whole file parse.
                                                 field.Left = int.Parse(xn_range.InnerText);
-                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.LEFT);
+                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Left);
                                             }
                                             else if (xn_range.Name.Equals("right") || xn_range.Name.Equals("Right"))
                                             {
@@ -102,7 +102,7 @@ namespace LanmeTec
                                                 catch (Exception)
                                                 {
                                                 }
-                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.RIGHT);
+                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Right);
                                             }
                                         }
                                     }
@@ -110,7 +110,7 @@ namespace LanmeTec
                                 case "len":
                                 case "Len":
                                     field.Len = int.Parse(xn_node.InnerText);
-                                    field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.LEN);
+                                    field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Len);
                                     break;
                                 case "SUBTYPE":
                                 case "SubType":
@@ -129,12 +129,12 @@ namespace LanmeTec
                                                         {
                                                             string name = Get_Attribute((XmlElement)xn_range_sub, "name");
                                                             field.List_Items.Add(xn_range_sub.InnerText + (!string.IsNullOrWhiteSpace(name) ? ("-" + name) : name));
-                                                            field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.ITEM);
+                                                            field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Items);
                                                         }
                                                         else if (xn_range_sub.Name.Equals("left") || xn_range_sub.Name.Equals("Left"))
                                                         {
                                                             field.Left = int.Parse(xn_range_sub.InnerText);
-                                                            field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.LEFT);
+                                                            field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Left);
                                                         }
                                                         else if (xn_range_sub.Name.Equals("right") || xn_range_sub.Name.Equals("Right"))
                                                         {
@@ -146,7 +146,7 @@ namespace LanmeTec
                                                             catch (Exception)
                                                             {
                                                             }
-                                                            field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.RIGHT);
+                                                            field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Right);
                                                         }
                                                     }
                                                 }
@@ -156,7 +156,7 @@ namespace LanmeTec
                                                 // Any SubType child other than range is read as a
                                                 // length, and a later one overwrites Len.
                                                 field.Len = int.Parse(xn_subtype.InnerText);
-                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.LEN);
+                                                field.List_Modifytypes.Add(FieldDefineClass.Modify_Type.Len);
                                             }
                                         }
                                     }
@@ -315,7 +315,7 @@ namespace LanmeTec
                 {
                     if (absent == "true")
                     {
-                        if (!string.IsNullOrWhiteSpace(Comm.StaticParams.login_devicetype) && Comm.StaticParams.login_devicetype == dev_type)
+                        if (!string.IsNullOrWhiteSpace(CommandUC.Comm.StaticParams.login_devicetype) && CommandUC.Comm.StaticParams.login_devicetype == dev_type)
                         {
                             if (device.Protocol_Obj.List_DataIds.Exists(w => w == int.Parse(xn_current.InnerText)))
                             {
@@ -332,12 +332,12 @@ namespace LanmeTec
                     // already been added to List_DataIds at this point.
                     try
                     {
-                        Comm.PublicHelpers.EditDataIds(int.Parse(xn_current.InnerText),
+                        CommandUC.Comm.PublicHelpers.EditDataIds(int.Parse(xn_current.InnerText),
                             Get_Attribute((XmlElement)xn_current, "name"), false);
                     }
                     catch (Exception ex)
                     {
-                        Comm.PublicHelpers.SaveErrorLog(ex.ToString(),"MT");
+                        CommandUC.Comm.PublicHelpers.SaveErrorLog(ex.ToString(),"MT");
                     } 
                 }
             }
@@ -355,7 +355,7 @@ namespace LanmeTec
                     string key = xn_current.Name + "_" + dev_type + "_diff";
                     if (absent == "true")
                     {
-                        if (!string.IsNullOrWhiteSpace(Comm.StaticParams.login_devicetype) && Comm.StaticParams.login_devicetype == dev_type)
+                        if (!string.IsNullOrWhiteSpace(CommandUC.Comm.StaticParams.login_devicetype) && CommandUC.Comm.StaticParams.login_devicetype == dev_type)
                         {
                             // Only the base entry is removed. Variants already stored under their
                             // _diff keys stay.
@@ -370,7 +370,7 @@ namespace LanmeTec
                         // Dictionary.Add throws on a repeated element name or a repeated name/type
                         // variant.
                         device.Protocol_Obj.Dic_Commands_IdxDetails.Add(key, ParseCommandNode(xn_current, is_new_protocol));
-                        if (!string.IsNullOrWhiteSpace(Comm.StaticParams.login_devicetype) && Comm.StaticParams.login_devicetype == dev_type)
+                        if (!string.IsNullOrWhiteSpace(CommandUC.Comm.StaticParams.login_devicetype) && CommandUC.Comm.StaticParams.login_devicetype == dev_type)
                         {
                             foreach (KeyValuePair<int,FieldDefineClass> kvp in device.Protocol_Obj.Dic_Commands_IdxDetails[key])
                             {
@@ -407,7 +407,7 @@ namespace LanmeTec
                         string key = newName + "_" + dev_type + "_diff";
                         if (absent == "true")
                         {
-                            if (!string.IsNullOrWhiteSpace(Comm.StaticParams.login_devicetype) && Comm.StaticParams.login_devicetype == dev_type)
+                            if (!string.IsNullOrWhiteSpace(CommandUC.Comm.StaticParams.login_devicetype) && CommandUC.Comm.StaticParams.login_devicetype == dev_type)
                             {
                                 if (device.Protocol_Obj.Dic_Reports_IdxDetails.ContainsKey(newName))
                                 {
@@ -421,7 +421,7 @@ namespace LanmeTec
                             {
                                 device.Protocol_Obj.Dic_Reports_IdxDetails.Add(key, ParseCommandNode(xn_current, is_new_protocol));
                             }
-                            if (!string.IsNullOrWhiteSpace(Comm.StaticParams.login_devicetype) && Comm.StaticParams.login_devicetype == dev_type)
+                            if (!string.IsNullOrWhiteSpace(CommandUC.Comm.StaticParams.login_devicetype) && CommandUC.Comm.StaticParams.login_devicetype == dev_type)
                             {
                                 foreach (KeyValuePair<int, FieldDefineClass> kvp in device.Protocol_Obj.Dic_Reports_IdxDetails[key])
                                 {
@@ -568,7 +568,7 @@ namespace LanmeTec
             {
                 // Any failure is logged under "MT" instead of thrown. The list returned then keeps
                 // the devices read before the error.
-                Comm.PublicHelpers.SaveErrorLog(e.ToString(), "MT");
+                CommandUC.Comm.PublicHelpers.SaveErrorLog(e.ToString(), "MT");
             }
 
             return list;

@@ -25,7 +25,9 @@ namespace LanmeTec
             ContainerControl ucContainer = this;
             ToolTip toolTip1 = new ToolTip();
             ToolTip toolTip_Cqut = new ToolTip();
-            toolTip_Cqut.BackColor = System.Drawing.Color.Transparent;
+            // Mono's tool tip window refuses a transparent back colour (ArgumentException); it keeps its own there.
+            if (System.Type.GetType("Mono.Runtime") == null)
+                toolTip_Cqut.BackColor = System.Drawing.Color.Transparent;
             toolTip_Cqut.ForeColor = System.Drawing.Color.FromArgb(0, 66, 119);
             toolTip_Cqut.AutoPopDelay = 30000;
             toolTip_Cqut.InitialDelay = 100;
@@ -111,7 +113,7 @@ namespace LanmeTec
         {
             switch (currentSizeType)
             {
-                case EnmCurrentSize.w_1050:
+                case EnmCurrentSize.CurrentSize1050:
                     Width = (int)170;
 
                     BTN_SendAll.Font = new System.Drawing.Font(BTN_SendAll.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
@@ -124,7 +126,7 @@ namespace LanmeTec
 				    BTN_ExportAll.Size = new System.Drawing.Size(210, 30);
 				    BTN_ExportChange.Size = new System.Drawing.Size(210, 30);
                     break;
-                case EnmCurrentSize.w_1440:
+                case EnmCurrentSize.CurrentSize1440:
                     Width = (int)180;
 
                     BTN_SendAll.Font = new System.Drawing.Font(BTN_SendAll.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
@@ -138,7 +140,7 @@ namespace LanmeTec
 				    BTN_ExportChange.Size = new System.Drawing.Size(230, 30);
 
                     break;
-                case EnmCurrentSize.w_1920:
+                case EnmCurrentSize.CurrentSize1920:
                     Width = (int)190;
 
                     BTN_SendAll.Font = new System.Drawing.Font(BTN_SendAll.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(16, true));

@@ -2629,6 +2629,8 @@ namespace Communication
             str = string.Empty;
             try
             {
+                // Mono's ReadExisting waits while nothing is buffered; .NET's returns "" at once.
+                if (sp.BytesToRead == 0) return true;
                 str = sp.ReadExisting();
                 Uart_SaveInfoLog(str, directionType: Uart_DirectionType.Received);
                 return true;

@@ -35,6 +35,14 @@ namespace SharedClass.Helpers
         }
 
         /// <summary>
+        /// Splits a ';'-joined list of paths, dropping empty entries.
+        /// </summary>
+        public static List<string> GetStringList(string str)
+        {
+            return string.IsNullOrEmpty(str) ? new List<string>() : str.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries).ToList();
+        }
+
+        /// <summary>
         /// Splits a command text at its commas, keeping empty fields:
         /// "AT@X=pwd,1,,2,FFFF$" gives "AT@X=pwd", "1", "", "2", "FFFF$".
         /// </summary>

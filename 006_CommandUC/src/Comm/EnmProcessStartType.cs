@@ -18,6 +18,8 @@ namespace CommandUC.Comm
         [Description("ReturnFirmwaresUrl")]
         ReturnFirmwaresUrl,
         [Description("ProtocolDetails")]
-        ProtocolDetails
+        ProtocolDetails,
+        [Description("Logs")]
+        Logs
     }
 }

@@ -68,6 +68,11 @@ namespace CommandUC.Comm
                 {
                     OpenDefaultBrowserUrl(url);
                 }
+                else if (processStartType == EnmProcessStartType.Logs)
+                {
+                    // The program's log folder, <startup>\MT_Logs.
+                    OpenDefaultBrowserUrl(SharedPublicHelper.SharedCombinePath(SharedPublicHelper.GetStartupPath(), PublicHelpers.LogFolderName()));
+                }
                 else if (processStartType == EnmProcessStartType.MailTo)//邮件
                 {
                     var mailTo = "support@vendor.example";

@@ -1,6 +1,5 @@
 using CommandUC;
 using CommandUC.Comm;
-using CommandUC.CommUIs;
 using CommandUC.Models;
 using Communication;
 using SharedClass;
@@ -406,7 +405,7 @@ namespace LanmeTec.ChildForms
 
         private void uart_connection_After_Connect_Event(object sender, ProbeArgs e)
         {
-            if (e.Conn_Status == Command_Status.CMDSTS_SUCCESS)
+            if (e.Conn_Status == Command_Status.Command_Ok)
             {
                 this.SetEnabled(1);
                 if (e.Is_Correct_Password)
@@ -425,9 +424,9 @@ namespace LanmeTec.ChildForms
                         // 取得机型信息值
                         try
                         {
-                            if (e != null && e.Dic_InfoType_Value.Keys.Contains(Info_Type.INFOTYPE_Device_Model))
+                            if (e != null && e.Dic_InfoType_Value.Keys.Contains(Info_Type.DeviceTypeName))
                             {
-                                IMSI = e.Dic_InfoType_Value[Info_Type.INFOTYPE_Device_Model];
+                                IMSI = e.Dic_InfoType_Value[Info_Type.DeviceTypeName];
                             }
                             if (!string.IsNullOrWhiteSpace(IMSI))
                             {
@@ -454,7 +453,7 @@ namespace LanmeTec.ChildForms
                     }
                     #endregion
 
-                    StaticParams.login_mode = LoginMode.UART_NB;
+                    StaticParams.login_mode = LoginMode.Connected;
                     StaticParams.login_devicetype = e.Device_Type;//机型
                     StaticParams.login_protocolver = e.Protocol_Version;//协议版本
                     StaticParams.login_projectname = StaticParams.login_projectname_temp;//项目类型
@@ -478,9 +477,9 @@ namespace LanmeTec.ChildForms
 
                     try
                     {
-                        if (e.Dic_InfoType_Value.Keys.Contains(Info_Type.INFOTYPE_SN))
+                        if (e.Dic_InfoType_Value.Keys.Contains(Info_Type.SN))
                         {
-                            SN = e.Dic_InfoType_Value[Info_Type.INFOTYPE_SN];
+                            SN = e.Dic_InfoType_Value[Info_Type.SN];
                         }
                     }
                     catch (Exception exp1)
@@ -489,9 +488,9 @@ namespace LanmeTec.ChildForms
                     }
                     try
                     {
-                        if (e.Dic_InfoType_Value.Keys.Contains(Info_Type.INFOTYPE_IMEI))
+                        if (e.Dic_InfoType_Value.Keys.Contains(Info_Type.IMEI))
                         {
-                            IMEI = e.Dic_InfoType_Value[Info_Type.INFOTYPE_IMEI];
+                            IMEI = e.Dic_InfoType_Value[Info_Type.IMEI];
                         }
                     }
                     catch (Exception exp1)

@@ -73,7 +73,7 @@ namespace LanmeTec.ChildForms
             if (CB_PORT.Items.Count > 0)
             {
                 // In UART login the port is fixed to the one the probe is already connected on.
-                if (StaticParams.login_mode == LoginMode.UART)
+                if (StaticParams.login_mode == LoginMode.Connected)
                 {
                     CB_PORT.SelectedItem = StaticParams.probe_obj.Conn_Portname;
                     CB_PORT.Enabled = false;
@@ -150,7 +150,7 @@ namespace LanmeTec.ChildForms
             PGB_UPGRADE.Value = 0;
             // In offline mode the port chosen here is opened at the first listed baud rate before
             // sending. Other modes use the connection that is already open.
-            if (StaticParams.login_mode == LoginMode.OFFLINE)
+            if (StaticParams.login_mode == LoginMode.Offline)
             {
                 uart_connection.User_Open(CB_PORT.Text, StaticReference.list_baud[0], true);
             }

@@ -129,8 +129,8 @@ namespace LanmeTec.ChildForms
                 {
                     CustomMessageBox customMessageBox = new CustomMessageBox(
                             this,
-                            result.MessageType == SharedClass.Enums.EnmMessageType.Error ? true : false,
-                            OperationType.Error,
+                            result.MessageType == SharedClass.Enums.EnmMessageType.Successfully ? true : false,
+                            OperationType.Warning,
                             string.IsNullOrWhiteSpace(result.FailMessage) ? "Upgrade fail" : result.FailMessage);
 
                     customMessageBox.ShowDialog();
@@ -218,7 +218,7 @@ namespace LanmeTec.ChildForms
             // RTB_LOG
             this.RTB_LOG.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.RTB_LOG.BackColor = Color.White;
-            this.RTB_LOG.BorderStyle = BorderStyle.None;
+            this.RTB_LOG.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.RTB_LOG.HideSelection = false;
             this.RTB_LOG.Location = new Point(12, 40);
             this.RTB_LOG.Name = "RTB_LOG";

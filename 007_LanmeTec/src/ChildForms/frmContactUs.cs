@@ -245,19 +245,19 @@ namespace LanmeTec.ChildForms
             // failure is reported.
             if (string.IsNullOrWhiteSpace(text))
             {
-                new CustomMessageBox(this, isSuccess: false, OperationType.Search, "The your name cannot be empty").ShowDialog();
+                new CustomMessageBox(this, isSuccess: false, OperationType.Send, "The your name cannot be empty").ShowDialog();
                 // Brings this form back to the front after the message box closes, so the user can
                 // correct the input.
                 Activate();
             }
             else if (string.IsNullOrWhiteSpace(text3))
             {
-                new CustomMessageBox(this, isSuccess: false, OperationType.Search, "The your e-mail cannot be empty").ShowDialog();
+                new CustomMessageBox(this, isSuccess: false, OperationType.Send, "The your e-mail cannot be empty").ShowDialog();
                 Activate();
             }
             else if (!ValidationHelper.IsEmail(text3))
             {
-                new CustomMessageBox(this, isSuccess: false, OperationType.Search, "The e-mail format is incorrect").ShowDialog();
+                new CustomMessageBox(this, isSuccess: false, OperationType.Send, "The e-mail format is incorrect").ShowDialog();
                 Activate();
             }
             else
@@ -287,11 +287,11 @@ namespace LanmeTec.ChildForms
                 SharedClass.Models.OperationResult operationResult = SendMailHelper.SendMail(text3, subject, empty, list);
                 if (operationResult.IsSuccess)
                 {
-                    new CustomMessageBox(this, isSuccess: true, OperationType.Search, "Send Successfully").ShowDialog();
+                    new CustomMessageBox(this, isSuccess: true, OperationType.Send, "Send Successfully").ShowDialog();
                 }
                 else
                 {
-                    new CustomMessageBox(this, isSuccess: false, OperationType.Search, operationResult.FailMessage).ShowDialog();
+                    new CustomMessageBox(this, isSuccess: false, OperationType.Send, operationResult.FailMessage).ShowDialog();
                 }
             }
         }

@@ -36,7 +36,7 @@ namespace LanmeTec.ChildForms
         /// This is the size type the cards were last bound for. SizeChanged compares against it,
         /// and Bind uses it to choose product images.
         /// </summary>
-        private EnmCurrentSize defaultCurrentSizeType = EnmCurrentSize.Normal;
+        private EnmCurrentSize defaultCurrentSizeType = EnmCurrentSize.CurrentSize1050;
 
         //响应式窗体的一个前提条件：不能把窗体的Anchor属性设置成Bottom或者Right，默认是Top和Left
         public frmDeviceList()
@@ -70,7 +70,9 @@ namespace LanmeTec.ChildForms
             this.Shown += new EventHandler(this.frmDeviceList_Shown);
             this.SizeChanged += new EventHandler(this.frmDeviceList_SizeChanged);
             tooltip = new ToolTip();
-            tooltip.BackColor = Color.Transparent;
+            // Mono's tool tip window refuses a transparent back colour (ArgumentException); it keeps its own there.
+            if (Type.GetType("Mono.Runtime") == null)
+                tooltip.BackColor = Color.Transparent;
             tooltip.ForeColor = Color.Green;
             //设置显示时间，默认是5000，即5秒，设置为30000为30秒    
             tooltip.AutoPopDelay = 30000;
@@ -116,7 +118,7 @@ namespace LanmeTec.ChildForms
         /// <param name="e">e</param>
         private void frmDeviceList_SizeChanged(object sender, EventArgs e)
         {
-            var currentType = this.GetCurrentSizeType();
+            var currentType = StaticPublicHelpers.GetCurrentSizeType(this);
             // This reacts only when the size type changes, not on every resize step.
             if (this.defaultCurrentSizeType != currentType)
             {
@@ -240,7 +242,7 @@ namespace LanmeTec.ChildForms
                         {
                             // defaultCurrentSizeType picks which image size is loaded. It is read
                             // only when cards are built.
-                            var _path = SharedPublicHelper.GetProductFilePath(item.project_name.ToLower(), ".png", defaultCurrentSizeType);
+                            var _path = SharedPublicHelper.GetProductFilePath(item.project_name.ToLower(), ".png", (SharedClass.Enums.EnmCurrentSizeShared)defaultCurrentSizeType);
                             if (!string.IsNullOrWhiteSpace(_path) && SharedPublicHelper.FileExists(_path))
                                 productimages = Image.FromFile(_path);
                         }
@@ -557,9 +559,9 @@ namespace LanmeTec.ChildForms
 
         private void Downlod_Click(object sender, EventArgs e)
         {
-            // The download is for the fixed model EnmProjectModel.GV55_GV57x_GV75_GMT100, with the
+            // The download is for the fixed model EnmProjectModel.GV50CNA, with the
             // whole list_xmlinfo.
-            var result = new SystemConfigHelper().DownlodRemoteProtocol(EnmProjectModel.GV55_GV57x_GV75_GMT100, this.list_xmlinfo);
+            var result = new SystemConfigHelper().DownlodRemoteProtocol(EnmProjectModel.GV50CNA, this.list_xmlinfo);
             if (result.IsSuccess)
             {
                 new CustomMessageBox(this, true, OperationType.Upgrade
@@ -934,7 +936,7 @@ namespace LanmeTec.ChildForms
             // 
             // TXT_Search
             // 
-            this.TXT_Search.BorderStyle = BorderStyle.None;
+            this.TXT_Search.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.TXT_Search.ForeColor = SystemColors.GrayText;
             this.TXT_Search.Location = new Point(66, 6);
             this.TXT_Search.Margin = new Padding(0);

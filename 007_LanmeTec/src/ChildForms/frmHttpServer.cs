@@ -79,14 +79,14 @@ namespace LanmeTec.ChildForms
             var port = TXT_PORT.Text.Trim();
             if (string.IsNullOrWhiteSpace(ip))
             {
-                new CustomMessageBox(this, false, OperationType.Fail, "The ip cannot be empty").ShowDialog();
+                new CustomMessageBox(this, false, OperationType.Warning, "The ip cannot be empty").ShowDialog();
                 // Activate brings focus back to this form after the modal message box closes.
                 Activate();
                 return;
             }
             if (string.IsNullOrWhiteSpace(port))
             {
-                new CustomMessageBox(this, false, OperationType.Fail, "The port cannot be empty").ShowDialog();
+                new CustomMessageBox(this, false, OperationType.Warning, "The port cannot be empty").ShowDialog();
                 Activate();
                 return;
             }
@@ -118,7 +118,7 @@ namespace LanmeTec.ChildForms
                 }
                 else
                 {
-                    new CustomMessageBox(this, false, OperationType.Fail, r.FailMessage).ShowDialog();
+                    new CustomMessageBox(this, false, OperationType.Warning, r.FailMessage).ShowDialog();
                     Activate();
                 }
             }
@@ -133,7 +133,7 @@ namespace LanmeTec.ChildForms
                 }
                 else
                 {
-                    new CustomMessageBox(this, false, OperationType.Fail, r.FailMessage).ShowDialog();
+                    new CustomMessageBox(this, false, OperationType.Warning, r.FailMessage).ShowDialog();
                     Activate();
                 }
             }

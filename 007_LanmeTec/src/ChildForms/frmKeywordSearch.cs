@@ -13,7 +13,7 @@ namespace LanmeTec.ChildForms
         private System.ComponentModel.IContainer components;
         private TB TB_Keyword;
         private TButton BTN_NEXT;
-        public frmKeywordSearch(TForm _form, EnmKeywordSearchType keywordSearchType = EnmKeywordSearchType.keyword)
+        public frmKeywordSearch(TForm _form, EnmKeywordSearchType keywordSearchType = EnmKeywordSearchType.Unknown)
         {
             InitializeComponent();
             CommandUC.Comm.PublicHelpers.SET_FORM_BORDER(this);
@@ -29,7 +29,7 @@ namespace LanmeTec.ChildForms
         private void BTN_NEXT_Click(object sender, EventArgs e)
         {
             var keyword = TB_Keyword.Text.Trim();
-            if (!string.IsNullOrWhiteSpace(keyword)&&currentKeywordSearchType== EnmKeywordSearchType.log)
+            if (!string.IsNullOrWhiteSpace(keyword)&&currentKeywordSearchType== EnmKeywordSearchType.Log)
             {
                 ((Log)(object)currentForm).KeywordSearch(keyword);
             }
@@ -51,7 +51,7 @@ namespace LanmeTec.ChildForms
             BTN_NEXT = new TButton();
             this.SuspendLayout();
             // TB_Keyword
-            TB_Keyword.BorderStyle = BorderStyle.FixedSingle;
+            TB_Keyword.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             TB_Keyword.IsBanComma = true;
             TB_Keyword.Location = new Point(6, 39);
             TB_Keyword.Name = "TB_Keyword";

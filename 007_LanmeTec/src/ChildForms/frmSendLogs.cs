@@ -1,12 +1,10 @@
 using CommandUC.Comm;
 using LanmeTec.Comm;
-using LanmeTec.Methods.FuncMethods;
 using SharedClass;
 using SharedClass.Comm;
 using SharedClass.Enums;
 using SharedClass.Helpers;
 using SharedClass.Models;
-using SharedClass.Models.NormalModels;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -127,7 +125,7 @@ namespace LanmeTec.ChildForms
             if(packResut.IsSuccess)
             {
                 filenames.Add(filename);
-                OperationResult tmpResult_Mail = SendMailHelper.SendMail(tomail, subject, content, filenames, EnmSendEmailType.Feedback);
+                OperationResult tmpResult_Mail = SendMailHelper.SendMail(tomail, subject, content, filenames, EnmSendEmailType.Receive);
                 // The waiting toast is closed before the result toast, so the two never overlap.
                 operation_is_scanninggif(2, "", 3);
                 if (tmpResult_Mail.IsSuccess)

@@ -1,10 +1,8 @@
 using CommandUC.Comm;
-using LanmeTec.Methods.FuncMethods;
 using LanmeTec.Properties;
 using SharedClass;
 using SharedClass.Enums;
 using SharedClass.Models;
-using SharedClass.Models.NormalModels;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -62,7 +60,7 @@ namespace LanmeTec.ChildForms
             ini.WriteValue("System", "QuickSetup", StaticParams.is_quicksetup_enabled == true ? "1" : "0");
             StaticParams.is_autoupgrade_enabled = CB_AUTO_UPGRADE.Checked;
             ini.WriteValue("System", "AutoUpgrade", StaticParams.is_autoupgrade_enabled == true ? "1" : "0");
-            if (new CustomMessageBox(this, true, CommandUC.Comm.OperationType.OPT, "Save successfully").ShowDialog() == DialogResult.OK)
+            if (new CustomMessageBox(this, true, CommandUC.Comm.OperationType.Other, "Save successfully").ShowDialog() == DialogResult.OK)
             {
                 DialogResult = DialogResult.OK;
                 Close();

@@ -1,8 +1,6 @@
 using CommandUC;
 using CommandUC.Comm;
 using CommandUC.Component;
-using ICSharpCode.SharpZipLib.Core;
-using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using LanmeTec.Models;
@@ -43,7 +41,7 @@ namespace LanmeTec.Comm
             // Any preset other than these four leaves every panel where it is.
             switch (model.preset)
             {
-                case OperationPreset.BACKUP:
+                case OperationPreset.Preset0:
                     #region Backup
                     // An empty parent dictionary returns early and every panel stays where it is.
                     // Only the parent dictionary is checked here; the size and point dictionaries
@@ -90,7 +88,7 @@ namespace LanmeTec.Comm
                     }
                     #endregion
                     break;
-                case OperationPreset.SET:
+                case OperationPreset.Preset1:
                     #region SET
                     if (model.dic_wizardcontrols_parent_2.Count == 0)
                     {
@@ -98,39 +96,39 @@ namespace LanmeTec.Comm
                     }
                     // The key is rebuilt on every lookup from the panel name, the preset and
                     // APNSETTINGS. The model's _2 dictionaries must be keyed by the same calls.
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)];
                     }
                     #endregion
                     break;
-                case OperationPreset.READ:
+                case OperationPreset.Preset2:
                     #region READ
                     if (model.dic_wizardcontrols_parent_3.Count == 0)
                     { 
@@ -138,39 +136,39 @@ namespace LanmeTec.Comm
                     }
                     // Same restore as SET, against dic_command_uc_3 and the model's _3
                     // dictionaries, with READ in every key.
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)];
                     }
                     #endregion
                     break;
-                case OperationPreset.CHECK:
+                case OperationPreset.Preset3:
                     #region CHECK
                     if (model.dic_wizardcontrols_parent_4.Count == 0)
                     {
@@ -178,35 +176,35 @@ namespace LanmeTec.Comm
                     }
                     // Same restore as SET, against dic_command_uc_4 and the model's _4
                     // dictionaries, with CHECK in every key.
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)];
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
-                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)].Parent = model.dic_wizardcontrols_parent_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)].Size = model.dic_wizardcontrols_size_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)];
+                        UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)].Location = model.dic_wizardcontrols_point_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)];
                     }
                     #endregion
                     break;
@@ -225,7 +223,7 @@ namespace LanmeTec.Comm
         {
             switch (opr_preset)
             {
-                case OperationPreset.BACKUP:
+                case OperationPreset.Preset0:
                     #region Backup
                     // This order is also the top-to-bottom order on screen, because each add is
                     // placed below the previous one.
@@ -251,75 +249,75 @@ namespace LanmeTec.Comm
                     }
                     #endregion
                     break;
-                case OperationPreset.SET:
+                case OperationPreset.Preset1:
                     #region SET
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
                     #endregion
                     break;
-                case OperationPreset.READ:
+                case OperationPreset.Preset2:
                     #region READ
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
                     #endregion
                     break;
-                case OperationPreset.CHECK:
+                case OperationPreset.Preset3:
                     #region CHECK
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)))
                     {
-                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        Add_Wizard_Control(parent_control, UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)]);
                     }
                     #endregion
                     break;
@@ -339,7 +337,7 @@ namespace LanmeTec.Comm
             List<UC> wizard_read_all_uc = new List<UC>();
             switch (opr_preset)
             {
-                case OperationPreset.BACKUP:
+                case OperationPreset.Preset0:
                     if (UCStaticParams.dic_command_uc_1.Keys.Contains("APN"))
                     {
                         wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_1["APN"]);
@@ -361,70 +359,70 @@ namespace LanmeTec.Comm
                         wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_1["MQTT"]);
                     }
                     break;
-                case OperationPreset.SET:
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                case OperationPreset.Preset1:
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
-                    }
-                    break;
-                case OperationPreset.READ:
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
                     break;
-                case OperationPreset.CHECK:
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                case OperationPreset.Preset2:
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)]);
+                    }
+                    break;
+                case OperationPreset.Preset3:
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)]);
                     }
                     break;
                 default:
@@ -444,7 +442,7 @@ namespace LanmeTec.Comm
             List<UC> wizard_read_all_uc = new List<UC>();
             switch (opr_preset)
             {
-                case OperationPreset.BACKUP:
+                case OperationPreset.Preset0:
                     if (UCStaticParams.dic_command_uc_1.Keys.Contains("APN"))
                     {
                         wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_1["APN"]);
@@ -466,70 +464,70 @@ namespace LanmeTec.Comm
                         wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_1["MQTT"]);
                     }
                     break;
-                case OperationPreset.SET:
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                case OperationPreset.Preset1:
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.SET, OperationPresetType.APNSETTINGS)]);
-                    }
-                    break;
-                case OperationPreset.READ:
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
-                    }
-                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)))
-                    {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.READ, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset1, OperationPresetType.Add)]);
                     }
                     break;
-                case OperationPreset.CHECK:
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                case OperationPreset.Preset2:
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset2, OperationPresetType.Add)]);
                     }
-                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)))
+                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)))
                     {
-                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.CHECK, OperationPresetType.APNSETTINGS)]);
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset2, OperationPresetType.Add)]);
+                    }
+                    break;
+                case OperationPreset.Preset3:
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("APN", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("NET", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("QRC50", OperationPreset.Preset3, OperationPresetType.Add)]);
+                    }
+                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)))
+                    {
+                        wizard_read_all_uc.Add(UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("MQTT", OperationPreset.Preset3, OperationPresetType.Add)]);
                     }
                     break;
                 default:
@@ -766,7 +764,7 @@ namespace LanmeTec.Comm
                 PANEL_COMMAND.Controls.Clear();
                 // All four panels, dictionaries and refs are passed on every call, but only the
                 // set matching the preset is read or written.
-                setUCAutoSizeAdaptive(mainForm, last_navigation1, OperationPreset.BACKUP, defaultCurrentSizeType,
+                setUCAutoSizeAdaptive(mainForm, last_navigation1, OperationPreset.Preset0, defaultCurrentSizeType,
                                       PANEL_COMMAND, PANEL_COMMAND2, PANEL_COMMAND3, PANEL_COMMAND4,
                                       dic_navigation_framepanel_1, dic_navigation_framepanel_2, dic_navigation_framepanel_3, dic_navigation_framepanel_4,
                                       ref last_navigation_framepanel_1, ref last_navigation_framepanel_2, ref last_navigation_framepanel_3, ref last_navigation_framepanel_4);
@@ -774,7 +772,7 @@ namespace LanmeTec.Comm
             if (!string.IsNullOrWhiteSpace(last_navigation2))
             {
                 PANEL_COMMAND2.Controls.Clear();
-                setUCAutoSizeAdaptive(mainForm, last_navigation2, OperationPreset.SET, defaultCurrentSizeType,
+                setUCAutoSizeAdaptive(mainForm, last_navigation2, OperationPreset.Preset1, defaultCurrentSizeType,
                                       PANEL_COMMAND, PANEL_COMMAND2, PANEL_COMMAND3, PANEL_COMMAND4,
                                       dic_navigation_framepanel_1, dic_navigation_framepanel_2, dic_navigation_framepanel_3, dic_navigation_framepanel_4,
                                       ref last_navigation_framepanel_1, ref last_navigation_framepanel_2, ref last_navigation_framepanel_3, ref last_navigation_framepanel_4);
@@ -782,7 +780,7 @@ namespace LanmeTec.Comm
             if (!string.IsNullOrWhiteSpace(last_navigation3))
             {
                 PANEL_COMMAND3.Controls.Clear();
-                setUCAutoSizeAdaptive(mainForm, last_navigation3, OperationPreset.READ, defaultCurrentSizeType,
+                setUCAutoSizeAdaptive(mainForm, last_navigation3, OperationPreset.Preset2, defaultCurrentSizeType,
                                       PANEL_COMMAND, PANEL_COMMAND2, PANEL_COMMAND3, PANEL_COMMAND4,
                                       dic_navigation_framepanel_1, dic_navigation_framepanel_2, dic_navigation_framepanel_3, dic_navigation_framepanel_4,
                                       ref last_navigation_framepanel_1, ref last_navigation_framepanel_2, ref last_navigation_framepanel_3, ref last_navigation_framepanel_4);
@@ -790,7 +788,7 @@ namespace LanmeTec.Comm
             if (!string.IsNullOrWhiteSpace(last_navigation4))
             {
                 PANEL_COMMAND4.Controls.Clear();
-                setUCAutoSizeAdaptive(mainForm, last_navigation4, OperationPreset.CHECK, defaultCurrentSizeType,
+                setUCAutoSizeAdaptive(mainForm, last_navigation4, OperationPreset.Preset3, defaultCurrentSizeType,
                                       PANEL_COMMAND, PANEL_COMMAND2, PANEL_COMMAND3, PANEL_COMMAND4,
                                       dic_navigation_framepanel_1, dic_navigation_framepanel_2, dic_navigation_framepanel_3, dic_navigation_framepanel_4,
                                       ref last_navigation_framepanel_1, ref last_navigation_framepanel_2, ref last_navigation_framepanel_3, ref last_navigation_framepanel_4);
@@ -813,7 +811,7 @@ namespace LanmeTec.Comm
 
             switch (operationPreset)
             {
-                case OperationPreset.BACKUP:
+                case OperationPreset.Preset0:
                     #region setCurrentUCAutoSizeAdaptive
                     // keyword must also be a key of UCStaticParams.dic_navigation_commands, or the
                     // lookup passed to Add_Framepanel throws KeyNotFoundException.
@@ -835,14 +833,14 @@ namespace LanmeTec.Comm
                         // value keeps the current fonts but is still passed to SetSelectedSize.
                         switch (defaultCurrentSizeType)
                         {
-                            case EnmCurrentSize.SMALL:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 13f, 14f);
+                            case EnmCurrentSize.CurrentSize1050:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 13f, 14f);
                                 break;
-                            case EnmCurrentSize.MEDIUM:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 14f, 14f);
+                            case EnmCurrentSize.CurrentSize1440:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 14f, 14f);
                                 break;
-                            case EnmCurrentSize.LARGE:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 16f, 16f);
+                            case EnmCurrentSize.CurrentSize1920:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 16f, 16f);
                                 break;
                             default:
                                 break;
@@ -857,7 +855,7 @@ namespace LanmeTec.Comm
                     // reference is replaced by null.
                     last_navigation_framepanel_1 = temp;
                     break;
-                case OperationPreset.SET:
+                case OperationPreset.Preset1:
                     #region setCurrentUCAutoSizeAdaptive
                     // Same steps as BACKUP, against PANEL_COMMAND2, dic_navigation_framepanel_2
                     // and index 2.
@@ -869,14 +867,14 @@ namespace LanmeTec.Comm
                         temp = mainForm.Add_Framepanel(PANEL_COMMAND2, UCStaticParams.dic_navigation_commands[KeyWord], KeyWord, 2);
                         switch (defaultCurrentSizeType)
                         {
-                            case EnmCurrentSize.SMALL:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 13f, 14f);
+                            case EnmCurrentSize.CurrentSize1050:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 13f, 14f);
                                 break;
-                            case EnmCurrentSize.MEDIUM:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 14f, 14f);
+                            case EnmCurrentSize.CurrentSize1440:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 14f, 14f);
                                 break;
-                            case EnmCurrentSize.LARGE:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 16f, 16f);
+                            case EnmCurrentSize.CurrentSize1920:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 16f, 16f);
                                 break;
                             default:
                                 break;
@@ -888,7 +886,7 @@ namespace LanmeTec.Comm
                     #endregion
                     last_navigation_framepanel_2 = temp;
                     break;
-                case OperationPreset.READ:
+                case OperationPreset.Preset2:
                     #region setCurrentUCAutoSizeAdaptive
                     // Same steps as BACKUP, against PANEL_COMMAND3, dic_navigation_framepanel_3
                     // and index 3.
@@ -900,14 +898,14 @@ namespace LanmeTec.Comm
                         temp = mainForm.Add_Framepanel(PANEL_COMMAND3, UCStaticParams.dic_navigation_commands[KeyWord], KeyWord, 3);
                         switch (defaultCurrentSizeType)
                         {
-                            case EnmCurrentSize.SMALL:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 13f, 14f);
+                            case EnmCurrentSize.CurrentSize1050:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 13f, 14f);
                                 break;
-                            case EnmCurrentSize.MEDIUM:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 14f, 14f);
+                            case EnmCurrentSize.CurrentSize1440:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 14f, 14f);
                                 break;
-                            case EnmCurrentSize.LARGE:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 16f, 16f);
+                            case EnmCurrentSize.CurrentSize1920:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 16f, 16f);
                                 break;
                             default:
                                 break;
@@ -919,7 +917,7 @@ namespace LanmeTec.Comm
                     #endregion
                     last_navigation_framepanel_3 = temp;
                     break;
-                case OperationPreset.CHECK:
+                case OperationPreset.Preset3:
                     #region setCurrentUCAutoSizeAdaptive
                     // Same steps as BACKUP, against PANEL_COMMAND4, dic_navigation_framepanel_4
                     // and index 4.
@@ -931,14 +929,14 @@ namespace LanmeTec.Comm
                         temp = mainForm.Add_Framepanel(PANEL_COMMAND4, UCStaticParams.dic_navigation_commands[KeyWord], KeyWord, 4);
                         switch (defaultCurrentSizeType)
                         {
-                            case EnmCurrentSize.SMALL:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 13f, 14f);
+                            case EnmCurrentSize.CurrentSize1050:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 13f, 14f);
                                 break;
-                            case EnmCurrentSize.MEDIUM:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 14f, 14f);
+                            case EnmCurrentSize.CurrentSize1440:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 14f, 14f);
                                 break;
-                            case EnmCurrentSize.LARGE:
-                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.PingFang_Regular, 16f, 16f);
+                            case EnmCurrentSize.CurrentSize1920:
+                                StaticPublicHelpers.SetControlsFont(temp, EnmFamilyName.AlibabaSans, 16f, 16f);
                                 break;
                             default:
                                 break;

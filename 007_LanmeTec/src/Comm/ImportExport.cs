@@ -44,22 +44,22 @@ namespace LanmeTec.Comm
             if (config0)
             {
                 config_cnt++;
-                strResultErrorTempate = ExportFile(tempPath1, fileGenerationTime, OperationPreset.preset_0);
+                strResultErrorTempate = ExportFile(tempPath1, fileGenerationTime, OperationPreset.Preset0);
             }
             if (config1)
             {
                 config_cnt++;
-                strResultErrorTempate = ExportFile(path.Replace(fileName, fileName + "_temp2"), fileGenerationTime, OperationPreset.preset_1);
+                strResultErrorTempate = ExportFile(path.Replace(fileName, fileName + "_temp2"), fileGenerationTime, OperationPreset.Preset1);
             }
             if (config2)
             {
                 config_cnt++;
-                strResultErrorTempate = ExportFile(path.Replace(fileName, fileName + "_temp3"), fileGenerationTime, OperationPreset.preset_2);
+                strResultErrorTempate = ExportFile(path.Replace(fileName, fileName + "_temp3"), fileGenerationTime, OperationPreset.Preset2);
             }
             if (config3)
             {
                 config_cnt++;
-                strResultErrorTempate = ExportFile(path.Replace(fileName, fileName + "_temp4"), fileGenerationTime, OperationPreset.preset_3);
+                strResultErrorTempate = ExportFile(path.Replace(fileName, fileName + "_temp4"), fileGenerationTime, OperationPreset.Preset3);
             }
             // The outer braces are written when Dic_Sets is not empty or two or more presets are
             // selected. The same test decides whether the Config1 key is written.
@@ -251,70 +251,70 @@ namespace LanmeTec.Comm
             // same pairing the import uses.
             switch (preset)
             {
-                case OperationPreset.preset_0: //Template
+                case OperationPreset.Preset0: //Template
                     // Excludes remark_ commands and the listed keys, under both their plain and
                     // their preset-keyed names.
                     newList = UCStaticParams.dic_command_uc_1.Values.Where(w => !w.Command.StartsWith("remark_")
                                                                                      && w.Command != StaticCommandKeys.remark_PWL
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.preset_0)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.Preset0)
                                                                                      && w.Command != StaticCommandKeys.remark_QRC50
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.preset_0)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.Preset0)
                                                                                      && w.Command != StaticCommandKeys.GTC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.preset_0)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.Preset0)
                                                                                      && w.Command != StaticCommandKeys.UPD
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.preset_0)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.Preset0)
                                                                                      && w.Command != StaticCommandKeys.UPC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.preset_0)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.Preset0)
                                                                                      && w.Command != StaticCommandKeys.Unsupported
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.preset_0)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.Preset0)
                                                                                ).ToList();
                     break;
-                case OperationPreset.preset_1: //ACCON Mode
+                case OperationPreset.Preset1: //ACCON Mode
                     newList = UCStaticParams.dic_command_uc_2.Values.Where(w => !w.Command.StartsWith("remark_")
                                                                                      && w.Command != StaticCommandKeys.remark_PWL
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.preset_1)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.Preset1)
                                                                                      && w.Command != StaticCommandKeys.remark_QRC50
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.preset_1)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.Preset1)
                                                                                      && w.Command != StaticCommandKeys.GTC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.preset_1)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.Preset1)
                                                                                      && w.Command != StaticCommandKeys.UPD
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.preset_1)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.Preset1)
                                                                                      && w.Command != StaticCommandKeys.UPC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.preset_1)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.Preset1)
                                                                                      && w.Command != StaticCommandKeys.Unsupported
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.preset_1)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.Preset1)
                                                                                ).ToList();
                     break;
-                case OperationPreset.preset_2: //ACCOFF Mode
+                case OperationPreset.Preset2: //ACCOFF Mode
                     newList = UCStaticParams.dic_command_uc_3.Values.Where(w => !w.Command.StartsWith("remark_")
                                                                                      && w.Command != StaticCommandKeys.remark_PWL
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.preset_2)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.Preset2)
                                                                                      && w.Command != StaticCommandKeys.remark_QRC50
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.preset_2)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.Preset2)
                                                                                      && w.Command != StaticCommandKeys.GTC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.preset_2)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.Preset2)
                                                                                      && w.Command != StaticCommandKeys.UPD
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.preset_2)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.Preset2)
                                                                                      && w.Command != StaticCommandKeys.UPC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.preset_2)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.Preset2)
                                                                                      && w.Command != StaticCommandKeys.Unsupported
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.preset_2)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.Preset2)
                                                                                ).ToList();
                     break;
-                case OperationPreset.preset_3: //Mixed Mode
+                case OperationPreset.Preset3: //Mixed Mode
                     newList = UCStaticParams.dic_command_uc_4.Values.Where(w => !w.Command.StartsWith("remark_")
                                                                                      && w.Command != StaticCommandKeys.remark_PWL
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.preset_3)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_PWL, OperationPreset.Preset3)
                                                                                      && w.Command != StaticCommandKeys.remark_QRC50
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.preset_3)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.remark_QRC50, OperationPreset.Preset3)
                                                                                      && w.Command != StaticCommandKeys.GTC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.preset_3)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.GTC, OperationPreset.Preset3)
                                                                                      && w.Command != StaticCommandKeys.UPD
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.preset_3)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPD, OperationPreset.Preset3)
                                                                                      && w.Command != StaticCommandKeys.UPC
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.preset_3)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.UPC, OperationPreset.Preset3)
                                                                                      && w.Command != StaticCommandKeys.Unsupported
-                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.preset_3)
+                                                                                     && w.Command != StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.Unsupported, OperationPreset.Preset3)
                                                                                ).ToList();
                     break;
             }
@@ -426,9 +426,9 @@ namespace LanmeTec.Comm
                             else
                             {
                                 if (uc.Command == StaticCommandKeys.PROFILE
-                                    || uc.Command == StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.PROFILE, OperationPreset.preset_1)
-                                    || uc.Command == StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.PROFILE, OperationPreset.preset_2)
-                                    || uc.Command == StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.PROFILE, OperationPreset.preset_3)
+                                    || uc.Command == StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.PROFILE, OperationPreset.Preset1)
+                                    || uc.Command == StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.PROFILE, OperationPreset.Preset2)
+                                    || uc.Command == StaticPublicHelpers.GetUcPresetKey(StaticCommandKeys.PROFILE, OperationPreset.Preset3)
                                     )
                                 {
                                     //ignore
@@ -440,7 +440,7 @@ namespace LanmeTec.Comm
                                     { 
                                         //ignore
                                     }
-                                    else if (preset != OperationPreset.preset_1
+                                    else if (preset != OperationPreset.Preset1
                                         && !UCStaticParams.dic_command_uc_2.Values.Where(w => w.Command == uc.Command && w.Command_Multi).Any(a =>
                                             a.Dic_Index_CommandContext.Any(a2 => t.Key == a2.Key))
                                         ) //Only indexes present in ACCON MODE are outputted
@@ -462,7 +462,7 @@ namespace LanmeTec.Comm
                                     }
 
                                 }
-                                else if (preset != OperationPreset.preset_1
+                                else if (preset != OperationPreset.Preset1
                                     && !UCStaticParams.dic_command_uc_2.Values.Where(w => w.Command == uc.Command && w.Command_Multi).Any(a =>
                                         a.Dic_Index_CommandContext.Any(a2 => t.Key == a2.Key))
                                     ) //Only indexes present in ACCON MODE are outputted
@@ -571,7 +571,7 @@ namespace LanmeTec.Comm
             OperationResult result = new OperationResult();
             string iResult = string.Empty;
             // Lines met before any ConfigN marker are loaded into the preset_1 maps.
-            OperationPreset preset = OperationPreset.preset_1;
+            OperationPreset preset = OperationPreset.Preset1;
             StreamReader sr = null;
             try
             {
@@ -649,19 +649,19 @@ namespace LanmeTec.Comm
                         // follows. Both quoted and bare keys are accepted.
                         if (line.Contains("Config0:") || line.Contains("\"Config0\":"))
                         {
-                            preset = OperationPreset.preset_0;
+                            preset = OperationPreset.Preset0;
                         }
                         else if (line.Contains("Config1:") || line.Contains("\"Config1\":"))
                         {
-                            preset = OperationPreset.preset_1;
+                            preset = OperationPreset.Preset1;
                         }
                         else if (line.Contains("Config2:") || line.Contains("\"Config2\":"))
                         {
-                            preset = OperationPreset.preset_2;
+                            preset = OperationPreset.Preset2;
                         }
                         else if (line.Contains("Config3:") || line.Contains("\"Config3\":"))
                         {
-                            preset = OperationPreset.preset_3;
+                            preset = OperationPreset.Preset3;
                         }
                         else
                         {
@@ -778,7 +778,7 @@ namespace LanmeTec.Comm
 
                                             switch (preset)
                                             {
-                                                case OperationPreset.preset_0:
+                                                case OperationPreset.Preset0:
                                                     // An unknown command name is passed over silently
                                                     // here, and only a failed parse is reported.
                                                     // ImportFile, by contrast, also reports names it
@@ -790,23 +790,23 @@ namespace LanmeTec.Comm
                                                         iResult = iResult + section_query_str + " ";
                                                     }
                                                     break;
-                                                case OperationPreset.preset_1:
+                                                case OperationPreset.Preset1:
                                                     // preset_1 to preset_3 look the name up through
                                                     // GetUcPresetKey. preset_0 and the default case use
                                                     // it as is.
-                                                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.preset_1)) && !UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.preset_1)].ParseCommandContext(line, ",,,,,,"))
+                                                    if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.Preset1)) && !UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.Preset1)].ParseCommandContext(line, ",,,,,,"))
                                                     {
                                                         iResult = iResult + section_query_str + " ";
                                                     }
                                                     break;
-                                                case OperationPreset.preset_2:
-                                                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.preset_2)) && !UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.preset_2)].ParseCommandContext(line, ",,,,,,"))
+                                                case OperationPreset.Preset2:
+                                                    if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.Preset2)) && !UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.Preset2)].ParseCommandContext(line, ",,,,,,"))
                                                     {
                                                         iResult = iResult + section_query_str + " ";
                                                     }
                                                     break;
-                                                case OperationPreset.preset_3:
-                                                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.preset_3)) && !UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.preset_3)].ParseCommandContext(line, ",,,,,,"))
+                                                case OperationPreset.Preset3:
+                                                    if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.Preset3)) && !UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(section_query_str, OperationPreset.Preset3)].ParseCommandContext(line, ",,,,,,"))
                                                     {
                                                         iResult = iResult + section_query_str + " ";
                                                     }

@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Net.Security;
 using System.Xml;
 using SharedClass.Models;
-using SharedClass.Enum;
 using CommandUC.Comm;
 using CommandUC.Models;
 using LanmeTec.Models;

@@ -18,7 +18,7 @@ namespace LanmeTec.Comm
         /// <param name="body"></param>
         /// <param name="attachments"></param>
         /// <returns></returns>
-        public static OperationResult SendMail(string email, string subject, string body, List<string> attachments = null, EnmSendEmailType sendEmailType = EnmSendEmailType.General)
+        public static OperationResult SendMail(string email, string subject, string body, List<string> attachments = null, EnmSendEmailType sendEmailType = EnmSendEmailType.Send)
         {
             OperationResult result = new OperationResult();
 
@@ -27,7 +27,7 @@ namespace LanmeTec.Comm
 
             MailMessage mailMessage = new MailMessage();
 
-            if (sendEmailType == EnmSendEmailType.Feedback)
+            if (sendEmailType == EnmSendEmailType.Receive)
             {
                 mailMessage.To.Add(email);
             }

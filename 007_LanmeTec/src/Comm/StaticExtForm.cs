@@ -74,7 +74,7 @@ namespace LanmeTec.Comm
         /// </summary>
         /// <param name="control"></param>
         /// <param name="visible"></param>
-        public static void SetControlIsVisible(Control control1, Control control2 = null, Control control3 = null, 
+        public static void SetControlIsVisible(this Control control1, Control control2 = null, Control control3 = null, 
             Control control4 = null, Control control5 = null, Control control6 = null, Control control7 = null, 
             Control control8 = null, bool visible = true)
         {
@@ -137,7 +137,7 @@ namespace LanmeTec.Comm
         {
             switch (preset)
             {
-                case OperationPreset.Configuration:
+                case OperationPreset.Preset0:
                     if (control1 != null) control1.Visible = true;
                     if (control2 != null) control2.Visible = false;
                     if (control3 != null) control3.Visible = false;
@@ -147,7 +147,7 @@ namespace LanmeTec.Comm
                     if (control7 != null) control7.Visible = false;
                     if (control8 != null) control8.Visible = false;
                     break;
-                case OperationPreset.Firmware_update:
+                case OperationPreset.Preset1:
                     if (control1 != null) control1.Visible = false;
                     if (control2 != null) control2.Visible = true;
                     if (control3 != null) control3.Visible = false;
@@ -157,7 +157,7 @@ namespace LanmeTec.Comm
                     if (control7 != null) control7.Visible = false;
                     if (control8 != null) control8.Visible = false;
                     break;
-                case OperationPreset.Real_time_tracking:
+                case OperationPreset.Preset2:
                     if (control1 != null) control1.Visible = false;
                     if (control2 != null) control2.Visible = false;
                     if (control3 != null) control3.Visible = true;
@@ -167,7 +167,7 @@ namespace LanmeTec.Comm
                     if (control7 != null) control7.Visible = false;
                     if (control8 != null) control8.Visible = false;
                     break;
-                case OperationPreset.OBD:
+                case OperationPreset.Preset3:
                     if (control1 != null) control1.Visible = false;
                     if (control2 != null) control2.Visible = false;
                     if (control3 != null) control3.Visible = false;
@@ -339,25 +339,25 @@ namespace LanmeTec.Comm
         {
             switch (preset)
             {
-                case OperationPreset.Configuration:
+                case OperationPreset.Preset0:
                     if (UCStaticParams.dic_command_uc_1.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("OUT", preset)))
                     {
                         UCStaticParams.dic_command_uc_1[StaticPublicHelpers.GetUcPresetKey("OUT", preset)].CustomResetExcessCommandContext();
                     }
                     break;
-                case OperationPreset.Firmware_update:
+                case OperationPreset.Preset1:
                     if (UCStaticParams.dic_command_uc_2.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("OUT", preset)))
                     {
                         UCStaticParams.dic_command_uc_2[StaticPublicHelpers.GetUcPresetKey("OUT", preset)].CustomResetExcessCommandContext();
                     }
                     break;
-                case OperationPreset.Real_time_tracking:
+                case OperationPreset.Preset2:
                     if (UCStaticParams.dic_command_uc_3.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("OUT", preset)))
                     {
                         UCStaticParams.dic_command_uc_3[StaticPublicHelpers.GetUcPresetKey("OUT", preset)].CustomResetExcessCommandContext();
                     }
                     break;
-                case OperationPreset.OBD:
+                case OperationPreset.Preset3:
                     if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey("OUT", preset)))
                     {
                         UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("OUT", preset)].CustomResetExcessCommandContext();

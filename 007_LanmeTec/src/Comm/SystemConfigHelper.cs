@@ -39,7 +39,7 @@ namespace LanmeTec.Comm
                     string xmlpath = Shared_StaticParams.protocolsUrl;
                     if (string.IsNullOrWhiteSpace(deviceType) && string.IsNullOrWhiteSpace(protocol_version))
                     {
-                        result.CustomizeErrorCode = SharedPublicHelper.GetCustomizeErrorCode(EnmsCustomizeErrorCode.ManagementTool_10006, EnmsCustomizeErrorCodeReturnType.PromptBox);
+                        result.CustomizeErrorCode = SharedPublicHelper.GetCustomizeErrorCode(EnmsCustomizeErrorCode.ParameterError, EnmsCustomizeErrorCodeReturnType.String);
                         return result;
                     }
                     string messageContent = "";
@@ -116,7 +116,7 @@ namespace LanmeTec.Comm
                     {
                         if (list_xmlinfo.Select(s => s.protocol_version.Replace(" ", "").Replace("V", "").Replace("A", "").Replace("R", "").Replace("F", "").Trim()).Where(w => w == protocol_version).Count() > 0)
                         {
-                            result.CustomizeErrorCode = SharedPublicHelper.GetCustomizeErrorCode(EnmsCustomizeErrorCode.ManagementTool_10004, EnmsCustomizeErrorCodeReturnType.PromptBox);
+                            result.CustomizeErrorCode = SharedPublicHelper.GetCustomizeErrorCode(EnmsCustomizeErrorCode.VersionExists, EnmsCustomizeErrorCodeReturnType.String);
                             return result;
                         }
                     }
@@ -129,10 +129,10 @@ namespace LanmeTec.Comm
                     {
                         try
                         {
-                            CustomMessageBox prompt = new CustomMessageBox(null, true, OperationType.Return, messageContent, -1);
+                            CustomMessageBox prompt = new CustomMessageBox(null, true, OperationType.Other, messageContent, -1);
                             if (prompt.ShowDialog() == DialogResult.No)
                             {
-                                result.CustomizeErrorCode = SharedPublicHelper.GetCustomizeErrorCode(EnmsCustomizeErrorCode.ManagementTool_10005, EnmsCustomizeErrorCodeReturnType.PromptBox);
+                                result.CustomizeErrorCode = SharedPublicHelper.GetCustomizeErrorCode(EnmsCustomizeErrorCode.Ignore, EnmsCustomizeErrorCodeReturnType.String);
                                 return result;
                             }
                         }
@@ -181,12 +181,12 @@ namespace LanmeTec.Comm
                         {
                             if (result.IsSuccess)
                             {
-                                CustomMessageBox prompt = new CustomMessageBox(null, true, OperationType.Update, "Download successfully", -1);
+                                CustomMessageBox prompt = new CustomMessageBox(null, true, OperationType.Upgrade, "Download successfully", -1);
                                 prompt.ShowDialog();
                             }
                             else
                             {
-                                CustomMessageBox prompt = new CustomMessageBox(null, false, OperationType.Update, result.FailMessage, -1);
+                                CustomMessageBox prompt = new CustomMessageBox(null, false, OperationType.Upgrade, result.FailMessage, -1);
                                 prompt.ShowDialog();
                             }
                         }
@@ -206,7 +206,7 @@ namespace LanmeTec.Comm
         }
 
 
-        public OperationResult DownlodRemoteProtocol(EnmProjectModel project = EnmProjectModel.AIR, List<XmlInfo> list_xmlinfo = null)
+        public OperationResult DownlodRemoteProtocol(EnmProjectModel project = EnmProjectModel.FrameworkIoT, List<XmlInfo> list_xmlinfo = null)
         {
             OperationResult result = new OperationResult();
             string xmlpath = Shared_StaticParams.protocolsUrl;
@@ -443,7 +443,7 @@ namespace LanmeTec.Comm
                             //释放
                             ZipFile.ExtractToDirectory(path, getFilePathTemp("", ""));
                             List<ModItem> infolist = new List<ModItem>();
-                            GetFilesPath(getFilePathTemp("", ""), EnmType.File, infolist);
+                            GetFilesPath(getFilePathTemp("", ""), EnmType.FilePath, infolist);
                             if (infolist.Count > 0)
                             {
                                 //去重 fullname
@@ -568,17 +568,17 @@ namespace LanmeTec.Comm
             ModItem item = new ModItem();
             foreach (FileInfo fsinfo in hardDiskInfo)
             {
-                if (type == EnmType.Directory && IsDir(fsinfo.FullName))
+                if (type == EnmType.FolderPath && IsDir(fsinfo.FullName))
                 {
                     item = new ModItem();
-                    item.Name = EnmType.Directory.GetEnmName();
+                    item.Name = EnmType.FolderPath.GetEnmName();
                     item.Value = fsinfo.FullName;
                     list.Add(item);
                 }
-                else if (type == EnmType.File && !IsDir(fsinfo.FullName))
+                else if (type == EnmType.FilePath && !IsDir(fsinfo.FullName))
                 {
                     item = new ModItem();
-                    item.Name = EnmType.File.GetEnmName();
+                    item.Name = EnmType.FilePath.GetEnmName();
                     item.Value = fsinfo.FullName;
                     list.Add(item);
                 }
@@ -589,17 +589,17 @@ namespace LanmeTec.Comm
                 {
                     GetFilesPath(hardDisk.ToString() + "\\" + d.ToString(), type, list);
                 }
-            if (type == EnmType.Directory && IsDir(path))
+            if (type == EnmType.FolderPath && IsDir(path))
             {
                 item = new ModItem();
-                item.Name = EnmType.Directory.GetEnmName();
+                item.Name = EnmType.FolderPath.GetEnmName();
                 item.Value = path;
                 list.Add(item); //直接将路径，文件夹类型添加
             }
-            else if (type == EnmType.File && !IsDir(path))
+            else if (type == EnmType.FilePath && !IsDir(path))
             {
                 item = new ModItem();
-                item.Name = EnmType.File.GetEnmName();
+                item.Name = EnmType.FilePath.GetEnmName();
                 item.Value = path;
                 list.Add(item);
             }

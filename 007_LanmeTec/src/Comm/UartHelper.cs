@@ -1,5 +1,4 @@
 using LanmeTec.Models;
-using LanmeTec.Models.Config;
 using System;
 using System.Linq;
 using System.IO.Ports;

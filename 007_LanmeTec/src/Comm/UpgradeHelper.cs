@@ -165,7 +165,7 @@ namespace LanmeTec.Comm
                                         try
                                         {
                                             //解析protocolFile文件，获取设备类型
-                                            DeviceObj deviceObjTemp = CommandUC.Comm.XmlClass.ParseXml(configTempFilePath);
+                                            DeviceObj deviceObjTemp = XmlClass.ParseXml(configTempFilePath);
 
                                             //将protocolFile文件拷贝到指定设备类型的文件夹
                                             if (deviceObjTemp != null && !string.IsNullOrWhiteSpace(deviceObjTemp.Device_Type))
@@ -193,7 +193,7 @@ namespace LanmeTec.Comm
                             else
                             {
                                 _operationResult.IsSuccess = false;
-                                _operationResult.MessageType = EnmMessageType.Information;
+                                _operationResult.MessageType = EnmMessageType.Successfully;
                                 _operationResult.FailMessage = "The current version is already the latest version.";
                             }
                         }
@@ -201,7 +201,7 @@ namespace LanmeTec.Comm
                         {
                             _operationResult.IsSuccess = false;
 
-                            _operationResult.MessageType = EnmMessageType.Information;
+                            _operationResult.MessageType = EnmMessageType.Successfully;
                             _operationResult.FailMessage = "The current version is already the latest version.";
 
                         }
@@ -210,7 +210,7 @@ namespace LanmeTec.Comm
                     {
                         _operationResult.IsSuccess = false;
 
-                        _operationResult.MessageType = EnmMessageType.Information;
+                        _operationResult.MessageType = EnmMessageType.Successfully;
                         _operationResult.FailMessage = "The current version is already the latest version.";
 
                     }
@@ -314,10 +314,10 @@ namespace LanmeTec.Comm
 
                 remoteProjectModel.ServerXmlUrl = serverXmlUrl;
 
-                if (StaticParams.probe_obj != null && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.Firmware_Version))
+                if (StaticParams.probe_obj != null && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Communication.Info_Type.AppVersion))
                 {
                     //获取本地ENC固件版本值
-                    localEncFirmwareVersion = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.Firmware_Version];
+                    localEncFirmwareVersion = StaticParams.probe_obj.Dic_InfoType_Value[Communication.Info_Type.AppVersion];
                 }
                 localXmlPath = CombinePath(rootPath, "xml_info/" + deviceType);
                 localXmlFullPath = CombinePath(localXmlPath, "_nnnn.xml");
@@ -635,7 +635,7 @@ namespace LanmeTec.Comm
 
                     ZipFile.ExtractToDirectory(saveZipFullPath, saveFolder);
                     List<ModItem> filesList = new List<ModItem>();
-                    GetFilesPath(saveFolder, EnmType.File, filesList);
+                    GetFilesPath(saveFolder, EnmType.FilePath, filesList);
                     if (filesList.Count > 0)
                     {
                         //去重
@@ -942,7 +942,7 @@ namespace LanmeTec.Comm
 
                     ZipFile.ExtractToDirectory(saveZipFullPath, saveFolder);
                     List<ModItem> filesList = new List<ModItem>();
-                    GetFilesPath(saveFolder, EnmType.File, filesList);
+                    GetFilesPath(saveFolder, EnmType.FilePath, filesList);
                     if (filesList.Count > 0)
                     {
 
@@ -1111,7 +1111,7 @@ namespace LanmeTec.Comm
                     if (!string.IsNullOrWhiteSpace(configTempFilePath))
                     {
                         //解析protocolFile文件，获取设备类型
-                        DeviceObj deviceObjTemp = CommandUC.Comm.XmlClass.ParseXml(configTempFilePath);
+                        DeviceObj deviceObjTemp = XmlClass.ParseXml(configTempFilePath);
 
                         //将protocolFile文件拷贝到指定设备类型的文件夹
                         if (deviceObjTemp != null && !string.IsNullOrWhiteSpace(deviceObjTemp.Device_Type))
@@ -1429,17 +1429,17 @@ namespace LanmeTec.Comm
             ModItem sts = new ModItem();
             foreach (FileInfo item in fileInfo)
             {
-                if (type == EnmType.Fold && IsDir(item.FullName))
+                if (type == EnmType.FolderPath && IsDir(item.FullName))
                 {
                     sts = new ModItem();
-                    sts.Name = EnmHelper.GetEnmName(EnmType.Fold);
+                    sts.Name = EnmHelper.GetEnmName(EnmType.FolderPath);
                     sts.Value = item.FullName;
                     list.Add(sts);
                 }
-                else if (type == EnmType.File && !IsDir(item.FullName))
+                else if (type == EnmType.FilePath && !IsDir(item.FullName))
                 {
                     sts = new ModItem();
-                    sts.Name = EnmHelper.GetEnmName(EnmType.File);
+                    sts.Name = EnmHelper.GetEnmName(EnmType.FilePath);
                     sts.Value = item.FullName;
                     list.Add(sts);
                 }
@@ -1451,17 +1451,17 @@ namespace LanmeTec.Comm
                     GetFilesPath(folder.ToString() + @"\" + item.ToString(), type, list);
                 }
             }
-            if (type == EnmType.Fold && IsDir(path))
+            if (type == EnmType.FolderPath && IsDir(path))
             {
                 sts = new ModItem();
-                sts.Name = EnmHelper.GetEnmName(EnmType.Fold);
+                sts.Name = EnmHelper.GetEnmName(EnmType.FolderPath);
                 sts.Value = path;
                 list.Add(sts);
             }
-            else if (type == EnmType.File && !IsDir(path))
+            else if (type == EnmType.FilePath && !IsDir(path))
             {
                 sts = new ModItem();
-                sts.Name = EnmHelper.GetEnmName(EnmType.File);
+                sts.Name = EnmHelper.GetEnmName(EnmType.FilePath);
                 sts.Value = path;
                 list.Add(sts);
             }

@@ -205,7 +205,7 @@ namespace LanmeTec.Controls
             this.currentSizeUse = currentSizeType;
             switch (currentSizeType)
             {
-                case EnmCurrentSize.Size100:
+                case EnmCurrentSize.CurrentSize1050:
                     //调整搜索框宽度
                     this.Size = new Size(180, 26);
                     //控件及添加的图标大小位置调整
@@ -215,7 +215,7 @@ namespace LanmeTec.Controls
                     BTN_CLEAR.Location = new Point(161, 8);
                     BTN_SEARCH.Location = new Point(7, 5);
                     break;
-                case EnmCurrentSize.Size125:
+                case EnmCurrentSize.CurrentSize1440:
                     //调整搜索框宽度
                     this.Size = new Size(200, 28);
                     //控件及添加的图标大小位置调整
@@ -224,7 +224,7 @@ namespace LanmeTec.Controls
                     BTN_CLEAR.Location = new Point(183, 8);
                     BTN_SEARCH.Location = new Point(7, 5);
                     break;
-                case EnmCurrentSize.Size150:
+                case EnmCurrentSize.CurrentSize1920:
                     //调整搜索框宽度
                     this.Size = new Size(255, 28);
                     //控件及添加的图标大小位置调整

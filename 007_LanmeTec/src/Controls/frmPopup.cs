@@ -141,7 +141,7 @@ namespace LanmeTec.Controls
                         // The device type comes from StaticParams.probe_obj first, then from
                         // UCStaticParams.device_obj. If neither has one, the click does nothing.
                         // Link is not opened for this type.
-                        if (popupModel.Type == EnmLinkType.DownloadLastest)
+                        if (popupModel.Type == EnmLinkType.ManageTool)
                         {
                             string device_type = "";
                             if (StaticParams.probe_obj != null && !string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type))

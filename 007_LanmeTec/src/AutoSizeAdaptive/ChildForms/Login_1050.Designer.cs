@@ -1,6 +1,6 @@
 namespace LanmeTec.AutoSizeAdaptive.ChildForms
 {
-    partial class Login_1050
+    partial class Login
     {
         private System.ComponentModel.IContainer components = null;
 

@@ -10,7 +10,7 @@ using CommandUC.Comm;
 
 namespace LanmeTec.AutoSizeAdaptive.ChildForms
 {
-    public partial class Login_1050 : TForm
+    public partial class Login : TForm
     {
         #region ... Variables ...
         private delegate void dele_common();                                                  // Delegate.
@@ -26,9 +26,11 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
         #endregion
 
         #region ... Init ...
-        public Login_1050(Communication.UartConnection _uart_connection)
+        public Login(Communication.UartConnection _uart_connection, bool isLogout = false)
         {
             InitializeComponent();
+            InitializeSizeVariants();
+            StaticParams.is_logout = isLogout;
             this.Icon = System.Drawing.Icon.FromHandle(Properties.Resources.Logo.GetHicon());
             this.ControlBox = false;
 
@@ -187,6 +189,8 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
             // from a file name without four parts, makes Convert.ToInt32 throw.
             foreach (XmlInfo info in list_xmlinfo.OrderByDescending(o => Convert.ToInt32(o.protocol_version.Replace("V", "").Replace("v", ""))))
             {
+                if (info.project_name == CB_DEVICETYPE.Text && !CB_PROTOCOLVER.Items.Contains(info.protocol_version))
+                    CB_PROTOCOLVER.Items.Add(info.protocol_version);
             }
             if (this.CB_PROTOCOLVER.Items.Count > 0)
                 this.CB_PROTOCOLVER.SelectedIndex = 0;
@@ -240,7 +244,7 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
                     ini.WriteValue("System", "QuickSetup", StaticParams.is_quicksetup_enabled ? "1" : "0");
                     break;
                 case MainMenu_Button.Protocol:
-                    MyMessageBox mbb2 = new MyMessageBox(this, false, OperationType.MsgBox, false, "To be finished", false, "", false);
+                    MyMessageBox mbb2 = new MyMessageBox(this, false, OperationType.Warning, false, "To be finished", false, "", false);
                     mbb2.ShowDialog();
                     break;
                 case MainMenu_Button.Server:
@@ -248,7 +252,7 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
                     string filepath = "CommandUC\\CommandUC.exe";
                     if (!File.Exists(filepath))
                     {
-                        MyMessageBox mbb3 = new MyMessageBox(this, false, OperationType.MsgBox, false, "Program not found", false, "", false);
+                        MyMessageBox mbb3 = new MyMessageBox(this, false, OperationType.Warning, false, "Program not found", false, "", false);
                         mbb3.ShowDialog();
                     }
                     else
@@ -265,15 +269,15 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
                     issue_form.ShowDialog();
                     break;
                 case MainMenu_Button.Settings:
-                    MyMessageBox mbb4 = new MyMessageBox(this, false, OperationType.MsgBox, false, "To be finished", false, "", false);
+                    MyMessageBox mbb4 = new MyMessageBox(this, false, OperationType.Warning, false, "To be finished", false, "", false);
                     mbb4.ShowDialog();
                     break;
                 case MainMenu_Button.About:
-                    MyMessageBox mbb6 = new MyMessageBox(this, false, OperationType.MsgBox, false, "To be finished", false, "", false);
+                    MyMessageBox mbb6 = new MyMessageBox(this, false, OperationType.Warning, false, "To be finished", false, "", false);
                     mbb6.ShowDialog();
                     break;
                 case MainMenu_Button.Help:
-                    MyMessageBox mbb5 = new MyMessageBox(this, false, OperationType.MsgBox, false, "To be finished", false, "", false);
+                    MyMessageBox mbb5 = new MyMessageBox(this, false, OperationType.Warning, false, "To be finished", false, "", false);
                     mbb5.ShowDialog();
                     break;
                 case MainMenu_Button.Device_Info:
@@ -346,11 +350,11 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
         /// </summary>
         private void uart_connection_After_Connect_Event(object sender, Communication.ProbeArgs e)
         {
-            if (e.Conn_Status == Communication.Command_Status.Ok)
+            if (e.Conn_Status == Communication.Command_Status.Command_Ok)
             {
                 if (e.Is_Correct_Password)
                 {
-                    StaticParams.login_mode = LoginMode.Online;
+                    StaticParams.login_mode = LoginMode.Connected;
                     StaticParams.login_devicetype = e.Device_Type;
                     StaticParams.login_protocolver = e.Protocol_Version;
                     StaticParams.probe_obj = e;

@@ -12,10 +12,10 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
         /// 设置属性自适应
         /// </summary>
         /// <param name="form"></param>
-        public static void SetAutoSizeForm(TForm form, EnmCurrentSize currentSizeType = EnmCurrentSize.None)
+        public static void SetAutoSizeForm(TForm form, EnmCurrentSize currentSizeType = EnmCurrentSize.CurrentSizeUnknown)
         {
             // None means the caller passed no size, so the size is read from the form itself.
-            if (currentSizeType == EnmCurrentSize.None)
+            if (currentSizeType == EnmCurrentSize.CurrentSizeUnknown)
             {
                 currentSizeType = StaticPublicHelpers.GetCurrentSizeType(form);
             }
@@ -23,11 +23,11 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
             // Button leaves textBox null.
             Button textBox = form.Controls.Find("BTN_EXPORT", true)[0] as Button;
 
-            if (currentSizeType == EnmCurrentSize.CS1366X768)
+            if (currentSizeType == EnmCurrentSize.CurrentSize1050)
             {
                 StaticPublicHelpers.SetControlsFont(
                                     form,
-                                    EnmFamilyName.MicrosoftYaHei,
+                                    EnmFamilyName.AlibabaSans,
                                     15,
                                     13,
                                     true,
@@ -36,11 +36,11 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
                 textBox.Size = new Size(90, 30);
 
             }
-            else if (currentSizeType == EnmCurrentSize.CS1440X900)
+            else if (currentSizeType == EnmCurrentSize.CurrentSize1440)
             {
                 StaticPublicHelpers.SetControlsFont(
                                     form,
-                                    EnmFamilyName.MicrosoftYaHei,
+                                    EnmFamilyName.AlibabaSans,
                                     15,
                                     13,
                                     true,
@@ -48,11 +48,11 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
 
                 textBox.Size = new Size(90, 30);
             }
-            else if (currentSizeType == EnmCurrentSize.CS1680X1050)
+            else if (currentSizeType == EnmCurrentSize.CurrentSize1920)
             {
                 StaticPublicHelpers.SetControlsFont(
                                     form,
-                                    EnmFamilyName.MicrosoftYaHei,
+                                    EnmFamilyName.AlibabaSans,
                                     16,
                                     13,
                                     true,

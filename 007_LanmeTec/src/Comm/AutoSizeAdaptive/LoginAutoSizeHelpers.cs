@@ -43,7 +43,7 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
             Panel panMore = form.Controls.Find("PAN_More", true)[0] as Panel;
             Panel panMore_1440 = form.Controls.Find("PAN_More_1440", true)[0] as Panel;
 
-            if (currentSize == EnmCurrentSize.CS1366X768)//如果分辨率是1366*768，一共布局
+            if (currentSize == EnmCurrentSize.CurrentSize1050)//如果分辨率是1366*768，一共布局
             {
                 panLogin.Width = 280;
                 panLogin.Height = 337;
@@ -93,7 +93,7 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
                 panMore.Location = new Point(208, 189);
 
             }
-            else if (currentSize == EnmCurrentSize.CS1440X900 || currentSize == EnmCurrentSize.CS1680X1050)
+            else if (currentSize == EnmCurrentSize.CurrentSize1440 || currentSize == EnmCurrentSize.CurrentSize1920)
             {
                 // 1680x1050 uses the same layout as 1440x900, on a 480x488 panel.
                 panLogin.Width = 480;

@@ -128,7 +128,7 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
             // Each branch sets fonts first, then sizes and images, then locations. The three
             // blocks list the same controls in the same order, so a control added to one should be
             // added to all three.
-            if (currentAutoSizeType == EnmCurrentSize._1050)
+            if (currentAutoSizeType == EnmCurrentSize.CurrentSize1050)
             {
                 // LAB_Versions is sized directly in points (8, 9 and 10 across the three
                 // branches). Every other font goes through ConversionPixelToPoint. This Font
@@ -403,7 +403,7 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
                 LAB_SHOW_CONFIG.Location = new Point(485, 2);
                 LB_IMEI.Location = new Point(677, 2);
             }
-            else if (currentAutoSizeType == EnmCurrentSize._1440)
+            else if (currentAutoSizeType == EnmCurrentSize.CurrentSize1440)
             {
                 // The tab, label and config fonts stay at 15 here. Only the geometry and images
                 // grow at this size.
@@ -643,7 +643,7 @@ namespace LanmeTec.Comm.AutoSizeAdaptive
                 LAB_SHOW_CONFIG.Location = new Point(593, 4);
                 LB_IMEI.Location = new Point(1029, 2);
             }
-            else if (currentAutoSizeType == EnmCurrentSize._1920)
+            else if (currentAutoSizeType == EnmCurrentSize.CurrentSize1920)
             {
                 // The tab, label and search box fonts rise to 16 here, and the italic caption
                 // rises to 11.

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CommandUC;
+using CommandUC.Comm;
+using Communication;
+using LanmeTec;
+using LanmeTec.AutoSizeAdaptive.ChildForms;
+using Xunit;
+
+namespace Program.Tests
+{
+    public class LanmeTecTests
+    {
+        private static readonly string shippedXml = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemConfig", "DEMO_DEMO_T01R01_V01.xml");
+
+        private static void RunSta(Action action)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try { action(); } catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                throw new Exception("UI thread failed", error);
+        }
+
+        [Fact]
+        public void ShippedProtocolDescription_GivesTheDevicePages()
+        {
+            UCStaticParams.device_obj = XmlClass.ParseXml(shippedXml);
+            Assert.Equal("DEMO", UCStaticParams.device_obj.Device_Type);
+            Assert.Equal(new[] { "PIN", "SMS" }, UCStaticParams.device_obj.Protocol_Obj.Dic_Commands_IdxDetails.Keys.OrderBy(k => k));
+            Assert.Equal(new[] { "0-Disable", "1-Enable" }, UCStaticParams.device_obj.Protocol_Obj.Dic_Commands_IdxDetails["PIN"][1].List_Items);
+
+            RunSta(() =>
+            {
+                UCStaticParams.dic_command_uc_1.Clear();
+                UCStaticParams.list_navigations_1.Clear();
+                try
+                {
+                    UCStaticParams.Generate_CommandUC_1();
+                    Assert.IsAssignableFrom<UC>(UCStaticParams.dic_command_uc_1["PIN"]);
+                    Assert.IsAssignableFrom<UC>(UCStaticParams.dic_command_uc_1["SMS"]);
+                }
+                finally
+                {
+                    // The program builds the pages once, at sign-in: leave none behind for it.
+                    UCStaticParams.dic_command_uc_1.Clear();
+                    UCStaticParams.list_navigations_1.Clear();
+                }
+            });
+        }
+
+        [Fact]
+        public void MainForm_SignsInOnTheProbeAnswerAndShowsTheDevicePages()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "SystemConfig"));
+            File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", Path.GetFileName(shippedXml)));
+            string previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                RunSta(() =>
+                {
+                    // The probe answer the device gives to the sign-in dialog's connect (UartConnection's
+                    // After_Connect_Event).
+                    ProbeArgs answer = new ProbeArgs
+                    {
+                        Conn_Status = Command_Status.Command_Ok,
+                        Is_Correct_Password = true,
+                        Conn_Portname = "/dev/ttyUSB9",
+                        Device_Password = "000000",
+                        Device_Type = "DEMO",
+                        Protocol_Type = "01",
+                        Protocol_Root = "01",
+                        Protocol_Version = "01"
+                    };
+                    bool answered = false;
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        Login login = Application.OpenForms.OfType<Login>().FirstOrDefault(f => f.Visible);
+                        if (login == null || answered)
+                            return;
+                        answered = true;
+                        timer.Stop();
+                        typeof(Login).GetMethod("uart_connection_After_Connect_Event", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(login, new object[] { null, answer });
+                    };
+                    timer.Start();
+
+                    MainForm form = new MainForm();
+                    form.Show();
+                    DateTime until = DateTime.Now.AddSeconds(3);
+                    while (DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+
+                    Assert.True(answered);
+                    Assert.True(form.Visible);
+                    Assert.Equal(LoginMode.Connected, StaticParams.login_mode);
+                    Assert.Same(answer, StaticParams.probe_obj);
+                    Assert.Equal("DEMO", UCStaticParams.device_obj.Project_Name);
+                    Assert.Contains("PIN", UCStaticParams.dic_command_uc_1.Keys);
+                    Assert.True(File.Exists(Path.Combine(dir, "SysConfiguration.ini")));
+                    Control navigation = form.Controls.Find("PAN_NAVIGATION", true).Single();
+                    Assert.NotEmpty(navigation.Controls.OfType<MENU>());
+                    form.Hide();
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previous;
+            }
+        }
+    }
+}
