@@ -123,5 +123,39 @@ namespace Program.Tests
                 Environment.CurrentDirectory = previous;
             }
         }
+
+        [Fact]
+        public void ReadAll_ConfigurationReplyFillsThePagesOfTheRunningConfiguration()
+        {
+            UCStaticParams.device_obj = XmlClass.ParseXml(shippedXml);
+            RunSta(() =>
+            {
+                UCStaticParams.dic_command_uc_2.Clear();
+                UCStaticParams.list_navigations_2.Clear();
+                try
+                {
+                    // A device without configuration sets runs configuration 1, whose pages are dic_command_uc_2.
+                    UCStaticParams.Generate_CommandUC_2();
+                    MainForm form = new MainForm();
+                    foreach (string name in new[] { "isConfigReadAll", "isSingleConfigExecute" })
+                        typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                    typeof(MainForm).GetField("supportedConfigs", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 0);
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(f => f.Close());
+                    timer.Start();
+                    // The device's answer to Read All's AT@GTC (mode 1): its configuration file.
+                    typeof(MainForm).GetMethod("uart_connection_After_Received_Event", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { null, new AfterReceivedEventArgs { Received_Data =
+                            "{\r\n    \"ConfigurationCommands\":{\r\n        \"PIN\": \"AT@PIN=******,1,1234,,,FFFF$\"\r\n    },\r\n    \"CRC\": \"1E97\"\r\n}\r\n" } });
+                    timer.Stop();
+                    Assert.Contains(",1,1234,", UCStaticParams.dic_command_uc_2["PIN_UC_2"].Command_Context);
+                }
+                finally
+                {
+                    UCStaticParams.dic_command_uc_2.Clear();
+                    UCStaticParams.list_navigations_2.Clear();
+                }
+            });
+        }
     }
 }

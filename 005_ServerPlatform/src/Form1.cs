@@ -2,6 +2,7 @@ using CefSharp.WinForms;
 using SharedClass;
 using ServerPlatform.Comm;
 using SuperSocket.SocketBase;
+using CloseReason = SuperSocket.SocketBase.CloseReason;
 using SuperSocket.SocketBase.Config;
 using System.IO;
 using System;

@@ -12,6 +12,7 @@ using ServerPlatform.Usercontrol;
 using SharedClass.Comm;
 using SharedClass.Helpers;
 using SuperSocket.SocketBase;
+using CloseReason = SuperSocket.SocketBase.CloseReason;
 using System;
 using System.IO;
 using System.Linq;

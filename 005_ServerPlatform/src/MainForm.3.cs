@@ -10,6 +10,7 @@ using SharedClass.Helpers;
 using SharedClass.Models;
 using SuperSocket.Facility.Protocol;
 using SuperSocket.SocketBase;
+using CloseReason = SuperSocket.SocketBase.CloseReason;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -72,7 +72,7 @@ namespace ServerPlatform
                         PublicHelpers.SaveInfoLog(string.Format("From TCP, Hex:【{0}】, Byte:【{1}】",
                             BitConverter.ToString(tQueue_Receivedgroup.Hex_Data).Replace("-", " "),
                             string.Join<byte>(" ", tQueue_Receivedgroup.Hex_Data)),
-                            "Platform", DirectionType.Recv);
+                            "Platform", DirectionType.Received);
                     }
                     catch (Exception exc)
                     {

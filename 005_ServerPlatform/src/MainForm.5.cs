@@ -5,9 +5,7 @@ using MQTTnet.Protocol;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ServerPlatform.Comm;
-using ServerPlatform.ControlExtend;
 using ServerPlatform.Usercontrol;
-using SharedClass.Entity;
 using SharedClass.Enums;
 using SharedClass.Helpers;
 using SuperSocket.SocketBase;
@@ -26,18 +24,12 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using Microsoft.Win32;
-using ServerPlatform.Helpers;
 using CefSharp.WinForms;
 using System.Dynamic;
 using static ServerPlatform.Comm.ConstantComm;
 using CefSharp;
-using ServerPlatform.Mapping;
-using ServerPlatform.Safety;
 using System.ComponentModel.DataAnnotations;
-using ServerPlatform.Helpers.Sql;
-using queclink_protocol_parser;
 using System.Diagnostics.Eventing.Reader;
-using SharedClass.Model;
 namespace ServerPlatform
 {
     /// <summary>
@@ -103,7 +95,7 @@ namespace ServerPlatform
                     }
                     try
                     {
-                        PublicHelpers.SaveInfoLog(string.Format("From UDP, Hex:【{0}】, Byte:【{1}】", BitConverter.ToString(received_Group_in.Hex_Data).Replace("-", " "), string.Join(" ", received_Group_in.Hex_Data)), "Platform", DirectionType.接收, 0);
+                        PublicHelpers.SaveInfoLog(string.Format("From UDP, Hex:【{0}】, Byte:【{1}】", BitConverter.ToString(received_Group_in.Hex_Data).Replace("-", " "), string.Join(" ", received_Group_in.Hex_Data)), "Platform", DirectionType.Received, 0);
                     }
                     catch (Exception)
                     {

@@ -1,10 +1,8 @@
 using ServerPlatform.Cache;
 using ServerPlatform.ChildForms;
-using QueclinkParser;
 using ServerPlatform;
 using ServerPlatform.Comm;
 using ServerPlatform.Models;
-using ServerPlatform.Test;
 using SharedClass;
 using SharedClass.Enums;
 using SharedClass.Helpers;
@@ -22,7 +20,7 @@ using System.Windows.Forms;
 
 namespace ServerPlatform
 {
-    public partial class MainForm : Comm.TForm
+    public partial class MainForm : TForm
     {
         /// <summary>
         /// fileName can hold several paths separated by commas. Each becomes a ModItem with Name as

@@ -8,14 +8,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using ServerPlatform.Comm;
-using ServerPlatform.CommQue;
 using ServerPlatform.Controls;
-using ServerPlatform.Forms.Main;
 using ServerPlatform.Models;
-using ServerPlatform.MyBll;
 using SharedClass;
-using SharedClass.BLL;
-using SharedClass.Protocol;
 using SharedClass.Models;
 using SuperSocket.SocketBase;
 using SuperSocket.SocketBase.Config;
@@ -25,10 +20,8 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using static ServerPlatform.MyToolTip;
 using static System.Windows.Forms.DataGridViewAutoSizeRowsMode;
 using Timer = System.Windows.Forms.Timer;
-using Queclink;
 using SuperSocket.Facility.Protocol;
 
 namespace ServerPlatform

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using ServerPlatform.Accessory;
 using ServerPlatform.ChildForms;
 using ServerPlatform.Comm;
 using ServerPlatform.Usercontrol;

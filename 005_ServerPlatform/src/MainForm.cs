@@ -23,18 +23,13 @@ using MQTTnet.Server;
 using Newtonsoft.Json;
 using ServerPlatform.ChildForms;
 using ServerPlatform.Comm;
-using ServerPlatform.CustomControl;
 using ServerPlatform.Properties;
 using ServerPlatform.Usercontrol;
-using SharedClass.CommClass;
 using SharedClass.Comm;
-using SharedClass.Enum;
 using SharedClass.Helpers;
 using SharedClass.Models;
 using System.Text.RegularExpressions;
 using ServerPlatform.Controls;
-using queclink_protocol_parser.SuperSocket;
-using queclink_protocol_parser.Queclink;
 using SuperSocket.SocketBase;
 using SuperSocket.SocketBase.Protocol;
 using SuperSocket.Facility.Protocol;
@@ -351,7 +346,7 @@ namespace ServerPlatform
         #endregion
 
         // Config path
-        string config_path = Application.StartupPath + "\\VirtualPlatform.config";
+        string config_path = Path.Combine(Application.StartupPath, "VirtualPlatform.config");
 
         #region MQTT Server forwarding 客户端ID
         string cuurClientId = string.Empty;
@@ -559,7 +554,7 @@ namespace ServerPlatform
             PIC_Hide_Show.Image = (Image)Resources.panel_control_normal;
             PIC_Hide_Show.Cursor = Cursors.Hand;
             PIC_Hide_Show.SizeMode = PictureBoxSizeMode.Normal;
-            PIC_Hide_Show.BorderStyle = BorderStyle.None;
+            PIC_Hide_Show.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         private void Hide_Show_Click(object sender, EventArgs e)
@@ -732,7 +727,7 @@ namespace ServerPlatform
                 // Resolved against the process working directory, not Application.StartupPath as
                 // config_path is, so the two folders differ when the program is started from
                 // another directory.
-                string path = System.Environment.CurrentDirectory + "\\SystemConfig";
+                string path = Path.Combine(System.Environment.CurrentDirectory, "SystemConfig");
                 if (Directory.Exists(path))
                 {
                     #region XML对象解析

@@ -18,7 +18,6 @@ using ServerPlatform.Comm;
 using ServerPlatform.Usercontrol;
 using SharedClass.Helpers;
 using SharedClass.Models;
-using SharedClass.UserControls;
 using SuperSocket.SocketBase.Protocol;
 
 namespace ServerPlatform
@@ -747,7 +746,7 @@ namespace ServerPlatform
             }
 
 
-            string path = PublicHelpers.GetSaveLogLastFile(unique_id, port);
+            string path = PublicHelpers.GetSaveLogLastFile(unique_id, port, ".json");
             string filename = Path.GetFileName(path);
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "(*.json;*.txt)|*.json;*.txt";

@@ -1,11 +1,9 @@
-using ServerPlatform.CommQue;
 using SuperSocket.Common;
 using SuperSocket.Facility.Protocol;
 using SuperSocket.SocketBase;
 using SuperSocket.SocketBase.Config;
 using SuperSocket.SocketBase.Protocol;
 using SharedClass;
-using Queclink;
 using System.Net.Sockets;
 using System.Windows.Forms;
 

@@ -68,6 +68,8 @@ namespace LanmeTec
             }
             mainmenu_strip.Visible = true;
             mainmenu_strip.Show();
+            // Mono maps a shown-again window where it was, under the layer made since.
+            mainmenu_strip.BringToFront();
         }
         private void Remove_Menu()
         {

@@ -24,7 +24,7 @@ namespace LanmeTec
         private EnmCurrentSize defaultCurrentSizeType = EnmCurrentSize.CurrentSize1050;
         private List<int> configMoreList = new List<int>();
         private string configSendReadTempPath = string.Empty;
-        private OperationPreset operationPresetRead = OperationPreset.Preset0;
+        private OperationPreset operationPresetRead = OperationPreset.Preset1;
         private string resultRead = string.Empty;
         private List<UC> outUCList = new List<UC>();
         private OperationPreset preset = OperationPreset.Preset0;

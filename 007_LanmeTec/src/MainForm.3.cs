@@ -455,7 +455,10 @@ namespace LanmeTec {
                     PublicHelpers.Save_log(stringbuilder_log, false, true);
                     new ConversionLogHelper().SaveRealtimeConversionLog(stringbuilder_log, false);
                 }
-                Application.Exit();
+                // Mono's Application.Exit raises this handler again (.NET's returns at once when exiting).
+                if (e.CloseReason != CloseReason.ApplicationExitCall) {
+                    Application.Exit();
+                }
                 System.Diagnostics.Process.GetCurrentProcess().Kill();
                 return;
             } catch (Exception s) {

@@ -43,6 +43,24 @@ namespace LanmeTec
             };
         }
 
+        /// <summary>
+        /// Under Mono a modal box disables every other window, also the result box that the command thread shows
+        /// meanwhile: that box then takes no click, and this one waits for it. There the box is shown modeless and
+        /// waited for.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+                return base.ShowDialog();
+            Show();
+            while (!IsDisposed && Visible)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return DialogResult;
+        }
+
         public new void Close()
         {
             close_requested = true;

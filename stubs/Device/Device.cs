@@ -1,6 +1,7 @@
 // Stand-in for the tracking device that 008_Communication's UartConnection talks to over a serial port.
 // It owns one end of a pseudo-terminal pair (start.sh makes it with socat) and answers as the device does:
-// the AT text protocol (echo, OK, +PROBE, +QRY/+ACK/+NACK that read back what was last written), the legacy
+// the AT text protocol (echo, OK, +PROBE, +QRY/+ACK/+NACK that read back what was last written, and for AT@GTC the
+// configuration file built from those values), the legacy
 // firmware upgrade (AT+QFCT=0803, 0x55/0x5A handshake, 0x33 acks), AT+FTP file transfer, and the binary
 // upgrade frames of 009_UpgradeProcess (0x2B frames with CRC16).
 using System;
@@ -22,8 +23,10 @@ namespace Device
         static BlockingCollection<byte> input = new BlockingCollection<byte>();
         static int pending = -1;
         static List<byte> line = new List<byte>();
-        /// <summary>Parameter values by command name, as last written.</summary>
-        static Dictionary<string, string> values = new Dictionary<string, string>();
+        /// <summary>Parameter values by command name, as last written (GTC: an empty field keeps the held one).
+        /// The GTC (get configurations) settings are the device's own from the start: print mode, current
+        /// configurations, a 3-minute upload timeout.</summary>
+        static Dictionary<string, string> values = new Dictionary<string, string> { { "GTC", "0,,3,,,,," } };
 
         static readonly ushort[] crc_table = { 0x0000, 0x1021, 0x2042, 0x3063, 0x4084, 0x50a5, 0x60c6, 0x70e7,
                                                0x8108, 0x9129, 0xa14a, 0xb16b, 0xc18c, 0xd1ad, 0xe1ce, 0xf1ef };
@@ -193,7 +196,10 @@ namespace Device
             bool password_ok = f[0] == password;
             if (name == "PROBE")
             {
-                Send(string.Format("+PROBE:{0},{1},{2},{3},{4},{5}$\r\n", password_ok ? "0" : "1", device_type, protocol_type, protocol_root, protocol_version, count));
+                // Then its information items as type|value (UartConnection's Info_Type: 1 IMEI, 7 application
+                // version, 8 hardware version), which the program's device information shows.
+                Send(string.Format("+PROBE:{0},{1},{2},{3},{4},1|{5},7|{6},8|{7},{8}$\r\n", password_ok ? "0" : "1", device_type, protocol_type,
+                    protocol_root, protocol_version, imei, firmware, hardware, count));
                 return;
             }
             // Fields 1-3 are the base info UartConnection reads; the last three are reserved, send time and count.
@@ -207,12 +213,21 @@ namespace Device
             else if (s[q] == '=')
             {
                 string written = string.Join(",", f.Skip(1).Take(f.Length - 2));
+                if (name == "GTC")
+                {
+                    string[] held = values[name].Split(','), given = written.Split(',');
+                    written = string.Join(",", given.Select((v, i) => v == "" && i < held.Length ? held[i] : v));
+                }
                 values[name] = written;
                 if ((name == "KPS" || name == "CFG") && f.Length > 2 && f[1] != "")
                 {
                     password = f[1];
                 }
                 Send("+ACK:" + head + "," + tail);
+                if (name == "GTC" && (f[1] == "0" || f[1] == "1"))
+                {
+                    Configurations(f[1] == "1", head, tail, written);
+                }
             }
             else
             {
@@ -222,6 +237,37 @@ namespace Device
                 string record = held == null ? "," : held.Split(',')[0] + "," + held + ",";
                 Send("+QRY:" + head + ",,1," + record + tail);
             }
+        }
+        /// <summary>AT@GTC mode 0 prints the configuration file; mode 1 sends the GTC query response and then
+        /// the same file, whose "AT@NAME=...$" lines (the held values, password masked) 007's Read All parses and
+        /// whose "CRC" line ends it.</summary>
+        static void Configurations(bool query_responses, string head, string tail, string gtc)
+        {
+            if (query_responses)
+            {
+                Thread.Sleep(50);
+                Send("+QRY:" + head + ",,1," + gtc.Split(',')[0] + "," + gtc + "," + tail);
+                Thread.Sleep(200);
+            }
+            string tab = "    ";
+            // Real-time operations (the program's Real-time Operation window) are no configuration.
+            string[] operations = { "GTC", "RTO", "UPD", "UPC", "PASSTHRU", "PASSDATA", "PASSCANF" };
+            string[] names = values.Keys.Where(k => !operations.Contains(k)).OrderBy(k => k).ToArray();
+            StringBuilder file = new StringBuilder();
+            file.Append("{\r\n");
+            file.AppendFormat("{0}\"DeviceType\": \"{1}\",\r\n", tab, device_type);
+            file.AppendFormat("{0}\"ConfigGenerationTime\": \"{1}\",\r\n", tab, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            file.AppendFormat("{0}\"ProtocolVersion\": {1},\r\n", tab, protocol_version);
+            file.AppendFormat("{0}\"ConfigurationCommands\":{{\r\n", tab);
+            for (int i = 0; i < names.Length; i++)
+            {
+                file.AppendFormat("{0}{0}\"{1}\": \"AT@{1}={2},{3},FFFF$\"{4}\r\n", tab, names[i], new string('*', password.Length),
+                    values[names[i]], i + 1 < names.Length ? "," : "");
+            }
+            file.AppendFormat("{0}}},\r\n{0}", tab);
+            byte[] text = Encoding.ASCII.GetBytes(file.ToString());
+            file.AppendFormat("\"CRC\": \"{0:X4}\"\r\n}}\r\n", Crc16(text, 0, text.Length));
+            Send(file.ToString());
         }
         #endregion
 

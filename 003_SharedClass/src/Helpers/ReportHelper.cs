@@ -13,7 +13,7 @@ namespace SharedClass.Helpers
     /// Turns raw report text into map points and finds hex report frames in log files. Both methods
     /// are static and keep no state between calls.
     /// </summary>
-    public class ReportHelper
+    public partial class ReportHelper
     {
         /// <summary>
         /// Handle real-time EWM and traces

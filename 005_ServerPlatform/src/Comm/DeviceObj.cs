@@ -1,5 +1,3 @@
-using ServerPlatform.Comm.Config.MqttModels;
-using SocketServer.Comm.Protocol.LSGPS2;
 using System.Collections.Generic;
 
 namespace ServerPlatform.Comm

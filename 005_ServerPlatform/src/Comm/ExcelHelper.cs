@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SharedClass.Comm;
 using SharedClass.Models;
-using SocketServer.Comm;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +13,6 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static SocketServer.Comm.Protocol.Queclink.EnumModels;
 
 namespace ServerPlatform.Comm
 {

@@ -1,13 +1,9 @@
 using Newtonsoft.Json;
-using ServerPlatform.Comm.Config;
-using ServerPlatform.Comm.Config.MqttModels;
 using SharedClass.Comm;
 using SharedClass.Models;
-using SocketServer.Comm.Protocol.LSGPS2;
 using System.Collections.Generic;
 using System.Reflection.Emit;
 using System.Security.Policy;
-using static SocketServer.Comm.Protocol.Queclink.EnumModels;
 
 namespace ServerPlatform.Comm
 {

@@ -272,8 +272,8 @@ namespace ServerPlatform.Comm
                     }
                     if (connectionModel != null)
                     {
-                        // The record is kept and marked Closed unless isDelete is true.
-                        connectionModel.Status = EnmConnectionStatus.Closed;
+                        // The record is kept and marked Disconnected unless isDelete is true.
+                        connectionModel.Status = EnmConnectionStatus.Disconnected;
                         operationResult.Tag = connectionModel.IMEI;
                         if (isDelete)
                         {
@@ -541,7 +541,7 @@ namespace ServerPlatform.Comm
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static string GetUnknown(string str)
+        public static string GetUnknown(string str = "")
         {
             var result = str;
             if (string.IsNullOrWhiteSpace(result))
@@ -559,13 +559,13 @@ namespace ServerPlatform.Comm
         public static string GetDirection(DirectionType directionType)
         {
             var result = "";
-            if (directionType == DirectionType.IN)
+            if (directionType == DirectionType.Received)
             {
                 // Padded to three characters so IN and OUT line up in the info log. Any other
                 // value gives an empty string.
                 result = "IN ";
             }
-            else if (directionType == DirectionType.OUT)
+            else if (directionType == DirectionType.Write)
             {
                 result = "OUT";
             }

@@ -63,7 +63,8 @@ namespace ServerPlatform.Controls
             };
 
             ToolTip tp = new ToolTip();
-            tp.BackColor = System.Drawing.Color.Transparent;
+            // Mono refuses a transparent tooltip colour; Empty gives the default colour there and on Windows.
+            tp.BackColor = System.Drawing.Color.Empty;
             tp.ForeColor = Color.FromArgb(0, 66, 119);
             tp.AutoPopDelay = 30000;
             tp.InitialDelay = 100;

@@ -44,8 +44,8 @@ namespace ServerPlatform.Usercontrol
             this.label7 = new System.Windows.Forms.Label();
             this.panel11 = new System.Windows.Forms.Panel();
             this.panel7 = new System.Windows.Forms.Panel();
-            this.BTN_CMD = new ServerPlatform.TButton();
-            this.BTN_SEND = new ServerPlatform.TButton();
+            this.BTN_CMD = new TButton();
+            this.BTN_SEND = new TButton();
             this.panel12 = new System.Windows.Forms.Panel();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.PAN_REPORT = new System.Windows.Forms.Panel();
@@ -592,8 +592,8 @@ namespace ServerPlatform.Usercontrol
         private System.Windows.Forms.TextBox TB_TOPIC;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Panel panel11;
-        private ServerPlatform.TButton BTN_CMD;
-        private ServerPlatform.TButton BTN_SEND;
+        private TButton BTN_CMD;
+        private TButton BTN_SEND;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Panel PAN_REPORT;
         private System.Windows.Forms.Panel PAN_TREE_REPORT;

@@ -1,9 +1,6 @@
 using Newtonsoft.Json;
 using ServerPlatform.ChildForms;
 using ServerPlatform.Comm;
-using ServerPlatform.JsonModel;
-using SharedClass.Contracts;
-using SharedClass.Entity;
 using SharedClass.Helpers;
 using SharedClass.Models;
 using System;

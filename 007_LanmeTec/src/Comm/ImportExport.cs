@@ -205,6 +205,8 @@ namespace LanmeTec.Comm
             // passwords replaced with '*'.
             string strResultErrorTempate = string.Empty;
             StreamWriter sw = new StreamWriter(new FileStream(path, FileMode.Create));
+            // The checksum below and CRCHelper's check count CR LF line ends, also under Mono.
+            sw.NewLine = "\r\n";
             string tab = "    ";
             ushort crc;
             byte[] buf;

@@ -1,6 +1,5 @@
-using CommandUC;
-using CommandUC.Comm;
-using LanmeTec.Properties;
+using ServerPlatform.Comm;
+using ServerPlatform.Properties;
 using SharedClass.Helpers;
 using SharedClass.Models;
 using System;
@@ -8,8 +7,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace LanmeTec.ChildForms
+namespace ServerPlatform.ChildForms
 {
+    /// <summary>
+    /// The full text of a report node, with the crash, sensor and GNSS analysis appended. The one copy of
+    /// this window: 005 is its only caller (MainUC_Bottom); moved here from 007, which does not call it.
+    /// </summary>
     public class MessageDetail : TForm
     {
         private delegate void deleoperMessage(string msg);
