@@ -40,6 +40,15 @@ namespace CommandUC.ChildForms
             }
         }
 
+        /// <summary>
+        /// Mono disables every other window while a dialog is modal, and ignores Close on a disabled window.
+        /// </summary>
+        public new void Close()
+        {
+            this.Enabled = true;
+            base.Close();
+        }
+
         protected override void OnShown(EventArgs e)
         {
             if (this.target != null && !this.target.IsDisposed)

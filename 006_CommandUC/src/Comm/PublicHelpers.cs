@@ -516,7 +516,7 @@ namespace CommandUC.Comm
         {
             try
             {
-                string programName = string.Format(@"{0}_Error_Logs\", type) + DateTime.Now.ToString("yyyyMMdd");
+                string programName = Path.Combine(string.Format("{0}_Error_Logs", type), DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(programName))
                 {
                     Directory.CreateDirectory(programName);
@@ -524,7 +524,7 @@ namespace CommandUC.Comm
 
                 // FileMode.Append creates the file when it does not exist and otherwise writes at
                 // its end.
-                FileStream fs = new FileStream(programName + "\\" + DateTime.Now.ToString("yyyyMMdd") + ".txt", FileMode.Append);
+                FileStream fs = new FileStream(Path.Combine(programName, DateTime.Now.ToString("yyyyMMdd") + ".txt"), FileMode.Append);
                 StreamWriter sw = new StreamWriter(fs);
 
                 StringBuilder sb = new StringBuilder();
@@ -542,13 +542,13 @@ namespace CommandUC.Comm
         {
             try
             {
-                string programName = $@"{type}_Upgrade_Logs\" + DateTime.Now.ToString("yyyyMMdd");
+                string programName = Path.Combine($"{type}_Upgrade_Logs", DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(programName))
                 {
                     Directory.CreateDirectory(programName);
                 }
 
-                FileStream fs = new FileStream(programName + "\\" + DateTime.Now.ToString("yyyyMMdd") + ".txt", FileMode.Append);
+                FileStream fs = new FileStream(Path.Combine(programName, DateTime.Now.ToString("yyyyMMdd") + ".txt"), FileMode.Append);
                 StreamWriter sw = new StreamWriter(fs);
 
                 StringBuilder sb = new StringBuilder();
@@ -572,7 +572,7 @@ namespace CommandUC.Comm
         {
             try
             {
-                string logPath = LogFolderName() + "\\" + DateTime.Now.ToString("yyyyMMdd");
+                string logPath = Path.Combine(LogFolderName(), DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(logPath))
                 {
                     Directory.CreateDirectory(logPath);
@@ -585,7 +585,7 @@ namespace CommandUC.Comm
                 }
                 catch (Exception) { }
 
-                FileStream fs = new FileStream(logPath + "\\" + GetUnknown(sn) + (isDate ? "_" + DateTime.Now.ToString("yyyyMMdd") : "") + (isDateHour ? ("_" + DateTime.Now.ToString("yyyyMMddHH")) : "") + "_MTLog.txt", FileMode.Append);
+                FileStream fs = new FileStream(Path.Combine(logPath, GetUnknown(sn) + (isDate ? "_" + DateTime.Now.ToString("yyyyMMdd") : "") + (isDateHour ? ("_" + DateTime.Now.ToString("yyyyMMddHH")) : "") + "_MTLog.txt"), FileMode.Append);
                 StreamWriter sw = new StreamWriter(fs);
                 sw.Write(sb);
                 sw.Close();
@@ -634,7 +634,7 @@ namespace CommandUC.Comm
         {
             try
             {
-                string programName = string.Format(@"{0}_Debug_Logs\", type) + DateTime.Now.ToString("yyyyMMdd");
+                string programName = Path.Combine(string.Format("{0}_Debug_Logs", type), DateTime.Now.ToString("yyyyMMdd"));
 
                 if (!Directory.Exists(programName))
                 {
@@ -648,7 +648,7 @@ namespace CommandUC.Comm
                 }
                 catch (Exception) { }
 
-                FileStream fs = new FileStream(programName + "\\" + GetUnknown(sn) + (isDateHour ? ("_" + DateTime.Now.ToString("yyyyMMddHH")) : "") + "_MTLog.txt", FileMode.Append);
+                FileStream fs = new FileStream(Path.Combine(programName, GetUnknown(sn) + (isDateHour ? ("_" + DateTime.Now.ToString("yyyyMMddHH")) : "") + "_MTLog.txt"), FileMode.Append);
                 StreamWriter sw = new StreamWriter(fs);
                 // Unlike the other writers, this appends a line break after each entry.
                 sw.WriteLine(sb);
@@ -669,14 +669,14 @@ namespace CommandUC.Comm
         {
             try
             {
-                string programName = string.Format(@"{0}_Info_Logs\", type) + DateTime.Now.ToString("yyyyMMdd");
+                string programName = Path.Combine(string.Format("{0}_Info_Logs", type), DateTime.Now.ToString("yyyyMMdd"));
 
                 if (!Directory.Exists(programName))
                 {
                     Directory.CreateDirectory(programName);
                 }
 
-                FileStream fs = new FileStream(programName + "\\" + DateTime.Now.ToString("yyyyMMddHH") + ".txt", FileMode.Append);
+                FileStream fs = new FileStream(Path.Combine(programName, DateTime.Now.ToString("yyyyMMddHH") + ".txt"), FileMode.Append);
                 StreamWriter sw = new StreamWriter(fs);
 
                 StringBuilder sb = new StringBuilder();

@@ -123,7 +123,7 @@ namespace CommandUC.Usercontrol
         }
 
         /// <summary>
-        /// An exact "Success" shows green and a "Fail" or "doesn't match" message red; both end the
+        /// An exact "Success" shows green and a "Fail", "doesn't match" or "Invalid ENC File" message red; both end the
         /// send, unlock the controls and raise CustomEvent. Any other text means still running.
         /// </summary>
         private void SetUpgrade(string message, int maximum, int value)
@@ -142,7 +142,7 @@ namespace CommandUC.Usercontrol
             PGB_UPGRADE.Value = Math.Max(PGB_UPGRADE.Minimum, Math.Min(value, PGB_UPGRADE.Maximum));
 
             bool success = m_sMsg.Equals("Success");
-            bool ended = success || m_sMsg.Contains("Fail") || m_sMsg.Contains("doesn't match");
+            bool ended = success || m_sMsg.Contains("Fail") || m_sMsg.Contains("doesn't match") || m_sMsg.Contains("Invalid ENC File");
             LB_TIPS.ForeColor = success ? Color.Green : ended ? Color.Red : Color.Blue;
             BTN_START_UPGRADE.Enabled = ended;
             BTN_SELECT_UPGRADE.Enabled = ended;
