@@ -69,7 +69,6 @@ namespace LanmeTec.ChildForms
             // attachment. AutoPopDelay 30000 ms keeps the tip up for 30 s.
             new ToolTip
             {
-                BackColor = Color.Transparent,
                 ForeColor = Color.FromArgb(0, 66, 119),
                 AutoPopDelay = 30000,
                 InitialDelay = 100,
