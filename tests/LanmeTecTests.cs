@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,8 +8,10 @@ using System.Windows.Forms;
 using CommandUC;
 using CommandUC.Comm;
 using Communication;
+using CommandUC.ChildForms;
 using LanmeTec;
 using LanmeTec.AutoSizeAdaptive.ChildForms;
+using LanmeTec.ChildForms;
 using Xunit;
 
 namespace Program.Tests
@@ -122,6 +125,29 @@ namespace Program.Tests
             {
                 Environment.CurrentDirectory = previous;
             }
+        }
+
+        [Fact]
+        public void MenuWindows_OpenWithTheirControlsInside()
+        {
+            UCStaticParams.device_obj = XmlClass.ParseXml(shippedXml);
+            RunSta(() =>
+            {
+                // More > Contact us: its tooltip's colours are ones Mono takes.
+                new frmContactUs().Dispose();
+
+                // UPGRADE: the window sets its 15 px font on the upgrade page, whose Select and Start stay inside it.
+                using (RealtimeOperation form = new RealtimeOperation(null, new UartConnection(), false, true, EnmCurrentSize.CurrentSize1050))
+                {
+                    form.Show();
+                    foreach (string name in new[] { "CB_TYPE", "BTN_SELECT_UPGRADE", "BTN_START_UPGRADE" })
+                    {
+                        Control control = form.Controls.Find(name, true).Single();
+                        Rectangle bounds = form.RectangleToClient(control.Parent.RectangleToScreen(control.Bounds));
+                        Assert.True(form.ClientRectangle.Contains(bounds), name + " " + bounds + " outside " + form.ClientRectangle);
+                    }
+                }
+            });
         }
 
         [Fact]

@@ -201,15 +201,16 @@ namespace LanmeTec
                     break;
                 case MainMenu_Button.Server:
 
-                    // A relative path, resolved against the process's current working directory
-                    // rather than the executable's folder.
-                    var server_path = @"ServerPlatform\ServerPlatform.exe";
+                    // A relative folder, resolved against the process's current working directory
+                    // rather than the executable's folder; the server runs in it and reads its data there.
+                    var server_dir = Path.GetFullPath("ServerPlatform");
+                    var server_path = Path.Combine(server_dir, "ServerPlatform.exe");
                     if (!File.Exists(server_path))
                     {
                         new MyMessageBox(this, false, OperationType.Warning, false, "Program not found").ShowDialog();
                         return;
                     }
-                    Process.Start(server_path);
+                    Process.Start(new ProcessStartInfo(server_path) { WorkingDirectory = server_dir });
                     break;
                 case MainMenu_Button.ContactUs:
 

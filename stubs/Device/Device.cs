@@ -1,8 +1,8 @@
 // Stand-in for the tracking device that 008_Communication's UartConnection talks to over a serial port.
 // It owns one end of a pseudo-terminal pair (start.sh makes it with socat) and answers as the device does:
 // the AT text protocol (echo, OK, +PROBE, +QRY/+ACK/+NACK that read back what was last written, and for AT@GTC the
-// configuration file built from those values), the legacy
-// firmware upgrade (AT+QFCT=0803, 0x55/0x5A handshake, 0x33 acks), AT+FTP file transfer, and the binary
+// configuration file built from those values), the legacy firmware upgrade (AT+QFCT=0803, 0x55/0x5A handshake,
+// 0x33 acks; afterwards it reports the firmware name the image carries), AT+FTP file transfer, and the binary
 // upgrade frames of 009_UpgradeProcess (0x2B frames with CRC16).
 using System;
 using System.Collections.Concurrent;
@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Device
@@ -287,6 +288,7 @@ namespace Device
             while (Next(0) >= 0) { }
             Send(new byte[] { 0x33 });
             int packets = 0, total = 0;
+            List<byte> image = new List<byte>();
             while (true)
             {
                 int hi = Next(2000), lo = hi < 0 ? -1 : Next(500);
@@ -297,13 +299,17 @@ namespace Device
                     break;
                 }
                 int len = hi * 256 + lo, i = 0;
-                while (i < len && Next(500) >= 0) i++;
+                for (int c; i < len && (c = Next(500)) >= 0; i++) image.Add((byte)c);
                 if (i < len) break;
                 packets++;
                 total += len;
                 Send(new byte[] { 0x33 });
             }
-            Console.WriteLine("legacy upgrade: {0} packets, {1} bytes; restarting", packets, total);
+            // The program sends the file from byte 128 on, not its header: the new image names its own firmware
+            // (e.g. DEMO_R01A01V02, as the file's header does at byte 6), which the device runs and reports from now on.
+            Match name = Regex.Match(Encoding.ASCII.GetString(image.ToArray()), Regex.Escape(device_type) + "_R[0-9A-Za-z]+");
+            if (name.Success) firmware = name.Value;
+            Console.WriteLine("legacy upgrade: {0} packets, {1} bytes, firmware {2}; restarting", packets, total, firmware);
         }
 
         static int ftp_length;

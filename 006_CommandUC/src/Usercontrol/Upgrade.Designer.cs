@@ -112,8 +112,9 @@ namespace CommandUC.Usercontrol
             // 
             // Upgrade
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 18F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // Laid out in pixels for the upgrade window's fixed width (RealtimeOperation): not scaled when
+            // the window sets its 15 px font, which would push Select and Start out of it.
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.LB_TIPS);
             this.Controls.Add(this.PGB_UPGRADE);
             this.Controls.Add(this.BTN_START_UPGRADE);
