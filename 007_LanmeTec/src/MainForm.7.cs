@@ -191,6 +191,7 @@ namespace LanmeTec
                 // LastDevice is read only when the file exists. Otherwise
                 // last_connected_devicetype keeps its prior value.
                 CommandUC.Comm.StaticParams.last_connected_devicetype = ini.ReadValue("Devices", "LastDevice", false);
+                Load_ServerSettings(ini);
             }
             else//文件夹下不存在该配置文件
             {
@@ -214,6 +215,24 @@ namespace LanmeTec
             {
                 System.IO.Directory.CreateDirectory(path);
             }
+        }
+
+        /// <summary>
+        /// The mail server and the update server addresses: a key the file sets replaces the address the code
+        /// names, a key it leaves out keeps it.
+        /// </summary>
+        public static void Load_ServerSettings(Ini ini)
+        {
+            string read(string section, string key, string value)
+            {
+                string setting = ini.ReadValue(section, key, false);
+                return string.IsNullOrEmpty(setting) ? value : setting;
+            }
+            SendMailHelper.Host = read("Mail", "Host", SendMailHelper.Host);
+            SendMailHelper.Port = int.Parse(read("Mail", "Port", SendMailHelper.Port.ToString()));
+            SharedClass.Comm.Shared_StaticParams.serverUrl = read("Server", "ServerUrl", SharedClass.Comm.Shared_StaticParams.serverUrl);
+            SharedClass.Comm.Shared_StaticParams.dependentFileServerUrl = read("Server", "DependentFileServerUrl", SharedClass.Comm.Shared_StaticParams.dependentFileServerUrl);
+            SharedClass.Comm.Shared_StaticParams.protocolsUrl = read("Server", "ProtocolsUrl", SharedClass.Comm.Shared_StaticParams.protocolsUrl);
         }
         #endregion
 

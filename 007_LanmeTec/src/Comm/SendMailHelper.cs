@@ -11,6 +11,12 @@ namespace LanmeTec.Comm
     public class SendMailHelper
     {
         /// <summary>
+        /// The mail server: SysConfiguration.ini's [Mail] Host and Port replace these.
+        /// </summary>
+        public static string Host = "smtp.feishu.cn";
+        public static int Port = 25;
+
+        /// <summary>
         /// 发送邮件，需要授权码
         /// </summary>
         /// <param name="email"></param>
@@ -56,9 +62,9 @@ namespace LanmeTec.Comm
             SmtpClient mailClient = new SmtpClient();
             mailClient.Credentials = new NetworkCredential(mailFrom, password);
 
-            mailClient.Host = "smtp.feishu.cn";
+            mailClient.Host = Host;
 
-            mailClient.Port = 25;
+            mailClient.Port = Port;
             mailClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
             try

@@ -22,9 +22,9 @@ namespace LanmeTec.Comm
 {
     public class UpgradeHelper
     {
-        static string dependentFileServerUrl = SharedClass.Comm.Shared_StaticParams.dependentFileServerUrl;
+        static string dependentFileServerUrl => SharedClass.Comm.Shared_StaticParams.dependentFileServerUrl;
 
-        static string serverUrl = SharedClass.Comm.Shared_StaticParams.serverUrl;
+        static string serverUrl => SharedClass.Comm.Shared_StaticParams.serverUrl;
 
         static string rootPath = Application.StartupPath;
 
