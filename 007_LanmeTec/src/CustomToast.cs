@@ -6,7 +6,8 @@ namespace LanmeTec
 {
     /// <summary>
     /// A short notice that closes itself after the given seconds. x and y place it on the screen; 0, 0 centres it.
-    /// Close may come from another thread (the send-log waiting toast), so it passes itself to the toast's thread.
+    /// Close may come from another thread (the send-log waiting toast), so it passes itself to the toast's thread and waits:
+    /// a dialog the caller shows next would otherwise keep it open under Mono.
     /// </summary>
     public class CustomToast : Form
     {
@@ -54,7 +55,7 @@ namespace LanmeTec
             if (!IsHandleCreated || IsDisposed)
                 return;
             if (InvokeRequired)
-                BeginInvoke(new Action(base.Close));
+                Invoke(new Action(base.Close));
             else
                 base.Close();
         }

@@ -183,14 +183,15 @@ namespace LanmeTec.ChildForms
                         {
                             // The toast runs modally on a separate thread because packing and
                             // mailing run on the UI thread. Otherwise the toast could not show
-                            // while they run.
+                            // while they run. It is made before the thread starts, so a close that
+                            // comes first (a quick send) still finds it and ends it as it shows.
+                            CustomToast toast = customToast = new CustomToast(msg, 0, 0, seconds);
+                            toast.TopMost = true;
                             loading_thread = new Thread(() => {
                                 Task.WaitAny(new Task[] { Task.Factory.StartNew(() => {
                                     lock (loading_thread_lock)
                                     {
-                                        customToast = new CustomToast(msg, 0, 0, seconds);
-                                        customToast.TopMost = true;
-                                        customToast.ShowDialog();
+                                        toast.ShowDialog();
                                     }
                                 }) });
                             });
