@@ -39,20 +39,21 @@ namespace Program.Tests
             string path = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N") + ".ini");
             string host = SendMailHelper.Host, server = Shared_StaticParams.serverUrl, files = Shared_StaticParams.dependentFileServerUrl, protocols = Shared_StaticParams.protocolsUrl;
             int port = SendMailHelper.Port;
+            // UpgradeHelper's own copy, read before and after the ini changes the setting.
+            Func<object> upgradeServer = () => typeof(UpgradeHelper).GetProperty("serverUrl", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             try
             {
                 File.WriteAllText(path, "[System]\nAutoScan=0\n[Mail]\nHost=\n");
                 MainForm.Load_ServerSettings(new Ini(path));
-                Assert.Equal(new object[] { host, port, server, files, protocols }, new object[] { SendMailHelper.Host, SendMailHelper.Port,
-                    Shared_StaticParams.serverUrl, Shared_StaticParams.dependentFileServerUrl, Shared_StaticParams.protocolsUrl });
+                Assert.Equal(new object[] { host, port, server, files, protocols, server }, new object[] { SendMailHelper.Host, SendMailHelper.Port,
+                    Shared_StaticParams.serverUrl, Shared_StaticParams.dependentFileServerUrl, Shared_StaticParams.protocolsUrl, upgradeServer() });
 
                 File.WriteAllText(path, "[Mail]\nHost=127.0.0.1\nPort=2525\n[Server]\nServerUrl=http://127.0.0.1:8000/projects/\n" +
                     "DependentFileServerUrl=http://127.0.0.1:8000/extra/\nProtocolsUrl=http://127.0.0.1:8000/protocols/\n");
                 MainForm.Load_ServerSettings(new Ini(path));
                 Assert.Equal(new object[] { "127.0.0.1", 2525, "http://127.0.0.1:8000/projects/", "http://127.0.0.1:8000/extra/", "http://127.0.0.1:8000/protocols/" },
                     new object[] { SendMailHelper.Host, SendMailHelper.Port, Shared_StaticParams.serverUrl, Shared_StaticParams.dependentFileServerUrl, Shared_StaticParams.protocolsUrl });
-                // UpgradeHelper builds its addresses from the setting, whenever its type was first touched.
-                Assert.Equal("http://127.0.0.1:8000/projects/", typeof(UpgradeHelper).GetProperty("serverUrl", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+                Assert.Equal("http://127.0.0.1:8000/projects/", upgradeServer());
             }
             finally
             {
