@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -10,6 +13,7 @@ using Communication;
 using LanmeTec;
 using LanmeTec.AutoSizeAdaptive.ChildForms;
 using LanmeTec.Comm;
+using LanmeTec.Models;
 using SharedClass.Comm;
 using Xunit;
 
@@ -62,6 +66,52 @@ namespace Program.Tests
                 Shared_StaticParams.dependentFileServerUrl = files;
                 Shared_StaticParams.protocolsUrl = protocols;
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void UpdateCheck_FindsTheNewerReleaseAndItsNoteOnTheUpdateServerStandIn()
+        {
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "UpdateServer", "start.sh");
+            var start = new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["UPDATE_PORT"] = "18765";
+            string server = Shared_StaticParams.serverUrl;
+            using (Process process = Process.Start(start))
+            {
+                try
+                {
+                    for (int i = 0; i < 150 && !Listening(18765); i++)
+                        Thread.Sleep(200);
+                    Shared_StaticParams.serverUrl = "http://127.0.0.1:18765/projects/";
+                    // Asked at the start and again by Tool Update, then the release note is fetched.
+                    UpgradeHelper.GetRemoteProjectInfo("8001", "");
+                    RemoteProjectModel model = UpgradeHelper.GetRemoteProjectInfo("8001", "");
+                    string release = "http://127.0.0.1:18765/projects/gv50xlg series/gv501lg$26045/firmwares/R01A01V02/manage tool/";
+                    Assert.Equal(new object[] { "R01A01V02", true, release + "ManageTool_Setup.exe", release + "ReleaseNote.txt" },
+                        new object[] { model.ReleaseVersion, model.MT_Upgrade.IsUpgrade, model.MT_Upgrade.FilePath, model.MT_Upgrade.ReleaseNote });
+                    WebRequest request = WebRequest.Create(model.MT_Upgrade.ReleaseNote);
+                    request.Timeout = 10000;
+                    using (var reader = new StreamReader(request.GetResponse().GetResponseStream()))
+                        Assert.StartsWith("Manage Tool release R01A01V02", reader.ReadToEnd());
+                }
+                finally
+                {
+                    Shared_StaticParams.serverUrl = server;
+                    process.Kill();
+                }
+            }
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                new TcpClient("127.0.0.1", port).Close();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
             }
         }
 

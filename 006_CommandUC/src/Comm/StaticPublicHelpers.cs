@@ -989,6 +989,12 @@ namespace CommandUC.Comm
         {
             try
             {
+                // Mono has neither the registry key nor a shell that opens an address: the desktop's opener does.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    Process.Start("xdg-open", "\"" + url + "\"");
+                    return;
+                }
                 var htmlOpenCommand = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command");
                 if (htmlOpenCommand != null)
                 {

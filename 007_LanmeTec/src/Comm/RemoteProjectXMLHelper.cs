@@ -33,8 +33,10 @@ namespace LanmeTec.Comm
                 XmlDocument xmlDoc = new XmlDocument();
                 var settings = new XmlReaderSettings();
                 settings.IgnoreComments = true;//忽略文档里面的注释
-                XmlReader reader = XmlReader.Create(xmlUrl, settings);
-                xmlDoc.Load(reader);
+                // Disposed so that its connection goes back: Mono holds it until then, and a third request to the
+                // server waits for one of the two it allows.
+                using (XmlReader reader = XmlReader.Create(xmlUrl, settings))
+                    xmlDoc.Load(reader);
 
                 // 根节点
                 var rootNode = xmlDoc.SelectSingleNode("Project");

@@ -537,7 +537,7 @@ namespace LanmeTec.Comm
                         mt_UpgradeInfoModel.FileName = manageToolModel.Windows64.filename;
                         mt_UpgradeInfoModel.FilePath = manageToolModel.Windows64.filename;
                     }
-                    if (manageToolModel.ReleaseNote != null && !string.IsNullOrWhiteSpace(releaseModel.ReleaseNote.filename))
+                    if (releaseModel.ReleaseNote != null && !string.IsNullOrWhiteSpace(releaseModel.ReleaseNote.filename))
                         mt_UpgradeInfoModel.ReleaseNote = (CombinePath(serverUrl + deviceTypeFolderDirectory + firmwaresDirectory + "/" + releaseModel.version + "/manage tool/", releaseModel.ReleaseNote.filename));
                     if (!string.IsNullOrWhiteSpace(releaseModel.version))
                         mt_UpgradeInfoModel.FilePath = (CombinePath(serverUrl + deviceTypeFolderDirectory + firmwaresDirectory + "/" + releaseModel.version + "/manage tool/", mt_UpgradeInfoModel.FileName));

@@ -150,7 +150,6 @@ namespace LanmeTec.Models
     {
         public Windows32Model Windows32 { get; set; }
         public Windows64Model Windows64 { get; set; }
-        public ReleaseNoteModel ReleaseNote { get; set; }
     }
 
     /// <summary>
