@@ -157,5 +157,93 @@ namespace Program.Tests
                 }
             });
         }
+        [Fact]
+        public void ClosedSignInWindows_LeaveTheSharedConnection()
+        {
+            RunSta(() =>
+            {
+                // A later connect on the shared connection must reach no closed window (it called Invoke on a disposed one).
+                UartConnection uart = new UartConnection();
+                FieldInfo handlers = typeof(UartConnection).GetField("After_Connect_Event", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (Func<Form> open in new Func<Form>[] { () => new Login(uart, false), () => new LanmeTec.ChildForms.COMWizard(uart) })
+                {
+                    Form window = open();
+                    Assert.NotNull(handlers.GetValue(uart));
+                    window.Shown += (s, e) => window.Close();
+                    window.ShowDialog();
+                    Assert.Null(handlers.GetValue(uart));
+                }
+            });
+        }
+
+        [Fact]
+        public void CommandResultBox_ShowsOnTheUiThreadOverTheMainWindowWhileTheSerialThreadWaits()
+        {
+            RunSta(() =>
+            {
+                MainForm form = new MainForm();
+                IntPtr handle = form.Handle;
+                MyMessageBox shown = null;
+                bool onUiThread = false, returned = false;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    shown = shown ?? Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault();
+                    if (shown == null)
+                        return;
+                    timer.Stop();
+                    onUiThread = !shown.InvokeRequired;
+                    Assert.False(returned);
+                    shown.Close();
+                };
+                timer.Start();
+                // The single read's result, raised on the serial thread as UartConnection does.
+                Thread serial = new Thread(() =>
+                {
+                    typeof(MainForm).GetMethod("uart_connection_After_Command_Event", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
+                        new object[] { null, new AfterCommandEventArgs { Is_Single_Operation = true, Command_Result = true, CommandType = Command_Type.Read, Single_Shown_Command = "PIN" } });
+                    returned = true;
+                });
+                serial.Start();
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (!returned && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.True(returned);
+                Assert.True(onUiThread);
+                Assert.Same(form, shown.Owner);
+            });
+        }
+
+        [Fact]
+        public void MainMenu_EveryShownItemLiesInsideTheMenu()
+        {
+            LoginMode mode = StaticParams.login_mode;
+            try
+            {
+                RunSta(() =>
+                {
+                    // Offline hides the device's items, Connected shows them all.
+                    foreach (var shown in new[] { Tuple.Create(LoginMode.Offline, MainMenu_Type.Login, 12), Tuple.Create(LoginMode.Connected, MainMenu_Type.Home, 15) })
+                    {
+                        StaticParams.login_mode = shown.Item1;
+                        MainMenuStrip menu = new MainMenuStrip(MainMenu_Type.Home);
+                        menu.SetIsVisible(shown.Item2);
+                        menu.SetAutoSizeAdaptive(EnmCurrentSize.CurrentSize1050);
+                        menu.Show();
+                        Button[] buttons = menu.Controls.OfType<Button>().Where(b => b.Visible).ToArray();
+                        Assert.Equal(shown.Item3, buttons.Length);
+                        Assert.All(buttons, b => Assert.True(b.Bottom <= menu.ClientSize.Height, b.Text));
+                        menu.Close();
+                    }
+                });
+            }
+            finally
+            {
+                StaticParams.login_mode = mode;
+            }
+        }
     }
 }

@@ -349,13 +349,13 @@ namespace LanmeTec
                                             isSingleConfigExecute = false;
                                             isConfigReadAll = false;
                                             if (string.IsNullOrWhiteSpace(resultRead)) {
-                                                new CustomMessageBox(this, true, OperationType.Read, "Succeed to Query All Commands").ShowDialog();
+                                                ShowResultBox(() => new CustomMessageBox(this, true, OperationType.Read, "Succeed to Query All Commands"));
                                             }
                                             else {
                                                 // Keys that failed in several presets or on repeated
                                                 // lines are reported once.
                                                 resultRead = string.Join(" ", resultRead.GetStringListAssistV7().Distinct());
-                                                new CustomMessageBox(this, false, OperationType.Read, "Failed to Query " + resultRead).ShowDialog();
+                                                ShowResultBox(() => new CustomMessageBox(this, false, OperationType.Read, "Failed to Query " + resultRead));
                                             }
                                             // Cleared so the next read-all starts with no failures
                                             // carried over.
@@ -407,11 +407,11 @@ namespace LanmeTec
                     isSingleConfigExecute = false;
                     isConfigReadAll = false;
                     if (string.IsNullOrWhiteSpace(resultRead)) {
-                        new CustomMessageBox(this, true, OperationType.Read, "Succeed to Query All Commands").ShowDialog();
+                        ShowResultBox(() => new CustomMessageBox(this, true, OperationType.Read, "Succeed to Query All Commands"));
                     }
                     else {
                         resultRead = string.Join(" ", resultRead.GetStringListAssistV7().Distinct());
-                        new CustomMessageBox(this, false, OperationType.Read, "Failed to Query " + resultRead).ShowDialog();
+                        ShowResultBox(() => new CustomMessageBox(this, false, OperationType.Read, "Failed to Query " + resultRead));
                     }
                     resultRead = string.Empty;
                     try {
@@ -461,7 +461,7 @@ namespace LanmeTec
                     }
                     catch (Exception) {
                     }
-                    new CustomMessageBox(this, true, OperationType.Send, "Succeed to Configure All Commands").ShowDialog();
+                    ShowResultBox(() => new CustomMessageBox(this, true, OperationType.Send, "Succeed to Configure All Commands"));
                 }
                 else if (_message.Contains("Fail") || _message.Contains("doesn't match") || _message.Contains("Invalid ENC File")) {
                     isConfigSendRead = false;
@@ -475,7 +475,7 @@ namespace LanmeTec
                     }
                     catch (Exception) {
                     }
-                    new CustomMessageBox(this, false, OperationType.Send, "Failed to Configure All Commands").ShowDialog();
+                    ShowResultBox(() => new CustomMessageBox(this, false, OperationType.Send, "Failed to Configure All Commands"));
                 }
             }
         }

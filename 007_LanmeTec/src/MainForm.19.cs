@@ -438,7 +438,9 @@ namespace LanmeTec
                                 }
                             }
                             catch (Exception) { }
-                            StaticPublicHelpers.Delay(3);
+                            // Sleep, not Delay: Delay's DoEvents on this worker thread took the UI thread's X
+                            // events under Mono, and the Log window's AppendText then waited for them for good.
+                            Thread.Sleep(3);
                         }
                         else
                         {

@@ -545,22 +545,20 @@ namespace LanmeTec {
                 // always resolves to WRITE.
                 if (e.CommandType == Command_Type.SpecialSend && e.Single_Shown_Command == "GTC" && is_realtimeoperation_gtc_zero) {
                     #region 通用查询指令，返回全为0的情况下使用Ok按钮
-                    MyMessageBoxOpen myMessageBoxOpen = new MyMessageBoxOpen(this, e.Command_Result,
+                    ShowResultBox(() => new MyMessageBoxOpen(this, e.Command_Result,
                         e.CommandType == Command_Type.Read ? OperationType.Read : OperationType.Send,
                         string.Empty, string.Empty,
-                        e.Command_Result_Cause);
-                    myMessageBoxOpen.ShowDialog();
+                        e.Command_Result_Cause));
                     #endregion
                 } else {
                     // The realtime flags are read here, before the reset further down, so this
                     // dialog still sees the state of the operation that produced this result.
-                    MyMessageBox messagebox = new MyMessageBox(this, e.Command_Result,
+                    // ShowResultBox is modal: the flag reset and the closing of the progress and
+                    // scanning dialogs below happen only after the user dismisses this box.
+                    ShowResultBox(() => new MyMessageBox(this, e.Command_Result,
                         e.CommandType == Command_Type.Read ? OperationType.Read : OperationType.Send,
                         is_realtimeoperation, string.Empty, is_realtimeoperation_gtc, e.Single_Shown_Command, false,
-                        e.Command_Result_Cause);
-                    // ShowDialog is modal: the flag reset and the closing of the progress and
-                    // scanning dialogs below happen only after the user dismisses this box.
-                    messagebox.ShowDialog();
+                        e.Command_Result_Cause));
                 }
 
                 try {
@@ -604,8 +602,7 @@ namespace LanmeTec {
                 // A,B".
                 string messageBoxTitle = string.Format("{0} to {1} {2}", e.Command_Result ? "Succeed" : "Failed", e.CommandType == Command_Type.Read ? "Query" : "Configure", e.Command_Result ? "All Commands" : errorType);
 
-                CustomMessageBox messagebox = new CustomMessageBox(this, e.Command_Result, e.CommandType == Command_Type.Read ? OperationType.Read : OperationType.Send, messageBoxTitle, e.Command_Result_Cause);
-                messagebox.ShowDialog();
+                ShowResultBox(() => new CustomMessageBox(this, e.Command_Result, e.CommandType == Command_Type.Read ? OperationType.Read : OperationType.Send, messageBoxTitle, e.Command_Result_Cause));
 
                 try {
                     #region 所有指令，是否输出，将输出状态字置为Null
@@ -661,6 +658,18 @@ namespace LanmeTec {
             }
             #endregion
             #endregion
+        }
+
+        /// <summary>
+        /// Shows a result box modally on the UI thread. From the serial thread, Invoke waits there
+        /// until the box is closed.
+        /// </summary>
+        private void ShowResultBox(Func<Form> create) {
+            if (this.InvokeRequired) {
+                this.Invoke(new Action(() => ShowResultBox(create)));
+            } else {
+                create().ShowDialog(this);
+            }
         }
 
         /// <summary>

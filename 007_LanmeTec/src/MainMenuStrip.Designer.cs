@@ -50,6 +50,7 @@ namespace LanmeTec
             // 
             // BTN_AUTOSCAN
             // 
+            this.BTN_AUTOSCAN.Dock = System.Windows.Forms.DockStyle.Top;
             this.BTN_AUTOSCAN.FlatAppearance.BorderSize = 0;
             this.BTN_AUTOSCAN.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
             this.BTN_AUTOSCAN.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
@@ -128,6 +129,7 @@ namespace LanmeTec
             // 
             // BTN_EXIT
             // 
+            this.BTN_EXIT.Dock = System.Windows.Forms.DockStyle.Top;
             this.BTN_EXIT.FlatAppearance.BorderSize = 0;
             this.BTN_EXIT.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
             this.BTN_EXIT.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
@@ -261,6 +263,7 @@ namespace LanmeTec
             // 
             // BTN_QUICKSETUP
             // 
+            this.BTN_QUICKSETUP.Dock = System.Windows.Forms.DockStyle.Top;
             this.BTN_QUICKSETUP.FlatAppearance.BorderSize = 0;
             this.BTN_QUICKSETUP.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
             this.BTN_QUICKSETUP.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
@@ -279,6 +282,7 @@ namespace LanmeTec
             // 
             // BTN_AUTOREAD
             // 
+            this.BTN_AUTOREAD.Dock = System.Windows.Forms.DockStyle.Top;
             this.BTN_AUTOREAD.FlatAppearance.BorderSize = 0;
             this.BTN_AUTOREAD.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
             this.BTN_AUTOREAD.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
@@ -361,6 +365,7 @@ namespace LanmeTec
             // 
             // BTN_SEND_LOGS
             // 
+            this.BTN_SEND_LOGS.Dock = System.Windows.Forms.DockStyle.Top;
             this.BTN_SEND_LOGS.FlatAppearance.BorderSize = 0;
             this.BTN_SEND_LOGS.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
             this.BTN_SEND_LOGS.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(166)))), ((int)(((byte)(209)))));
@@ -479,6 +484,9 @@ namespace LanmeTec
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(170, 659);
+            this.Controls.Add(this.BTN_QUICKSETUP);
+            this.Controls.Add(this.BTN_AUTOREAD);
+            this.Controls.Add(this.BTN_AUTOSCAN);
             this.Controls.Add(this.BTN_EXIT);
             this.Controls.Add(this.BTN_SEND_LOGS);
             this.Controls.Add(this.BTN_LOGOUT);
@@ -496,9 +504,6 @@ namespace LanmeTec
             this.Controls.Add(this.BTN_ISSUE);
             this.Controls.Add(this.BTN_UPDATE);
             this.Controls.Add(this.BTN_PROTOCOL);
-            this.Controls.Add(this.BTN_QUICKSETUP);
-            this.Controls.Add(this.BTN_AUTOREAD);
-            this.Controls.Add(this.BTN_AUTOSCAN);
             this.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

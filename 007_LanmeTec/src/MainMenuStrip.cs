@@ -12,8 +12,8 @@ namespace LanmeTec
         /// Borderless pop-up form. Clicks on its buttons and submenu items are reported through
         /// MainMenuItem_Click as a MainMenu_Button value. Top-docked controls stack in reverse of
         /// their Controls.Add order in the designer file: Help at 0, Device Information at 30, down
-        /// to Logout at 272, ending at 302. Undocked buttons sit at 412 or lower, so the form
-        /// height alone decides whether they show.
+        /// to Logout at 272, then Log sender, Exit, Auto scan, Auto read and Quick setup, ending
+        /// at 452. The undocked Report Issue, Check for Updates and View Protocol stay hidden.
         /// </summary>
         public delegate void MainMenuClickEvent(MainMenu_Button menu_button, EventArgs e);
         public event MainMenuClickEvent MainMenuItem_Click;
@@ -476,26 +476,15 @@ namespace LanmeTec
         }
 
         /// <summary>
-        /// Sets width, height, fonts and button sizes for the given size step and login mode. Only
-        /// Only_Device and ServerAndDevice use the short height. Every other mode gets 302, the
-        /// full docked stack of ten 30-pixel rows and two 1-pixel lines.
+        /// Sets width, height, fonts and button sizes for the given size step. The height is that
+        /// of the visible buttons' stack.
         /// </summary>
         public void SetAutoSizeAdaptive(EnmCurrentSize currentSizeType)
         {
-            // Only_Device gets one extra 30-pixel row, so 212 + 30 = 242. 212 is where
-            // BTN_SETTINGS starts in the designer layout.
-            int add_height = 0;
-            if (StaticParams.login_mode == LoginMode.Connected)
-                add_height += 30;
-
             switch (currentSizeType)
             {
                 case EnmCurrentSize.CurrentSize1050:
                     this.Width = 170;
-                    if (StaticParams.login_mode == LoginMode.Connected || StaticParams.login_mode == LoginMode.Offline)
-                        this.Height = 212 + add_height;
-                    else
-                        this.Height = 302;
 
                     BTN_HELP.Font = new Font(BTN_HELP.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
                     BTN_SETTINGS.Font = new Font(BTN_SETTINGS.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
@@ -531,10 +520,6 @@ namespace LanmeTec
                     break;
                 case EnmCurrentSize.CurrentSize1440:
                     this.Width = 180;
-                    if (StaticParams.login_mode == LoginMode.Connected || StaticParams.login_mode == LoginMode.Offline)
-                        this.Height = 212 + add_height;
-                    else
-                        this.Height = 302;
 
                     BTN_HELP.Font = new Font(BTN_HELP.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
                     BTN_SETTINGS.Font = new Font(BTN_SETTINGS.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
@@ -568,10 +553,6 @@ namespace LanmeTec
                     break;
                 case EnmCurrentSize.CurrentSize1920:
                     this.Width = 190;
-                    if (StaticParams.login_mode == LoginMode.Connected || StaticParams.login_mode == LoginMode.Offline)
-                        this.Height = 212 + add_height;
-                    else
-                        this.Height = 302;
 
                     // Maximum uses a 16-pixel font, while Minimum and Medium both use 14.5.
                     BTN_HELP.Font = new Font(BTN_HELP.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(16, true));
@@ -605,6 +586,9 @@ namespace LanmeTec
                     this.BTN_LOGOUT.Size = new System.Drawing.Size(240, 30);
                     break;
             }
+            // Every button is docked at the top, so the height that shows each one the mode leaves
+            // visible is their stack's.
+            this.Height = this.PreferredSize.Height;
             // Repaints immediately so the form's paint handler draws again at the new size.
             this.Refresh();
             this.Invalidate();

@@ -21,6 +21,10 @@ namespace CommandUC
         {
             this.FlatStyle = FlatStyle.Flat;
             this.FlatAppearance.BorderSize = 0;
+            // Mono lays a button's text out inside a margin and drops a line that doesn't fit there, so a
+            // 22-pixel button with a 9 pt font (a result box's OK) showed no text; the text may use the margin.
+            if (Type.GetType("Mono.Runtime") != null)
+                this.Padding = new Padding(0, -3, 0, -3);
         }
 
         [DefaultValue(0)]

@@ -37,6 +37,7 @@ namespace LanmeTec.ChildForms
             this.Load += COMWizard_Load;
             this.uart_connection = _uart_connection;
             this.uart_connection.After_Connect_Event += this.uart_connection_After_Connect_Event;
+            this.FormClosed += (sender, e) => this.uart_connection.After_Connect_Event -= this.uart_connection_After_Connect_Event;
             this.BTN_TRY_COMWIZARD.Click += this.BTN_TRY_Click;
             this.BTN_CANCEL_COMWIZARD.Click += this.BTN_CANCEL_Click;
             this.CB_COM_COMWIZARD.SelectedIndexChanged += this.CB_PORT_SelectedIndexChanged;
@@ -576,11 +577,12 @@ namespace LanmeTec.ChildForms
         private void FormClose()
         {
             // The form can be closed from any thread because the close is run on the UI thread
-            // through Invoke.
+            // through BeginInvoke: the connect thread goes on to hook the port's DataReceived
+            // before the FormClosed handler reads the device (Mono raises FormClosed inside Close).
             if (this.InvokeRequired)
             {
                 dele_common di = new dele_common(FormClose);
-                this.Invoke(di, new object[] { });
+                this.BeginInvoke(di, new object[] { });
             }
             else
             {

@@ -38,6 +38,8 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
             // to the caller's shared connection.
             this.uart_connection = _uart_connection;                         // Communication process object.
             this.uart_connection.After_Connect_Event += uart_connection_After_Connect_Event;
+            // Detached on close, so a later connect (the COM wizard's) reaches no closed dialog.
+            this.FormClosed += (sender, e) => this.uart_connection.After_Connect_Event -= uart_connection_After_Connect_Event;
 
             ini = new Ini(Environment.CurrentDirectory + @"\SysConfiguration.ini");
 
