@@ -78,6 +78,16 @@ namespace Program.Tests
             return frame;
         }
 
+        /// <summary>A report frame (device type C011, protocol 22) with one 50H record whose data 81 is a fix at lng, lat.</summary>
+        internal static byte[] PositionFrame(string imei, int count, double lng, double lat)
+        {
+            string hex = "000" + imei + "C011001601001B658F2A00" + count.ToString("X4") + "500180510F55" + ((int)Math.Round(lng * 1e6)).ToString("X8")
+                + ((int)Math.Round(lat * 1e6)).ToString("X8") + "658F2A00007B" + count.ToString("X4");
+            byte[] body = Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray();
+            byte[] frame = new byte[] { 0x2B, 0x00, 0x00, (byte)(body.Length + 6) }.Concat(body).ToArray();
+            return frame.Concat(new[] { HexUtil.crc8_calc(frame, frame.Length), (byte)0x24 }).ToArray();
+        }
+
         private static object Member(object target, string name)
         {
             Type type = target.GetType();
@@ -224,6 +234,7 @@ namespace Program.Tests
                     Assert.Equal("+SACK:0012$\r\n", Read(stream));
 
                     object bottom = DevicePanel("dic_uniqueid_uc_bottom_tcp", Imei);
+                    Assert.False((bool)Ui(() => ((Control)Member(form, "PAN_TCP_TREE")).InvokeRequired), "the report thread built the device list");
                     Ui(() => ((TextBox)Member(bottom, "TB_SEND")).Text = "AT@QRY=1$");
                     Ui(() => Call(bottom, "BTN_SEND_Click", null, EventArgs.Empty));
                     Assert.Equal("AT@QRY=1$\r\n", Read(stream));
@@ -253,6 +264,7 @@ namespace Program.Tests
                     Assert.Equal("+SACK:0007$\r\n", Encoding.UTF8.GetString(device.Receive(ref server)));
 
                     object bottom = DevicePanel("dic_uniqueid_uc_bottom_udp", imei);
+                    Assert.False((bool)Ui(() => ((Control)Member(form, "PAN_UDP_TREE")).InvokeRequired), "the report thread built the device list");
                     Ui(() => ((TextBox)Member(bottom, "TB_SEND")).Text = "AT@QRY=2$");
                     Ui(() => Call(bottom, "BTN_SEND_Click", null, EventArgs.Empty));
                     Assert.Equal("AT@QRY=2$\r\n", Encoding.UTF8.GetString(device.Receive(ref server)));
@@ -432,9 +444,27 @@ namespace Program.Tests
             var map = (CefSharp.WinForms.ChromiumWebBrowser)Member(form, "ChromiumWB_MAP_MAINFORM");
             Ui(() => ((TextBox)Member(form, "TB_KML_FILE")).Text = kml);
             form.BeginInvoke((Action)(() => ((CheckBox)Member(form, "CHECK_SHOW_KML_TRACK")).Checked = true));
-            Assert.StartsWith("setLocation(113.9, 22.5, ", WaitFor(() => map.Scripts.FirstOrDefault(js => js.StartsWith("setLocation("))));
+            Assert.StartsWith("setLocation(113.9, 22.5, ", WaitFor(() => map.Scripts.FirstOrDefault(js => js.StartsWith("setLocation(113.9"))));
             CloseLoading();
             Ui(() => ((CheckBox)Member(form, "CHECK_SHOW_KML_TRACK")).Checked = false);
+        }
+
+        [Fact]
+        public void RealTimeTrack_APositionReportIsSetOnTheMap()
+        {
+            string imei = "866000000000008";
+            var map = (CefSharp.WinForms.ChromiumWebBrowser)Member(form, "ChromiumWB_MAP_MAINFORM");
+            Ui(() => ((CheckBox)Member(form, "CHECK_REAL_TIME_TRACK")).Checked = true);
+            try
+            {
+                ReportOverTcp(imei, PositionFrame(imei, 8, 114.25, 22.75));
+                Assert.StartsWith("setLocation(114.25, 22.75, ", WaitFor(() => map.Scripts.FirstOrDefault(js => js.StartsWith("setLocation(114.25"))));
+            }
+            finally
+            {
+                Ui(() => ((CheckBox)Member(form, "CHECK_REAL_TIME_TRACK")).Checked = false);
+                Click("BTN_START_TCP_Click");
+            }
         }
 
         [Fact]
@@ -443,19 +473,33 @@ namespace Program.Tests
             string imei = "866000000000007", key = "0123456789abcdef0123456789abcdef";
             Ui(() =>
             {
-                ((ComboBox)Member(form, "CB_DATA_ENCRYPTION_ALGORITHM")).SelectedItem = "AES-256 ECB";
+                // Typing A chooses AES-256 ECB, as a user does.
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Member(form, "CB_DATA_ENCRYPTION_ALGORITHM"), new object[] { new KeyPressEventArgs('A') });
                 ((ComboBox)Member(form, "CB_DATA_ENCRYPTION_KEY_TYPE")).SelectedItem = "ASCII String";
                 return ((TextBox)Member(form, "TB_DATA_ENCRYPTION_KEY")).Text = key;
             });
             try
             {
-                using (var aes = System.Security.Cryptography.Aes.Create())
+                Func<string, string, byte[]> encrypted = (id, withKey) =>
                 {
-                    aes.Key = Encoding.ASCII.GetBytes(key);
-                    aes.Mode = System.Security.Cryptography.CipherMode.ECB;
-                    byte[] frame = ReportFrame(imei, 6);
-                    ReportOverTcp(imei, aes.CreateEncryptor().TransformFinalBlock(frame, 0, frame.Length));
+                    using (var aes = System.Security.Cryptography.Aes.Create())
+                    {
+                        aes.Key = Encoding.ASCII.GetBytes(withKey);
+                        aes.Mode = System.Security.Cryptography.CipherMode.ECB;
+                        byte[] frame = ReportFrame(id, 6);
+                        return aes.CreateEncryptor().TransformFinalBlock(frame, 0, frame.Length);
+                    }
+                };
+                int port = ReportOverTcp(imei, encrypted(imei, key));
+                // A report under a wrong key is dropped, and the next one is listed.
+                using (TcpClient wrong = new TcpClient("127.0.0.1", port), device = new TcpClient("127.0.0.1", port))
+                {
+                    wrong.GetStream().Write(encrypted("866000000000017", key.ToUpper()), 0, 32);
+                    Thread.Sleep(500);
+                    device.GetStream().Write(encrypted("866000000000027", key), 0, 32);
+                    DevicePanel("dic_uniqueid_uc_bottom_tcp", "866000000000027");
                 }
+                Assert.False((bool)Ui(() => ((IDictionary)Member(form, "dic_uniqueid_uc_tcp")).Contains("866000000000017")));
             }
             finally
             {
@@ -464,10 +508,17 @@ namespace Program.Tests
             }
         }
 
+        /// <summary>Clicks the caption's more-menu button (right to left, 25 pixels apart: close, maximise, minimise, more menu).</summary>
+        private void OpenMenu()
+        {
+            Ui(() => { form.Refresh(); return Call(form, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, form.Width - 95, 12, 0)); });
+            Assert.True((bool)Ui(() => ((Form)Member(form, "menu_strip")).Visible), "the more-menu button opened no menu");
+        }
+
         [Fact]
         public void Menu_ReportParserAboutAndExit()
         {
-            Ui(() => Call(form, "MoreMenuClick", null, EventArgs.Empty));
+            OpenMenu();
             Ui(() => Call(form, "menu_strip_MenuItem_Click", ServerPlatform.Controls.MainMenu_Button.MessageAnalysis, EventArgs.Empty));
             object parser = Member(form, "frmMessageAnalysisForm");
             Ui(() => ((TextBox)Member(parser, "TB_MESSAGE")).Text = BitConverter.ToString(ReportFrame(Imei, 1)).Replace("-", " "));
@@ -475,9 +526,9 @@ namespace Program.Tests
             Assert.Contains("\"IMEI\": \"" + Imei + "\"", (string)Ui(() => ((TextBox)Member(parser, "TB_RESULT")).Text));
             Ui(() => { ((Form)parser).Close(); return null; });
 
-            Ui(() => Call(form, "MoreMenuClick", null, EventArgs.Empty));
+            OpenMenu();
             Assert.Contains("V1.0.0", AnswerDialog(() => Call(form, "menu_strip_MenuItem_Click", ServerPlatform.Controls.MainMenu_Button.About, EventArgs.Empty), DialogResult.OK));
-            Ui(() => Call(form, "MoreMenuClick", null, EventArgs.Empty));
+            OpenMenu();
             Assert.Contains("Exit the fabrikam virtual platform?", AnswerDialog(() => Call(form, "menu_strip_MenuItem_Click", ServerPlatform.Controls.MainMenu_Button.Exit, EventArgs.Empty), DialogResult.No));
             Assert.True((bool)Ui(() => form.Visible));
         }

@@ -872,11 +872,13 @@ namespace ServerPlatform
         private void Add_Navigation_Tcp(Button sbtn)
         {
             sbtn.Text = ServerPlatform.Comm.PublicHelpers.GetUnknown(sbtn.Text);
-            if (this.PAN_TCP_TREE.InvokeRequired)
+            // Goes through the form: the list starts hidden, and under Mono a control without a
+            // handle neither asks for nor does an Invoke, so the report thread would build it.
+            if (this.InvokeRequired)
             {
 
                 delegateAddBtn_TCP deleAdd = new delegateAddBtn_TCP(Add_Navigation_Tcp);
-                this.PAN_TCP_TREE.Invoke(deleAdd, sbtn);
+                this.Invoke(deleAdd, sbtn);
                 return;
             }
             this.tcpTreeCount++;
@@ -915,11 +917,13 @@ namespace ServerPlatform
         private void Add_Navigation_Udp(Button sbtn)
         {
             sbtn.Text = ServerPlatform.Comm.PublicHelpers.GetUnknown(sbtn.Text);
-            if (this.PAN_UDP_TREE.InvokeRequired)
+            // Goes through the form: the list starts hidden, and under Mono a control without a
+            // handle neither asks for nor does an Invoke, so the report thread would build it.
+            if (this.InvokeRequired)
             {
 
                 delegateAddBtn_UDP deleAdd = new delegateAddBtn_UDP(Add_Navigation_Udp);
-                this.PAN_UDP_TREE.Invoke(deleAdd, sbtn);
+                this.Invoke(deleAdd, sbtn);
                 return;
             }
             PAN_UDP_TREE.Controls.Add(sbtn);

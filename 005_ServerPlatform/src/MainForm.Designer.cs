@@ -137,9 +137,11 @@ namespace ServerPlatform
             SetButton(this.BTN_ReportForwarding, "BTN_ReportForwarding", "Forwarding", 744, 6, 84);
             SetLabel(this.label5, "label5", "Encryption", 454, 46);
             this.CB_DATA_ENCRYPTION_ALGORITHM.Items.AddRange(new object[] { "No Encryption", "AES-256 ECB" });
+            this.CB_DATA_ENCRYPTION_ALGORITHM.DropDownStyle = ComboBoxStyle.DropDownList;
             Place(this.CB_DATA_ENCRYPTION_ALGORITHM, "CB_DATA_ENCRYPTION_ALGORITHM", 524, 42, 110);
             SetLabel(this.label6, "label6", "Key Type", 640, 46);
             this.CB_DATA_ENCRYPTION_KEY_TYPE.Items.AddRange(new object[] { "Automatic", "ASCII String", "Hex String" });
+            this.CB_DATA_ENCRYPTION_KEY_TYPE.DropDownStyle = ComboBoxStyle.DropDownList;
             Place(this.CB_DATA_ENCRYPTION_KEY_TYPE, "CB_DATA_ENCRYPTION_KEY_TYPE", 698, 42, 100);
             SetLabel(this.label7, "label7", "Key", 804, 46);
             SetTextBox(this.TB_DATA_ENCRYPTION_KEY, "TB_DATA_ENCRYPTION_KEY", 834, 42, 150);
@@ -336,6 +338,7 @@ namespace ServerPlatform
             this.Controls.Add(this.PAN_CONTENT_HEAD);
             this.Font = font;
             this.MinimumSize = new Size(1050, 600);
+            this.MoreMenuIsHide = false;
             this.Name = "MainForm";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);

@@ -506,10 +506,11 @@ namespace ServerPlatform
             this.CHECK_IPv6.CheckedChanged += CHECK_IPv6_CheckedChanged;
 
             // These handlers are attached before GetXMLInfo runs. When GetXMLInfo selects the
-            // first algorithm, this TextChanged handler can already fire during construction,
-            // before Load_Configuration has read the ini.
-            this.CB_DATA_ENCRYPTION_ALGORITHM.TextChanged += CB_DATA_ENCRYPTION_ALGORITHM_TextChanged;
-            this.CB_DATA_ENCRYPTION_KEY_TYPE.TextChanged += CB_DATA_ENCRYPTION_KEY_TYPE_TextChanged;
+            // first algorithm, this handler can already fire during construction, before
+            // Load_Configuration has read the ini. The lists take a choice only (Mono raises no
+            // TextChanged for one), so a choice is followed through SelectedIndexChanged.
+            this.CB_DATA_ENCRYPTION_ALGORITHM.SelectedIndexChanged += CB_DATA_ENCRYPTION_ALGORITHM_TextChanged;
+            this.CB_DATA_ENCRYPTION_KEY_TYPE.SelectedIndexChanged += CB_DATA_ENCRYPTION_KEY_TYPE_TextChanged;
             this.TB_DATA_ENCRYPTION_KEY.TextChanged += TB_DATA_ENCRYPTION_KEY_TextChanged;
 
             #region Form Event
@@ -701,6 +702,8 @@ namespace ServerPlatform
             // MoreMenuImageHeight. These client coordinates are converted to screen coordinates.
             menu_strip.Location = PointToScreen(new Point(MoreMenuImageLocationX + MoreMenuImageWidth - menu_strip.Width, CaptionHeight + MoreMenuImageHeight));
             menu_strip.Show();
+            // Mono maps a shown-again window where it was, under the layer made since.
+            menu_strip.BringToFront();
         }
 
         /// <summary>

@@ -207,6 +207,8 @@ namespace SharedClass.Helpers
 
                                                 if (dataInfo != null)
                                                 {
+                                                    // The frame parser writes the id as "ID".
+                                                    if (dataInfo.DataID <= 0) dataInfo.DataID = dataInfo.ID;
                                                     // The ID is padded to two characters (for example 7
                                                     // becomes "07") so it can be compared as text with
                                                     // "81" and "82".

@@ -570,12 +570,14 @@ namespace ServerPlatform.Comm
         public static void Delay(int millSeconds, int millisecondsTimeout = 10)
         {
             // Blocks the calling thread while pumping messages with DoEvents. Other UI handlers
-            // can run during the wait, including ones that call this again.
+            // can run during the wait, including ones that call this again. Only a thread that runs
+            // a message loop pumps: the report threads just sleep.
             int start = Environment.TickCount + millSeconds;
             while (Environment.TickCount < start)
             {
                 System.Threading.Thread.Sleep(millisecondsTimeout);
-                System.Windows.Forms.Application.DoEvents();
+                if (System.Windows.Forms.Application.MessageLoop)
+                    System.Windows.Forms.Application.DoEvents();
             }
         }
 
