@@ -724,9 +724,9 @@ namespace ServerPlatform.Comm
             {
                 // Error logs go to one file per day under {type}_Error_Logs. Failures here are
                 // swallowed because this is where the other log methods report their own failures.
-                string filepath = string.Format("{0}_Error_Logs\\", type) + DateTime.Now.ToString("yyyyMMdd");
+                string filepath = Path.Combine(string.Format("{0}_Error_Logs", type), DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(filepath)) { Directory.CreateDirectory(filepath); }
-                StreamWriter sw = new StreamWriter(new FileStream(filepath + "\\" + DateTime.Now.ToString("yyyyMMdd") + ".txt", FileMode.Append));
+                StreamWriter sw = new StreamWriter(new FileStream(Path.Combine(filepath, DateTime.Now.ToString("yyyyMMdd") + ".txt"), FileMode.Append));
                 var log = new StringBuilder();
                 log.AppendLine(string.Format("---------------------- Date:{0} ----------------------", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")));
                 log.AppendLine(msg);
