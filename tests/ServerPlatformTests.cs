@@ -481,5 +481,54 @@ namespace Program.Tests
             Assert.Contains("Exit the fabrikam virtual platform?", AnswerDialog(() => Call(form, "menu_strip_MenuItem_Click", ServerPlatform.Controls.MainMenu_Button.Exit, EventArgs.Empty), DialogResult.No));
             Assert.True((bool)Ui(() => form.Visible));
         }
+
+        [Fact]
+        public void Logs_EachReportIsAnExcelRow_AlsoAfterASecondFlushToTheSameFile()
+        {
+            string imei = "866" + new Random().Next(100000000, 999999999) + "013";
+            SharedClass.Comm.Shared_StaticParams.platform_log_save_excel = true;
+            int port = FreePort();
+            Ui(() => ((TextBox)Member(form, "TB_UDP_PORT")).Text = port.ToString());
+            for (int round = 1; round <= 2; round++)
+            {
+                Click("BTN_START_UDP_Click");
+                try
+                {
+                    using (UdpClient device = new UdpClient(0))
+                    {
+                        for (int count = 1; count <= 3; count++)
+                        {
+                            device.Send(ReportFrame(imei, count), 22, new IPEndPoint(IPAddress.Loopback, port));
+                        }
+                        object panel = DevicePanel("dic_uniqueid_uc_udp", imei);
+                        WaitFor(() => (int)Ui(() => ((ICollection)Member(panel, "log_list")).Count) == 3 ? "" : null);
+                    }
+                }
+                finally
+                {
+                    Click("BTN_START_UDP_Click");
+                }
+                Assert.Equal(3 * round, new Aspose.Cells.Workbook(FindFile(imei + "_PlatformLog.xlsx")).Worksheets[0].Cells.MaxDataRow);
+            }
+        }
+
+        [Fact]
+        public void Logs_TheDeviceViewFlushesItsReportsToTheExportedLog()
+        {
+            string imei = "866000000000014";
+            try
+            {
+                int port = ReportOverTcp(imei, ReportFrame(imei, 8));
+                object panel = DevicePanel("dic_uniqueid_uc_bottom_tcp", imei);
+                Ui(() => Call(form, "command_link_tcp_Click", ((IDictionary)Member(form, "dic_button_uc_bottom_tcp")).Keys.Cast<Button>().First(b => b.Text == imei), EventArgs.Empty));
+                WaitFor(() => ((System.Timers.Timer)Member(panel, "log_timer")).Enabled ? "" : null);
+                Call(panel, "log_timer_Elapsed", null, null);
+                Assert.Contains("***Receive", File.ReadAllText(PublicHelpers.GetSaveLogLastFile(imei, port.ToString(), ".json")));
+            }
+            finally
+            {
+                Click("BTN_START_TCP_Click");
+            }
+        }
     }
 }

@@ -15,6 +15,8 @@ namespace ServerPlatform.Comm
     /// </summary>
     public class LogHelper
     {
+        private static readonly object excel_lock = new object();
+
         /// <summary>
         /// A non-empty string from the single-model overload means that save failed, and this
         /// drives the retries below. The value returned here is always an empty string, so callers
@@ -443,7 +445,12 @@ namespace ServerPlatform.Comm
             }
             try
             {
-                ExcelHelper.Insert(list);
+                // Insert shares ExcelHelper's one workbook, path and row, so one call runs at a time,
+                // to its end, off the caller's context (on the UI thread its awaits would wait for it).
+                lock (excel_lock)
+                {
+                    Task.Run(() => ExcelHelper.Insert(list)).Wait();
+                }
             }
             catch (Exception ex)
             {

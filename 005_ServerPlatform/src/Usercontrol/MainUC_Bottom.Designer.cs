@@ -535,6 +535,7 @@ namespace ServerPlatform.Usercontrol
             this.Controls.Add(this.splitContainer1);
             this.Name = "MainUC_Bottom";
             this.Size = new System.Drawing.Size(1050, 247);
+            this.Load += new System.EventHandler(this.MainUC_Bottom_Load);
             this.panel1.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
