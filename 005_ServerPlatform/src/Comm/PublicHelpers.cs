@@ -747,11 +747,11 @@ namespace ServerPlatform.Comm
         {
             try
             {
-                string filepath = string.Format("{0}_Info_Logs\\", type) + DateTime.Now.ToString("yyyyMMdd");
+                string filepath = Path.Combine(string.Format("{0}_Info_Logs", type), DateTime.Now.ToString("yyyyMMdd"));
                 if (!Directory.Exists(filepath)) { Directory.CreateDirectory(filepath); }
                 // Info logs roll over hourly. Format 1 writes a framed block; any other value
                 // writes one line with the direction and time.
-                StreamWriter sw = new StreamWriter(new FileStream(filepath + "\\" + DateTime.Now.ToString("yyyyMMddHH") + ".txt", FileMode.Append));
+                StreamWriter sw = new StreamWriter(new FileStream(Path.Combine(filepath, DateTime.Now.ToString("yyyyMMddHH") + ".txt"), FileMode.Append));
                 var log = new StringBuilder();
                 if (format == 1)
                 {
