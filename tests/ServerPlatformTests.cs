@@ -219,6 +219,18 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void MultiplePackets_TwoCoalescedFramesAreSplitAndLoggedUnderTheirPort()
+        {
+            string port = FreePort().ToString();
+            byte[] first = ReportFrame(Imei, 1), second = ReportFrame(Imei, 2);
+            DateTime now = DateTime.Now;
+            Assert.Equal(2, new PublicHelpers().GetByteHexList(first.Concat(second).ToArray(), port).Count);
+            string log = Path.Combine("ServerPlatform_MultiplePackets_Logs", now.ToString("yyyyMMdd"), port, now.ToString("yyyyMMddHH") + "_ServerPlatform_MultiplePackets_Log.txt");
+            Assert.True(File.Exists(log), log + " was not written");
+            Assert.Contains(BitConverter.ToString(first).Replace("-", "") + "," + BitConverter.ToString(second).Replace("-", ""), File.ReadAllText(log));
+        }
+
+        [Fact]
         public void Tcp_ReportIsShownUnderItsImei_AckedAndATypedCommandGoesBack()
         {
             int port = FreePort();

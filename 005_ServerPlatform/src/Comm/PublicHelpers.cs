@@ -608,15 +608,15 @@ namespace ServerPlatform.Comm
         {
             try
             {
-                // The folder is {folderName}\{date}, with a port subfolder when one is given. The
-                // file name is used as given, plus .txt.
-                string filepath = string.Format(@"{0}\{1}", folderName, DateTime.Now.ToString("yyyyMMdd"));
+                // The folder is a date subfolder of folderName, with a port subfolder when one is
+                // given. The file name is used as given, plus .txt.
+                string filepath = Path.Combine(folderName, DateTime.Now.ToString("yyyyMMdd"));
                 if (!string.IsNullOrWhiteSpace(port))
                 {
-                    filepath = filepath + "\\" + port;
+                    filepath = Path.Combine(filepath, port);
                 }
                 if (!Directory.Exists(filepath)) { Directory.CreateDirectory(filepath); }
-                StreamWriter sw = new StreamWriter(new FileStream(filepath + string.Format(@"\{0}.txt", fileName), FileMode.Append));
+                StreamWriter sw = new StreamWriter(new FileStream(Path.Combine(filepath, fileName + ".txt"), FileMode.Append));
                 var log = new StringBuilder();
                 log.AppendLine(string.Format("---------------------- Date:{0} ----------------------", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")));
                 log.AppendLine(msg);
