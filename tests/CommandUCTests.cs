@@ -145,6 +145,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void RoundedCorners_KeepAButtonDrawnAfterItsFirstPaint()
+        {
+            // Contact us's Send: the handler sets the Region its next paints are clipped to.
+            using (var form = new Form { BackColor = Color.White })
+            using (var button = new Button { FlatStyle = FlatStyle.Flat, BackColor = Color.Navy, Size = new Size(75, 30) })
+            using (var bmp = new Bitmap(75, 30))
+            {
+                button.Paint += PublicHelpers.PAN_ROUNDED_CORNERS_1050_Paint;
+                form.Controls.Add(button);
+                button.DrawToBitmap(bmp, button.ClientRectangle);
+                button.DrawToBitmap(bmp, button.ClientRectangle);
+                Assert.Equal(Color.Navy.ToArgb(), bmp.GetPixel(37, 15).ToArgb());
+            }
+        }
+
+        [Fact]
         public void Menu_OpensASectionsPagesAndPassesOnThePageClicked()
         {
             var sections = new List<MenuItemModel>();

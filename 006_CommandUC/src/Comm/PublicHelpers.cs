@@ -837,8 +837,10 @@ namespace CommandUC.Comm
             Control panel = (Control)sender;
             GraphicsPath myGraphPath = new GraphicsPath();
             // Arc size is the shared 1050 radius plus 5, which GetRoundedRectPath uses as a
-            // diameter.
+            // diameter. The figure is closed: Mono's region of the open one is empty once clipped
+            // to, which hid a double-buffered control (a Button) from its second paint on.
             myGraphPath = GetRoundedRectPath(new Rectangle(0, 0, panel.Width, panel.Height), PublicParams.PublicRoundedCornersRadius_1050 + 5);
+            myGraphPath.CloseFigure();
             panel.Region = new Region(myGraphPath);
         }
 
@@ -1139,7 +1141,8 @@ namespace CommandUC.Comm
         /// <summary>
         /// radius is the width and height of each corner arc's bounding box, so the visible corner
         /// radius is half of it: 18 gives a 9-pixel curve. Edges and arcs are added clockwise from
-        /// the top edge. The figure is left open, and a Region fills it as if closed.
+        /// the top edge. The figure is left open: Windows' Region fills it as if closed, Mono's does
+        /// not (see PAN_ROUNDED_CORNERS_1050_Paint).
         /// </summary>
         public static GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
 
