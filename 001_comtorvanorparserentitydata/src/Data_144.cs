@@ -75,6 +75,10 @@ namespace com.torvanor.parser.entity.data
 			this.TimePoint = Integer.valueOf((sbyte)this.data[1] & 1);
 			this.Samples0p2Hz = Integer.valueOf(this.data[2]);
 			this.Samples1Hz = Integer.valueOf(this.data[3]);
+			if (this.UnitDataSize == null)
+			{
+				return;
+			}
 			// The 0.2 Hz block starts at byte 4 and the 1 Hz block follows it. With type 2, three
 			// 0.2 Hz samples take bytes 4-48 and two 1 Hz samples take bytes 49-78.
 			int num = this.Samples0p2Hz.intValue() * this.UnitDataSize.intValue();
