@@ -44,11 +44,11 @@ namespace com.torvanor.parser.entity.data
 			[JSONField(ordinal = 2)]
 			public java.lang.Integer ActivationStatus;
 			[JSONField(ordinal = 3)]
-			public java.lang.Integer ActivationTime;
+			public java.lang.Long ActivationTime;
 			[JSONField(ordinal = 4)]
 			public java.lang.Integer CalibrationStatus;
 			[JSONField(ordinal = 5)]
-			public java.lang.Integer CalibrationTime;
+			public java.lang.Long CalibrationTime;
 			[JSONField(ordinal = 6)]
 			public java.lang.Integer WorkingMode;
 
@@ -89,12 +89,12 @@ namespace com.torvanor.parser.entity.data
 						com.torvanor.parser.entity.data.Data_149.Feature feature = new com.torvanor.parser.entity.data.Data_149.Feature(this, null);
 						feature.FeatureType = java.lang.Integer.valueOf((int)this.data[offset]);
 						feature.ActivationStatus = java.lang.Integer.valueOf((int)this.data[offset + 1]);
-						// Four bytes, offset+2 to +5. Integer.parseInt accepts at most 7FFFFFFF,
-						// so a value with the top bit set throws NumberFormatException.
-						feature.ActivationTime = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 2, offset + 6)), 16));
+						// Four bytes, offset+2 to +5, read as a long so a value with the top bit set
+						// stays unsigned.
+						feature.ActivationTime = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 2, offset + 6)), 16));
 						feature.CalibrationStatus = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 6, offset + 7)), 16));
-						// Four bytes, offset+7 to +10, with the same limit.
-						feature.CalibrationTime = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 7, offset + 11)), 16));
+						// Four bytes, offset+7 to +10, read the same way.
+						feature.CalibrationTime = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 7, offset + 11)), 16));
 						// Offset+11. Offset+12 is never read and is passed over by the 13-byte
 						// stride.
 						feature.WorkingMode = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 11, offset + 12)), 16));
