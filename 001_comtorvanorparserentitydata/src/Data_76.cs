@@ -21,13 +21,13 @@ namespace com.torvanor.parser.entity.data {
 				IP = builder.ToString();
 				return;
 			}
-			// Four bytes print as decimals joined by commas. Any other length leaves IP null.
+			// Four bytes print as decimals joined by dots. Any other length leaves IP null.
 			if (data.Length == 4) {
 				StringBuilder builder = new StringBuilder();
 				for (int i = 0; i < data.Length; i++) {
 					builder.append((int) data[i]);
 					if (i != 3) {
-						builder.append(",");
+						builder.append(".");
 					}
 				}
 				IP = builder.ToString();
