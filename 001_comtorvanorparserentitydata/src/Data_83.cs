@@ -91,16 +91,16 @@ namespace com.torvanor.parser.entity.data {
 							int speedd = (sbyte) data[i + 1];
 							info.Speed =
 								java.lang.Float.valueOf(
-									HexUtil.toFloat((attr & 0x5) << 2 | speedd >> 6 & 0x2).floatValue() + loc.Speed.floatValue());
+									HexUtil.toFloat((attr & 0x1F) << 2 | speedd >> 6 & 0x3).floatValue() + loc.Speed.floatValue());
 							int azd = (sbyte) data[i + 2];
-							info.Heading = java.lang.Integer.valueOf(((speedd & 0x6) << 1 | azd >> 7 & 0x1) + loc.Heading.intValue());
+							info.Heading = java.lang.Integer.valueOf(((speedd & 0x3F) << 1 | azd >> 7 & 0x1) + loc.Heading.intValue());
 							int lo = (sbyte) data[i + 3];
 							info.Longitude = java.lang.Double.valueOf(
-								HexUtil.add(HexUtil.toDouble(((azd & 0x7) << 5 | lo >> 3 & 0x5) * 0.000001, 6).doubleValue(),
+								HexUtil.add(HexUtil.toDouble(((azd & 0x7F) << 5 | lo >> 3 & 0x1F) * 0.000001, 6).doubleValue(),
 									loc.Longitude.doubleValue()));
 							int la = (sbyte) data[i + 4];
 							info.Latitude =
-								java.lang.Double.valueOf(HexUtil.add(HexUtil.toDouble(((lo & 0x3) << 8 | la & 0xFF) * 0.000001, 6).doubleValue(),
+								java.lang.Double.valueOf(HexUtil.add(HexUtil.toDouble(((lo & 0x7) << 8 | la & 0xFF) * 0.000001, 6).doubleValue(),
 									loc.Latitude.doubleValue()));
 							loc = info;
 							Locations.add(info);
