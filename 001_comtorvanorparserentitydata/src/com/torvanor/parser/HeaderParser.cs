@@ -93,7 +93,7 @@ namespace com.torvanor.parser
 					// Fields are command word, IMEI, device type, protocol version and custom
 					// version. Fewer than five gives null; a non-numeric version makes int.Parse
 					// throw.
-					string[] arr = frame.rawFrameDataASCII.Split(',');
+					string[] arr = str.Substring(fromIndex, lastIndex - fromIndex).Split(',');
 					if (arr.Length < 5)
 					{
 						return null;
@@ -105,9 +105,10 @@ namespace com.torvanor.parser
 					header.CustomVersion = int.Parse(arr[4]);
 
 					frame.Head = header;
+					return frame;
 				}
 
-				return frame;
+				return null;
 			}
 
 			public override int firstMatchIndex(string str, byte[] barr)
@@ -176,9 +177,10 @@ namespace com.torvanor.parser
 						header.ProtocolVersion = Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(frame.rawFrameData, 13, 15)), 16);
 						header.CustomVersion = Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(frame.rawFrameData, 15, 16)), 16);
 						frame.Head = header;
+						return frame;
 					}
 				}
-				return frame;
+				return null;
 			}
 
 			public override int firstMatchIndex(string str, byte[] barr)
@@ -235,7 +237,7 @@ namespace com.torvanor.parser
 					frame.rawFrameDataASCII = new StringBuilder().Append(str.Substring(fromIndex, lastIndex - fromIndex)).Append(END).ToString();
 					frame.rawFrameData = Encoding.Default.GetBytes(frame.rawFrameDataASCII);
 
-					string[] arr = frame.rawFrameDataASCII.Split(',');
+					string[] arr = str.Substring(fromIndex, lastIndex - fromIndex).Split(',');
 					if (arr.Length < 5)
 					{
 						return null;
@@ -247,9 +249,10 @@ namespace com.torvanor.parser
 					header.CustomVersion = int.Parse(arr[4]);
 
 					frame.Head = header;
+					return frame;
 				}
 
-				return frame;
+				return null;
 			}
 
 			public override int firstMatchIndex(string str, byte[] barr)
@@ -304,7 +307,7 @@ namespace com.torvanor.parser
 					frame.rawFrameDataASCII = new StringBuilder().Append(str.Substring(fromIndex, lastIndex - fromIndex)).Append(END).ToString();
 					frame.rawFrameData = Encoding.Default.GetBytes(frame.rawFrameDataASCII);
 
-					string[] arr = frame.rawFrameDataASCII.Split(',');
+					string[] arr = str.Substring(fromIndex, lastIndex - fromIndex).Split(',');
 					// Two more fields than ACK: total and current frame of a multi-part reply.
 					if (arr.Length < 7)
 					{
@@ -320,9 +323,10 @@ namespace com.torvanor.parser
 
 
 					frame.Head = header;
+					return frame;
 				}
 
-				return frame;
+				return null;
 			}
 
 			public override int firstMatchIndex(string str, byte[] barr)
@@ -429,9 +433,10 @@ namespace com.torvanor.parser
 						header.ProtocolVersion = Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(frame.rawFrameData, 5 + offset_frame_count + 10, 5 + offset_frame_count + 12)), 16);
 						header.CustomVersion = Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(frame.rawFrameData, 5 + offset_frame_count + 12, 5 + offset_frame_count + 13)), 16);
 						frame.Head = header;
+						return frame;
 					}
 				}
-				return frame;
+				return null;
 			}
 
 			public override int firstMatchIndex(string str, byte[] barr)
