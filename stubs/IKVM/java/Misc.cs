@@ -77,6 +77,9 @@ namespace java.text
 			maxFrac = minFrac + fraction.Split('#').Length - 1;
 		}
 
+		/// <summary>Only Locale.ROOT's symbols are asked for: the point and the minus that format writes.</summary>
+		public DecimalFormat(string pattern, DecimalFormatSymbols symbols) : this(pattern) { }
+
 		public string format(double number)
 		{
 			string plain = new BigDecimal(number).setScale(maxFrac, RoundingMode.HALF_EVEN).toPlainString();
@@ -88,6 +91,11 @@ namespace java.text
 			while (fracPart.Length > minFrac && fracPart.EndsWith("0")) fracPart = fracPart.Substring(0, fracPart.Length - 1);
 			return sign + intPart + (fracPart.Length > 0 ? "." + fracPart : "");
 		}
+	}
+
+	public partial class DecimalFormatSymbols
+	{
+		public DecimalFormatSymbols(java.util.Locale locale) { }
 	}
 }
 

@@ -497,7 +497,7 @@ namespace com.torvanor.parser
 		}
 		
 		public static java.lang.Double toDouble2(double i) {
-			java.text.DecimalFormat decimalFormat = new java.text.DecimalFormat("#.00");
+			java.text.DecimalFormat decimalFormat = new java.text.DecimalFormat("#.00", new java.text.DecimalFormatSymbols(java.util.Locale.ROOT));
 			string text = decimalFormat.format(i);
 			return java.lang.Double.valueOf(text);
 		}
