@@ -35,11 +35,11 @@ namespace com.torvanor.parser.entity.data {
             HarshAccelerationCounts = java.lang.Integer.valueOf(this.data[68]);
             HarshBrakeCounts = java.lang.Integer.valueOf(this.data[69]);
             HarshTurnCounts = java.lang.Integer.valueOf(this.data[70]);
-            TripAMileage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 70, 74)), 16));
-            TripBMileage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 74, 78)), 16));
-            TotalMileage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 78, 82)), 16));
-            TotalFuelConsumption = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 82, 86)), 16));
-            TotalDrivingTime = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 86, 90)), 16));
+            TripAMileage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 71, 75)), 16));
+            TripBMileage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 75, 79)), 16));
+            TotalMileage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 79, 83)), 16));
+            TotalFuelConsumption = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 83, 87)), 16));
+            TotalDrivingTime = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 87, 91)), 16));
         }
     }
 }
