@@ -55,7 +55,7 @@ namespace com.torvanor.parser.entity.data {
             int offset = 4;
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 0)) {
                 dt = new Data_28.PowerModeInfo();
-                dt.PTO = java.lang.Integer.valueOf((sbyte)this.data[offset] >> 4 & 2);
+                dt.PTO = java.lang.Integer.valueOf((sbyte)this.data[offset] & 15);
                 dt.Mode = java.lang.Integer.valueOf((sbyte)this.data[offset] >> 4 & 15);
                 offset += 1;
             }
