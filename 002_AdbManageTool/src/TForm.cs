@@ -1071,7 +1071,7 @@ namespace CommandUC
             // While the pointer is over a caption button, messages pass through unchanged, so the
             // left press reaches OnMouseDown and OnMouseClick instead of being turned into a
             // window drag below.
-            if (closeHover || minHover || maxHover || helpHover || moremenuHover)
+            if (closeHover || minHover || maxHover || helpHover || moremenuHover || noticeRemindHover)
             {
                 base.WndProc(ref m);
                 return;
@@ -1098,7 +1098,7 @@ namespace CommandUC
                         // LParam packs screen coordinates, with x in the low word and y in the
                         // high word. They are converted to client coordinates before the edge
                         // tests.
-                        Point vPoint = new Point((int)m.LParam & 0xFFFF, ((int)m.LParam >> 16) & 0xFFFF);
+                        Point vPoint = new Point((short)((int)m.LParam & 0xFFFF), (short)(((int)m.LParam >> 16) & 0xFFFF));
                         vPoint = PointToClient(vPoint);
                         if (vPoint.X <= 5)
                             if (vPoint.Y <= 5)
