@@ -64,9 +64,9 @@ namespace SharedClass.Comm
         }
         public void SetFromHex(string hex)
         {
-            // A hex string whose first digit is 8 to F parses as negative: "FF" becomes -1, "0FF"
-            // becomes 255. Non-hex input throws FormatException.
-            _mask = BigInteger.Parse(hex, System.Globalization.NumberStyles.HexNumber);
+            // A leading 0 is prepended so a first digit of 8 to F stays positive: "FF" becomes 255,
+            // as does "0FF". Non-hex input throws FormatException.
+            _mask = BigInteger.Parse("0" + hex.Trim(), System.Globalization.NumberStyles.HexNumber);
         }
 
         // 新增的方法，检查指定索引处的位是否被选中
