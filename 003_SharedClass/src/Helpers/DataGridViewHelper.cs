@@ -142,7 +142,7 @@ namespace SharedClass.Helpers
                 {
                     foreach (DataGridViewColunmModel item in colunms)
                     {
-                        DataGridViewColumn col = new DataGridViewCheckBoxColumn();
+                        DataGridViewColumn col = new DataGridViewTextBoxColumn();
                         // A width of zero or less falls back to 100.
                         col.Width = item.Width <= 0 ? 100 : item.Width;
                         col.HeaderText = item.HeaderText;
@@ -300,16 +300,17 @@ namespace SharedClass.Helpers
             {
                 if(dataGridView != null && sysCode.Count > 0)
                 {
-                    // Collects codes that are not blank and match no row's key cell.
+                    // Collects row key codes that are not blank and match no code in the list.
                     List<string> noeExits = new List<string>();
-                    foreach(string item in sysCode)
+                    foreach(DataGridViewRow row in dataGridView.Rows)
                     {
+                        string item = row.Cells[keyColumn].Value.ToString();
                         if(!string.IsNullOrWhiteSpace(item))
                         {
                             bool exists = false;
-                            foreach(DataGridViewRow row in dataGridView.Rows)
+                            foreach(string code in sysCode)
                             {
-                                if(row.Cells[keyColumn].Value.ToString() == item)
+                                if(code == item)
                                 {
                                     exists = true;
                                     break;
