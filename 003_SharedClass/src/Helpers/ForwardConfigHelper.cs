@@ -262,6 +262,10 @@ namespace SharedClass.Helpers
                         // A failed send closes that socket. For TCP, the next call then sees it as
                         // not connected and reconnects.
                         Shared_StaticParams.dictClient[key].Close();
+                        if (Shared_StaticParams.dictClient[key].ProtocolType != System.Net.Sockets.ProtocolType.Tcp)
+                        {
+                            Shared_StaticParams.dictClient[key] = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, Shared_StaticParams.dictClient[key].ProtocolType);
+                        }
                         SharedPublicHelper.SaveErrorLog(ex.ToString(), "Platform");
                     }
                 }
