@@ -24,8 +24,13 @@ namespace SharedClass.Helpers
             var deleteArgs = String.Format("http delete urlacl url={0}", Quote(address));
             var addArgs = String.Format("http add urlacl url={0} user={1}", Quote(address), Quote(domain + "\\" + user));
 
-            Process.Start(new ProcessStartInfo("netsh", deleteArgs) { Verb = "runas", CreateNoWindow = true, WindowStyle = ProcessWindowStyle.Hidden, UseShellExecute = false }).WaitForExit();
-            Process.Start(new ProcessStartInfo("netsh", addArgs) { Verb = "runas", CreateNoWindow = true, WindowStyle = ProcessWindowStyle.Hidden, UseShellExecute = false }).WaitForExit();
+            Process.Start(new ProcessStartInfo("netsh", deleteArgs) { Verb = "runas", CreateNoWindow = true, WindowStyle = ProcessWindowStyle.Hidden, UseShellExecute = true }).WaitForExit();
+            using (var addProcess = Process.Start(new ProcessStartInfo("netsh", addArgs) { Verb = "runas", CreateNoWindow = true, WindowStyle = ProcessWindowStyle.Hidden, UseShellExecute = true }))
+            {
+                addProcess.WaitForExit();
+                if (addProcess.ExitCode != 0)
+                    throw new InvalidOperationException(String.Format("netsh {0} exited with code {1}", addArgs, addProcess.ExitCode));
+            }
         }
 
         private static string Quote(string value)
