@@ -480,7 +480,7 @@ namespace SharedClass.Helpers
                                             }
                                         }
                                     }
-                                    sModel.Tag = sb.ToString();
+                                    gnssModel.Tag = sb.ToString();
                                 }
                             }
 
