@@ -287,7 +287,7 @@ namespace SharedClass.Helpers
                 // parameterName goes into the pattern unescaped, so characters such as . or [ act
                 // as regex syntax. Group 0 is the whole match, so the value is the text after its
                 // colon, trimmed and still in its quotes.
-                string originalValue = match.Groups[0].Value.Split(':')[1].Trim();
+                string originalValue = match.Groups[0].Value.Split(new[] { ':' }, 2)[1].Trim();
 
                 string modifiedValue;
                 // Without isHex, only bare digit values convert, because quoted ones fail
@@ -1323,7 +1323,7 @@ namespace SharedClass.Helpers
         /// </summary>
         public static Shared_Ini Upgrade_LoadConfiguration(string folder = "")
         {
-            string filepath = string.Empty;
+            string filepath = Upgrade_GetConfigIniPath();
             if (!string.IsNullOrWhiteSpace(folder))
             {
                 filepath = Upgrade_GetConfigIniPath();
