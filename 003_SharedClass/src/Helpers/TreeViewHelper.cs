@@ -223,14 +223,18 @@ namespace SharedClass.Helpers
                    {//跟根节点回溯
                        tmpNode = curNode; // UP上级
                        curNode = curNode.Parent; //上级父节点
-                       while (curNode != null && tmpNode != curNode && tmpNode == curNode.LastNode)
+                       while (curNode != null && tmpNode != parentNode && tmpNode == curNode.LastNode)
                        {
                            tmpNode = curNode; // UP上级
                            curNode = curNode.Parent; //上级父节点
                        }
-                       if (tmpNode != curNode)
+                       if (tmpNode != parentNode)
                        {
-                           tmpNode = curNode.NextNode;
+                           tmpNode = tmpNode.NextNode;
+                       }
+                       else
+                       {
+                           tmpNode = null;
                        }
                    }
                }
