@@ -13,8 +13,8 @@ namespace ServerPlatform.ChildForms
     public partial class frmForwardConfig : TForm
     {
         /// <summary>
-        /// Row i of dgv_Config and entry i of this list describe the same target. The toggle and
-        /// delete handlers both rely on that index match.
+        /// Each row of dgv_Config carries its entry of this list in its Tag. The toggle and
+        /// delete handlers both rely on that link.
         /// </summary>
         private List<RedirectConfigModel> _SettingList;
         private int nSelectedIndex = -1;
@@ -106,7 +106,8 @@ namespace ServerPlatform.ChildForms
             for (int i = 0; i < SettingList.Count; i++)
             {
                 var model = SettingList[i];
-                this.dgv_Config.Rows.Add(model.Enable, model.Name, model.ProtocolType, model.ToIPAddress, model.ToPort);
+                int nRow = this.dgv_Config.Rows.Add(model.Enable, model.Name, model.ProtocolType, model.ToIPAddress, model.ToPort);
+                this.dgv_Config.Rows[nRow].Tag = model;
             }
             // Stops a selected row from tinting the background behind the switch image.
             this.dgv_Config.Columns[0].DefaultCellStyle.SelectionBackColor = this.dgv_Config.BackgroundColor;
@@ -162,7 +163,8 @@ namespace ServerPlatform.ChildForms
             // The list and the grid are appended together so the index match holds.
             SettingList.Add(model);
 
-            this.dgv_Config.Rows.Add(model.Enable, model.Name, model.ProtocolType, model.ToIPAddress, model.ToPort);
+            int nRow = this.dgv_Config.Rows.Add(model.Enable, model.Name, model.ProtocolType, model.ToIPAddress, model.ToPort);
+            this.dgv_Config.Rows[nRow].Tag = model;
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -217,7 +219,7 @@ namespace ServerPlatform.ChildForms
                 // toggle. Comparing lower-cased text handles both.
                 var value = row.Cells[e.ColumnIndex].Value.ToString().ToLower();
                 row.Cells[e.ColumnIndex].Value = value == "true" ? "False" : "True";
-                SettingList[rowIndex].Enable = value == "true" ? false : true;
+                ((RedirectConfigModel)row.Tag).Enable = value == "true" ? false : true;
             }
         }
         private void dgv_Config_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
@@ -289,9 +291,10 @@ namespace ServerPlatform.ChildForms
         {
             try
             {
-                // The list is trimmed first, so an out-of-range index throws before the grid
-                // changes.
-                SettingList.RemoveAt(nSelectedIndex);
+                // The row is looked up first, so an out-of-range index throws before the list or
+                // grid changes.
+                var target = this.dgv_Config.Rows[nSelectedIndex].Tag as RedirectConfigModel;
+                SettingList.Remove(target);
                 this.dgv_Config.Rows.RemoveAt(nSelectedIndex);
                 nSelectedIndex = 0;
             }
