@@ -56,7 +56,7 @@ namespace ServerPlatform.Comm
                 List<ReportModel> reportCollection = new List<ReportModel>();
                 try
                 {
-                    reportCollection = JsonConvert.DeserializeObject<List<ReportModel>>(parsedData);
+                    reportCollection = JsonConvert.DeserializeObject<List<ReportModel>>(parsed);
                 }
                 catch (Exception){}
 
