@@ -44,7 +44,12 @@ namespace ServerPlatform.Comm
             {
                 foreach (JToken item in (JArray)JsonConvert.DeserializeObject(strJson))
                 {
-                    JObject jsonObj = (JObject)item;
+                    JObject jsonObj = item as JObject;
+                    if (jsonObj == null)
+                    {
+                        treeView.Nodes.Add(new TreeNode(item.ToString()));
+                        continue;
+                    }
 
                     TreeNode treeArr = new TreeNode();
                     foreach (KeyValuePair<string, JToken> child in jsonObj)
@@ -113,7 +118,12 @@ namespace ServerPlatform.Comm
             {
                 foreach (JToken item in (JArray)JsonConvert.DeserializeObject(value))
                 {
-                    JObject jObject = (JObject)item;
+                    JObject jObject = item as JObject;
+                    if (jObject == null)
+                    {
+                        parantNode.Nodes.Add(new TreeNode(item.ToString()));
+                        continue;
+                    }
 
                     TreeNode treeArr = new TreeNode();
                     parantNode.Nodes.Add(treeArr);
