@@ -131,12 +131,11 @@ namespace ServerPlatform.Comm
 
                 XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(doc.NameTable);
                 // XPath matches elements in a default namespace only through a prefix. "ns" is
-                // therefore bound to the xmlns of Document, or of the root when Document has none,
-                // and every lookup below uses it. The file must have a Document element and one of
-                // these xmlns attributes, or these lookups throw NullReferenceException.
-                if (node1.Attributes["xmlns"] == null)
+                // therefore bound to the xmlns of Document, or to the root's namespace when there
+                // is no Document or it has no xmlns, and every lookup below uses it.
+                if (node1 == null || node1.Attributes["xmlns"] == null)
                 {
-                    xmlNamespaceManager.AddNamespace("ns", xmlElement.Attributes["xmlns"].Value);
+                    xmlNamespaceManager.AddNamespace("ns", xmlElement.NamespaceURI);
                 }
                 else
                 {
