@@ -518,7 +518,7 @@ namespace ServerPlatform.Comm
                 // empty string.
                 foreach (string text3 in jsonstr.Split(new string[] { ",\"" }, StringSplitOptions.None))
                 {
-                    string[] strArray = text3.Split(new char[] { ':' });
+                    string[] strArray = text3.Split(new char[] { ':' }, 2);
                     string str2 = strArray[0].Replace("\"", "");
                     string str3 = strArray[1].Replace("\"", "");
                     if (str3.Equals("null"))
