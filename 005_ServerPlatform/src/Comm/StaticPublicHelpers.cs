@@ -239,7 +239,7 @@ namespace ServerPlatform.Comm
             int length = 0;
             ///如果buff大于7字节，并且首字符代表短包的字符<代表3F> +或者-，dataflag 为0
             ///短包
-            if (buf.Length != 0)
+            if (buf.Length > 3)
             {
                 if (buf[0] == 0x2B || buf[0] == 0x2D)
                 {
@@ -330,6 +330,7 @@ namespace ServerPlatform.Comm
             byte[] result = null;
             if (!string.IsNullOrWhiteSpace(hex))
             {
+                hex = hex.Trim();
                 result = new byte[hex.Split(' ').Length];
 
                 int i = 0;
@@ -337,7 +338,7 @@ namespace ServerPlatform.Comm
                 {
                     // Tokens are split on single spaces and only the first byte of each token is
                     // kept, so "0A1B 2C" gives {0x0A, 0x2C}. Blank input gives null.
-                    result[i] = StringToByteArray(each)[0];
+                    result[i] = StringToByteArray(each.PadLeft(2, '0'))[0];
                     i++;
                 }
             }
@@ -452,6 +453,7 @@ namespace ServerPlatform.Comm
         /// <returns></returns>
         public static byte[] StringToByte(string str)
         {
+            str = str.Replace(" ", "");
             // An odd length is padded with a trailing '0', so "ABC" gives {0xAB, 0xC0}.
             if (str.Length % 2 != 0)
                 str = str + "0";
@@ -469,6 +471,7 @@ namespace ServerPlatform.Comm
         /// <returns></returns>
         public static byte[] StringToByteV2(string str)
         {
+            str = str.Replace(" ", "");
             if (str.Length % 2 != 0)
                 str = str + "0";
 
