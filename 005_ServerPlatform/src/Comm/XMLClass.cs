@@ -197,9 +197,9 @@ namespace ServerPlatform.Comm
                         {
                             // "TYPE_3" becomes "-3", so type fields get negative keys, separate
                             // from the positive "p3" keys. A repeated key keeps the first field.
-                            if (!dic_tempfield.ContainsKey(int.Parse(xn_pxxType.Name.Replace("p", "").Replace("TYPE_", "-").Replace("p", "").Replace("P", ""))))
+                            if (!dic_tempfield.ContainsKey(int.Parse(xn_pxxType.Name.Replace("TYPE_", "-").Replace("Type_", "-").Replace("Type", "-").Replace("p", "").Replace("P", ""))))
                             {
-                                dic_tempfield.Add(int.Parse(xn_pxxType.Name.Replace("p", "").Replace("TYPE_", "-").Replace("p", "").Replace("P", "")), fieldObj);
+                                dic_tempfield.Add(int.Parse(xn_pxxType.Name.Replace("TYPE_", "-").Replace("Type_", "-").Replace("Type", "-").Replace("p", "").Replace("P", "")), fieldObj);
                             }
                         }
                         else
