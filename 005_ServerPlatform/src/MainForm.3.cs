@@ -70,6 +70,7 @@ namespace ServerPlatform
                         catch (Exception ex)
                         {
                             PublicHelpers.SaveErrorLog(ex.ToString(), "Platform");
+                            return;
                         }
                         break;
                 }
