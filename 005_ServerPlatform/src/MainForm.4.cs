@@ -171,6 +171,10 @@ namespace ServerPlatform
                     {
                         report_group.Port = CurrentPortNumberTcp;
                     }
+                    else
+                    {
+                        continue;
+                    }
 
                     string str_ascii = string.Empty;
 
