@@ -182,6 +182,10 @@ namespace ServerPlatform
                     {
                         result.Port = CurrentPortNumberUdp;
                     }
+                    if (result == null)
+                    {
+                        continue;
+                    }
                     if (result.Report_Status == Report_Status.UNFINISHED)
                     {
                         try
@@ -383,14 +387,14 @@ namespace ServerPlatform
                     {
                         unique_id_udp = result.Unique_ID;
                     }
-                    if (string.IsNullOrWhiteSpace(unique_id))
+                    if (string.IsNullOrWhiteSpace(unique_id_udp))
                     {
                         unique_id_udp = ServerPlatform.Comm.PublicHelpers.GetUnknown(unique_id_udp);
                     }
 
-                    if (aFlag && !string.IsNullOrWhiteSpace(unique_id) && string.IsNullOrWhiteSpace(result.Unique_ID))
+                    if (aFlag && !string.IsNullOrWhiteSpace(unique_id_udp) && string.IsNullOrWhiteSpace(result.Unique_ID))
                     {
-                        result.Unique_ID = unique_id;
+                        result.Unique_ID = unique_id_udp;
                     }
                     /* Display data */
                     if (dic_uniqueid_uc_udp.ContainsKey(result.Unique_ID))
