@@ -603,12 +603,12 @@ namespace ServerPlatform
         /// <param name="uniqueID"></param>
         public void mainFormSetClearMap(string uniqueID)
         {
-            if (!string.IsNullOrWhiteSpace(unique_id))
+            if (!string.IsNullOrWhiteSpace(uniqueID))
             {
-                Cache.TxtCache.deleteCache("MAP", unique_id);
+                Cache.TxtCache.deleteCache("MAP", uniqueID);
             }
 
-            set_clear_onmap(unique_id, Net_Type.Unknown);
+            set_clear_onmap(uniqueID, Net_Type.Unknown);
         }
         #endregion
 
