@@ -155,7 +155,7 @@ namespace ServerPlatform
                                                     // entries whose Tag contains "*" while Raw contains
                                                     // "AT@". Everything else is analysed, with Parsed
                                                     // passed only when its text is not blank.
-                                                    if (singleitem.Raw.Contains("+"))
+                                                    if (singleitem.Raw != null && singleitem.Raw.Contains("+"))
                                                     {
                                                         
                                                     }
