@@ -960,7 +960,7 @@ namespace ServerPlatform.Usercontrol
                                     parsed_json = parsed_json + "]";
                                 }
                             }
-                            log_list.Add(new LogModel
+                            lock (log_list) log_list.Add(new LogModel
                             {
                                 Info = new LogInfoModel
                                 {
@@ -1199,6 +1199,7 @@ namespace ServerPlatform.Usercontrol
         {
             try
             {
+                lock (log_list)
                 if (log_list.Count > 0)
                 {
                     var message = LogHelper.SaveLogJson(log_list);
@@ -1223,6 +1224,7 @@ namespace ServerPlatform.Usercontrol
             try
             {
                 // Same flush as Closing_Save_Log, run by the five-minute timer.
+                lock (log_list)
                 if (log_list.Count > 0)
                 {
                     var message = LogHelper.SaveLogJson(log_list);
