@@ -31,9 +31,9 @@ namespace CommandUC.ChildForms
       this.InitializeComponent();
       PublicHelpers.SET_FORM_BORDER(this);
 
-      // The caller's list is kept, not copied, so every check change edits it directly, and
-      // ConfirmEvent passes back that same list.
-      this.list_selected_commands = list_commands;
+      // The caller's list is copied, so check changes edit only the copy, and
+      // ConfirmEvent passes back that copy.
+      this.list_selected_commands = new List<string>(list_commands);
       string text = string.Empty;
 
       foreach (string item_str in list_commands)
