@@ -258,7 +258,7 @@ namespace CommandUC.ChildForms
         {
             string v = CB_IO.Real_Value;
             // An empty or blank Real_Value means nothing valid is selected, so nothing is added.
-            if (string.IsNullOrWhiteSpace(v))
+            if (string.IsNullOrWhiteSpace(v) || CB_IO.SelectedItem == null)
             {
                 return;
             }
