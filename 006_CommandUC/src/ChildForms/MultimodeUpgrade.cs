@@ -205,7 +205,7 @@ namespace CommandUC.ChildForms
                 finaStr.Add(item);
             }
 
-            if (atPorts.Length == 0)
+            if (atPorts == null || atPorts.Length == 0)
             {
                 return AllPorts;
             }
@@ -1181,7 +1181,7 @@ namespace CommandUC.ChildForms
 
                 case ProcessStep.CSUB:
                     {
-                        if (dataRecv.IndexOf("ble") >= 0 || dataRecv.IndexOf("BlE") >= 0 || dataRecv.IndexOf("BLe") >= 0 || dataRecv.IndexOf("Ble") >= 0)
+                        if (dataRecv.IndexOf("ble") >= 0 || dataRecv.IndexOf("BlE") >= 0 || dataRecv.IndexOf("BLE") >= 0 || dataRecv.IndexOf("BLe") >= 0 || dataRecv.IndexOf("Ble") >= 0)
                         {
                             AddProsessInfo("VERSION:", "Done", dataRecv);
                             tbMcuVer.Text = dataRecv;
@@ -1520,6 +1520,17 @@ namespace CommandUC.ChildForms
             }
         }
 
+        private string BleLineHex(int index)
+        {
+            StringBuilder sb = new StringBuilder();
+            for (int num = 0; num < linesBLE[index].Length; num++)
+            {
+                sb.Append(linesBLE[index][num].ToString("X2"));
+            }
+            sb.Append(CRC8(linesBLE[index]).ToString("X2"));
+            return sb.ToString();
+        }
+
         private void ParseRecvData(string dataRecv)
         {
             if (fileopenble)
@@ -1594,6 +1605,7 @@ namespace CommandUC.ChildForms
 
         private void StopProcess(bool over)
         {
+            TimeOut.Stop();
 
             DisposeSerialPort();
 
@@ -1620,6 +1632,7 @@ namespace CommandUC.ChildForms
         private void StopProcess(bool over, string str)
         {
             // Unlike the one-argument overload, this one also stops sendTimer.
+            TimeOut.Stop();
             DisposeSerialPort();
             wakeupCnt = 0;
             sendCnt = 0;
@@ -1720,22 +1733,23 @@ namespace CommandUC.ChildForms
                 case ProcessStep.DOWNLOADFILE:
                     {
                         // A line with no reply within the interval is sent again under the same
-                        // cap of 50. The timer stays stopped afterwards, so further progress
-                        // depends on the device's reply.
-                        if (lines != null && curLine < lines.Length)
+                        // cap of 50, and the timer is restarted after the resend.
+                        if (fileopenble ? (linesBLE != null && curLine < linesBLE.Count) : (lines != null && curLine < lines.Length))
                         {
-                            string ll = string.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
+                            string ll = fileopenble ? string.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, BleLineHex(curLine)) : string.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
                             if (reSendCnt < 50 && spCom_SendData(ll))
                             {
                                 sendTimer.Stop();
                                 string res = string.Format("Resend data {0} times", ++reSendCnt);
 
                                 AddProsessInfo("Send data", "Doing", string.Format("Line: {0} {1}", curLine + 1,res));
+                                sendTimer.Start();
                             }
                             else
                             {
                                 pStep = ProcessStep.ERROR;
                                 errStr = "Send Fail";
+                                sendTimer.Start();
                             }
                         }
                         else
