@@ -363,6 +363,10 @@ namespace CommandUC.ChildForms
                         dic_navigation_parent.Remove(RealtimeOperation.pass_through);
                     }
                 }
+                else if (pass_thru && dic_navigation_parent != null && !dic_navigation_parent.ContainsKey(RealtimeOperation.pass_through))
+                {
+                    dic_navigation_parent.Add(RealtimeOperation.pass_through, new List<string>() { "" });
+                }
             }
             catch (Exception)
             {
@@ -400,6 +404,10 @@ namespace CommandUC.ChildForms
                         dic_navigation_parent.Remove(RealtimeOperation.pass_data);
                     }
                 }
+                else if (pass_data && dic_navigation_parent != null && !dic_navigation_parent.ContainsKey(RealtimeOperation.pass_data))
+                {
+                    dic_navigation_parent.Add(RealtimeOperation.pass_data, new List<string>() { "" });
+                }
             }
             catch (Exception)
             {
@@ -434,6 +442,10 @@ namespace CommandUC.ChildForms
                     {
                         dic_navigation_parent.Remove(RealtimeOperation.pass_canf);
                     }
+                }
+                else if (pass_canf && dic_navigation_parent != null && !dic_navigation_parent.ContainsKey(RealtimeOperation.pass_canf))
+                {
+                    dic_navigation_parent.Add(RealtimeOperation.pass_canf, new List<string>() { "" });
                 }
             }
             catch (Exception)
