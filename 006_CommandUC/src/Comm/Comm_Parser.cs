@@ -405,11 +405,12 @@ namespace CommandUC.Comm
                                     arrSentence = m_cirbuf.ReadAndAppend(iPreviousFoundStart + 3, m_arrEndPattern[0], true);
                                     if (ValidateSentence(arrSentence))
                                     {
-                                        stcSentence = new Sentence(arrSentence);
+                                        stcSentence = CreateSentence(arrSentence);
                                         m_bPrefixFound = false;
 
                                         // Seek to be in sync with NMEA/PIT messages
                                         m_cirbuf.Seek(iPreviousFoundStart + 3);
+                                        break;
                                     }
                                     else
                                     {
@@ -420,6 +421,7 @@ namespace CommandUC.Comm
                                             m_cirbuf.Seek(iPreviousFoundStart + 3);
                                             m_bPrefixFound = false;
                                             bNext = true;
+                                            break;
                                         }
                                         else
                                         {
