@@ -270,7 +270,7 @@ namespace CommandUC.Comm
             try
             {
                 string value = string.Empty;
-                string arg = string.Format("--cfgfile {1} --port {0} probe", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
+                string arg = string.Format("--cfgfile \"{1}\" --port {0} probe", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -294,7 +294,7 @@ namespace CommandUC.Comm
             {
                 string value = string.Empty;
                 //socket "--cfgfile config.ini --port 5 flasherase 0 0x400000"
-                string arg = string.Format("--skipconnect 1 --cfgfile {1} --port {0} flasherase 0 0x400000", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
+                string arg = string.Format("--skipconnect 1 --cfgfile \"{1}\" --port {0} flasherase 0 0x400000", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -319,7 +319,7 @@ namespace CommandUC.Comm
                 string value = string.Empty;
                 // USB burns a different image list (flexfile0 and flexfile1 instead of cp_system)
                 // and reads the USB config file. Init does not write to that file.
-                string arg = string.Format("--skipconnect 1 --cfgfile {1} --port {0} burnbatch --imglist bootloader system flexfile0 flexfile1", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
+                string arg = string.Format("--skipconnect 1 --cfgfile \"{1}\" --port {0} burnbatch --imglist bootloader system flexfile0 flexfile1", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -343,7 +343,7 @@ namespace CommandUC.Comm
             {
                 string value = string.Empty;
                 //socket "--cfgfile config.ini --port 5 sysreset"
-                string arg = string.Format("--skipconnect 1 --cfgfile {1} --port {0} sysreset", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
+                string arg = string.Format("--skipconnect 1 --cfgfile \"{1}\" --port {0} sysreset", portName, Get_FlashToolCLI_FilePath("config_ec618_usb.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -370,7 +370,7 @@ namespace CommandUC.Comm
                 // pkg2img reads the package path from the UART config, so Init must have written
                 // arg_pkg_path_val before this step. It has no --port because it works only on
                 // files.
-                string arg = string.Format("--cfgfile {0} pkg2img", Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
+                string arg = string.Format("--cfgfile \"{0}\" pkg2img", Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -393,7 +393,7 @@ namespace CommandUC.Comm
             try
             {
                 string value = string.Empty;
-                string arg = string.Format("--cfgfile {1} --port {0} probe", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
+                string arg = string.Format("--cfgfile \"{1}\" --port {0} probe", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -421,14 +421,14 @@ namespace CommandUC.Comm
                 if (storType == EnmStorType.ap_flash)
                 {
                     //socket "--cfgfile config.ini --port 5 flasherase 0 0x400000"
-                    arg = string.Format("--skipconnect 1 --cfgfile {1} --port {0} flasherase 0 0x400000 --stor_type \"ap_flash\"", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
+                    arg = string.Format("--skipconnect 1 --cfgfile \"{1}\" --port {0} flasherase 0 0x400000 --stor_type \"ap_flash\"", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
                 }
                 else if (storType == EnmStorType.cp_flash)
                 {
                     // The cp_flash erase covers 0x100000 (1 MiB), while ap_flash covers 0x400000.
                     // Any other storType leaves arg empty, and the tool then runs with no
                     // arguments.
-                    arg = string.Format("--skipconnect 1 --cfgfile {1} --port {0} flasherase 0 0x100000 --stor_type \"cp_flash\"", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
+                    arg = string.Format("--skipconnect 1 --cfgfile \"{1}\" --port {0} flasherase 0 0x100000 --stor_type \"cp_flash\"", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
                 }
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
@@ -452,7 +452,7 @@ namespace CommandUC.Comm
             try
             {
                 string value = string.Empty;
-                string arg = string.Format("--skipconnect 1 --cfgfile {1} --verbose 1 --port {0} burnbatch --imglist bootloader system cp_system", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
+                string arg = string.Format("--skipconnect 1 --cfgfile \"{1}\" --verbose 1 --port {0} burnbatch --imglist bootloader system cp_system", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -476,7 +476,7 @@ namespace CommandUC.Comm
             {
                 string value = string.Empty;
                 //socket "--cfgfile config.ini --port 5 sysreset"
-                string arg = string.Format("--skipconnect 1 --cfgfile {1} --port {0} sysreset", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
+                string arg = string.Format("--skipconnect 1 --cfgfile \"{1}\" --port {0} sysreset", portName, Get_FlashToolCLI_FilePath("config_ec618_uart.ini"));
                 result = ExecuteProcess(Get_FlashToolCLI_FilePath("FlashToolCLI.exe"), arg, ref value);
             }
             catch (Exception ex)
@@ -779,14 +779,14 @@ namespace CommandUC.Comm
                 // Changing into the tool root is what lets callers pass bare names such as
                 // "FlashToolCLI.exe" and "config_ec618_uart.ini" (isPath false). The relative
                 // image paths written by Init also resolve from this folder.
-                commandTexts1.Add("cd " + flashToolCLI_Root);
+                commandTexts1.Add("cd \"" + flashToolCLI_Root + "\"");
                 if (commandTexts != null && commandTexts.Count > 0)
                 {
                     commandTexts1.AddRange(commandTexts);
                 }
                 else
                 {
-                    commandTexts1.Add(cli_path + " " + arg);
+                    commandTexts1.Add("\"" + cli_path + "\" " + arg);
                 }
                 commands = commandTexts1.ToArray();
                 // Every step is judged only by the text ExeCommand returns. Any non-blank text
