@@ -1137,6 +1137,7 @@ namespace CommandUC.Comm
                         }
                         else
                         {
+                            sendTimer.Stop();
                             if (spCom_SendData(str))
                             {
                                 // This blocks the receive handler for 1 s. Lines parsed after the
@@ -1246,7 +1247,7 @@ namespace CommandUC.Comm
                     }
                     break;
                 case ProcessStep.CheckSubEdition:
-                    if (dataRecv.IndexOf("ble") >= 0 || dataRecv.IndexOf("BlE") >= 0 || dataRecv.IndexOf("BLe") >= 0 || dataRecv.IndexOf("Ble") >= 0)
+                    if (dataRecv.IndexOf("ble") >= 0 || dataRecv.IndexOf("BlE") >= 0 || dataRecv.IndexOf("BLE") >= 0 || dataRecv.IndexOf("BLe") >= 0 || dataRecv.IndexOf("Ble") >= 0)
                     {
                         AddProsessInfo("VERSION:", "Done", dataRecv);
                         tbMcuVer = dataRecv;
@@ -1338,7 +1339,7 @@ namespace CommandUC.Comm
                             // Each chunk is sent as uppercase hex, two digits per byte, followed
                             // by its CRC8 in X2 form. For example, bytes 0x01 0xAB become "01AB"
                             // plus the CRC digits. The same encoding is repeated for later lines
-                            // and for resends, and the three copies must stay identical.
+                            // and for resends, and all copies must stay identical.
                             StringBuilder strBil = new StringBuilder();
 
                             for (int i = 0; i < linesBLE[curLine].Length; i++)
@@ -1634,9 +1635,9 @@ namespace CommandUC.Comm
 
             pbProcess.Value = 0;
 
-            // A port must be selected and the baud rate must be numeric; a null SelectedItem or a
-            // non-number throws here.
-            if (OpenSerialPort(cbComList.SelectedItem.ToString(), int.Parse(cbBaudrate.SelectedItem.ToString())))
+            // With no port selected the open fails. The baud rate must be selected and numeric,
+            // or this throws here.
+            if (OpenSerialPort(Convert.ToString(cbComList.SelectedItem), int.Parse(cbBaudrate.SelectedItem.ToString())))
             {
                 pStep = ProcessStep.WakeUp;
                 AddProsessInfo("Wake up device", "Doing", "Begin");
@@ -1677,6 +1678,7 @@ namespace CommandUC.Comm
         {
             // sendTimer is not stopped here. If it is running, its next tick finds Empty and ends
             // in the default branch.
+            if (TimeOut != null) TimeOut.Stop();
             DisposeSerialPort();
             wakeupCnt = 0;
             sendCnt = 0;
@@ -1703,6 +1705,7 @@ namespace CommandUC.Comm
         /// <param name="str"></param>
         private void StopProcess(bool over, string str)
         {
+            if (TimeOut != null) TimeOut.Stop();
             DisposeSerialPort();
             wakeupCnt = 0;
             sendCnt = 0;
@@ -1732,6 +1735,21 @@ namespace CommandUC.Comm
             }
         }
 
+
+        /// <summary>
+        /// Builds the AT+BLEBIN=1 command for one chunk, in the same encoding as the parser.
+        /// </summary>
+        private string BuildBleLine(int index)
+        {
+            StringBuilder strBil = new StringBuilder();
+            for (int i = 0; i < linesBLE[index].Length; i++)
+            {
+                strBil.Append(((int)linesBLE[index][i]).ToString("X2"));
+            }
+            SharedClass.Helpers.SharedPublicHelper sphelper = new SharedClass.Helpers.SharedPublicHelper();
+            strBil.Append((sphelper.CRC8(linesBLE[index])).ToString("X2"));
+            return String.Format("AT+BLEBIN=1,{0},{1}", index + 1, strBil);
+        }
 
         private void sendTimer_Tick(object sender, EventArgs e)
         {
@@ -1792,12 +1810,12 @@ namespace CommandUC.Comm
                         }
                         break;
                     // A tick here means no acknowledgement arrived within the line interval. The
-                    // current srec line is resent against the same 50-resend budget as error
-                    // replies. The timer is not restarted after a successful resend.
+                    // current line or chunk is resent against the same 50-resend budget as error
+                    // replies. The timer is restarted after a successful resend.
                     case ProcessStep.Transmitting: //Send data error
-                        if (curLine < lines.Length)
+                        if (curLine < (fileopenble ? linesBLE.Count : lines.Length))
                         {
-                            str = String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
+                            str = fileopenble ? BuildBleLine(curLine) : String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
                             if (reSendCnt < 50)
                             {
                                 if (spCom_SendData(str))
@@ -1807,17 +1825,20 @@ namespace CommandUC.Comm
                                     reSendCnt++;
                                     sctask = string.Format(sctask, reSendCnt);
                                     AddProsessInfo("Send data", "Doing", String.Format("Line: {0} {1}", (curLine + 1), sctask));
+                                    sendTimer.Start();
                                 }
                                 else
                                 {
                                     pStep = ProcessStep.FailOrCancel;
                                     errStr = "Send Fail";
+                                    sendTimer.Start();
                                 }
                             }
                             else
                             {
                                 pStep = ProcessStep.FailOrCancel;
                                 errStr = "Send Fail";
+                                sendTimer.Start();
                             }
                         }
                         else
