@@ -179,12 +179,12 @@ namespace CommandUC.Comm
             try
             {
                 // GetCommMethod also sets the static extension used to map the console output.
-                // When a caller passes a method explicitly, that extension is left from an earlier
-                // call.
+                // It runs even when a caller passes a method explicitly.
+                EnmCommMethod fileCommMethod = GetCommMethod(filePath);
                 if (commMethod == EnmCommMethod.Unknown)
                 {
                     // Get a default value.
-                    commMethod = GetCommMethod(filePath);
+                    commMethod = fileCommMethod;
                 }
 
                 // A blank path or an unrecognised extension fails here, and the upgrader is not
