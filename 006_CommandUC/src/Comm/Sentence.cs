@@ -147,7 +147,8 @@ namespace CommandUC.Comm
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            string str = this.ToString();
+            return (str == null) ? 0 : str.GetHashCode();
         }
 
         private void m_MakeFields()
