@@ -1184,7 +1184,7 @@ namespace CommandUC.Comm
                 // the 0002 entry even when deviceType names a model tested further down.
                 // device_obj's code is consulted only when probe_obj exists with a blank
                 // Device_Type, because every device_obj test is joined by && to that condition.
-                if (deviceType == "FrameworkIoT" || (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "0001" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "0001"))
+                if (deviceType == "FRAMEWORKIOT" || (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "0001" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "0001"))
                 {
                     // The codes in these branches are read with the indexer, so
                     // dic_device_protocols must hold every one of them. Otherwise a
@@ -1204,15 +1204,15 @@ namespace CommandUC.Comm
                 {
                     tempDeviceType = SharedClass.Comm.Shared_StaticParams.dic_device_protocols["8030"];
                 }
-                else if (deviceType == "GB105CEU" && (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "8041" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "8041"))
+                else if (deviceType == "GB105CEU" || (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "8041" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "8041"))
                 {
                     tempDeviceType = SharedClass.Comm.Shared_StaticParams.dic_device_protocols["8041"];
                 }
-                else if (deviceType == "GS200CEU" && (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "8042" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "8042"))
+                else if (deviceType == "GS200CEU" || (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "8042" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "8042"))
                 {
                     tempDeviceType = SharedClass.Comm.Shared_StaticParams.dic_device_protocols["8042"];
                 }
-                else if (deviceType == "CV101LG" && (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "8101" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "8101"))
+                else if (deviceType == "CV101LG" || (StaticParams.probe_obj != null && StaticParams.probe_obj.Device_Type == "8101" || StaticParams.probe_obj != null && string.IsNullOrWhiteSpace(StaticParams.probe_obj.Device_Type) && UCStaticParams.device_obj != null && UCStaticParams.device_obj.Device_Type == "8101"))
                 {
                     tempDeviceType = SharedClass.Comm.Shared_StaticParams.dic_device_protocols["8101"];
                 }
@@ -1435,15 +1435,15 @@ namespace CommandUC.Comm
             // Blank input returns null, not an empty array.
             if (!string.IsNullOrWhiteSpace(hex))
             {
+                hex = hex.Trim();
                 int NumberChars = hex.Split(' ').Length;
                 bytes = new byte[NumberChars];
                 int i = 0;
                 foreach (string ltemp in hex.Split(' '))
                 {
                     // Only the first byte of each token is kept: "20 51 4F" gives {0x20, 0x51,
-                    // 0x4F}, while "2051" gives {0x20}. A double space produces an empty token,
-                    // whose empty array makes this index throw IndexOutOfRangeException.
-                    bytes[i] = StringToByteArray(ltemp)[0];
+                    // 0x4F}, while "2051" gives {0x20}. A one-digit token is read as "0x".
+                    bytes[i] = StringToByteArray(ltemp.PadLeft(2, '0'))[0];
                     i++;
                 }
             }
@@ -1619,6 +1619,7 @@ namespace CommandUC.Comm
                 index = ret.IndexOf(parameter, start);
                 if (index != -1)
                 {
+                    start = index + indexLength;
                     var substr = ret.Substring((index + indexLength));
                     if (!string.IsNullOrWhiteSpace(substr))
                     {
