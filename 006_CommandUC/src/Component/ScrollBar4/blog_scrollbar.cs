@@ -105,7 +105,7 @@ namespace CommandUC.Component.ScrollBar4
                         panel1.Top=0;
                 }
                 else
-                    panel1.Top += e.Location.Y - Y;
+                    panel1.Top = Math.Max(0, Math.Min(this.Height - panel1.Height, panel1.Top + e.Location.Y - Y));
             }
         }
 
@@ -148,7 +148,7 @@ namespace CommandUC.Component.ScrollBar4
             }
             else if (control_move&&IsMove==false)
             {
-                if(con!=null)
+                if(con!=null && panH > winH)
                 {
                     if (con.Top - baY1 < 0)
                     {
@@ -197,6 +197,7 @@ namespace CommandUC.Component.ScrollBar4
                     else
                         panel1.Location = new Point(panel1.Location.X, panel1.Location.Y + 10);
                 }
+                panel1.Top = Math.Max(0, Math.Min(this.Height - panel1.Height, panel1.Top));
                 if(con!=null)
                 {
                     con.Top = baY1 - ((panel1.Top- baY) * (panH - winH) / (this.Height - panel1.Height));
