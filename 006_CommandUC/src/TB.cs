@@ -291,9 +291,10 @@ namespace CommandUC
                             // include them. With -10 to +10, typing "15" keeps "1" because 15 is
                             // above 10.
                             springStr += this.Text[i].ToString();
-                            // int.Parse throws on a non-numeric or overflowing prefix. That leaves
-                            // banDo true and lands in the catch.
-                            if (springStr == "+" || springStr == "-" || (int.Parse(springStr) >= lessThan && int.Parse(springStr) <= moreThan))
+                            // A non-numeric or overflowing prefix fails to parse, so its character
+                            // is dropped.
+                            int parsedValue;
+                            if (springStr == "+" || springStr == "-" || (int.TryParse(springStr, out parsedValue) && parsedValue >= lessThan && parsedValue <= moreThan))
                             {
                                 tempStr += this.Text[i].ToString();
                                 allPass++;
