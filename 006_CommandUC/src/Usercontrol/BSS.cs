@@ -685,13 +685,13 @@ namespace CommandUC.Usercontrol
         }
 
         /// <summary>
-        /// Panel-specific defaults (02:00, device port 1, Auto) are set before the base reset runs.
+        /// Panel-specific defaults (02:00, device port at its minimum, Auto) are set before the base reset runs.
         /// </summary>
         public override void Refresh_Params()
         {
             NUD_HOUR.Value = 2;
             NUD_MINUTE.Value = 0;
-            NUD_DEVICEPORT.Value = 1;
+            NUD_DEVICEPORT.Value = NUD_DEVICEPORT.Minimum;
             RB_AUTO.Checked = true;
             base.Refresh_Params();
         }
