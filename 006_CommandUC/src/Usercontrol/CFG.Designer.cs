@@ -776,13 +776,7 @@ namespace CommandUC.Usercontrol
         {
             ItemCheckEventArgs ice = (ItemCheckEventArgs)(object)e;
             int index = ice.Index;
-            if (ice.NewValue == CheckState.Checked &&
-                (
-                (index == 0 && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(1) && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(2)) ||
-                (index == 1 && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(0) && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(2)) ||
-                (index == 2 && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(0) && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(1))
-                )
-                )
+            if (ice.NewValue == CheckState.Checked && IsOtherGnssItemsFull(index))
             {
                 ice.NewValue = CheckState.Unchecked;
             }
@@ -790,6 +784,19 @@ namespace CommandUC.Usercontrol
             {
                 this.GetCommandContext(sender, e);
             }
+        }
+
+        private bool IsOtherGnssItemsFull(int index)
+        {
+            int others = 0;
+            for (int i = 0; i < CHECKLB_GNSS_SYSTEM_MASK.Items.Count; i++)
+            {
+                if (i != index && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(i))
+                {
+                    others++;
+                }
+            }
+            return others >= 2;
         }
 
         public override string GetCommandContext(object sender, EventArgs e)
@@ -804,14 +811,15 @@ namespace CommandUC.Usercontrol
                 {
                     ItemCheckEventArgs ice = (ItemCheckEventArgs)(object)e;
                     index = ice.Index;
-                    if (!((index == 0 && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(1) && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(2)) ||
-                        (index == 1 && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(0) && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(2)) ||
-                        (index == 2 && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(0) && CHECKLB_GNSS_SYSTEM_MASK.GetItemChecked(1))
-                    ))
+                    if (!IsOtherGnssItemsFull(index))
                     {
                         if (index == 2)
                         {
                             index = 3;
+                        }
+                        else if (index == 3)
+                        {
+                            index = 4;
                         }
 
                         if (ice.NewValue == CheckState.Checked)
@@ -830,6 +838,10 @@ namespace CommandUC.Usercontrol
                     if (dicIndex == 3)
                     {
                         dicIndex = 2;
+                    }
+                    else if (dicIndex == 4)
+                    {
+                        dicIndex = 3;
                     }
 
                     if (UCStaticParams.Current_Operation_Preset != OperationPreset.Preset0)
