@@ -189,7 +189,7 @@ namespace CommandUC.Usercontrol
             this.NUD_RadioInterval.Size = new System.Drawing.Size(165, 28);
             this.NUD_RadioInterval.TabIndex = 5;
             this.NUD_RadioInterval.Value = new decimal(new int[] {
-            32,
+            3,
             0,
             0,
             0});
