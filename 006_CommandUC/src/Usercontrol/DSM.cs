@@ -123,14 +123,15 @@ namespace CommandUC.Usercontrol
                     if (i - (PublicParams.StartIndexParseCommand - 1) == 4)
                     {
                         string value = strArray[i];
-                        // A blank event field leaves the current checks as they are; only a
-                        // non-blank one clears them first.
+                        // The current checks are cleared first; a blank event field leaves
+                        // none checked.
+                        for (int j = 0; j < CLB_DSM_EventSelection.Items.Count; j++)
+                        {
+                            CLB_DSM_EventSelection.SetItemChecked(j, false);
+                        }
+                        eventSelection.Clear();
                         if (!string.IsNullOrWhiteSpace(value))
                         {
-                            for (int j = 0; j < CLB_DSM_EventSelection.Items.Count; j++)
-                            {
-                                CLB_DSM_EventSelection.SetItemChecked(j, false);
-                            }
                             string[] eventSeletions = value.Split('|');
 
                             foreach (string es in eventSeletions)
