@@ -14,12 +14,16 @@ namespace CommandUC.Usercontrol
         private int minValue;
         private int maxValue;
         private decimal lastValue;
+        private decimal initialMinimum;
+        private decimal initialMaximum;
 
         private string unitMinutes = string.Empty;
 
         public PSM()
         {
             InitializeComponent();
+            initialMinimum = NUD_WakeupInterval.Minimum;
+            initialMaximum = NUD_WakeupInterval.Maximum;
             Dic_Index_ControlObj = new Dictionary<int, ControlObj>
             {
                 { 1, new ControlObj(null, null, string.Empty)},
@@ -244,8 +248,8 @@ namespace CommandUC.Usercontrol
             else
             {
                 validValues = null;
-                minValue = (int)NUD_WakeupInterval.Minimum;
-                maxValue = (int)NUD_WakeupInterval.Maximum;
+                minValue = (int)initialMinimum;
+                maxValue = (int)initialMaximum;
             }
 
             // Minimum and Maximum are set before Value so that minValue is inside the range when
