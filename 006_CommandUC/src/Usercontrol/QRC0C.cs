@@ -54,9 +54,9 @@ namespace CommandUC.Usercontrol
 
             try
             {
-                // Options starting with "11-" are dropped only when the helper flag is set. This
+                // Options starting with "11-" are dropped only when the helper flag is not set. This
                 // runs again on every Refresh_Params.
-                if (isShowP3_11 && this.CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && this.CB_MODE.Items.Count > 0)
                 {
                     foreach (var item in CB_MODE.Items)
                     {
