@@ -64,7 +64,7 @@ namespace CommandUC.Usercontrol
 
         /// <summary>
         /// This reloads the default data IDs into list_dataids and the text box. When isShowP1_31
-        /// is true, it also drops the mode entries that start with "31-".
+        /// is false, it also drops the mode entries that start with "31-".
         /// </summary>
         private void GetUIReference()
         {
@@ -72,7 +72,7 @@ namespace CommandUC.Usercontrol
             TB_DATAID.Text=new PublicHelpers().GetDefaultDataIds(list_dataids, "13", 5);
             try
             {
-                if (isShowP1_31)
+                if (!isShowP1_31)
                 {
                     if (CB_MODE.Items.Count > 0)
                     {
