@@ -24,7 +24,7 @@ namespace CommandUC.Usercontrol
         private TB TB_DATAID;
         private List<int> list_dataids = new List<int>();
         /// <summary>
-        /// Set from FieldsHelper after InitializeComponent. When true, GetUIReference takes the
+        /// Set from FieldsHelper after InitializeComponent. When false, GetUIReference takes the
         /// "11-" items out of CB_MODE.
         /// </summary>
         private bool isShowP3_11 = true;
@@ -72,7 +72,7 @@ namespace CommandUC.Usercontrol
             // Any exception while removing mode items is caught and ignored. The default data IDs
             // are already loaded by then.
             try {
-                if (this.isShowP3_11 && (this.CB_MODE.Items.Count > 0)) {
+                if (!this.isShowP3_11 && (this.CB_MODE.Items.Count > 0)) {
                     foreach (string str in this.CB_MODE.Items) {
                         if (str.StartsWith("11-")) {
                             this.CB_MODE.Items.Remove(str);
