@@ -61,10 +61,10 @@ namespace CommandUC.Usercontrol
 
             try
             {
-                // When the flag from the constructor is set, mode entries starting with "11-" are
+                // When the flag from the constructor is not set, mode entries starting with "11-" are
                 // taken out of the list. Any exception in this block is swallowed, so the default
                 // data IDs set above stay.
-                if (isShowP3_11 && CB_MODE.Items.Count> 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count> 0)
                 {
                     foreach (string str in CB_MODE.Items)
                     {
