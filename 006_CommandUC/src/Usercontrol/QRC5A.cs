@@ -61,7 +61,7 @@ namespace CommandUC.Usercontrol
             try
             {
                 //如果要隐藏掉P3-11，则需要将3-11移除
-                if (isShowP3_11)
+                if (!isShowP3_11)
                 {
                     if (CB_MODE.Items.Count > 0)
                     {
