@@ -27,7 +27,7 @@ namespace CommandUC.Usercontrol
 
         /// <summary>
         /// Set to true before InitializeComponent, then replaced by the FieldsHelper result. While
-        /// it is true, GetUIReference removes the "11-" mode options.
+        /// it is false, GetUIReference removes the "11-" mode options.
         /// </summary>
         private bool isShowP3_11;
 
@@ -68,10 +68,10 @@ namespace CommandUC.Usercontrol
             
             try
             {
-                // The "11-" options are removed only while the flag is true, and the empty catch
+                // The "11-" options are removed only while the flag is false, and the empty catch
                 // discards any exception. After a removal, later calls from Refresh_Params find no
                 // "11-" item and change nothing.
-                if (isShowP3_11)
+                if (!isShowP3_11)
                 {
                     if (CB_MODE.Items.Count > 0)
                     {
