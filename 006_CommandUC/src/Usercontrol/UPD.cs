@@ -354,14 +354,6 @@ namespace CommandUC.Usercontrol
                     {
                         if (dic.Value != null)
                         {
-                            // Value is set while the designer range 10..60 still applies, before
-                            // Left and Right replace the bounds. A default outside 10..60 is
-                            // therefore checked against the old range.
-                            if (!string.IsNullOrWhiteSpace(dic.Value.Default) && dic.Value.Default != "0")
-                            {
-                                NUD_DOWNLOAD_TIMEOUT.Value = Convert.ToDecimal(dic.Value.Default); 
-                            }
-
                             // Zero or negative bounds from the protocol are ignored and the
                             // designer bounds are kept.
                             if (dic.Value.Left > 0)
@@ -373,6 +365,13 @@ namespace CommandUC.Usercontrol
                             {
                                 NUD_DOWNLOAD_TIMEOUT.Maximum = Convert.ToDecimal(dic.Value.Right);
                             }
+
+                            // Value is set after Left and Right replace the bounds, so the
+                            // default is checked against the protocol range.
+                            if (!string.IsNullOrWhiteSpace(dic.Value.Default) && dic.Value.Default != "0")
+                            {
+                                NUD_DOWNLOAD_TIMEOUT.Value = Convert.ToDecimal(dic.Value.Default); 
+                            }
                         }
                     }
                 }
@@ -383,8 +382,11 @@ namespace CommandUC.Usercontrol
             label4.Visible = false;
             CB_SUB_UPDATE_TYPE.Visible = false;
 
-            // This assumes the loop above added at least one update type.
-            CB_UF_UPDATE_TYPE.SelectedIndex = 0;
+            // The first update type is selected when the loop above added any.
+            if (CB_UF_UPDATE_TYPE.Items.Count > 0)
+            {
+                CB_UF_UPDATE_TYPE.SelectedIndex = 0;
+            }
             if (CB_SUB_UPDATE_TYPE.Items.Count > 0)
             {
                 CB_SUB_UPDATE_TYPE.SelectedIndex = 0;
