@@ -551,11 +551,11 @@ namespace LanmeTec.ChildForms
                     iserror = true;
                     // The connection is closed when the saved port is not open or differs from the
                     // port this event reports.
-                    if (!PortHelper.IsPortOpen(StaticParams.probe_obj.Conn_Portname))
+                    if (StaticParams.probe_obj != null && !PortHelper.IsPortOpen(StaticParams.probe_obj.Conn_Portname))
                     {
                         this.uart_connection.User_Close(false, true);
                     }
-                    if (StaticParams.probe_obj.Conn_Portname != e.Conn_Portname)
+                    if (StaticParams.probe_obj?.Conn_Portname != e.Conn_Portname)
                     {
                         this.uart_connection.User_Close(false, true);
                     }
