@@ -37,6 +37,9 @@ namespace LanmeTec.ChildForms
 
         private void UpgradeProgress_FormClosing(object sender, FormClosingEventArgs e)
         {
+            uart_connection.After_Upgrade_Event -= new UartConnection.AfterUpgradeEventHandle(uart_connection_After_Upgrade_Event);
+            uart_connection.After_Transfer_Event -= new UartConnection.AfterTransferEventHandle(uart_connection_After_Transfer_Event);
+            uart_connection.After_Connect_Event -= new UartConnection.AfterConnectEventHandle(uart_connection_After_Connect_Event);
         }
 
         /// <summary>
