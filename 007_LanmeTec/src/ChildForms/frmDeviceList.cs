@@ -519,11 +519,13 @@ namespace LanmeTec.ChildForms
 
                         var result = new OperationResult();
                         var pathlist = StringHelper.GetStringList(xmlpath);
-                        // Each CombineXML result replaces the previous one, so the success or
-                        // failure message reflects only the last file.
+                        // Every file is merged. The first failure is kept, so the message
+                        // reports success only when every file merged.
                         foreach (var path in pathlist)
                         {
-                            result = SystemConfigHelper.CombineXML(path);
+                            var pathResult = SystemConfigHelper.CombineXML(path);
+                            if (result.IsSuccess == true)
+                                result = pathResult;
                         }
 
                         //error
