@@ -70,6 +70,12 @@ namespace LanmeTec.ChildForms
 
         private void FrmHttpServer_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (httpServer != null && !BTN_START.Text.Contains("Start"))
+            {
+                httpServer.respNotice -= new MyHttpServer.respNoticeDelegate(dataHandle);
+                httpServer.customOutputHandler -= Add_RTB;
+                httpServer.Close();
+            }
             SaveLog();
         }
 
