@@ -79,9 +79,9 @@ namespace LanmeTec.Comm
                 while ((line = sr0.ReadLine()) != null)
                 {
                     // record becomes 1 once the section's CRC line has been copied. Only the lines
-                    // after it, the section's closing "}", get a comma, and only when Config1
-                    // follows.
-                    strBuilder.AppendLine(line + (record >= 1 & config1 ? "," : ""));
+                    // after it, the section's closing "}", get a comma, and only when a later
+                    // section follows.
+                    strBuilder.AppendLine(line + (record >= 1 & (config1 || config2 || config3) ? "," : ""));
                     if (!string.IsNullOrWhiteSpace(line) && line.Contains("\"CRC\":"))
                     {
                         record++;
@@ -106,7 +106,7 @@ namespace LanmeTec.Comm
                 StreamReader sr1 = new StreamReader(f1, Encoding.GetEncoding("utf-8"));
                 while ((line1 = sr1.ReadLine()) != null)
                 {
-                    strBuilder.AppendLine(line1 + (record >= 1 & config2 ? "," : ""));
+                    strBuilder.AppendLine(line1 + (record >= 1 & (config2 || config3) ? "," : ""));
                     if (!string.IsNullOrWhiteSpace(line1) && line1.Contains("\"CRC\":"))
                     {
                         record++;
@@ -234,7 +234,7 @@ namespace LanmeTec.Comm
             // ProtocolVersion is written as a bare number, "0" when no login version is known.
             // MultiModeImportFile reads it back after the ':' and compares it as a number.
             sw.WriteLine(tab + string.Format("\"ProtocolVersion\": {0},", !string.IsNullOrWhiteSpace(StaticParams.login_protocolver) ? StaticParams.login_protocolver : "0"));
-            sw.WriteLine(tab + string.Format("\"CustomVersion\": {0},", StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.CustomerCode) ? StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.CustomerCode] : "0"));
+            sw.WriteLine(tab + string.Format("\"CustomVersion\": {0},", StaticParams.probe_obj.IsNotNull() && StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains(Info_Type.CustomerCode) ? StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.CustomerCode] : "0"));
             sw.WriteLine(tab + string.Format("\"ConfigurationCommands\":{0}", "{"));
             int itemCount = 0;
             // This list is replaced in every preset case below. It stands only for a preset value
@@ -336,10 +336,8 @@ namespace LanmeTec.Comm
 
                     #region Reset index during export
 
-                    // countL counts every entry, skipped ones included, and the comma test below
-                    // is countL >= Count. Seeding it with 1 when ID 90 exists makes that test true
-                    // one entry early. So when the skipped 90 entry is the last one, the entry
-                    // before it closes the array without a trailing comma.
+                    // countL counts every entry, skipped ones included, and is seeded with 1 when
+                    // ID 90 exists. Commas follow from the entries actually written.
                     int countL = 0;
                     if (uc.Command == StaticCommandKeys.OUT)
                     {
@@ -413,6 +411,7 @@ namespace LanmeTec.Comm
                     }
                     #endregion
 
+                    string pendingEntry = null;
                     foreach (KeyValuePair<string, string> t in uc.Dic_Index_CommandContext)
                     {
                         countL++;
@@ -457,10 +456,13 @@ namespace LanmeTec.Comm
                                             //Longitude and latitude replace comma with dot
                                             strCmdContext = StaticPublicHelpers.ReplaceLongitudeLatitudeCommaToDot(strCmdContext);
                                         }
-                                        // The last entry of the array gets no comma. countL counts
-                                        // skipped entries too, so the test is against the full
-                                        // dictionary size.
-                                        sw.WriteLine(tab + tab + tab + string.Format("\"{0}\"{1}", StaticPublicHelpers.replacePwd(strCmdContext, '*'), countL >= uc.Dic_Index_CommandContext.Values.Count ? "" : ","));
+                                        // The last written entry of the array gets no comma, so
+                                        // each entry is held until the next one is known.
+                                        if (pendingEntry != null)
+                                        {
+                                            sw.WriteLine(pendingEntry + ",");
+                                        }
+                                        pendingEntry = tab + tab + tab + string.Format("\"{0}\"", StaticPublicHelpers.replacePwd(strCmdContext, '*'));
                                     }
 
                                 }
@@ -479,10 +481,18 @@ namespace LanmeTec.Comm
                                         //Longitude and latitude replace comma with dot
                                         strCmdContext = StaticPublicHelpers.ReplaceLongitudeLatitudeCommaToDot(strCmdContext);
                                     }
-                                    sw.WriteLine(tab + tab + tab + string.Format("\"{0}\"{1}", StaticPublicHelpers.replacePwd(strCmdContext, '*'), countL >= uc.Dic_Index_CommandContext.Values.Count ? "" : ","));
+                                    if (pendingEntry != null)
+                                    {
+                                        sw.WriteLine(pendingEntry + ",");
+                                    }
+                                    pendingEntry = tab + tab + tab + string.Format("\"{0}\"", StaticPublicHelpers.replacePwd(strCmdContext, '*'));
                                 }
                             }
                         }
+                    }
+                    if (pendingEntry != null)
+                    {
+                        sw.WriteLine(pendingEntry);
                     }
                     // newList still counts the QRC and _diff entries this loop leaves out.
                     // Whenever any exist, itemCount never reaches newList.Count here and the last
@@ -737,10 +747,9 @@ namespace LanmeTec.Comm
                                         {
                                             if (line.Count(ch => ch == ':') > 0)
                                             {
-                                                // Keeps only the text between the first and second
-                                                // ':', dropping a leading "KEY": label. Anything
-                                                // after a second ':' in the command is lost.
-                                                line = line.Split(':')[1].Trim();
+                                                // Drops a leading "KEY": label by keeping the text
+                                                // from the first "AT@" on.
+                                                line = line.Substring(line.IndexOf("AT@")).Trim();
                                             }
                                             section_query_str = strArr[0].Substring(strArr[0].IndexOf("@") + 1);
                                             // The command name is the text between the first '@'
@@ -887,7 +896,7 @@ namespace LanmeTec.Comm
                     {
                         if (line.Count(ch => ch == ':') > 0)
                         {
-                            line = line.Split(':')[1].Trim();
+                            line = line.Substring(line.IndexOf("AT@")).Trim();
                         }
                         string[] strArr = line.Split(',');
                         string section_query_str = strArr[0].Substring(strArr[0].IndexOf("@") + 1);
