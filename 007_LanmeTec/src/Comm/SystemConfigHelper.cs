@@ -441,7 +441,12 @@ namespace LanmeTec.Comm
                         if (fileToPath.Contains("zip"))
                         {
                             //释放
-                            ZipFile.ExtractToDirectory(path, getFilePathTemp("", ""));
+                            string tempDir = getFilePathTemp("", "");
+                            if (Directory.Exists(tempDir))
+                            {
+                                Directory.Delete(tempDir, true);
+                            }
+                            ZipFile.ExtractToDirectory(path, tempDir);
                             List<ModItem> infolist = new List<ModItem>();
                             GetFilesPath(getFilePathTemp("", ""), EnmType.FilePath, infolist);
                             if (infolist.Count > 0)
