@@ -190,7 +190,7 @@ namespace LanmeTec.Comm
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             string buffer = sp.ReadExisting();
-            recv_str = buffer;
+            recv_str += buffer;
             if (string.IsNullOrWhiteSpace(recv_str) == false)
             {
               var temp_recv = recv_str;
