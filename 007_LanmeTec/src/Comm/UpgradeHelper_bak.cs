@@ -112,7 +112,7 @@ namespace LanmeTec.Comm
             var dependentFileZipUrl = dependentFileServerUrl + "CefSharp.zip";
             // 临时文件目录
             var tempDir = rootPath + "\\temp\\CefSharp";
-            var downloadFilePath = tempDir + $"CefSharp.zip";
+            var downloadFilePath = tempDir + $"\\CefSharp.zip";
             try
             {
                 if (!File.Exists(rootPath + "\\libcef.dll") && GetInternetConStatus.Status)
@@ -140,11 +140,13 @@ namespace LanmeTec.Comm
                     catch (Exception)
                     {
                     }
+                    Directory.CreateDirectory(tempDir);
                     using (var client = new WebClient())
                     {
                         client.DownloadFile(dependentFileZipUrl, downloadFilePath);
                     }
                     System.IO.Compression.ZipFile.ExtractToDirectory(downloadFilePath, tempDir);
+                    File.Delete(downloadFilePath);
                     // 查询文件列表
                     var list = new List<ModItem>();
                     GetFilesPath(tempDir, EnmType.File, list);
