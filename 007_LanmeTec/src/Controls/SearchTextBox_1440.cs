@@ -91,8 +91,8 @@ namespace LanmeTec.Controls
         }
 
         /// <summary>
-        /// Little and Large also move the inner controls. Mediuem only restores the designer size
-        /// of 200 x 28, where the designer positions fit (text box 149 wide, clear button at
+        /// Little and Large also move the inner controls. Mediuem restores the designer size
+        /// of 200 x 28 and the designer positions (text box 149 wide, clear button at
         /// x=183). Any other value stores the size and changes nothing else.
         /// </summary>
         public void SetSearchTextBoxAutoSizeAdaptive(EnmCurrentSize currentSizeType)
@@ -111,6 +111,8 @@ namespace LanmeTec.Controls
                     break;
                 case EnmCurrentSize.Mediuem:
                     this.Size = new Size(200, 28);
+                    this.TB_SEARCH.Size = new Size(149, 22);
+                    this.BTN_CLEAR.Location = new Point(183, 8);
                     break;
                 case EnmCurrentSize.Large:
                     this.Size = new Size(255, 28);
