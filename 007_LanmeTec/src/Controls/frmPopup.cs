@@ -48,17 +48,28 @@ namespace LanmeTec.Controls
             // stopping point. It stops once Top is one pixel above workingArea.Height - Height.
             Thread bgThread = new Thread(() =>
             {
-                while (this.Top >= (workingArea.Height - this.Height))
+                bool rising = true;
+                while (rising)
                 {
-                    this.Invoke(new MethodInvoker(() => {
-                        this.Top = this.Top - 1;
-                        System.Threading.Thread.Sleep(1);
-                        Application.DoEvents();
-                    }));
+                    try
+                    {
+                        this.Invoke(new MethodInvoker(() => {
+                            rising = !this.IsDisposed && this.Top >= (workingArea.Height - this.Height);
+                            if (rising)
+                            {
+                                this.Top = this.Top - 1;
+                                System.Threading.Thread.Sleep(1);
+                                Application.DoEvents();
+                            }
+                        }));
+                    }
+                    catch (ObjectDisposedException) { rising = false; }
+                    catch (InvalidOperationException) { rising = false; }
                 }
             });
+            bgThread.IsBackground = true;
 
-            bgThread.Start();
+            this.Shown += (s, e) => bgThread.Start();
 
             this.Load += new EventHandler(frmPopup_Load);
             this.FormClosing += frmPopup_FormClosing;
@@ -212,22 +223,20 @@ namespace LanmeTec.Controls
         }
 
         /// <summary>
-        /// Runs at the Timer default interval. The countdown restarts from 7 only when the pointer
-        /// is both left of and above the window's top-left corner, a stricter test than the one
+        /// Runs at the Timer default interval. The countdown restarts from 7 once the pointer
+        /// is left of or above the window's top-left corner, the reverse of the test
         /// that started hovering.
         /// </summary>
         private void timer2_Tick(object sender,EventArgs e)
         {
             timer1.Enabled = false;
             this.Opacity = 1d;
-            if (System.Windows.Forms.Control.MousePosition.X < this.Location.X)
+            if (System.Windows.Forms.Control.MousePosition.X < this.Location.X
+                || System.Windows.Forms.Control.MousePosition.Y < this.Location.Y)
             {
-                if (System.Windows.Forms.Control.MousePosition.Y < this.Location.Y)
-                {
-                    seconds = 7;
-                    timer1.Enabled = true;
-                    timer2.Enabled = false;
-                }
+                seconds = 7;
+                timer1.Enabled = true;
+                timer2.Enabled = false;
             }
         }
 
