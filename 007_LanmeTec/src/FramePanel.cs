@@ -146,7 +146,8 @@ namespace LanmeTec
             FormPath = GetRoundedRectPath(rect, 8);
             Pen pen = new Pen(color, 1);
             g.DrawPath(pen, FormPath);
-            g.Dispose();
+            pen.Dispose();
+            FormPath.Dispose();
         }
         #endregion
 
