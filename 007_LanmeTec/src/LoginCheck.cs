@@ -6,8 +6,8 @@ namespace LanmeTec
 {
 
     /// <summary>
-    /// Device-type confirmation dialog. Yes and No both only close the form, and neither sets
-    /// DialogResult in this class.
+    /// Device-type confirmation dialog. Yes and No set DialogResult to Yes or No respectively
+    /// and then close the form.
     /// </summary>
     public class LoginCheck : Form
     {
@@ -35,10 +35,12 @@ namespace LanmeTec
         }
         private void BTN_NO_Click(object sender, System.EventArgs e)
         {
+            this.DialogResult = DialogResult.No;
             this.Close();
         }
         private void BTN_OK_Click(object sender, System.EventArgs e)
         {
+            this.DialogResult = DialogResult.Yes;
             this.Close();
         }
         private void Add_OpaqueLayer(Form control)
