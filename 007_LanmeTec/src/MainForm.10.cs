@@ -100,14 +100,14 @@ namespace LanmeTec
             {
                 if (item is FlowLayoutPanel && item.Name == FlpName)
                 {
-                    if (item.Controls.Find(LabelName, true).Length > 0)
+                    if (!string.IsNullOrEmpty(LabelName) && item.Controls.Find(LabelName, true).Length > 0)
                     {
                         Label label = (item.Controls.Find(LabelName, true))[0] as Label;
                         label.BackColor = Color.FromArgb(232, 237, 242);
                         label.ForeColor = Color.FromArgb(22, 77, 120);
                         label.Font = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSansMedium), label.Font.Size);
                     }
-                    if (item.Controls.Find(PanelName, true).Length <= 0) break;
+                    if (string.IsNullOrEmpty(PanelName) || item.Controls.Find(PanelName, true).Length <= 0) break;
                     Panel panel = (item.Controls.Find(PanelName, true))[0] as Panel;
                     panel.BackColor = Color.FromArgb(232, 237, 242);
                     break;
