@@ -102,7 +102,7 @@ namespace LanmeTec
                         {
                             remoteProjectModel = UpgradeHelper.GetRemoteProjectInfo("", "");
                         }
-                        if (!string.IsNullOrWhiteSpace(remoteProjectModel.SpecPath))
+                        if (remoteProjectModel != null && !string.IsNullOrWhiteSpace(remoteProjectModel.SpecPath))
                         {
                             StaticPublicHelpers.ProcessStart(remoteProjectModel.SpecPath);
                         }
@@ -121,7 +121,7 @@ namespace LanmeTec
                         {
                             remoteProjectModel = UpgradeHelper.GetRemoteProjectInfo("", "");
                         }
-                        if (!string.IsNullOrWhiteSpace(remoteProjectModel.QuickStartPath))
+                        if (remoteProjectModel != null && !string.IsNullOrWhiteSpace(remoteProjectModel.QuickStartPath))
                         {
                             StaticPublicHelpers.ProcessStart(remoteProjectModel.QuickStartPath);
                         }
@@ -141,7 +141,7 @@ namespace LanmeTec
                             remoteProjectModel = UpgradeHelper.GetRemoteProjectInfo("", "");
                         }
 
-                        if (!string.IsNullOrWhiteSpace(remoteProjectModel.UserManualPath))
+                        if (remoteProjectModel != null && !string.IsNullOrWhiteSpace(remoteProjectModel.UserManualPath))
                         {
                             StaticPublicHelpers.ProcessStart(remoteProjectModel.UserManualPath);
                         }
