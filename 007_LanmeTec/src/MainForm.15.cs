@@ -272,11 +272,11 @@ namespace LanmeTec
                                                     // giving AT@A=1.
                                                     int itemReadLineStartCount = itemReadLine3.IndexOf("AT@");
                                                     int itemReadLineEndCount = itemReadLine3.IndexOf("$") - itemReadLine3.IndexOf("AT@");
-                                                    // For a line starting with AT@CMD, the length runs
-                                                    // to the last "$" of the whole line, so any "$"
-                                                    // inside the payload is kept.
-                                                    if (read_line.StartsWith("AT@CMD")) {
-                                                        itemReadLineEndCount = read_line.LastIndexOf("$") - read_line.IndexOf("AT@");
+                                                    // For an AT@CMD command, quoted or not, the length
+                                                    // runs to the last "$" of the command text, so any
+                                                    // "$" inside the payload is kept.
+                                                    if (itemReadLine3.Substring(itemReadLineStartCount).StartsWith("AT@CMD")) {
+                                                        itemReadLineEndCount = itemReadLine3.LastIndexOf("$") - itemReadLineStartCount;
                                                     }
                                                     itemReadLine3 = itemReadLine3.Substring(itemReadLineStartCount, itemReadLineEndCount);
                                                     // SETPOWER lines are neither parsed nor reported as
