@@ -74,13 +74,14 @@ namespace LanmeTec
                             }
                         }
 
+                        xml_path = string.Empty;
 
                         foreach (var item in lstfiles)
                         {
                             var filename = Path.GetFileNameWithoutExtension(item);
                             if (!String.IsNullOrWhiteSpace(item))
                             {
-                                if (item.Contains("_A"))
+                                if (item.Contains("_A") && filename.Split('_').Length > 3)
                                 {
                                     // Names with "_A" need at least four underscore fields;
                                     // otherwise the text after the last underscore of the path, up
@@ -147,8 +148,8 @@ namespace LanmeTec
                             xml_path = item;
                             break;
                         }
-                        // xml_path is a field and is not cleared before the search, so the
-                        // fallback pass runs only while it is still empty.
+                        // xml_path is cleared before the search, so the fallback pass runs
+                        // only when the first pass found no file.
                         if (string.IsNullOrEmpty(xml_path))
                         {
                             foreach (var item in lstfiles)
@@ -156,7 +157,7 @@ namespace LanmeTec
                                 var filename = Path.GetFileNameWithoutExtension(item);
                                 if (!String.IsNullOrWhiteSpace(item))
                                 {
-                                    if (item.Contains("_A"))
+                                    if (item.Contains("_A") && filename.Split('_').Length > 3)
                                     {
                                         config_version = filename.Split('_')[3];
                                     }
