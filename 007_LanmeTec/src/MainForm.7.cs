@@ -267,8 +267,8 @@ namespace LanmeTec
                     mainmenu_strip.SetAutoSizeAdaptive(defaultCurrentSizeType);
 
                     // supportedConfigs steers both Read All and Send All onto the config-set path
-                    // when it is above zero. device_obj must be set after the wizard closes.
-                    supportedConfigs = UCStaticParams.device_obj.Config_Obj.Dic_Sets.Count();
+                    // when it is above zero. It is zero when device_obj is not set after the wizard closes.
+                    supportedConfigs = UCStaticParams.device_obj == null ? 0 : UCStaticParams.device_obj.Config_Obj.Dic_Sets.Count();
                     setCurrRunningConfigTips();
 
                     CommandUC.Comm.StaticPublicHelpers.SynchronizationCommandDisplaysPassword(CommandUC.UCStaticParams.Device_Password);
