@@ -464,7 +464,7 @@ namespace LanmeTec
                 // returned by list_navigations_keyword.
                 matchedList = matchedList.Distinct().ToList();
             }
-            if (matchedList != null && matchedList.Count > 0)
+            if (matchedList != null)
             {
                 FlowLayoutPanel flp = new FlowLayoutPanel();
                 // Rows are appended to the panel created by LeftPanelControlSearch_Click. If none
@@ -504,6 +504,11 @@ namespace LanmeTec
                 // normal size with 3 matches it is 60 * 4 = 240.
                 defaultTotalHeight += defaultHeight;
 
+                // Rows from an earlier query are removed so only the search box row remains.
+                while (flp.Controls.Count > 1)
+                {
+                    flp.Controls[flp.Controls.Count - 1].Dispose();
+                }
 
                 foreach (string item in matchedList)
                 {
