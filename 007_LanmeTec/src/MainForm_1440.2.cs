@@ -132,16 +132,25 @@ namespace LanmeTec
             CommandUC.UCStaticParams.LinkCommandClickEvent += StaticParam_LinkCommandClickEvent;
             CommandUC.UCStaticParams.UCClickEvent += UCStaticParams_UCClickEvent;
 
-            // getModeBind_2 builds preset 1 at once on the UI thread. FuncMode1, 3 and 4 build the
-            // other presets about 1.7 s later through BeginInvoke, so those pages may fill in
-            // after Shown has run.
+            // getModeBind_2 builds preset 1 at once on the UI thread. With auto-read on a connected
+            // device, presets 2 and 3 are also built at once so Shown can read them. Otherwise
+            // FuncMode3 and 4, like FuncMode1, build them about 1.7 s later through BeginInvoke,
+            // so those pages may fill in after Shown has run.
             supportedConfigs = CommandUC.UCStaticParams.device_obj.Config_Obj.Dic_Sets.Count();
             if (supportedConfigs > 0)
             {
                 getModeBind_2();
                 FuncMode1();
-                FuncMode3();
-                FuncMode4();
+                if (CommandUC.Comm.StaticParams.is_autoread_enabled && CommandUC.Comm.StaticParams.login_mode == LoginMode.Connected)
+                {
+                    getModeBind_3();
+                    getModeBind_4();
+                }
+                else
+                {
+                    FuncMode3();
+                    FuncMode4();
+                }
             }
             else
             {
