@@ -263,8 +263,7 @@ namespace LanmeTec
                                 UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.PowerOnModePreset)].Location);
 
                             UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(
-                                StaticPublicHelpers.GetUcPresetKey(
-                                    "BSS", OperationPreset.PowerOnModePreset), OperationPreset.PowerOnModePreset)].Parent = null;
+                                "BSS", OperationPreset.PowerOnModePreset)].Parent = null;
                         }
 
                         if (UCStaticParams.dic_command_uc_4.Keys.Contains(StaticPublicHelpers.GetUcPresetKey(
