@@ -201,15 +201,15 @@ namespace LanmeTec
             UCStaticParams.LinkCommandClickEvent += StaticParam_LinkCommandClickEvent;
             UCStaticParams.UCClickEvent += UCStaticParams_UCClickEvent;           
             supportedConfigs = UCStaticParams.device_obj.Config_Obj.Dic_Sets.Count();         
-            // Set 2's pages are built synchronously. Sets 1, 3 and 4 are built about 1.7 s later
-            // through FuncMode1/3/4. With no sets in the file, only sets 1 and 2 are built and the
+            // The pages of sets 2, 3 and 4 are built synchronously. Set 1 is built about 1.7 s
+            // later through FuncMode1. With no sets in the file, only sets 1 and 2 are built and the
             // set selector is hidden.
             if (supportedConfigs > 0)
             {
                 getModeBind_2();
                 FuncMode1();
-                FuncMode3();
-                FuncMode4();
+                getModeBind_3();
+                getModeBind_4();
             }
             else
             {
