@@ -188,7 +188,7 @@ namespace LanmeTec
                             this.dic_wizardcontrols_parent_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal), ((Control)UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal)]).Parent);
                             this.dic_wizardcontrols_size_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal), ((Control)UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal)]).Size);
                             this.dic_wizardcontrols_point_4.Add(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal), ((Control)UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal)]).Location);
-                            ((Control)UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey(StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal), OperationPreset.read_setting, OperationPresetType.normal)]).Parent = null;
+                            ((Control)UCStaticParams.dic_command_uc_4[StaticPublicHelpers.GetUcPresetKey("BSS", OperationPreset.read_setting, OperationPresetType.normal)]).Parent = null;
                         }
                         // The location saved for each panel belongs to the container saved
                         // alongside it. Restoring the location into a different container would
