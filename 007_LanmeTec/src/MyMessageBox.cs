@@ -49,6 +49,12 @@ namespace LanmeTec
                 else
                 {
                     var res = SharedPublicHelper.ResultCauseTitle(resultCause);
+                    var text = "Command Sent fail" + (!string.IsNullOrWhiteSpace(res) ? ", " + res : res);
+                    if (!string.IsNullOrWhiteSpace(messages))
+                    {
+                        text += Environment.NewLine + messages;
+                    }
+                    this.label1.Text = text;
                     this.pictureBox1.Image = global::LanmeTec.Properties.Resources.Message_Failed;
                     this.pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;
                 }
