@@ -375,7 +375,7 @@ namespace LanmeTec
                             foreach (KeyValuePair<int,FieldDefineClass> kvp in device.Protocol_Obj.Dic_Commands_IdxDetails[key])
                             {
                                 // update the existed FieldDefineClass
-                                if (device.Protocol_Obj.Dic_Commands_IdxDetails[xn_current.Name].ContainsKey(kvp.Key))
+                                if (device.Protocol_Obj.Dic_Commands_IdxDetails.ContainsKey(xn_current.Name) && device.Protocol_Obj.Dic_Commands_IdxDetails[xn_current.Name].ContainsKey(kvp.Key))
                                 {
                                     device.Protocol_Obj.Dic_Commands_IdxDetails[xn_current.Name][kvp.Key] = kvp.Value;
                                 }
@@ -426,7 +426,7 @@ namespace LanmeTec
                                 foreach (KeyValuePair<int, FieldDefineClass> kvp in device.Protocol_Obj.Dic_Reports_IdxDetails[key])
                                 {
                                     // update the existed FieldDefineClass
-                                    if (device.Protocol_Obj.Dic_Reports_IdxDetails[newName].ContainsKey(kvp.Key))
+                                    if (device.Protocol_Obj.Dic_Reports_IdxDetails.ContainsKey(newName) && device.Protocol_Obj.Dic_Reports_IdxDetails[newName].ContainsKey(kvp.Key))
                                     {
                                         device.Protocol_Obj.Dic_Reports_IdxDetails[newName][kvp.Key] = kvp.Value;
                                     }
