@@ -19,6 +19,9 @@ namespace LanmeTec
         {
             InitializeComponent();
 
+            SetIsVisible(menu_type);
+            Load += (object sender, EventArgs e) => SetHeight();
+
             // The same rounded-corner helper is attached whatever screen size is applied later.
             Paint += PublicHelpers.PAN_ROUNDED_CORNERS_1050_Paint;
 
