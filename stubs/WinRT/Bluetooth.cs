@@ -75,5 +75,7 @@ namespace Windows.Devices.Bluetooth.Advertisement
                 RawSignalStrengthInDBm = -60
             }));
         }
+
+        public void Stop() { }
     }
 }

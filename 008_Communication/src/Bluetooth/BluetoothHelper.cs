@@ -21,6 +21,7 @@ namespace Communication.Bluetooth
     public partial class BluetoothHelper
     {
         private DeviceWatcher deviceWatcher;
+        private BluetoothLEAdvertisementWatcher bleAdWatcher = null;
         private ListViewColumnSorter lvwColumnSorter;
         private BluetoothLEDevice ble_Device = null;
         private BluetoothLEDevice last_ble_Device = null;
@@ -225,13 +226,19 @@ namespace Communication.Bluetooth
         }
         private void StartBleAdvertisementWatcher()
         {
+            if (bleAdWatcher != null)
+            {
+                bleAdWatcher.Received -= Watcher_Received;
+                bleAdWatcher.Stop();
+            }
             BluetoothLEAdvertisementWatcher BleAdWatcher = new BluetoothLEAdvertisementWatcher();
+            bleAdWatcher = BleAdWatcher;
             BleAdWatcher.Received += Watcher_Received;
             BleAdWatcher.Start();
         }
         private void Watcher_Received(BluetoothLEAdvertisementWatcher sender, BluetoothLEAdvertisementReceivedEventArgs args)
         {
-            string bleaddr = args.BluetoothAddress.ToString("x");
+            string bleaddr = args.BluetoothAddress.ToString("x12");
             // The address is printed as lowercase hex and then split into two-character groups
             // joined by colons; for example, 0x1234abcd56ef becomes "12:34:ab:cd:56:ef". The (?!$)
             // keeps the split from adding an empty piece at the end. Items are matched by Contains
@@ -397,7 +404,9 @@ namespace Communication.Bluetooth
             {
                 try
                 {
-                    log("Disconnecting device " + ble_Device.Name + " (" + ble_Device.DeviceId + ")");          
+                    string name = ble_Device.Name;
+                    string deviceId = ble_Device.DeviceId;
+                    log("Disconnecting device " + name + " (" + deviceId + ")");          
                     ble_Device.Dispose();
                     lab_connection.Invoke(new Action(() =>
                     {
@@ -405,7 +414,7 @@ namespace Communication.Bluetooth
                         lab_connection.ForeColor = Color.White;
                         lab_connection.Text = "Disconnected";
                     }));                                        
-                    log("Device " + ble_Device.Name + " (" + ble_Device.DeviceId + ") disconnected");
+                    log("Device " + name + " (" + deviceId + ") disconnected");
                     ble_Device = null;
                 }
                 catch (Exception e)
