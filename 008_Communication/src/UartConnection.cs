@@ -626,8 +626,8 @@ namespace Communication
 
         /// <summary>
         /// Walks the baud list until the device answers, leaving the port open on success for later
-        /// commands. The port is reopened only when it is closed, so a port left open by a failed
-        /// read is reused as it is on the next pass.
+        /// commands. A failed read closes the port, so the next pass reopens it at the next baud
+        /// rate.
         /// </summary>
         private void fun_connect(Object obj)
         {
@@ -658,6 +658,10 @@ namespace Communication
                         // The baud rate recorded is the list entry for the pass that succeeded.
                         arge.Conn_Baudrate = StaticReference.list_baud[i];
                         break;
+                    }
+                    else if (arge.Conn_Status == Command_Status.Command_Fail || arge.Conn_Status == Command_Status.Parameter_Error)
+                    {
+                        sp_close(false, true);
                     }
                 }
             }
@@ -885,9 +889,12 @@ namespace Communication
                             catch (Exception ex)
                             {
                             }
-                            command_type = current_command.command_type;
-                            single_shown_command = current_command.shown_command;
-                            list_failedit.Add(current_command.shown_command);
+                            if (current_command != null)
+                            {
+                                command_type = current_command.command_type;
+                                single_shown_command = current_command.shown_command;
+                                list_failedit.Add(current_command.shown_command);
+                            }
 
                             // Leaves the step loop and reports the run with Command_Result false.
                             break;
@@ -3769,8 +3776,8 @@ namespace Communication
             transfer_ota_file_header_len = 0;
             try
             {
-                // Same header check as Upgrade. A removed header shortens the buffer, but
-                // transfer_file_length still holds the original size.
+                // Same header check as Upgrade. A removed header shortens the buffer, and
+                // transfer_file_length follows the shortened size.
                 int count = Array.IndexOf<byte>(transfer_file_buf, 0x7D);
                 if (count != -1)
                 {
@@ -3787,6 +3794,7 @@ namespace Communication
                             int count1 = transfer_file_buf.Length - index;
                             Array.Copy(transfer_file_buf, index, transfer_file_buf, 0, count1);
                             Array.Resize<byte>(ref transfer_file_buf, count1);
+                            transfer_file_length = count1;
                         }
                     }
                 }
@@ -4281,6 +4289,7 @@ namespace Communication
                         apk_upgrade_arge.Progress_Value = 100;
                         apk_upgrade_arge.Error_Message = "Success";
                         apk_upgrade_arge.Tip_Message = "Success";
+                        send_apk_upgrade_event();
                     }
                     else
                     {
