@@ -46,7 +46,7 @@ namespace CommandUC.Usercontrol
 
             try
             {
-                if (isShowP3_11 && this.CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && this.CB_MODE.Items.Count > 0)
                 {
                     foreach (string el in this.CB_MODE.Items)
                     {

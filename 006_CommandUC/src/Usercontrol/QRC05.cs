@@ -55,7 +55,7 @@ namespace CommandUC.Usercontrol
             // leaves them in place. Errors here are ignored.
             try
             {
-                if (isShowP3_11)
+                if (!isShowP3_11)
                 {
                     if (CB_MODE.Items.Count > 0)
                     {

@@ -60,7 +60,7 @@ namespace CommandUC.Usercontrol
 				// When isShowP3_11 is set, entries starting with "11-" are taken out of CB_MODE.
 				// Refresh_Params calls this method too, so the removal is applied again on every
 				// refresh.
-				if (this.isShowP3_11 && this.CB_MODE.Items.Count > 0)
+				if (!this.isShowP3_11 && this.CB_MODE.Items.Count > 0)
 				{
 					foreach (object obj in this.CB_MODE.Items)
 					{

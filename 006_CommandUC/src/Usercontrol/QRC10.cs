@@ -56,7 +56,7 @@ namespace CommandUC.Usercontrol
             {
                 // When isShowP3_11 is true, modes whose text starts with "11-" are removed. Any
                 // exception in this step is ignored.
-                if (isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string p3_11 in CB_MODE.Items)
                     {

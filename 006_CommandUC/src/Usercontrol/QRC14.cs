@@ -45,7 +45,7 @@ namespace CommandUC.Usercontrol {
 
             try
             {
-                if (isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string chk in CB_MODE.Items)
                     {

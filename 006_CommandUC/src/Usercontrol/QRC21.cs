@@ -77,7 +77,7 @@ namespace CommandUC.Usercontrol
             {
                 // When the flag is true, every mode starting with "11-" is removed, such as
                 // "11-Enable Report (Location first)". Once removed, it stays out on later calls.
-                if (isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string item in CB_MODE.Items)
                     {

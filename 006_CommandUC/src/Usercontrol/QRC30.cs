@@ -78,7 +78,7 @@ namespace CommandUC.Usercontrol
             // the mode list is not changed.
             try
             {
-                if (isShowP3_11)
+                if (!isShowP3_11)
                 {
                     if (CB_MODE.Items.Count > 0)
                     {

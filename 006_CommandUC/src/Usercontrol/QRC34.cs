@@ -76,7 +76,7 @@ namespace CommandUC.Usercontrol
             try
             {
                 // When the flag is true, mode items starting with "11-" are taken out of the list.
-                if (isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string s in CB_MODE.Items)
                     {

@@ -72,7 +72,7 @@ namespace CommandUC.Usercontrol
             {
                 // Mode entries starting with "11-" are removed only when the helper result is
                 // true. Any exception here is swallowed, so the refresh goes on.
-                if (isShowP3_11 && this.CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && this.CB_MODE.Items.Count > 0)
                 {
                     foreach (var mode in this.CB_MODE.Items)
                     {

@@ -55,7 +55,7 @@ namespace CommandUC.Usercontrol
 			try
 			{
 				// 当版本号≥3.11时，隐藏“11-Enable Report (Location first)”
-				if (isShowP3_11 && CB_MODE.Items.Count > 0)
+				if (!isShowP3_11 && CB_MODE.Items.Count > 0)
 				{
 					// This runs again on every Refresh_Params. Nothing re-adds the "11-" entry, so
 					// once removed it stays gone.

@@ -62,7 +62,7 @@ namespace CommandUC.Usercontrol
             try
             {
                 //P3_10隐藏新增项
-                if (isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string mode in CB_MODE.Items)
                     {

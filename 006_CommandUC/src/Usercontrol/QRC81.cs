@@ -67,7 +67,7 @@ namespace CommandUC.Usercontrol
             TB_DATAID.Text = new PublicHelpers().GetDefaultDataIds(list_dataids, "81", 5);
             try
             {
-                if (isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string item in CB_MODE.Items)
                     {

@@ -61,7 +61,7 @@ namespace CommandUC.Usercontrol
             {
                 // When the helper returns true, the "11-" mode option is taken out. Any exception
                 // here is ignored, so loading the panel carries on.
-                if (isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string item in CB_MODE.Items)
                     {

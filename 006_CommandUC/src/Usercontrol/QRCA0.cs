@@ -117,7 +117,7 @@ namespace CommandUC.Usercontrol
             {
                 // Only "11-" mode entries are dropped, and only when the flag is set. Any
                 // exception is swallowed, so the data-ID defaults set above stay in place.
-                if (isShowP3_11 && this.CB_MODE.Items.Count > 0)
+                if (!isShowP3_11 && this.CB_MODE.Items.Count > 0)
                 {
                     foreach (string childObj in this.CB_MODE.Items)
                     {

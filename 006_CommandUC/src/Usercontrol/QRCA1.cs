@@ -50,7 +50,7 @@ namespace CommandUC.Usercontrol
 
             try
             {
-                if (this.isShowP3_11 && CB_MODE.Items.Count > 0)
+                if (!this.isShowP3_11 && CB_MODE.Items.Count > 0)
                 {
                     foreach (string item in CB_MODE.Items)
                     {
