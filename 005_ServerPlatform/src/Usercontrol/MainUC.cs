@@ -154,7 +154,7 @@ namespace ServerPlatform.Usercontrol
             }
             if (issavelog)
             {
-                log_list.Add(new LogModel
+                lock (log_list) log_list.Add(new LogModel
                 {
                     Info = new LogInfoModel { IMEI = unique_id, Port = port },
                     Logs = new List<LogsInfoModel> { new LogsInfoModel { Tag = string.Format("***{0}   Bytes:{1}   [{2}]   [{3}]***", type, len, time, addr), Raw = textsave, DataGridViewRow = row } }
@@ -173,6 +173,7 @@ namespace ServerPlatform.Usercontrol
         {
             try
             {
+                lock (log_list)
                 if (log_list.Count > 0)
                 {
                     LogHelper.SaveLogExcelAppend(log_list.ToList());
