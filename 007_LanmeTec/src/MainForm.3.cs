@@ -76,10 +76,10 @@ namespace LanmeTec {
                     if (!string.IsNullOrWhiteSpace(fileName)) {
                         // protocol_type is set before the version filter, so after both passes it
                         // holds the value from the last file examined. The mismatch check after
-                        // the passes relies on that. Names containing "_A" need at least four
-                        // underscore-separated parts. Otherwise the text after the last
+                        // the passes relies on that. Names containing "_A" with at least four
+                        // underscore-separated parts give the fourth. Otherwise the text after the last
                         // underscore, up to the first dot, is used: "X_Y_Z_V12.xml" gives "V12".
-                        if (fileName.Contains("_A")) {
+                        if (fileName.Contains("_A") && temp.Split('_').Length > 3) {
                             protocol_type = temp.Split('_')[3];
                         } else {
                             string _protocol_type = fileName.Split('_').LastOrDefault();
@@ -131,7 +131,7 @@ namespace LanmeTec {
                     foreach (string fileName in filenames) {
                         string temp = System.IO.Path.GetFileNameWithoutExtension(fileName);
                         if (!string.IsNullOrWhiteSpace(fileName)) {
-                            if (fileName.Contains("_A")) {
+                            if (fileName.Contains("_A") && temp.Split('_').Length > 3) {
                                 protocol_type = temp.Split('_')[3];
                             } else {
                                 string _protocol_type = fileName.Split('_').LastOrDefault();
