@@ -400,7 +400,7 @@ namespace LanmeTec
                                     string itemfilename = Path.GetFileNameWithoutExtension(itemfile);
                                     if (!string.IsNullOrWhiteSpace(itemfile))
                                     {
-                                        if (itemfile.Contains("_A"))
+                                        if (itemfile.Contains("_A") && itemfilename.Split('_').Length > 3)
                                         {
                                             string config_curversion_str = itemfilename.Split('_')[3];
                                         }
@@ -481,7 +481,7 @@ namespace LanmeTec
                                         string itemfilename = Path.GetFileNameWithoutExtension(itemfile);
                                         if (!string.IsNullOrWhiteSpace(itemfile))
                                         {
-                                            if (itemfile.Contains("_A"))
+                                            if (itemfile.Contains("_A") && itemfilename.Split('_').Length > 3)
                                             {
                                                 string config_curversion_str = itemfilename.Split('_')[3];
                                             }
