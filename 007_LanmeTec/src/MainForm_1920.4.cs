@@ -547,7 +547,7 @@ namespace LanmeTec
                     Is_PORT_STATUS_OPERATION();
                     mainmenu_strip.Set_Offline_Display(true, 150);
                     // supportedConfigs is the number of entries in the device's Dic_Sets.
-                    supportedConfigs = UCStaticParams.device_obj.Config_Obj.Dic_Sets.Count();
+                    supportedConfigs = UCStaticParams.device_obj == null ? 0 : UCStaticParams.device_obj.Config_Obj.Dic_Sets.Count();
                     setCurrRunningConfigTips();
                     StaticPublicHelpers.SynchronizationCommandDisplaysPassword(UCStaticParams.Device_Password);
                 };
