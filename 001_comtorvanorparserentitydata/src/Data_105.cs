@@ -14,7 +14,7 @@ namespace com.torvanor.parser.entity.data
 		public java.lang.Integer Status;
 
 		[JSONField(ordinal=3)]
-		public java.lang.Integer Radius;
+		public java.lang.Long Radius;
 
 		[JSONField(ordinal=4)]
 		public java.lang.Double Longitude;
@@ -52,9 +52,8 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			// Radius takes bytes 2 to 5 and is parsed as an int, so values from 0x80000000 upward
-			// throw NumberFormatException.
-			this.Radius = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 2, 6)), 16));
+			// Radius takes bytes 2 to 5, read as a long so a value with the top bit set stays unsigned.
+			this.Radius = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 2, 6)), 16));
 			// Coordinates are unsigned millionths of a unit: 113250000 becomes 113.25, and none
 			// can be negative.
 			long value = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 6, 10)), 16);
