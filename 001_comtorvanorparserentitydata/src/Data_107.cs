@@ -10,7 +10,7 @@ namespace com.torvanor.parser.entity.data
 		public java.lang.Integer Status;
 
 		[JSONField(ordinal=2)]
-		public java.lang.Integer DataUsage;
+		public java.lang.Long DataUsage;
 
 		[LineNumberTable(new byte[]
 		{
@@ -34,9 +34,9 @@ namespace com.torvanor.parser.entity.data
 				return;
 			}
 			this.Status = java.lang.Integer.valueOf((int)this.data[0]);
-			// DataUsage is bytes 1 to 4 big-endian; parseInt rejects values of 0x80000000 or more
-			// with NumberFormatException.
-			this.DataUsage = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 1, 5)), 16));
+			// DataUsage is bytes 1 to 4 big-endian, read as a long so a value with the top bit set
+			// stays unsigned.
+			this.DataUsage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 1, 5)), 16));
 		}
 	}
 }
