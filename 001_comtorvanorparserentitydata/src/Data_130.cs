@@ -23,7 +23,7 @@ namespace com.torvanor.parser.entity.data
 
 		public Integer Temperature;
 
-		public Integer Timer;
+		public Long Timer;
 
 		public Integer ChargeEndVoltage;
 
@@ -65,7 +65,7 @@ namespace com.torvanor.parser.entity.data
 			// Unlike the other readings, this uses BigInteger, which is signed two's complement,
 			// so 0xFF 0x38 gives -200.
 			this.Temperature = Integer.valueOf(new BigInteger(Arrays.copyOfRange(this.data, 8, 10)).intValue());
-			this.Timer = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 10, 14)), 16));
+			this.Timer = Long.valueOf(Long.parseLong(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 10, 14)), 16));
 			this.ChargeEndVoltage = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 14, 16)), 16));
 			this.TargetChargeCurrent = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 16, 18)), 16));
 			// Byte 18 is the message length (0 to 255); the text follows it directly from byte 19.
