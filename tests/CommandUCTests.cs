@@ -255,5 +255,66 @@ namespace Program.Tests
                 UCStaticParams.device_obj = null;
             }
         }
+
+        [Fact]
+        public void MultimodeUpgrade_KeepsEveryPortWhenTheHardwareQueryFails()
+        {
+            // Mono has no WMI: the hardware query fails, and every port stays offered.
+            string[] ports = { "/dev/ttyS0", "/dev/ttyUSB0" };
+            Assert.Equal(ports, CommandUC.ChildForms.MultimodeUpgrade.GetATPortNames(ports));
+        }
+
+        [Fact]
+        public void BSS_ResetsTheDevicePortOfAn8101DeviceToItsMinimum()
+        {
+            StaticParams.probe_obj = new ProbeArgs { Device_Type = "8101" };
+            UCStaticParams.device_obj = new DeviceObj();
+            try
+            {
+                var bss = new CommandUC.Usercontrol.BSS(OperationPreset.Preset0);
+                bss.Refresh_Params();
+                Assert.Equal(1024m, ((NUD)bss.Controls.Find("NUD_DEVICEPORT", true)[0]).Value);
+            }
+            finally
+            {
+                StaticParams.probe_obj = null;
+                UCStaticParams.device_obj = null;
+            }
+        }
+
+        [Fact]
+        public void GetCurrentDeviceProtocols_FindsAModelByItsNameAlone()
+        {
+            StaticParams.probe_obj = null;
+            UCStaticParams.device_obj = null;
+            Assert.Equal(SharedClass.Comm.Shared_StaticParams.dic_device_protocols["0001"], CommandUC.Comm.StaticPublicHelpers.GetCurrentDeviceProtocols("FrameworkIoT"));
+            Assert.Equal(SharedClass.Comm.Shared_StaticParams.dic_device_protocols["8041"], CommandUC.Comm.StaticPublicHelpers.GetCurrentDeviceProtocols("GB105CEU"));
+        }
+
+        [Fact]
+        public void UPD_OpensWithTheProtocolTimeoutAndWithoutUpdateTypes()
+        {
+            UCStaticParams.Current_Operation_Preset = OperationPreset.Preset0;
+            UCStaticParams.Device_Password_Original = "pw";
+            var previous = UCStaticParams.device_obj;
+            UCStaticParams.device_obj = new DeviceObj();
+            try
+            {
+                // The protocol's timeout range 1..120 with default 5 (the designer's range is 10..60).
+                var timeout = new FieldDefineClass { Left = 1, Right = 120, Default = "5" };
+                var updating = UCStaticParams.device_obj.Protocol_Obj.Dic_Updating_IdxDetails;
+                updating["UPD"] = new Dictionary<int, FieldDefineClass> { { -1, new FieldDefineClass() }, { 5, timeout } };
+                var page = new CommandUC.Usercontrol.UPD();
+                Assert.Equal("5", page.Dic_Index_ControlObj[5].Get_Control_Value());
+
+                updating["UPD"] = new Dictionary<int, FieldDefineClass> { { 5, timeout } };
+                page = new CommandUC.Usercontrol.UPD();
+                Assert.Equal(-1, ((CB)page.Dic_Index_ControlObj[2].control).SelectedIndex);
+            }
+            finally
+            {
+                UCStaticParams.device_obj = previous;
+            }
+        }
     }
 }

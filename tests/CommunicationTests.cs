@@ -97,6 +97,26 @@ namespace Program.Tests
             }
         }
 
+        // An OTA header is cut off before the transfer: its size and CRC count only the data behind it.
+        [Fact]
+        public void Transfer_FileWithOtaHeader_CountsOnlyTheData()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllBytes(path, System.Text.Encoding.ASCII.GetBytes("{\"MagicNumber\":\"2009300590\"}").Concat(Enumerable.Repeat((byte)1, 600)).ToArray());
+            try
+            {
+                var uart = new UartConnection();
+                var maxima = new List<int>();
+                uart.After_Transfer_Event += (s, e) => maxima.Add(e.Progress_Maximum);
+                uart.Transfer(path, "1");
+                Assert.Equal(600, maxima[0]);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         [Fact]
         public void Bluetooth_SearchConnectWriteReceive()
         {

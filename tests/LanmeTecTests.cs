@@ -356,5 +356,123 @@ namespace Program.Tests
                 StaticParams.login_mode = mode;
             }
         }
+
+        [Fact]
+        public void ComWizard_WrongPasswordBeforeAnySignInReEnablesTheWizard()
+        {
+            ProbeArgs probe = StaticParams.probe_obj;
+            try
+            {
+                RunSta(() =>
+                {
+                    // The first connect of the session answers with a wrong password: no sign-in has set probe_obj yet.
+                    StaticParams.probe_obj = null;
+                    using (LanmeTec.ChildForms.COMWizard wizard = new LanmeTec.ChildForms.COMWizard(new UartConnection()))
+                    {
+                        typeof(LanmeTec.ChildForms.COMWizard).GetMethod("uart_connection_After_Connect_Event", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(wizard, new object[] { null, new ProbeArgs { Conn_Status = Command_Status.Command_Ok, Is_Correct_Password = false, Conn_Portname = "/dev/ttyUSB9" } });
+                    }
+                });
+            }
+            finally
+            {
+                StaticParams.probe_obj = probe;
+            }
+        }
+
+        [Fact]
+        public void ConfigurationExport_OfTheFirstAndThirdConfigurationsSeparatesTheirSections()
+        {
+            UCStaticParams.device_obj = XmlClass.ParseXml(shippedXml);
+            string path = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N") + ".json");
+            RunSta(() =>
+            {
+                UCStaticParams.dic_command_uc_1.Clear();
+                UCStaticParams.list_navigations_1.Clear();
+                UCStaticParams.dic_command_uc_3.Clear();
+                UCStaticParams.list_navigations_3.Clear();
+                try
+                {
+                    UCStaticParams.Generate_CommandUC_1();
+                    UCStaticParams.Generate_CommandUC_3();
+                    // Send All of configurations 0 and 2: the first section's closing brace needs the comma before the next one.
+                    new ImportExport().MultiModeExportFile(path, "2024-01-01 00:00:00", true, false, true, false);
+                    string[] lines = File.ReadAllLines(path);
+                    Assert.Equal("},", lines[Array.FindIndex(lines, l => l.StartsWith("\"Config2\":")) - 1]);
+                }
+                finally
+                {
+                    UCStaticParams.dic_command_uc_1.Clear();
+                    UCStaticParams.list_navigations_1.Clear();
+                    UCStaticParams.dic_command_uc_3.Clear();
+                    UCStaticParams.list_navigations_3.Clear();
+                    File.Delete(path);
+                }
+            });
+        }
+
+        private class RecordingUC : UC
+        {
+            public string Parsed;
+            public override bool ParseCommand(string str)
+            {
+                Parsed = str;
+                return true;
+            }
+        }
+
+        [Fact]
+        public void ReadAll_KeepsTheDollarSignsInsideAQuotedCmdCommand()
+        {
+            UCStaticParams.device_obj = XmlClass.ParseXml(shippedXml);
+            RunSta(() =>
+            {
+                string key = StaticPublicHelpers.GetUcPresetKey("CMD", OperationPreset.Preset1);
+                RecordingUC cmd = new RecordingUC();
+                UCStaticParams.dic_command_uc_2.Clear();
+                UCStaticParams.dic_command_uc_2[key] = cmd;
+                try
+                {
+                    MainForm form = new MainForm();
+                    foreach (string name in new[] { "isConfigReadAll", "isSingleConfigExecute" })
+                        typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, true);
+                    typeof(MainForm).GetField("supportedConfigs", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 0);
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<CustomMessageBox>().ToList().ForEach(f => f.Close());
+                    timer.Start();
+                    // A stored command whose payload holds "$" itself, in the device's configuration file.
+                    typeof(MainForm).GetMethod("uart_connection_After_Received_Event", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { null, new AfterReceivedEventArgs { Received_Data =
+                            "{\r\n    \"ConfigurationCommands\":{\r\n        \"CMD\": \"AT@CMD=******,1,OTA$1$2,FFFF$\"\r\n    },\r\n    \"CRC\": \"1E97\"\r\n}\r\n" } });
+                    timer.Stop();
+                    Assert.EndsWith("AT@CMD=******,1,OTA$1$2,FFFF", cmd.Parsed);
+                }
+                finally
+                {
+                    UCStaticParams.dic_command_uc_2.Clear();
+                }
+            });
+        }
+
+        [Fact]
+        public void ProtocolDescription_WithTheDeviceTypesVariantBeforeItsCommand_StillLoads()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N") + ".xml");
+            string devicetype = StaticParams.login_devicetype;
+            try
+            {
+                // The DEMO variant of PIN is listed ahead of PIN itself.
+                File.WriteAllText(path, File.ReadAllText(shippedXml).Replace("<commands>",
+                    "<commands><PIN diff=\"true\" device_type=\"DEMO\"><P1><default>1</default></P1></PIN>"));
+                StaticParams.login_devicetype = "DEMO";
+                DeviceObj device = XmlClass.ParseXml(path);
+                Assert.Equal(new[] { "PIN", "PIN_DEMO_diff", "SMS" }, device.Protocol_Obj.Dic_Commands_IdxDetails.Keys.OrderBy(k => k));
+            }
+            finally
+            {
+                StaticParams.login_devicetype = devicetype;
+                File.Delete(path);
+            }
+        }
     }
 }

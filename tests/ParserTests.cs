@@ -97,5 +97,16 @@ namespace Program.Tests
 		[Fact]
 		public void UnknownDataId() => Assert.Contains("\"DataIDs\":[{\"ID\":1,\"Data\":{\"ProfileID\":5}}],",
 			Report("00", "0F658F2A0100020104" + "010105" + "0501FF" + "0A0150"));
+
+		// A feature time with the top bit set (all ones for unset) reads as the unsigned 32-bit value.
+		[Fact]
+		public void FeatureTimesWithTopBitSet() => Assert.Contains("{\"ID\":149,\"Data\":{\"Features\":[{\"FeatureType\":2,\"ActivationStatus\":1,\"ActivationTime\":4294967295,"
+			+ "\"CalibrationStatus\":1,\"CalibrationTime\":2147483648,\"WorkingMode\":3}]}}",
+			Report("00", "1B658F2A0000010203" + "80950F" + "0001" + "0201FFFFFFFF0180000000" + "0300"));
+
+		// A difference point after a full point: 7-bit speed, 7-bit heading, 12-bit longitude and 11-bit latitude deltas.
+		[Fact]
+		public void LocationDifferencePoint() => Assert.Contains("{\"PointAttribute\":2,\"Accuracy\":0,\"Speed\":32.0,\"Heading\":117,\"Longitude\":113.000507,\"Latitude\":22.501552}",
+			Report("00", "21658F2A0000010203" + "5316" + "0002" + "40645A" + "06BC3E40" + "015752A0" + "658F2A00" + "86CD8FDE10"));
 	}
 }

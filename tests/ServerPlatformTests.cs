@@ -387,6 +387,33 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ForwardConfig_DeletingARowOfTheSortedGridRemovesItsTarget()
+        {
+            string[] names = (string[])Ui(() =>
+            {
+                var config = new ServerPlatform.ChildForms.frmForwardConfig();
+                Call(config, "frmForwardConfig_Load", null, EventArgs.Empty);
+                foreach (string name in new[] { "b", "a" })
+                {
+                    ((TextBox)Member(config, "txtName")).Text = name;
+                    ((TextBox)Member(config, "txtIPAddress")).Text = "127.0.0.1";
+                    ((TextBox)Member(config, "txtPort")).Text = "9100";
+                    Call(config, "btnAdd_Click", null, EventArgs.Empty);
+                }
+                DataGridView grid = (DataGridView)Member(config, "dgv_Config");
+                grid.Sort(grid.Columns["Name"], System.ComponentModel.ListSortDirection.Ascending);
+                int row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Name"].Value == "a").Index;
+                Call(config, "dv_Config_CellMouseClick", null, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Call(config, "tsmi_Delete_Click", null, EventArgs.Empty);
+                string[] left = config.SettingList.Select(m => m.Name).ToArray();
+                config.Dispose();
+                return left;
+            });
+            Assert.Contains("b", names);
+            Assert.DoesNotContain("a", names);
+        }
+
+        [Fact]
         public void Settings_AreSavedToTheIni()
         {
             var setting = (ServerPlatform.ChildForms.frmSetting)Ui(() => new ServerPlatform.ChildForms.frmSetting("", "", false));
@@ -459,6 +486,26 @@ namespace Program.Tests
             Assert.StartsWith("setLocation(113.9, 22.5, ", WaitFor(() => map.Scripts.FirstOrDefault(js => js.StartsWith("setLocation(113.9"))));
             CloseLoading();
             Ui(() => ((CheckBox)Member(form, "CHECK_SHOW_KML_TRACK")).Checked = false);
+        }
+
+        [Fact]
+        public void Kml_AFileWithoutANamespaceIsRead()
+        {
+            string kml = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".kml");
+            File.WriteAllText(kml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><kml><Document><Placemark><name>1</name><Point><coordinates>113.9,22.5,0</coordinates></Point></Placemark></Document></kml>");
+            Assert.Equal("113.9", KMLHelpers.ReadKML(kml).Placemark.Single().Point.coordinatesList[0].Longitude);
+        }
+
+        [Fact]
+        public void XmlClass_ANewLayoutTypeFieldIsKeyedLikeATypeField()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<Project name=\"DEMO\" device_type=\"DEMO\"><AirProtocol type=\"01\" root=\"01\" ver=\"01\"><Profiles/><Datas/>"
+                + "<Commands><GTC><Type3><Default>1</Default></Type3><P1><Default>0</Default></P1></GTC></Commands><Reports/><Updating/><rto/></AirProtocol>"
+                + "<QFTP ver=\"1\"><FileType/></QFTP><Log type=\"0\"/></Project>");
+            var fields = XmlClass.ParseXml(file).Protocol_Obj.Dic_Commands_IdxDetails["GTC"];
+            Assert.Equal("1", fields[-3].Default);
+            Assert.Equal("0", fields[1].Default);
         }
 
         [Fact]

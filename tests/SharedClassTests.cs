@@ -71,6 +71,14 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ReplaceJsonValue_KeepsAQuotedTimeWithColons()
+        {
+            // A value that is already a time, not a number, is written back whole.
+            Assert.Equal("{\"UTCTime\": \"2026-12-13 13:05:09\",\"Speed\": 60}",
+                SharedPublicHelper.ReplaceJsonValue("{\"UTCTime\": \"2026-12-13 13:05:09\",\"Speed\": 60}", "UTCTime"));
+        }
+
+        [Fact]
         public void ForwardConfig_SavesReloadsAndRedirectsToTcpTarget()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
@@ -105,6 +113,31 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ForwardConfig_KeepsForwardingToUdpTargetAfterAFailedSend()
+        {
+            using (UdpClient listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                try
+                {
+                    var target = new RedirectConfigModel { SysCode = "1", Name = "u", ToIPAddress = "127.0.0.1", ToPort = ((IPEndPoint)listener.Client.LocalEndPoint).Port, ProtocolType = "UDP", Enable = true };
+                    Shared_StaticParams.platform_message_forwarding = true;
+                    Assert.True(ForwardConfigHelper.InitClient(new List<RedirectConfigModel> { target }).IsSuccess);
+
+                    // A message too long for one datagram fails to send; the next one must still go out.
+                    ForwardConfigHelper.Redirect(new byte[70000]);
+                    ForwardConfigHelper.Redirect(new byte[] { 4, 5, 6 });
+                    listener.Client.ReceiveTimeout = 5000;
+                    IPEndPoint from = null;
+                    Assert.Equal(new byte[] { 4, 5, 6 }, listener.Receive(ref from));
+                }
+                finally
+                {
+                    ForwardConfigHelper.InitClient(new List<RedirectConfigModel>());
+                }
+            }
+        }
+
+        [Fact]
         public void Des_RoundTripsWithTheDefaultKey()
         {
             // DES-CBC with key and IV "276E5AE3", the start of the upper-case MD5 of the default key.
@@ -126,6 +159,22 @@ namespace Program.Tests
             {
                 Directory.Delete("SharedClassTest_Error_Logs", true);
             }
+        }
+
+        [Fact]
+        public void TreeView_FindsANodeAfterADeeperBranchAndReturnsNullForAMissingName()
+        {
+            var tree = new System.Windows.Forms.TreeView();
+            var root = new System.Windows.Forms.TreeNode("R");
+            var a = root.Nodes.Add("A");
+            a.Nodes.Add("B").Nodes.Add("C");
+            var d = a.Nodes.Add("D");
+            tree.Nodes.Add(root);
+
+            Assert.Same(d, TreeViewHelper.GetNodeOfName(tree, "D"));
+            // With D gone, each node is its parent's last, so a search for a missing name climbs back to the root.
+            d.Remove();
+            Assert.Null(TreeViewHelper.GetNodeOfName(tree, "Z"));
         }
     }
 }
