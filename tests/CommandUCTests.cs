@@ -316,5 +316,27 @@ namespace Program.Tests
                 UCStaticParams.device_obj = previous;
             }
         }
+
+        [Fact]
+        public void QRCPages_OfferTheLocationFirstModeOnlyFromTheVersionThatHasIt()
+        {
+            string version = StaticParams.login_protocolver;
+            StaticParams.probe_obj = new ProbeArgs { Device_Type = "GV501LG" };
+            try
+            {
+                foreach (var (ver, offered) in new[] { ("V16", false), ("V17", true) })
+                {
+                    StaticParams.login_protocolver = ver;
+                    var page = new CommandUC.Usercontrol.QRC03();
+                    var mode = (ComboBox)page.Controls.Find("CB_MODE", true)[0];
+                    Assert.Equal(offered, mode.Items.Cast<string>().Any(item => item.StartsWith("11-")));
+                }
+            }
+            finally
+            {
+                StaticParams.probe_obj = null;
+                StaticParams.login_protocolver = version;
+            }
+        }
     }
 }
