@@ -3,7 +3,7 @@ using ServerPlatform.Usercontrol;
 namespace ServerPlatform
 {
     /// <summary>
-    /// The device panel as the older test form Form1 uses it: a MainUC with no main form or port,
+    /// The device panel as the older test form SinglePortServerForm uses it: a MainUC with no main form or port,
     /// handling reports without automatic replies.
     /// </summary>
     public class UC : MainUC

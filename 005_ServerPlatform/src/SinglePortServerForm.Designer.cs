@@ -2,7 +2,7 @@ using SharedClass;
 
 namespace ServerPlatform
 {
-    partial class Form1
+    partial class SinglePortServerForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -146,7 +146,7 @@ namespace ServerPlatform
             this.deleteToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.deleteToolStripMenuItem.Text = "Delete";
             // 
-            // Form1
+            // SinglePortServerForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -16,7 +16,7 @@ using System.Drawing;
 
 namespace ServerPlatform
 {
-    public partial class Form1 : TForm
+    public partial class SinglePortServerForm : TForm
     {
         # region Global variables
         Queue<Received_Group> queue_receivedgroup = new Queue<Received_Group>();
@@ -40,13 +40,13 @@ namespace ServerPlatform
         Button delete_button;
         #endregion
 
-        public Form1()
+        public SinglePortServerForm()
         {
             InitializeComponent();
             this.Icon = Icon.FromHandle(Resources.Logo.GetHicon());
-            this.Load += Form1_Load;
-            this.Shown += Form1_Shown;
-            this.FormClosing += Form1_FormClosing;
+            this.Load += SinglePortServerForm_Load;
+            this.Shown += SinglePortServerForm_Shown;
+            this.FormClosing += SinglePortServerForm_FormClosing;
             this.BTN_START.Click += BTN_START_Click;
             deleteToolStripMenuItem.Click += deleteToolStripMenuItem_Click;
 
@@ -55,7 +55,7 @@ namespace ServerPlatform
             this.Text = "Contoso Virtual Platform V" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void SinglePortServerForm_Load(object sender, EventArgs e)
         {
 
             // File format is one "Type:TCP" or "Type:UDP" line and one "Port:<number>" line. If
@@ -91,11 +91,11 @@ namespace ServerPlatform
             this.CB_TYPE.SelectedIndex = net_type == Net_Type.TCP ? 0 : 1;
             this.TB_PORT.Text = net_port.ToString();
         }
-        private void Form1_Shown(object sender, EventArgs e)
+        private void SinglePortServerForm_Shown(object sender, EventArgs e)
         {
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void SinglePortServerForm_FormClosing(object sender, FormClosingEventArgs e)
         {
 
             // FileMode.Create overwrites the file each time. net_port is only updated when Start
