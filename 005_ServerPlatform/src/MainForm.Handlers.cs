@@ -557,12 +557,12 @@ namespace ServerPlatform
                     BTN_START_TCP.Text = "Stop TCP";
                     this.TB_TCP_PORT.Enabled = false;
 
-                    isEnabledMQTT++; IsEnabledMQTT();
-                    isEnabledSSL++; IsEnabledSSL();
-                    isEnabledSHBD++; isEnabledSACK_TCP++; IsEnabledSHBD(); IsEnabledSACK_TCP();
-                    isEnabledIPv6++; IsEnabledIPv6();
+                    isEnabledMQTT++; UpdateEnabledMQTT();
+                    isEnabledSSL++; UpdateEnabledSSL();
+                    isEnabledSHBD++; isEnabledSACK_TCP++; UpdateEnabledSHBD(); UpdateEnabledSACK_TCP();
+                    isEnabledIPv6++; UpdateEnabledIPv6();
                     currentViewCount++; CurrentView(false);
-                    isConnected++; IsConnected();
+                    isConnected++; ShowConnectionStatus();
 
                     // The timer fires Elapsed on a thread-pool thread once per second, and the
                     // first tick comes 1 s after Start. tcpTimeCount is reset before that first
@@ -628,12 +628,12 @@ namespace ServerPlatform
 
                 // This mirrors the increments made on start. Leaving out any of these decrements
                 // leaves the shared counter one too high for the other protocol.
-                isEnabledMQTT--; IsEnabledMQTT();
-                isEnabledSSL--; IsEnabledSSL();
-                isEnabledSHBD--; isEnabledSACK_TCP--; IsEnabledSHBD(); IsEnabledSACK_TCP();
-                isEnabledIPv6--; IsEnabledIPv6();
+                isEnabledMQTT--; UpdateEnabledMQTT();
+                isEnabledSSL--; UpdateEnabledSSL();
+                isEnabledSHBD--; isEnabledSACK_TCP--; UpdateEnabledSHBD(); UpdateEnabledSACK_TCP();
+                isEnabledIPv6--; UpdateEnabledIPv6();
                 currentViewCount--; CurrentView(false);
-                isConnected--; IsConnected();
+                isConnected--; ShowConnectionStatus();
 
                 tcpTimer.Stop();
                 #endregion
@@ -730,14 +730,14 @@ namespace ServerPlatform
                     BTN_START_UDP.Text = "Stop UDP";
                     this.TB_UDP_PORT.Enabled = false;
 
-                    isEnabledMQTT++; IsEnabledMQTT();
-                    isEnabledSSL++; IsEnabledSSL();
+                    isEnabledMQTT++; UpdateEnabledMQTT();
+                    isEnabledSSL++; UpdateEnabledSSL();
                     // This is the UDP counterpart of the TCP counter block. isEnabledSACK_UDP
-                    // pairs with IsEnabledSACK_UPD.
-                    isEnabledSHBD++; isEnabledSACK_UDP++; IsEnabledSHBD(); IsEnabledSACK_UPD();
-                    isEnabledIPv6++; IsEnabledIPv6();
+                    // pairs with UpdateEnabledSACK_UPD.
+                    isEnabledSHBD++; isEnabledSACK_UDP++; UpdateEnabledSHBD(); UpdateEnabledSACK_UPD();
+                    isEnabledIPv6++; UpdateEnabledIPv6();
                     currentViewCount++; CurrentView(false);
-                    isConnected++; IsConnected();
+                    isConnected++; ShowConnectionStatus();
 
                     this.startUdp = DateTime.Now;
                     udpTimer.Start();
@@ -768,12 +768,12 @@ namespace ServerPlatform
                 CurrentPortNumberUdp = "";
 
 
-                isEnabledMQTT--; IsEnabledMQTT();
-                isEnabledSSL--; IsEnabledSSL();
-                isEnabledSHBD--; isEnabledSACK_UDP--; IsEnabledSHBD(); IsEnabledSACK_UPD();
-                isEnabledIPv6--; IsEnabledIPv6();
+                isEnabledMQTT--; UpdateEnabledMQTT();
+                isEnabledSSL--; UpdateEnabledSSL();
+                isEnabledSHBD--; isEnabledSACK_UDP--; UpdateEnabledSHBD(); UpdateEnabledSACK_UPD();
+                isEnabledIPv6--; UpdateEnabledIPv6();
                 currentViewCount--; CurrentView(false);
-                isConnected--; IsConnected();
+                isConnected--; ShowConnectionStatus();
 
                 udpTimer.Stop();
                 #endregion

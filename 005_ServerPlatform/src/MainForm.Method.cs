@@ -755,7 +755,7 @@ namespace ServerPlatform
         /// <summary>
         /// 设置控件的可用或不可用
         /// </summary>
-        public void IsEnabledMQTT()
+        public void UpdateEnabledMQTT()
         {
             // Any positive counter disables the checkbox; zero or less enables it.
             CHECK_MQTT.Enabled = isEnabledMQTT > 0 ? false : true;
@@ -763,14 +763,14 @@ namespace ServerPlatform
         /// <summary>
         /// 设置SSL控件的可用或不可用
         /// </summary>
-        public void IsEnabledSSL()
+        public void UpdateEnabledSSL()
         {
             CHECK_SSL.Enabled = isEnabledSSL > 0 ? false : true;
         }
         /// <summary>
         /// 设置SHBD控件的可用或不可用
         /// </summary>
-        public void IsEnabledSHBD()
+        public void UpdateEnabledSHBD()
         {
             // SHBD is offered only when its own counter and isEnabledMQTT are both positive and
             // the current mode is not MQTT. Disabling also clears Checked, so a disabled option
@@ -784,7 +784,7 @@ namespace ServerPlatform
         /// <summary>
         /// 设置SACK_TCP控件的可用或不可用
         /// </summary>
-        public void IsEnabledSACK_TCP()
+        public void UpdateEnabledSACK_TCP()
         {
             // Same rule as SHBD, using the SACK TCP counter.
             CHECK_SACK_TCP.Enabled = (isEnabledSACK_TCP > 0 && isEnabledMQTT > 0 && !CurrentIsMqtt) ? true : false;
@@ -796,7 +796,7 @@ namespace ServerPlatform
         /// <summary>
         /// 设置SACK_UPD控件的可用或不可用
         /// </summary>
-        public void IsEnabledSACK_UPD()
+        public void UpdateEnabledSACK_UPD()
         {
             CHECK_SACK_UDP.Enabled = (isEnabledSACK_UDP > 0 && isEnabledMQTT > 0 && !CurrentIsMqtt) ? true : false;
             if (!CHECK_SACK_UDP.Enabled)
@@ -807,7 +807,7 @@ namespace ServerPlatform
         /// <summary>
         /// 设置IPv6控件的可用或不可用
         /// </summary>
-        public void IsEnabledIPv6()
+        public void UpdateEnabledIPv6()
         {
             CHECK_IPv6.Enabled = isEnabledIPv6 > 0 ? false : true;
         }
@@ -847,7 +847,7 @@ namespace ServerPlatform
         /// <summary>
         /// 当前状态(Modbus的连接状态)
         /// </summary>
-        public void IsConnected()
+        public void ShowConnectionStatus()
         {
             LB_UART_STATUS.Text = isConnected > 0 ? "Connected" : "Disconnected";
         }

@@ -505,7 +505,7 @@ namespace ServerPlatform
             //set IPv6 Event
             this.CHECK_IPv6.CheckedChanged += CHECK_IPv6_CheckedChanged;
 
-            // These handlers are attached before GetXMLInfo runs. When GetXMLInfo selects the
+            // These handlers are attached before LoadXMLInfo runs. When LoadXMLInfo selects the
             // first algorithm, this handler can already fire during construction, before
             // Load_Configuration has read the ini. The lists take a choice only (Mono raises no
             // TextChanged for one), so a choice is followed through SelectedIndexChanged.
@@ -532,7 +532,7 @@ namespace ServerPlatform
             this.BTN_ReportForwarding.Click += new EventHandler(BTN_ReportForwarding_Click);
             
             // 加载XML
-            GetXMLInfo();
+            LoadXMLInfo();
 
             // Load Configuration
             Load_Configuration();
@@ -723,7 +723,7 @@ namespace ServerPlatform
         /// <summary>
         /// 加载XML文件，并解析
         /// </summary>
-        public void GetXMLInfo()
+        public void LoadXMLInfo()
         {
             try
             {
