@@ -123,7 +123,7 @@ namespace ServerPlatform
                         int Abnormal_index = 0;
                         foreach (byte[] bins in abnormalList_udp)
                         {
-                            foreach (byte bit in bins as byte[])
+                            foreach (byte bit in bins)
                             {
                                 ALLBytes[Abnormal_index] = bit;
                                 Abnormal_index++;

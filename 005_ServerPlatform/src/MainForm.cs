@@ -552,7 +552,7 @@ namespace ServerPlatform
             PIC_Hide_Show.Click += Hide_Show_Click;
             PIC_Hide_Show.MouseMove += Hide_Show_MouseMove;
             PIC_Hide_Show.MouseLeave += Hide_Show_MouseLeave;
-            PIC_Hide_Show.Image = (Image)Resources.panel_control_normal;
+            PIC_Hide_Show.Image = Resources.panel_control_normal;
             PIC_Hide_Show.Cursor = Cursors.Hand;
             PIC_Hide_Show.SizeMode = PictureBoxSizeMode.Normal;
             PIC_Hide_Show.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -573,11 +573,11 @@ namespace ServerPlatform
             // icon and the panel state disagree.
             if (currentHideShow)
             {
-                PIC_Hide_Show.Image = (Image)Resources.panel_control_unfold_pressed;
+                PIC_Hide_Show.Image = Resources.panel_control_unfold_pressed;
             }
             else
             {
-                PIC_Hide_Show.Image = (Image)Resources.panel_control_pressed;
+                PIC_Hide_Show.Image = Resources.panel_control_pressed;
             }
         }
 
@@ -585,11 +585,11 @@ namespace ServerPlatform
         {
             if (currentHideShow)
             {
-                PIC_Hide_Show.Image = (Image)Resources.panel_control_unfold_normal;
+                PIC_Hide_Show.Image = Resources.panel_control_unfold_normal;
             }
             else
             {
-                PIC_Hide_Show.Image = (Image)Resources.panel_control_normal;
+                PIC_Hide_Show.Image = Resources.panel_control_normal;
             }
         }
 
@@ -599,12 +599,12 @@ namespace ServerPlatform
             {
 
                 this.SC_MAIN.Panel1Collapsed = true;
-                PIC_Hide_Show.Image = (Image)Resources.panel_control_unfold_normal;
+                PIC_Hide_Show.Image = Resources.panel_control_unfold_normal;
             }
             else
             {
                 this.SC_MAIN.Panel1Collapsed = false;
-                PIC_Hide_Show.Image = (Image)Resources.panel_control_normal;
+                PIC_Hide_Show.Image = Resources.panel_control_normal;
             }
         }
 

@@ -69,7 +69,7 @@ namespace ServerPlatform.Comm
                             foreach (RecordsModel record in report.Records)
                             {
                                 //遍历DataID数据
-                                foreach (var item in (List<object>)record.DataIDs)
+                                foreach (var item in record.DataIDs)
                                 {
                                     string strDataID = item.ToString().Replace("\r\n", "").Replace("  ", "").Replace("  \"", "\"");
                                     string dataId = string.Empty;

@@ -704,10 +704,9 @@ namespace ServerPlatform.Comm
                                     }
                                 }
 
-                                // DataIDs must hold a List<object>. The cast throws for any other
-                                // type or for null, and that exception is not caught inside
-                                // fileAnalyse.
-                                foreach (var item2 in (List<object>)item1.DataIDs)
+                                // DataIDs must not be null. The loop throws for null, and that
+                                // exception is not caught inside fileAnalyse.
+                                foreach (var item2 in item1.DataIDs)
                                 {
                                     #region 地图信息
 
