@@ -1066,26 +1066,25 @@ namespace ServerPlatform
 
         public string resultMapContent(string v)
         {
-            string vv = v;
             // Line breaks in stored content are rewritten with getLineBreak. "\n" is replaced for
             // OpenStreetMap and for Baidu with maptype 2, "<br/>" for other Baidu values. Blank
             // content is returned unchanged.
-            if (!string.IsNullOrWhiteSpace(vv) && CurrentMapType == MapType.OpenStreetMap)
+            if (!string.IsNullOrWhiteSpace(v) && CurrentMapType == MapType.OpenStreetMap)
             {
-                vv = vv.Replace("\n", getLineBreak());
+                v = v.Replace("\n", getLineBreak());
             }
-            else if (!string.IsNullOrWhiteSpace(vv) && CurrentMapType == MapType.Baidu)
+            else if (!string.IsNullOrWhiteSpace(v) && CurrentMapType == MapType.Baidu)
             {
                 if (maptype == 2)
                 {
-                    vv = vv.Replace("\n", getLineBreak());
+                    v = v.Replace("\n", getLineBreak());
                 }
                 else
                 {
-                    vv = vv.Replace("<br/>", getLineBreak());
+                    v = v.Replace("<br/>", getLineBreak());
                 }
             }
-            return vv;
+            return v;
         }
         #endregion
 

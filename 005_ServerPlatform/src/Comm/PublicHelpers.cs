@@ -873,8 +873,7 @@ namespace ServerPlatform.Comm
             TimeSpan ts = stopWatch.Elapsed;
             // Days are not shown and the last field is hundredths of a second. Example: 1 min
             // 2.345 s gives "00:01:02.34".
-            var newTime = string.Format("{0:00}:{1:00}:{2:00}.{3:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds / 10);
-            return newTime;
+            return string.Format("{0:00}:{1:00}:{2:00}.{3:00}", ts.Hours, ts.Minutes, ts.Seconds, ts.Milliseconds / 10);
         }
     }
 }

@@ -94,8 +94,7 @@ namespace ServerPlatform.Comm
                 DateTime time = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
                 // Subtraction ignores Kind, so the parsed time is counted as if it were UTC.
-                long timeStamp = (long)(startTime - time).TotalSeconds;
-                return timeStamp;
+                return (long)(startTime - time).TotalSeconds;
             }
 
             /// <summary>
