@@ -157,7 +157,7 @@ namespace ServerPlatform
                 int index = 0;
                 // Holds the last plotted point in map coordinates. If nothing was plotted it stays
                 // 0,0, the pair the check at the end filters out, so the map is not recentred.
-                double last_linp = 0, last_lat = 0;
+                double last_lng = 0, last_lat = 0;
 
                 if (!string.IsNullOrWhiteSpace(startDate))
                 {
@@ -358,7 +358,7 @@ namespace ServerPlatform
                                 {
                                     add_mark_onmap(baidu_Longitude, baidu_Latitude, GetMapContent(mod, ""), "RUN", mod.CountNumber, imei, net_Type);//地图上端创建坐标
                                 }
-                                last_linp = baidu_Longitude;
+                                last_lng = baidu_Longitude;
                                 last_lat = baidu_Latitude;
                             }
 
@@ -370,9 +370,9 @@ namespace ServerPlatform
                 }
 
                 //将地图中心点移到最后一个点，也就是最后一个定位点
-                if (!new SharedPublicHelper().SkipLongitudeLatitude(last_linp, last_lat))
+                if (!new SharedPublicHelper().SkipLongitudeLatitude(last_lng, last_lat))
                 {
-                    set_center_onmap(last_linp, last_lat, imei, net_Type);
+                    set_center_onmap(last_lng, last_lat, imei, net_Type);
                 }
 
                 //生成gnss文件

@@ -1064,27 +1064,27 @@ namespace ServerPlatform
             }
         }
 
-        public string resultMapContent(string v)
+        public string resultMapContent(string content)
         {
             // Line breaks in stored content are rewritten with getLineBreak. "\n" is replaced for
             // OpenStreetMap and for Baidu with maptype 2, "<br/>" for other Baidu values. Blank
             // content is returned unchanged.
-            if (!string.IsNullOrWhiteSpace(v) && CurrentMapType == MapType.OpenStreetMap)
+            if (!string.IsNullOrWhiteSpace(content) && CurrentMapType == MapType.OpenStreetMap)
             {
-                v = v.Replace("\n", getLineBreak());
+                content = content.Replace("\n", getLineBreak());
             }
-            else if (!string.IsNullOrWhiteSpace(v) && CurrentMapType == MapType.Baidu)
+            else if (!string.IsNullOrWhiteSpace(content) && CurrentMapType == MapType.Baidu)
             {
                 if (maptype == 2)
                 {
-                    v = v.Replace("\n", getLineBreak());
+                    content = content.Replace("\n", getLineBreak());
                 }
                 else
                 {
-                    v = v.Replace("<br/>", getLineBreak());
+                    content = content.Replace("<br/>", getLineBreak());
                 }
             }
-            return v;
+            return content;
         }
         #endregion
 

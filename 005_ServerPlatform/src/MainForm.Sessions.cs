@@ -177,26 +177,26 @@ namespace ServerPlatform
                 bool isExtended = false;
                 int position = 1;
                 int split = 0;
-                string abc = string.Empty;
+                string asciiText = string.Empty;
                 try
                 {
-                    abc = StaticPublicHelpers.HexToStr(StaticPublicHelpers.hexsplit(received_group.Hex_Data));
-                    if (!string.IsNullOrWhiteSpace(abc))
+                    asciiText = StaticPublicHelpers.HexToStr(StaticPublicHelpers.hexsplit(received_group.Hex_Data));
+                    if (!string.IsNullOrWhiteSpace(asciiText))
                     {
-                        if (abc.StartsWith("+QRY") || abc.StartsWith("+RESP") || abc.StartsWith("+ACK") || abc.StartsWith("+NACK"))
+                        if (asciiText.StartsWith("+QRY") || asciiText.StartsWith("+RESP") || asciiText.StartsWith("+ACK") || asciiText.StartsWith("+NACK"))
                         {
                             isExtended = true;
                             try
                             {
-                                if (!abc.StartsWith("+ACK") && !abc.StartsWith("+NACK") && !abc.StartsWith("+RESP"))
+                                if (!asciiText.StartsWith("+ACK") && !asciiText.StartsWith("+NACK") && !asciiText.StartsWith("+RESP"))
                                 {
-                                    position = int.Parse(string.IsNullOrWhiteSpace(abc.Split(',')[5]) ? "1" : abc.Split(',')[5]);
+                                    position = int.Parse(string.IsNullOrWhiteSpace(asciiText.Split(',')[5]) ? "1" : asciiText.Split(',')[5]);
                                 }
                             }
                             catch (Exception)
                             {
                             }
-                            split = abc.Split('$').Length - 1;
+                            split = asciiText.Split('$').Length - 1;
                         }
                     }
                 }
@@ -587,17 +587,17 @@ namespace ServerPlatform
             List<byte[]> byteHexList = new List<byte[]>();
             try
             {
-                string abc = string.Empty;
+                string asciiText = string.Empty;
                 if (requestInfo.Body != null)
                 {
-                    abc = StaticPublicHelpers.HexToStr(StaticPublicHelpers.hexsplit(requestInfo.Body));
+                    asciiText = StaticPublicHelpers.HexToStr(StaticPublicHelpers.hexsplit(requestInfo.Body));
                 }
-                if (!string.IsNullOrWhiteSpace(abc) && abc.Contains("+QRY:") && abc.Contains("\r\n"))
+                if (!string.IsNullOrWhiteSpace(asciiText) && asciiText.Contains("+QRY:") && asciiText.Contains("\r\n"))
                 {
-                    string[] abcArr = abc.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    if (abcArr.Length > 1)
+                    string[] asciiLines = asciiText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                    if (asciiLines.Length > 1)
                     {
-                        foreach (var item in abcArr)
+                        foreach (var item in asciiLines)
                         {
                             if (!string.IsNullOrWhiteSpace(item))
                             {
@@ -739,17 +739,17 @@ namespace ServerPlatform
             List<byte[]> byteHexList = new List<byte[]>();
             try
             {
-                string abc = string.Empty;
+                string asciiText = string.Empty;
                 if (requestInfo.Body != null)
                 {
-                    abc = StaticPublicHelpers.HexToStr(StaticPublicHelpers.hexsplit(requestInfo.Body));
+                    asciiText = StaticPublicHelpers.HexToStr(StaticPublicHelpers.hexsplit(requestInfo.Body));
                 }
-                if (!string.IsNullOrWhiteSpace(abc) && abc.Contains("+QRY:") && abc.Contains("\r\n"))
+                if (!string.IsNullOrWhiteSpace(asciiText) && asciiText.Contains("+QRY:") && asciiText.Contains("\r\n"))
                 {
-                    string[] abcArr = abc.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    if (abcArr.Length > 1)
+                    string[] asciiLines = asciiText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                    if (asciiLines.Length > 1)
                     {
-                        foreach (var item in abcArr)
+                        foreach (var item in asciiLines)
                         {
                             if (!string.IsNullOrWhiteSpace(item))
                             {
