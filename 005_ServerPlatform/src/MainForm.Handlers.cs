@@ -46,28 +46,28 @@ namespace ServerPlatform
                 Comm.Net_Type configProtocolType = Comm.Net_Type.TCP;
 
                 System.IO.StreamReader sr = new System.IO.StreamReader(new System.IO.FileStream(config_path, System.IO.FileMode.Open));
-                string str1 = "";
+                string line = "";
                 while (!sr.EndOfStream)
                 {
-                    str1 = sr.ReadLine().Trim();
+                    line = sr.ReadLine().Trim();
 
-                    if (str1.StartsWith("Type"))
+                    if (line.StartsWith("Type"))
                     {
                         // The line has already been trimmed, so "Type:TCP" becomes "TCP" here. Any
                         // other value, such as lowercase "tcp", leaves both the protocol and
                         // configProtocolType unchanged.
-                        if (str1.Replace("Type:", "").Equals("TCP"))
+                        if (line.Replace("Type:", "").Equals("TCP"))
                         {
                             this.net_type_tcp = Comm.Net_Type.TCP;
                             configProtocolType = Comm.Net_Type.TCP;
                         }
-                        else if (str1.Replace("Type:", "").Equals("UDP"))
+                        else if (line.Replace("Type:", "").Equals("UDP"))
                         {
                             this.net_type_udp = Comm.Net_Type.UDP;
                             configProtocolType = Comm.Net_Type.UDP;
                         }
                     }
-                    else if (str1.StartsWith("Port"))
+                    else if (line.StartsWith("Port"))
                     {
                         // A Port line goes to whichever protocol the most recent Type line named.
                         // configProtocolType starts as TCP, so a Port line that comes before any
@@ -77,12 +77,12 @@ namespace ServerPlatform
                             // A blank value is parsed as "0", so the text box will show "0" rather
                             // than staying empty. A non-numeric value makes int.Parse throw out of
                             // Load. The UDP branch below follows the same rules.
-                            net_port_tcp = int.Parse(string.IsNullOrWhiteSpace(str1.Replace("Port:", "")) == true ? "0" : str1.Replace("Port:", ""));
+                            net_port_tcp = int.Parse(string.IsNullOrWhiteSpace(line.Replace("Port:", "")) == true ? "0" : line.Replace("Port:", ""));
                             port_tcp = net_port_tcp.ToString();
                         }
                         else if (configProtocolType == Comm.Net_Type.UDP)
                         {
-                            net_port_udp = int.Parse(string.IsNullOrWhiteSpace(str1.Replace("Port:", "")) == true ? "0" : str1.Replace("Port:", ""));
+                            net_port_udp = int.Parse(string.IsNullOrWhiteSpace(line.Replace("Port:", "")) == true ? "0" : line.Replace("Port:", ""));
                             port_udp = net_port_udp.ToString();
                         }
                     }

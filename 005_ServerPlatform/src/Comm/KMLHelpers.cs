@@ -127,19 +127,19 @@ namespace ServerPlatform.Comm
                 XmlElement xmlElement = doc.DocumentElement;
                 // GetElementsByTagName matches at any depth; only the first Document is used for
                 // the namespace.
-                XmlNode node1 = xmlElement.GetElementsByTagName("Document")[0];
+                XmlNode documentNode = xmlElement.GetElementsByTagName("Document")[0];
 
                 XmlNamespaceManager xmlNamespaceManager = new XmlNamespaceManager(doc.NameTable);
                 // XPath matches elements in a default namespace only through a prefix. "ns" is
                 // therefore bound to the xmlns of Document, or to the root's namespace when there
                 // is no Document or it has no xmlns, and every lookup below uses it.
-                if (node1 == null || node1.Attributes["xmlns"] == null)
+                if (documentNode == null || documentNode.Attributes["xmlns"] == null)
                 {
                     xmlNamespaceManager.AddNamespace("ns", xmlElement.NamespaceURI);
                 }
                 else
                 {
-                    xmlNamespaceManager.AddNamespace("ns", node1.Attributes["xmlns"].Value);
+                    xmlNamespaceManager.AddNamespace("ns", documentNode.Attributes["xmlns"].Value);
                 }
 
                 #region 样式

@@ -63,21 +63,21 @@ namespace ServerPlatform.Comm
                             try
                             {
                                 var totalByte = 0;
-                                string hexStr1 = string.Empty;
+                                string frameHex = string.Empty;
                                 string symbol = "24";
                                 var tlen = 0;
                                 var nidx = 0;
                                 foreach (var item in hexData)
                                 {
-                                    hexStr1 += item.ToString("X2");
+                                    frameHex += item.ToString("X2");
                                     // A first byte other than 2B or 2D cannot begin a frame, so it
                                     // is dropped and the frame start moves one byte on.
-                                    if (hexStr1.Length == 2 && hexStr1 != "2B" && hexStr1 != "2D")
+                                    if (frameHex.Length == 2 && frameHex != "2B" && frameHex != "2D")
                                     {
-                                        hexStr1 = string.Empty;
+                                        frameHex = string.Empty;
                                         nidx++;
                                     }
-                                    if (hexStr1 == "2B00" || hexStr1 == "2D00")
+                                    if (frameHex == "2B00" || frameHex == "2D00")
                                     {
                                         // At this point tlen is the index of the 00 byte, so the
                                         // next two bytes are read as a big-endian frame length.
@@ -88,7 +88,7 @@ namespace ServerPlatform.Comm
                                         totalByte = ConversionHelper.HexadecimalToDecimalism(string.Format("{0}{1}",
                                         hexData[tlen + 1].ToString("X2"), hexData[tlen + 2].ToString("X2"))) - 1;
                                     }
-                                    else if (hexStr1 == "2B1018")
+                                    else if (frameHex == "2B1018")
                                     {
                                         // For this header tlen points at its third byte, and that
                                         // byte itself is read as the frame length.
@@ -110,9 +110,9 @@ namespace ServerPlatform.Comm
                                         {
                                             // Moves the frame start just past the accepted frame.
                                             nidx = nidx + totalByte + 1;
-                                            hexList.Add(hexStr1);
+                                            hexList.Add(frameHex);
                                             totalByte = 0;
-                                            hexStr1 = string.Empty;
+                                            frameHex = string.Empty;
                                         }
                                     }
                                     tlen++;
@@ -516,18 +516,18 @@ namespace ServerPlatform.Comm
                 // Handles only a flat object. The text between the first { and the first } is
                 // split on `,"` and then on ':'. Quotes are stripped and a literal null becomes an
                 // empty string.
-                foreach (string text3 in jsonstr.Split(new string[] { ",\"" }, StringSplitOptions.None))
+                foreach (string pair in jsonstr.Split(new string[] { ",\"" }, StringSplitOptions.None))
                 {
-                    string[] strArray = text3.Split(new char[] { ':' }, 2);
-                    string str2 = strArray[0].Replace("\"", "");
-                    string str3 = strArray[1].Replace("\"", "");
-                    if (str3.Equals("null"))
+                    string[] strArray = pair.Split(new char[] { ':' }, 2);
+                    string key = strArray[0].Replace("\"", "");
+                    string value = strArray[1].Replace("\"", "");
+                    if (value.Equals("null"))
                     {
-                        str3 = string.Empty;
+                        value = string.Empty;
                     }
                     // A duplicate key throws here, and the catch returns the pairs read so far.
                     // Null input likewise yields an empty dictionary.
-                    result.Add(str2, str3);
+                    result.Add(key, value);
                 }
             }
             catch
