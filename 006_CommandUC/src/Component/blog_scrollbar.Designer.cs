@@ -1,4 +1,4 @@
-namespace CommandUC.Component.ScrollBar4
+namespace CommandUC.Component
 {
     partial class blog_scrollbar
     {

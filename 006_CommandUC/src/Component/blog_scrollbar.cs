@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace CommandUC.Component.ScrollBar4
+namespace CommandUC.Component
 {
     public partial class blog_scrollbar : System.Windows.Forms.UserControl
     {
