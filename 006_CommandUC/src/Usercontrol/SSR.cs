@@ -6,7 +6,7 @@ namespace CommandUC.Usercontrol
 {
   public class SSR : UC
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private CB CB_SSR_MODE;
     private NUD NUD_START_SPEED;
     private Label label5;
@@ -37,63 +37,63 @@ namespace CommandUC.Usercontrol
       {
         {
           1,
-          new ControlObj((Control) null, (System.Collections.Generic.List<Control>) null, string.Empty)
+          new ControlObj(null, null, string.Empty)
         },
         {
           2,
-          new ControlObj((Control) this.CB_SSR_MODE, new System.Collections.Generic.List<Control>()
+          new ControlObj(this.CB_SSR_MODE, new System.Collections.Generic.List<Control>()
           {
-            (Control) this.label1,
-            (Control) this.flp_panel_1
+            this.label1,
+            this.flp_panel_1
           }, "0")
         },
         {
           3,
-          new ControlObj((Control) null, (System.Collections.Generic.List<Control>) null, string.Empty)
+          new ControlObj(null, null, string.Empty)
         },
         {
           4,
-          new ControlObj((Control) this.NUD_START_SPEED, new System.Collections.Generic.List<Control>()
+          new ControlObj(this.NUD_START_SPEED, new System.Collections.Generic.List<Control>()
           {
-            (Control) this.label2,
-            (Control) this.label6,
-            (Control) this.flp_panel_2
+            this.label2,
+            this.label6,
+            this.flp_panel_2
           }, "5")
         },
         {
           5,
-          new ControlObj((Control) this.NUD_TimetoStart, new System.Collections.Generic.List<Control>()
+          new ControlObj(this.NUD_TimetoStart, new System.Collections.Generic.List<Control>()
           {
-            (Control) this.label3,
-            (Control) this.label7,
-            (Control) this.flp_panel_3
+            this.label3,
+            this.label7,
+            this.flp_panel_3
           }, "60")
         },
         {
           6,
-          new ControlObj((Control) this.NUD_TimetoStop, new System.Collections.Generic.List<Control>()
+          new ControlObj(this.NUD_TimetoStop, new System.Collections.Generic.List<Control>()
           {
-            (Control) this.label4,
-            (Control) this.label8,
-            (Control) this.flp_panel_4
+            this.label4,
+            this.label8,
+            this.flp_panel_4
           }, "120")
         },
         {
           7,
-          new ControlObj((Control) this.NUD_LongStop, new System.Collections.Generic.List<Control>()
+          new ControlObj(this.NUD_LongStop, new System.Collections.Generic.List<Control>()
           {
-            (Control) this.label5,
-            (Control) this.label9,
-            (Control) this.flp_panel_5
+            this.label5,
+            this.label9,
+            this.flp_panel_5
           }, "0")
         },
         {
           8,
-          new ControlObj((Control) null, (System.Collections.Generic.List<Control>) null, string.Empty)
+          new ControlObj(null, null, string.Empty)
         },
         {
           9,
-          new ControlObj((Control) null, (System.Collections.Generic.List<Control>) null, string.Empty)
+          new ControlObj(null, null, string.Empty)
         }
       };
       // Runs after the index map is filled, so the map is in place when the command text is
@@ -143,7 +143,7 @@ namespace CommandUC.Usercontrol
     /// </summary>
     private void InitializeComponent()
     {
-      this.components = (IContainer) new Container();
+      this.components = new Container();
       this.CB_SSR_MODE = new CB(this.components);
       this.label1 = new Label();
       this.label2 = new Label();
@@ -181,16 +181,16 @@ namespace CommandUC.Usercontrol
       this.LB_DESCRIPTION.Location = new System.Drawing.Point(12, 14);
       this.LB_DESCRIPTION.Size = new System.Drawing.Size(440, 16);
       this.LB_DESCRIPTION.Text = "Start-Stop Detection. Used to detect the Start/Stop status of vehicle. ";
-      this.PANEL_CENTER.Controls.Add((Control) this.flowLayoutPanel_SSR);
+      this.PANEL_CENTER.Controls.Add(this.flowLayoutPanel_SSR);
       this.PANEL_CENTER.Size = new System.Drawing.Size(780, 200);
-      this.PANEL_CENTER.Controls.SetChildIndex((Control) this.LB_DESCRIPTION, 0);
-      this.PANEL_CENTER.Controls.SetChildIndex((Control) this.flowLayoutPanel_SSR, 0);
+      this.PANEL_CENTER.Controls.SetChildIndex(this.LB_DESCRIPTION, 0);
+      this.PANEL_CENTER.Controls.SetChildIndex(this.flowLayoutPanel_SSR, 0);
       this.CB_SSR_MODE.DropDownWidth = 121;
       this.CB_SSR_MODE.FormattingEnabled = true;
       this.CB_SSR_MODE.Items.AddRange(new object[2]
       {
-        (object) "0-Disable this function",
-        (object) "1-Enable this function"
+        "0-Disable this function",
+        "1-Enable this function"
       });
       this.CB_SSR_MODE.Location = new System.Drawing.Point(122, 5);
       this.CB_SSR_MODE.Name = "CB_SSR_MODE";
@@ -318,49 +318,49 @@ namespace CommandUC.Usercontrol
       this.label9.TabIndex = 15;
       this.label9.Text = "minutes";
       this.flowLayoutPanel_SSR.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      this.flowLayoutPanel_SSR.Controls.Add((Control) this.flp_panel_1);
-      this.flowLayoutPanel_SSR.Controls.Add((Control) this.flp_panel_2);
-      this.flowLayoutPanel_SSR.Controls.Add((Control) this.flp_panel_3);
-      this.flowLayoutPanel_SSR.Controls.Add((Control) this.flp_panel_4);
-      this.flowLayoutPanel_SSR.Controls.Add((Control) this.flp_panel_5);
+      this.flowLayoutPanel_SSR.Controls.Add(this.flp_panel_1);
+      this.flowLayoutPanel_SSR.Controls.Add(this.flp_panel_2);
+      this.flowLayoutPanel_SSR.Controls.Add(this.flp_panel_3);
+      this.flowLayoutPanel_SSR.Controls.Add(this.flp_panel_4);
+      this.flowLayoutPanel_SSR.Controls.Add(this.flp_panel_5);
       this.flowLayoutPanel_SSR.Location = new System.Drawing.Point(10, 40);
       this.flowLayoutPanel_SSR.Name = "flowLayoutPanel_SSR";
       this.flowLayoutPanel_SSR.Size = new System.Drawing.Size(760, 128);
       this.flowLayoutPanel_SSR.TabIndex = 20;
-      this.flp_panel_1.Controls.Add((Control) this.CB_SSR_MODE);
-      this.flp_panel_1.Controls.Add((Control) this.label1);
+      this.flp_panel_1.Controls.Add(this.CB_SSR_MODE);
+      this.flp_panel_1.Controls.Add(this.label1);
       this.flp_panel_1.Location = new System.Drawing.Point(0, 0);
       this.flp_panel_1.Margin = new Padding(0);
       this.flp_panel_1.Name = "flp_panel_1";
       this.flp_panel_1.Size = new System.Drawing.Size(380, 40);
       this.flp_panel_1.TabIndex = 0;
-      this.flp_panel_2.Controls.Add((Control) this.NUD_START_SPEED);
-      this.flp_panel_2.Controls.Add((Control) this.label6);
-      this.flp_panel_2.Controls.Add((Control) this.label2);
+      this.flp_panel_2.Controls.Add(this.NUD_START_SPEED);
+      this.flp_panel_2.Controls.Add(this.label6);
+      this.flp_panel_2.Controls.Add(this.label2);
       this.flp_panel_2.Location = new System.Drawing.Point(380, 0);
       this.flp_panel_2.Margin = new Padding(0);
       this.flp_panel_2.Name = "flp_panel_2";
       this.flp_panel_2.Size = new System.Drawing.Size(380, 40);
       this.flp_panel_2.TabIndex = 1;
-      this.flp_panel_3.Controls.Add((Control) this.label7);
-      this.flp_panel_3.Controls.Add((Control) this.label3);
-      this.flp_panel_3.Controls.Add((Control) this.NUD_TimetoStart);
+      this.flp_panel_3.Controls.Add(this.label7);
+      this.flp_panel_3.Controls.Add(this.label3);
+      this.flp_panel_3.Controls.Add(this.NUD_TimetoStart);
       this.flp_panel_3.Location = new System.Drawing.Point(0, 40);
       this.flp_panel_3.Margin = new Padding(0);
       this.flp_panel_3.Name = "flp_panel_3";
       this.flp_panel_3.Size = new System.Drawing.Size(380, 40);
       this.flp_panel_3.TabIndex = 2;
-      this.flp_panel_4.Controls.Add((Control) this.NUD_TimetoStop);
-      this.flp_panel_4.Controls.Add((Control) this.label8);
-      this.flp_panel_4.Controls.Add((Control) this.label4);
+      this.flp_panel_4.Controls.Add(this.NUD_TimetoStop);
+      this.flp_panel_4.Controls.Add(this.label8);
+      this.flp_panel_4.Controls.Add(this.label4);
       this.flp_panel_4.Location = new System.Drawing.Point(380, 40);
       this.flp_panel_4.Margin = new Padding(0);
       this.flp_panel_4.Name = "flp_panel_4";
       this.flp_panel_4.Size = new System.Drawing.Size(380, 40);
       this.flp_panel_4.TabIndex = 3;
-      this.flp_panel_5.Controls.Add((Control) this.NUD_LongStop);
-      this.flp_panel_5.Controls.Add((Control) this.label9);
-      this.flp_panel_5.Controls.Add((Control) this.label5);
+      this.flp_panel_5.Controls.Add(this.NUD_LongStop);
+      this.flp_panel_5.Controls.Add(this.label9);
+      this.flp_panel_5.Controls.Add(this.label5);
       this.flp_panel_5.Location = new System.Drawing.Point(0, 80);
       this.flp_panel_5.Margin = new Padding(0);
       this.flp_panel_5.Name = "flp_panel_5";
