@@ -277,8 +277,8 @@ namespace CommandUC
                         // Bounds come from the two sides of "to" after spaces are removed, e.g.
                         // "-10to+10" gives -10 and 10. A missing side throws and is caught.
                         string[] limitationStr = range_Format.Replace(" ", "").Split(new string[] { "to" }, StringSplitOptions.RemoveEmptyEntries);
-                        int lessThan = (int)StaticPublicHelpers.ToInt(limitationStr[0]);
-                        int moreThan = (int)StaticPublicHelpers.ToInt(limitationStr[1]);
+                        int lessThan = StaticPublicHelpers.ToInt(limitationStr[0]);
+                        int moreThan = StaticPublicHelpers.ToInt(limitationStr[1]);
                         string tempStr = string.Empty;
                         string springStr = string.Empty;
 

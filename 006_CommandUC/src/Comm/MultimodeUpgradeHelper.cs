@@ -404,7 +404,7 @@ namespace CommandUC.Comm
             cbComList.Enabled = false;
             cbBaudrate.Enabled = false;
 
-            spCom = new ExSerialPort(portName, (int)baudRate, Parity.None, 8, StopBits.One);
+            spCom = new ExSerialPort(portName, baudRate, Parity.None, 8, StopBits.One);
             spCom.Encoding = Encoding.ASCII;
             // WriteLine appends this, so every AT command goes out ending in CR LF.
             spCom.NewLine = "\r\n";

@@ -44,8 +44,8 @@ namespace CommandUC.Usercontrol
             // Tips read the limits set in InitializeComponent, so they must come after it. Scan
             // duration gives 5 to 60 with an empty invalid range. Idle duration gives a maximum of
             // 86400, no minimum set in the designer, and an invalid range of "1-4".
-            Show_Tip((NUD)NUD_SCAN_DURATION, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, NUD_SCAN_DURATION.Minimum, NUD_SCAN_DURATION.Maximum, NUD_SCAN_DURATION.Invalid_Range));
-            Show_Tip((NUD)NUD_IDLE_DURATION, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, NUD_IDLE_DURATION.Minimum, NUD_IDLE_DURATION.Maximum, NUD_IDLE_DURATION.Invalid_Range));
+            Show_Tip(NUD_SCAN_DURATION, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, NUD_SCAN_DURATION.Minimum, NUD_SCAN_DURATION.Maximum, NUD_SCAN_DURATION.Invalid_Range));
+            Show_Tip(NUD_IDLE_DURATION, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, NUD_IDLE_DURATION.Minimum, NUD_IDLE_DURATION.Maximum, NUD_IDLE_DURATION.Invalid_Range));
         }
 
 

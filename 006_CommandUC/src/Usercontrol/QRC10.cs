@@ -76,7 +76,7 @@ namespace CommandUC.Usercontrol
          {
              DataIDForm dataIDForm = new DataIDForm(this, list_dataids);
             // Selection, display text and Command_Context change only when ConfirmEvent fires.
-            dataIDForm.ConfirmEvent += (DataIDForm.ConfirmEventHandler)((List<int> new_list_dataids) =>
+            dataIDForm.ConfirmEvent += (List<int> new_list_dataids) =>
             {
                 this.list_dataids = new_list_dataids;
                 string text = string.Empty;
@@ -129,7 +129,7 @@ namespace CommandUC.Usercontrol
                     }
                 }
                 this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
-            }); 
+            }; 
             dataIDForm.ShowDialog();
         }
 

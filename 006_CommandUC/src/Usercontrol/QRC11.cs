@@ -50,7 +50,7 @@ namespace CommandUC.Usercontrol
              DataIDForm dataIDForm = new DataIDForm(this, list_dataids);
             // The handler body runs only on confirmation. It replaces the selection and rebuilds
             // both the display text and Command_Context.
-            dataIDForm.ConfirmEvent += (DataIDForm.ConfirmEventHandler)((List<int> new_list_dataids) =>
+            dataIDForm.ConfirmEvent += (List<int> new_list_dataids) =>
             {
                 this.list_dataids = new_list_dataids;
                 string text = string.Empty;
@@ -100,7 +100,7 @@ namespace CommandUC.Usercontrol
                     }
                 }
                 this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
-            } );
+            };
              dataIDForm.ShowDialog();
         }
 

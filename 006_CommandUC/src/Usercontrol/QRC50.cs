@@ -174,15 +174,15 @@ namespace CommandUC.Usercontrol
                 Dic_Index_CommandContext = StaticPublicHelpers.ResetExcessCommandContext(Dic_Index_CommandContext, CB_50H_PROFILEID, false, false, 0);
 
                 // ToolTip
-                this.Show_Tip(NUD_RECORDCOUNT, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, ((NUD)this.NUD_RECORDCOUNT).Minimum, ((NUD)this.NUD_RECORDCOUNT).Maximum, ((NUD)this.NUD_RECORDCOUNT).Invalid_Range));
+                this.Show_Tip(NUD_RECORDCOUNT, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_RECORDCOUNT.Minimum, this.NUD_RECORDCOUNT.Maximum, this.NUD_RECORDCOUNT.Invalid_Range));
 
-                this.Show_Tip(NUD_TIMEINTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, ((NUD)this.NUD_TIMEINTERVAL).Minimum, ((NUD)this.NUD_TIMEINTERVAL).Maximum, ((NUD)this.NUD_TIMEINTERVAL).Invalid_Range));
+                this.Show_Tip(NUD_TIMEINTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_TIMEINTERVAL.Minimum, this.NUD_TIMEINTERVAL.Maximum, this.NUD_TIMEINTERVAL.Invalid_Range));
 
-                this.Show_Tip(NUD_DISTANCE, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, ((NUD)this.NUD_DISTANCE).Minimum, ((NUD)this.NUD_DISTANCE).Maximum, ((NUD)this.NUD_DISTANCE).Invalid_Range));
+                this.Show_Tip(NUD_DISTANCE, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_DISTANCE.Minimum, this.NUD_DISTANCE.Maximum, this.NUD_DISTANCE.Invalid_Range));
 
-                this.Show_Tip(NUD_MILEAGE_INTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, ((NUD)this.NUD_MILEAGE_INTERVAL).Minimum, ((NUD)this.NUD_MILEAGE_INTERVAL).Maximum, ((NUD)this.NUD_MILEAGE_INTERVAL).Invalid_Range));
+                this.Show_Tip(NUD_MILEAGE_INTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_MILEAGE_INTERVAL.Minimum, this.NUD_MILEAGE_INTERVAL.Maximum, this.NUD_MILEAGE_INTERVAL.Invalid_Range));
 
-                this.Show_Tip(NUD_CORNER, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, ((NUD)this.NUD_CORNER).Minimum, ((NUD)this.NUD_CORNER).Maximum, ((NUD)this.NUD_CORNER).Invalid_Range));
+                this.Show_Tip(NUD_CORNER, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_CORNER.Minimum, this.NUD_CORNER.Maximum, this.NUD_CORNER.Invalid_Range));
 
                 // Up to root version 38, the slot 12 selector is captioned as corner reset instead
                 // of the designer text.
@@ -425,7 +425,7 @@ namespace CommandUC.Usercontrol
                         NUD_TIMEINTERVAL.Maximum = 99;
                     }
 
-                    Show_Tip(NUD_TIMEINTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, ((NUD)this.NUD_TIMEINTERVAL).Minimum, ((NUD)this.NUD_TIMEINTERVAL).Maximum, ((NUD)this.NUD_TIMEINTERVAL).Invalid_Range));
+                    Show_Tip(NUD_TIMEINTERVAL, StaticPublicHelpers.PublicTip(EnmPublicTipInfo.NUD, this.NUD_TIMEINTERVAL.Minimum, this.NUD_TIMEINTERVAL.Maximum, this.NUD_TIMEINTERVAL.Invalid_Range));
 
                 }
 

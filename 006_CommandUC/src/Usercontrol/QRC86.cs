@@ -165,9 +165,9 @@ namespace CommandUC.Usercontrol
                 // Field number is i - (StartIndexParseCommand - 1), so the first parsed element is
                 // field 1. With a start of 3, strs[6] is field 4. The trailing elements are left
                 // out of the loop.
-                for (int i = (int)PublicParams.StartIndexParseCommand; i < strs.Length - (int)StaticPublicHelpers.GetStartIndexParseCommandLength(""); i++)
+                for (int i = PublicParams.StartIndexParseCommand; i < strs.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(""); i++)
                 {
-                    if (i - ((int)PublicParams.StartIndexParseCommand - 1) == 4)
+                    if (i - (PublicParams.StartIndexParseCommand - 1) == 4)
                     {
                         // An empty action field selects item 0, the "Empty-No" entry, instead of
                         // being parsed.
@@ -175,14 +175,14 @@ namespace CommandUC.Usercontrol
                         {
                             CB_ACTION.SelectedIndex = 0;
                         }
-                        else if (!Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
+                        else if (!Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
                         {
                             // A failed field only clears the flag, and the remaining fields are
                             // still parsed.
                             flag = false;
                         }
                     }
-                    else if (!Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
+                    else if (!Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
                     {
                         flag = false;
                     }
@@ -191,9 +191,9 @@ namespace CommandUC.Usercontrol
                 list_dataids.Clear();
                 // The data IDs are read from a fixed position, apart from the loop. An empty value
                 // leaves the list empty.
-                if (!string.IsNullOrEmpty(strs[9 + (int)PublicParams.IndexAdd]))
+                if (!string.IsNullOrEmpty(strs[9 + PublicParams.IndexAdd]))
                 {
-                    string[] arr = strs[9 + (int)PublicParams.IndexAdd].Split('|');
+                    string[] arr = strs[9 + PublicParams.IndexAdd].Split('|');
                     foreach (var item in arr)
                     {
                         // A non-numeric piece, such as the empty one in "3||7", throws into the

@@ -164,9 +164,9 @@ namespace CommandUC.Usercontrol
                 // Field number is i - (StartIndexParseCommand - 1). With a start of 3, strs[3] is
                 // field 1 and strs[6] is field 4. The trailing elements are excluded from the
                 // loop.
-                for (int i = (int)PublicParams.StartIndexParseCommand; i < strs.Length - (int)StaticPublicHelpers.GetStartIndexParseCommandLength(""); i++)
+                for (int i = PublicParams.StartIndexParseCommand; i < strs.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(""); i++)
                 {
-                    if (i - ((int)PublicParams.StartIndexParseCommand - 1) == 4)
+                    if (i - (PublicParams.StartIndexParseCommand - 1) == 4)
                     {
                         // An empty action field picks item 0, the "Empty-No" entry, without
                         // parsing.
@@ -174,13 +174,13 @@ namespace CommandUC.Usercontrol
                         {
                             CB_ACTION.SelectedIndex = 0;
                         }
-                        else if (!Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
+                        else if (!Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
                         {
                             // A failed field clears the flag, but parsing continues with the rest.
                             flag = false;
                         }
                     }
-                    else if (!Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
+                    else if (!Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strs[i]))
                     {
                         flag = false;
                     }
@@ -189,9 +189,9 @@ namespace CommandUC.Usercontrol
                 list_dataids.Clear();
                 // The data IDs sit at a fixed position, read apart from the loop. An empty value
                 // leaves the list empty.
-                if (!string.IsNullOrEmpty(strs[9 + (int)PublicParams.IndexAdd]))
+                if (!string.IsNullOrEmpty(strs[9 + PublicParams.IndexAdd]))
                 {
-                    string[] arr = strs[9 + (int)PublicParams.IndexAdd].Split('|');
+                    string[] arr = strs[9 + PublicParams.IndexAdd].Split('|');
                     foreach (var item in arr)
                     {
                         // A non-numeric or empty piece throws into the catch, with the list partly

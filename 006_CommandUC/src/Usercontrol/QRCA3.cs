@@ -374,7 +374,7 @@ namespace CommandUC.Usercontrol
 
                                         // i - (StartIndexParseCommand - 1) maps a field position
                                         // to a dictionary key, so the first parsed field is key 1.
-                                        if (i - ((int)PublicParams.StartIndexParseCommand - 1) == 4)
+                                        if (i - (PublicParams.StartIndexParseCommand - 1) == 4)
                                         {
                                             // An empty Action field selects item 0, the "Empty-No
                                             // change" entry, instead of going through
@@ -383,12 +383,12 @@ namespace CommandUC.Usercontrol
                                             {
                                                 CB_ACTION.SelectedIndex = 0;
                                             }
-                                            else if (!this.Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
+                                            else if (!this.Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
                                             {
                                                 b = false;
                                             }
                                         }
-                                        else if (i - ((int)PublicParams.StartIndexParseCommand - 1) == 6)  // To resolve time interval problem
+                                        else if (i - (PublicParams.StartIndexParseCommand - 1) == 6)  // To resolve time interval problem
                                         {
                                             string sTimeInterval = str_Params[i];
                                             if (string.IsNullOrWhiteSpace(sTimeInterval))
@@ -403,12 +403,12 @@ namespace CommandUC.Usercontrol
                                                 sTimeInterval = NUD_TimeInterval.Minimum.ToString();
                                             }
 
-                                            if (!this.Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(sTimeInterval))
+                                            if (!this.Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(sTimeInterval))
                                             {
                                                 b = false;
                                             }
                                         }
-                                        else if (!this.Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
+                                        else if (!this.Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
                                         {
                                             b = false;
                                         }
@@ -468,30 +468,30 @@ namespace CommandUC.Usercontrol
                                 {
 
 
-                                    if (i - ((int)PublicParams.StartIndexParseCommand - 1) == 4)
+                                    if (i - (PublicParams.StartIndexParseCommand - 1) == 4)
                                     {
                                         if (str_Params[i] == "")
                                         {
                                             CB_ACTION.SelectedIndex = 0;
                                         }
-                                        else if (!this.Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
+                                        else if (!this.Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
                                         {
                                             b = false;
                                         }
                                     }
-                                    else if (i - ((int)PublicParams.StartIndexParseCommand - 1) == 6) // To resolve time interval problem
+                                    else if (i - (PublicParams.StartIndexParseCommand - 1) == 6) // To resolve time interval problem
                                     {
                                         string sTimeInterval = str_Params[i];
                                         if (string.IsNullOrWhiteSpace(sTimeInterval) || sTimeInterval == "0")
                                         {
                                             sTimeInterval = NUD_TimeInterval.Minimum.ToString();
                                         }
-                                        if (!this.Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(sTimeInterval))
+                                        if (!this.Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(sTimeInterval))
                                         {
                                             b = false;
                                         }
                                     }
-                                    else if (!this.Dic_Index_ControlObj[i - ((int)PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
+                                    else if (!this.Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str_Params[i]))
                                     {
                                         b = false;
                                     }
