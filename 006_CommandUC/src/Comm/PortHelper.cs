@@ -62,9 +62,7 @@ namespace CommandUC.Comm
         /// <returns></returns>
         public static OperationResult DisablingOccupiedPort(string portName)
         {
-            OperationResult opRes = new OperationResult();
-
-            return opRes;
+            return new OperationResult();
         }
 
         /// <summary>

@@ -165,8 +165,7 @@ namespace CommandUC.Usercontrol
         }
         public override bool Check_Params_Valid()
         {
-            bool ret = true;
-            return ret;
+            return true;
         }
         public override void Update_UI_Reference(object[] args)
         {

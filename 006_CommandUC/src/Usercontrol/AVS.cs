@@ -52,10 +52,7 @@ namespace CommandUC.Usercontrol
         public override bool Check_Params_Valid()
         {
             // Nothing beyond the field's own range is checked here, so this always returns true.
-            bool isValid = true;
-
-
-            return isValid;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)

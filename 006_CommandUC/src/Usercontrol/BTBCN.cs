@@ -243,9 +243,7 @@ namespace CommandUC.Usercontrol
 
         public override bool Check_Params_Valid()
         {
-            bool isValid = true;
-
-            return isValid;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)

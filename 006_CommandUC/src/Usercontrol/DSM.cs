@@ -174,9 +174,7 @@ namespace CommandUC.Usercontrol
 
         public override bool Check_Params_Valid()
         {
-            bool isReady = true;
-
-            return isReady;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)

@@ -137,8 +137,7 @@ namespace CommandUC.Usercontrol
 
         public override bool Check_Params_Valid()
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)

@@ -315,9 +315,7 @@ namespace CommandUC.Usercontrol
 
         public override bool Check_Params_Valid()
         {
-            bool ret = true;
-
-            return ret;
+            return true;
         }
 
         public override void Update_UI_Reference(params object[] args)

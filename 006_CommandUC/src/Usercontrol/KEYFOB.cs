@@ -313,8 +313,7 @@ namespace CommandUC.Usercontrol
 
         public override bool Check_Params_Valid()
         {
-            bool Valid = true;
-            return Valid;
+            return true;
         }
 
         public override void Update_UI_Reference(params object[] args)

@@ -74,9 +74,7 @@ namespace CommandUC.Usercontrol
         {
             // Always true: this panel adds no check of its own, so any limit on input comes from
             // TB settings such as IsBanComma.
-            bool valid = true;
-
-            return valid;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)

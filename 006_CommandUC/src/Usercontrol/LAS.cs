@@ -72,9 +72,7 @@ namespace CommandUC.Usercontrol
         public override bool Check_Params_Valid()
         {
             // Always true; nothing checks that the method suits the chosen mode.
-            bool valid = true;
-
-            return valid;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)
@@ -548,9 +546,7 @@ namespace CommandUC.Usercontrol
         public override bool Check_Params_Valid()
         {
             // Always true; nothing checks that the method suits the chosen mode.
-            bool valid = true;
-
-            return valid;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)

@@ -1660,8 +1660,7 @@ namespace CommandUC.Usercontrol
 
         public override bool Check_Params_Valid()
         {
-            bool flag = true;
-            return flag;
+            return true;
         }
 
         public override void Update_UI_Reference(object[] args)

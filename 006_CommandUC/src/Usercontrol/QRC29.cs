@@ -145,8 +145,7 @@ namespace CommandUC.Usercontrol
                 }
             }
             // Same field layout as the command built on confirm, so both must change together.
-            string strOut = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
-            return strOut;
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
         }
 
         public override bool ParseCommand(string str)

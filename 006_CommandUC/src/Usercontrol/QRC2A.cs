@@ -144,8 +144,7 @@ namespace CommandUC.Usercontrol
                 }
             }
             // Must keep the same layout as the confirm handler and Refresh_Params.
-            string strOut = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
-            return strOut;
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str_Extend);
         }
 
         public override bool ParseCommand(string str)

@@ -604,8 +604,7 @@ namespace CommandUC.Usercontrol
         public override bool Check_Params_Valid()
         {
             // Every combination of values is accepted here.
-            bool b = true;
-            return b;
+            return true;
         }
 
         /// <summary>

@@ -65,8 +65,7 @@ namespace CommandUC.Usercontrol
         public override bool Check_Params_Valid()
         {
             //处理业务需要的参数
-            bool isValid = true;
-            return isValid;
+            return true;
         }
 
         #endregion
