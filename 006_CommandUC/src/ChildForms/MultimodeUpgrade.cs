@@ -792,8 +792,8 @@ namespace CommandUC.ChildForms
 
                 case ProcessStep.DOWNLOADFILE:
                     {
-                        string kk = string.Format("+MCUBIN:Line{0} OK", curLine + 1);
-                        if (dataRecv.IndexOf(kk, StringComparison.OrdinalIgnoreCase) >= 0)
+                        string expectedLineOk = string.Format("+MCUBIN:Line{0} OK", curLine + 1);
+                        if (dataRecv.IndexOf(expectedLineOk, StringComparison.OrdinalIgnoreCase) >= 0)
                         {
                             curLine++;
                             if (curLine < lines.Length)
@@ -888,8 +888,8 @@ namespace CommandUC.ChildForms
                         // The progress line for the last line number is only logged as Done. The
                         // generic "Updated Line" branch below would match it as well, so this test
                         // has to come first.
-                        string rr = string.Format("+MCUBIN:Updated Line{0}", lines.Length);
-                        if (dataRecv.IndexOf(rr, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)
+                        string expectedDone = string.Format("+MCUBIN:Updated Line{0}", lines.Length);
+                        if (dataRecv.IndexOf(expectedDone, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)
                         {
                             AddProsessInfo("Upgrading", "Done", dataRecv);
                         }
@@ -1309,8 +1309,8 @@ namespace CommandUC.ChildForms
 
                 case ProcessStep.DOWNLOADFILE:
                     {
-                        string kk = string.Format("+BLEBIN:Line{0} OK", curLine + 1);
-                        if (dataRecv.IndexOf(kk, StringComparison.OrdinalIgnoreCase) >= 0)
+                        string expectedLineOk = string.Format("+BLEBIN:Line{0} OK", curLine + 1);
+                        if (dataRecv.IndexOf(expectedLineOk, StringComparison.OrdinalIgnoreCase) >= 0)
                         {
                             curLine++;
                             if (curLine < linesBLE.Count)
@@ -1405,8 +1405,8 @@ namespace CommandUC.ChildForms
 
                 case ProcessStep.UPDATE:
                     {
-                        string rr = string.Format("+BLEBIN:Updated Line{0}", linesBLE.Count);
-                        if (dataRecv.IndexOf(rr, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)
+                        string expectedDone = string.Format("+BLEBIN:Updated Line{0}", linesBLE.Count);
+                        if (dataRecv.IndexOf(expectedDone, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)
                         {
                             AddProsessInfo("Upgrading", "Done", dataRecv);
                         }
@@ -1424,20 +1424,20 @@ namespace CommandUC.ChildForms
                         else if (dataRecv.IndexOf("Transmitted") >= 0)
                         {
                             AddProsessInfo("Upgrading", "Doing", dataRecv);
-                            string[] strs2 = dataRecv.Split(',');
+                            string[] fields = dataRecv.Split(',');
                             // The digits of the first two comma fields give a percentage with
                             // integer division. For example, fields holding 50 and 200 give 50 *
                             // 100 / 200 = 25, and 1 and 3 give 33. The bar is then set to ten
                             // times that value.
-                            string strs22 = Regex.Replace(strs2[0], "[^0-9]+", "");
-                            string strs44 = Regex.Replace(strs2[1], "[^0-9]+", "");
-                            int bbb = Convert.ToInt32(((int.Parse(strs22) * 100) / (int.Parse(strs44))));
+                            string doneDigits = Regex.Replace(fields[0], "[^0-9]+", "");
+                            string totalDigits = Regex.Replace(fields[1], "[^0-9]+", "");
+                            int percent = Convert.ToInt32(((int.Parse(doneDigits) * 100) / (int.Parse(totalDigits))));
                             TimeOut.Stop();
                             TimeOut.Interval = 30000;
                             TimeOut.Start();
                             try
                             {
-                                pbProcess.Value = bbb*10;
+                                pbProcess.Value = percent*10;
                                 ShowProgressBar();
                             }
                             catch (Exception ex)
@@ -1736,8 +1736,8 @@ namespace CommandUC.ChildForms
                         // cap of 50, and the timer is restarted after the resend.
                         if (fileopenble ? (linesBLE != null && curLine < linesBLE.Count) : (lines != null && curLine < lines.Length))
                         {
-                            string ll = fileopenble ? string.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, BleLineHex(curLine)) : string.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
-                            if (reSendCnt < 50 && spCom_SendData(ll))
+                            string resendLine = fileopenble ? string.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, BleLineHex(curLine)) : string.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
+                            if (reSendCnt < 50 && spCom_SendData(resendLine))
                             {
                                 sendTimer.Stop();
                                 string res = string.Format("Resend data {0} times", ++reSendCnt);

@@ -1501,13 +1501,13 @@ namespace CommandUC.Comm
                         AddProsessInfo("Upgrading", "Doing", dataRecv);
                         var stridx = dataRecv.Split(',');
                         // A "Transmitted" line carries a done count and a total, split by a comma,
-                        // and only their digits are kept. With 30 and 120, aaa is 30*100/120 = 25
+                        // and only their digits are kept. With 30 and 120, percent is 30*100/120 = 25
                         // by integer division, and the bar is set to 250. Parsing and the division
                         // sit outside the try, so a part without digits or a zero total throws
                         // into the catch of spCom_DataReceived and is only logged.
                         var index = Regex.Replace(stridx[0], "[^0-9]+", "");
                         var count = Regex.Replace(stridx[1], "[^0-9]+", "");
-                        var aaa = Convert.ToInt32((int.Parse(index) * 100) / int.Parse(count));
+                        var percent = Convert.ToInt32((int.Parse(index) * 100) / int.Parse(count));
 
 
                         TimeOut.Stop();
@@ -1518,7 +1518,7 @@ namespace CommandUC.Comm
                         {
                             // The bar's Maximum is linesBLE.Count, so a value above it throws and
                             // is only logged here.
-                            pbProcess.Value = (aaa * 10);
+                            pbProcess.Value = (percent * 10);
                         }
                         catch (Exception ex)
                         {

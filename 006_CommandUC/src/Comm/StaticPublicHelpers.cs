@@ -1624,21 +1624,21 @@ namespace CommandUC.Comm
                     if (!string.IsNullOrWhiteSpace(substr))
                     {
                         var tempsubstr = string.Empty;
-                        var falg = false;
+                        var inValue = false;
                         for (int j = 0; j < substr.Length; j++)
                         {
                             var curstr = substr[j].ToString();
                             if (curstr == ":")
                             {
-                                falg = true;
+                                inValue = true;
                                 continue;
                             }
                             else if (curstr == "," || curstr == "}")
                             {
-                                falg = false;
+                                inValue = false;
                                 break;
                             }
-                            if (falg)
+                            if (inValue)
                             {
                                 tempsubstr += curstr;
                             }
