@@ -1431,7 +1431,7 @@ namespace CommandUC.ChildForms
                             // times that value.
                             string doneDigits = Regex.Replace(fields[0], "[^0-9]+", "");
                             string totalDigits = Regex.Replace(fields[1], "[^0-9]+", "");
-                            int percent = Convert.ToInt32(((int.Parse(doneDigits) * 100) / (int.Parse(totalDigits))));
+                            int percent = ((int.Parse(doneDigits) * 100) / (int.Parse(totalDigits)));
                             TimeOut.Stop();
                             TimeOut.Interval = 30000;
                             TimeOut.Start();

@@ -1507,7 +1507,7 @@ namespace CommandUC.Comm
                         // into the catch of spCom_DataReceived and is only logged.
                         var index = Regex.Replace(stridx[0], "[^0-9]+", "");
                         var count = Regex.Replace(stridx[1], "[^0-9]+", "");
-                        var percent = Convert.ToInt32((int.Parse(index) * 100) / int.Parse(count));
+                        var percent = (int.Parse(index) * 100) / int.Parse(count);
 
 
                         TimeOut.Stop();
