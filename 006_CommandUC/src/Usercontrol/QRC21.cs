@@ -101,27 +101,27 @@ namespace CommandUC.Usercontrol
             dataIDForm.ConfirmEvent += delegate(List<int> new_list_dataids)
             {
                 list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
                     // IDs are joined with "|" for the command, so [3, 5] gives "3|5" once the
                     // trailing "|" is cut below.
-                    text = text + list_dataid + "|";
-                    text2 = text2 + list_dataid + " " + UCStaticParams.dic_id_data[list_dataid] + PublicHelpers.DataIdsDisplayTempSeparator();
+                    dataIds = dataIds + list_dataid + "|";
+                    displayText = displayText + list_dataid + " " + UCStaticParams.dic_id_data[list_dataid] + PublicHelpers.DataIdsDisplayTempSeparator();
                 }
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
                 // Only a final "," is cut, whatever DataIdsDisplayTempSeparator returns.
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 // Builds the same field layout as GetCommandContext and Refresh_Params, so a
                 // change here must be made in all three.
                 for (int i = 0; i < base.Dic_Index_ControlObj.Keys.Count; i++)
@@ -132,10 +132,10 @@ namespace CommandUC.Usercontrol
                         // commas in the command.
                         if (base.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            text3 += ",";
+                            fields += ",";
                             continue;
                         }
-                        text3 = text3 + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                     else
                     {
@@ -143,51 +143,51 @@ namespace CommandUC.Usercontrol
                         {
                             // An empty ID list still writes its comma, so the field count stays
                             // fixed.
-                            text3 = text3 + text + ",";
+                            fields = fields + dataIds + ",";
                             continue;
                         }
-                        text3 = text3 + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
-                Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{text3}FFFF$";
+                Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{fields}FFFF$";
             };
             dataIDForm.ShowDialog();
         }
 
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string dataIds = string.Empty;
             foreach (int list_dataid in list_dataids)
             {
-                text = text + list_dataid + "|";
+                dataIds = dataIds + list_dataid + "|";
             }
-            if (text.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                text = text.Substring(0, text.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string text2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < base.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (base.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                         continue;
                     }
-                    text2 = text2 + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
                 else
                 {
                     if (i + 1 == 5)
                     {
-                        text2 = text2 + text + ",";
+                        fields = fields + dataIds + ",";
                         continue;
                     }
-                    text2 = text2 + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{text2}FFFF$";
+            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{fields}FFFF$";
         }
 
         public override bool ParseCommand(string str)
@@ -222,25 +222,25 @@ namespace CommandUC.Usercontrol
                 list_dataids.Clear();
                 if (!string.IsNullOrEmpty(array[9 + PublicParams.IndexAdd]))
                 {
-                    string[] array2 = array[9 + PublicParams.IndexAdd].Split('|');
-                    foreach (string s in array2)
+                    string[] ids = array[9 + PublicParams.IndexAdd].Split('|');
+                    foreach (string s in ids)
                     {
                         // A non-numeric entry makes int.Parse throw, and an ID not in dic_id_data
                         // throws on lookup. Both end in the catch and return false.
                         list_dataids.Add(int.Parse(s));
                     }
                 }
-                string text = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text = text + list_dataid + " " + UCStaticParams.dic_id_data[list_dataid] + PublicHelpers.DataIdsDisplayTempSeparator();
+                    displayText = displayText + list_dataid + " " + UCStaticParams.dic_id_data[list_dataid] + PublicHelpers.DataIdsDisplayTempSeparator();
                 }
-                if (text.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-                TB_DATAID.Text = text;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
                 return result;
             }
             catch (Exception ex)
@@ -254,33 +254,33 @@ namespace CommandUC.Usercontrol
         {
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < base.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (base.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                         continue;
                     }
-                    text2 = text2 + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
                 else
                 {
                     if (i + 1 == 5)
                     {
-                        // text is always empty here, so the rebuilt command has an empty data IDs
+                        // dataIds is always empty here, so the rebuilt command has an empty data IDs
                         // field. GetUIReference then reloads the default IDs and prunes the mode
                         // list again.
-                        text2 = text2 + text + ",";
+                        fields = fields + dataIds + ",";
                         continue;
                     }
-                    text2 = text2 + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + base.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{text2}FFFF$";
+            Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{fields}FFFF$";
             GetUIReference();
         }
 
