@@ -352,13 +352,13 @@ namespace LanmeTec {
             #endregion
 
             // 显示串口可选状态
-            Is_PORT_STATUS_OPERATION();
+            Show_PORT_STATUS();
         }
 
         /// <summary>
         /// 显示串口可选状态
         /// </summary>
-        private void Is_PORT_STATUS_OPERATION() {
+        private void Show_PORT_STATUS() {
             if (StaticParams.login_mode == LoginMode.Connected) {
                 // 已连接
                 PICTURE_UART_STATUS.Image = Resources.line;

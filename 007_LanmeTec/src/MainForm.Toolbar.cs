@@ -262,7 +262,7 @@ namespace LanmeTec
                 {
                     opaque_layer.Close();
                     COMWizardLogin();
-                    Is_PORT_STATUS_OPERATION();
+                    Show_PORT_STATUS();
                     mainmenu_strip.Set_Offline_Display(true, 272);
                     mainmenu_strip.SetAutoSizeAdaptive(defaultCurrentSizeType);
 

@@ -660,7 +660,7 @@ namespace LanmeTec
         /// </summary>
         void OperationCustomEvent(object sender) {
             try {
-                Is_PORT_STATUS_OPERATION();
+                Show_PORT_STATUS();
             }
             catch (Exception) {
             }
@@ -691,7 +691,7 @@ namespace LanmeTec
                     StaticParams.login_mode = LoginMode.Connected;
                 }
             }
-            Is_PORT_STATUS_OPERATION();
+            Show_PORT_STATUS();
         }
 
         #endregion

@@ -260,10 +260,10 @@ namespace LanmeTec
                 StaticParams.login_mode = LoginMode.LOGIN_PORT;
             }
             // Refreshes the indicator after the mode has changed, because it reads login_mode.
-            Is_PORT_STATUS_OPERATION();
+            Show_PORT_STATUS();
         }
 
-        void Is_PORT_STATUS_OPERATION()
+        void Show_PORT_STATUS()
         {
             // The tooltip names the action a click performs, which is the opposite of the current
             // state.

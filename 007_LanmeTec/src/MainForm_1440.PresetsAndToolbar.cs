@@ -519,7 +519,7 @@ namespace LanmeTec
 				{
 					this.opaque_layer.Close();
 					this.COMWizardLogin();
-					this.Is_PORT_STATUS_OPERATION();
+					this.Show_PORT_STATUS();
 					this.mainmenu_strip.Set_Offline_Display(true, 150);
 					this.supportedConfigs = Enumerable.Count<KeyValuePair<string, string>>(UCStaticParams.device_obj.Config_Obj.Dic_Sets);
 					this.setCurrRunningConfigTips();

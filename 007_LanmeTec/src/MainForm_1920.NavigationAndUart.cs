@@ -230,14 +230,14 @@ namespace LanmeTec
                 uart_connection.User_Open();
                 StaticParams.login_mode = LoginMode.SerialPort;
             }
-            Is_PORT_STATUS_OPERATION();
+            Show_PORT_STATUS();
         }
 
         /// <summary>
         /// The status icon, label and tooltip follow login_mode alone. The tooltip names the action
         /// a click would do, not the current state.
         /// </summary>
-        private void Is_PORT_STATUS_OPERATION()
+        private void Show_PORT_STATUS()
         {
             if (StaticParams.login_mode == LoginMode.SerialPort) {
                 PICTURE_UART_STATUS.Image = Resources.line;

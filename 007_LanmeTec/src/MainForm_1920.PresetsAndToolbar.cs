@@ -544,7 +544,7 @@ namespace LanmeTec
                 {
                     opaque_layer.Close();
                     COMWizardLogin();
-                    Is_PORT_STATUS_OPERATION();
+                    Show_PORT_STATUS();
                     mainmenu_strip.Set_Offline_Display(true, 150);
                     // supportedConfigs is the number of entries in the device's Dic_Sets.
                     supportedConfigs = UCStaticParams.device_obj == null ? 0 : UCStaticParams.device_obj.Config_Obj.Dic_Sets.Count();
