@@ -120,7 +120,7 @@ namespace LanmeTec
 
             // Passing false leaves the scroll bar as it was after the content change.
             if(isResetScrollBar)
-                IsShowScrollBar();
+                ConfigureScrollBars();
         }
 
 

@@ -404,7 +404,7 @@ namespace LanmeTec {
             foreach (object item in PANEL_COMMAND4.Controls) {
                 ((Control)item).MouseClick += PANEL_COMMAND_MouseClick;
             }
-            IsShowScrollBar();
+            ConfigureScrollBars();
             LeftPanelControl();
             ChangeCOMImage();
             SpecialCompatibilityProcessing();
@@ -549,7 +549,7 @@ namespace LanmeTec {
             }
             this.PICTURE_UART_STATUS.SetControlIsVisible(this.LB_UART_STATUS, this.LB_SERIAL_PORT_OPENED, this.LB_IMEI, null, null, null, null, true);
             HomeDefault();
-            IsShowScrollBar();
+            ConfigureScrollBars();
             FuncModePanelControl();
             ChangeCOMImage();
         }

@@ -628,7 +628,7 @@ namespace LanmeTec
             // Only parent-item clicks reconfigure the scroll bars.
             if (result_menu_parent)
             {
-                IsShowScrollBar();
+                ConfigureScrollBars();
             }
             return;
         }
@@ -657,7 +657,7 @@ namespace LanmeTec
         /// Works on the workspace named by the preset field, not on the workspace of the clicked
         /// item. It touches only the MENU controls in that workspace's navigation panel.
         /// </summary>
-        private void IsShowScrollBar()
+        private void ConfigureScrollBars()
         {
             switch (preset)
             {

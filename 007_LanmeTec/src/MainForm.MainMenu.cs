@@ -736,7 +736,7 @@ namespace LanmeTec
             // Callers pass false to rebuild the panel without recomputing the scrollbar.
             if (isResetScrollBar)
             {
-                this.IsShowScrollBar();
+                this.ConfigureScrollBars();
             }
         }
 
@@ -818,7 +818,7 @@ namespace LanmeTec
             #endregion
             if (isResetScrollBar)
             {
-                this.IsShowScrollBar();
+                this.ConfigureScrollBars();
             }
         }
 
@@ -900,7 +900,7 @@ namespace LanmeTec
             #endregion
             if (isResetScrollBar)
             {
-                this.IsShowScrollBar();
+                this.ConfigureScrollBars();
             }
         }
     }

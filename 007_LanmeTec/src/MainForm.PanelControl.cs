@@ -277,7 +277,7 @@ namespace LanmeTec
                 LeftPanelControlLocation();
                 StaticExtForm.SetControlIsVisible(preset, PANEL_COMMAND, PANEL_COMMAND2, PANEL_COMMAND3, PANEL_COMMAND4);
                 HomeDefault();
-                IsShowScrollBar();
+                ConfigureScrollBars();
                 SetPanelControlShow();
                 PAN_MAIN_LEFT.PerformLayout();
                 PAN_MAIN_LEFT.Invalidate();
@@ -323,7 +323,7 @@ namespace LanmeTec
                 LeftPanelControlLocation();
                 StaticExtForm.SetControlIsVisible(preset, PANEL_COMMAND, PANEL_COMMAND2, PANEL_COMMAND3, PANEL_COMMAND4);
                 HomeDefault();
-                IsShowScrollBar();
+                ConfigureScrollBars();
                 SetPanelControlShow();
                 PAN_MAIN_LEFT.PerformLayout();
                 PAN_MAIN_LEFT.Invalidate();

@@ -482,7 +482,7 @@ namespace LanmeTec
                 this.PAN_NAVIGATION4.Visible = true;
             }
             setRunningConfigTips();
-            IsShowScrollBar();
+            ConfigureScrollBars();
         }
 
         /// <summary>
