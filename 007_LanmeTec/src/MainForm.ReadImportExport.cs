@@ -656,7 +656,7 @@ namespace LanmeTec
                     // thread with Invoke.
                     Thread thread = new Thread(() =>
                     {
-                        getPortDeviceName(EnmUSBDeviceState.DeviceArrival, portName);
+                        onPortChanged(EnmUSBDeviceState.DeviceArrival, portName);
                     });
                     thread.IsBackground = true;
                     thread.Start();
@@ -672,7 +672,7 @@ namespace LanmeTec
                     }
                     Thread thread = new Thread(() =>
                     {
-                        getPortDeviceName(EnmUSBDeviceState.DeviceRemove, portName);
+                        onPortChanged(EnmUSBDeviceState.DeviceRemove, portName);
                     });
                     thread.IsBackground = true;
                     thread.Start();
@@ -682,7 +682,7 @@ namespace LanmeTec
             // processing continues.
             base.WndProc(ref m);
         }
-        private void getPortDeviceName(EnmUSBDeviceState deviceState, string portName)
+        private void onPortChanged(EnmUSBDeviceState deviceState, string portName)
         {
             setCOM(deviceState, portName);
         }
