@@ -640,10 +640,10 @@ namespace LanmeTec
                 {
                     DEV_BROADCAST_HDR stPortHead = (DEV_BROADCAST_HDR)m.GetLParam(typeof(DEV_BROADCAST_HDR));
                     string portName = string.Empty;
-                    // The name is read only when the header's device type is 3. For any other
+                    // The name is read only when the header's device type is DBT_DEVTYP_PORT. For any other
                     // type, portName stays empty and the add or remove is still passed on with
                     // that empty name, which cannot match a connected port.
-                    if (stPortHead.dbch_devicetype == 0x00000003)
+                    if (stPortHead.dbch_devicetype == DBT_DEVTYP_PORT)
                     {
                         DEV_BROADCAST_PORT_Fixed PortFixPart = (DEV_BROADCAST_PORT_Fixed)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_PORT_Fixed));
                         // The port name is a Unicode string stored directly after the fixed-size
@@ -665,7 +665,7 @@ namespace LanmeTec
                 {
                     DEV_BROADCAST_HDR stPortHead = (DEV_BROADCAST_HDR)m.GetLParam(typeof(DEV_BROADCAST_HDR));
                     string portName = string.Empty;
-                    if (stPortHead.dbch_devicetype == 0x00000003)
+                    if (stPortHead.dbch_devicetype == DBT_DEVTYP_PORT)
                     {
                         DEV_BROADCAST_PORT_Fixed PortFixPart = (DEV_BROADCAST_PORT_Fixed)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_PORT_Fixed));
                         portName = Marshal.PtrToStringUni((IntPtr)((int)m.LParam + Marshal.SizeOf(PortFixPart)));
