@@ -117,7 +117,7 @@ namespace LanmeTec
             switch (currentSizeType)
             {
                 case EnmCurrentSize.CurrentSize1050:
-                    Width = (int)170;
+                    Width = 170;
 
                     BTN_SendAll.Font = new System.Drawing.Font(BTN_SendAll.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
                     BTN_OnlyChange.Font = new System.Drawing.Font(BTN_OnlyChange.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
@@ -130,7 +130,7 @@ namespace LanmeTec
 				    BTN_ExportChange.Size = new System.Drawing.Size(210, 30);
                     break;
                 case EnmCurrentSize.CurrentSize1440:
-                    Width = (int)180;
+                    Width = 180;
 
                     BTN_SendAll.Font = new System.Drawing.Font(BTN_SendAll.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
                     BTN_OnlyChange.Font = new System.Drawing.Font(BTN_OnlyChange.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(14.5, true));
@@ -144,7 +144,7 @@ namespace LanmeTec
 
                     break;
                 case EnmCurrentSize.CurrentSize1920:
-                    Width = (int)190;
+                    Width = 190;
 
                     BTN_SendAll.Font = new System.Drawing.Font(BTN_SendAll.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(16, true));
                     BTN_OnlyChange.Font = new System.Drawing.Font(BTN_OnlyChange.Font.FontFamily, StaticPublicHelpers.ConversionPixelToPoint(16, true));
