@@ -215,46 +215,46 @@ namespace LanmeTec.ChildForms
         private void btnSend_Click(object sender, EventArgs e)
         {
             string subject = "";
-            string text = txtName.Text;
-            string text2 = txtPhone.Text;
-            string text3 = txtEmail.Text.Trim();
-            string text4 = txtMessage.Text;
+            string nameText = txtName.Text;
+            string phoneText = txtPhone.Text;
+            string emailText = txtEmail.Text.Trim();
+            string messageText = txtMessage.Text;
             // Typing text identical to a hint counts as leaving the field empty.
-            if (text == name)
+            if (nameText == name)
             {
-                text = "";
+                nameText = "";
             }
 
-            if (text2 == phone)
+            if (phoneText == phone)
             {
-                text2 = "";
+                phoneText = "";
             }
 
-            if (text3 == email)
+            if (emailText == email)
             {
-                text3 = "";
+                emailText = "";
             }
 
-            if (text4 == message)
+            if (messageText == message)
             {
-                text4 = "";
+                messageText = "";
             }
 
             // Checks run in order: name, then blank e-mail, then e-mail format. Only the first
             // failure is reported.
-            if (string.IsNullOrWhiteSpace(text))
+            if (string.IsNullOrWhiteSpace(nameText))
             {
                 new CustomMessageBox(this, isSuccess: false, OperationType.Send, "The your name cannot be empty").ShowDialog();
                 // Brings this form back to the front after the message box closes, so the user can
                 // correct the input.
                 Activate();
             }
-            else if (string.IsNullOrWhiteSpace(text3))
+            else if (string.IsNullOrWhiteSpace(emailText))
             {
                 new CustomMessageBox(this, isSuccess: false, OperationType.Send, "The your e-mail cannot be empty").ShowDialog();
                 Activate();
             }
-            else if (!ValidationHelper.IsEmail(text3))
+            else if (!ValidationHelper.IsEmail(emailText))
             {
                 new CustomMessageBox(this, isSuccess: false, OperationType.Send, "The e-mail format is incorrect").ShowDialog();
                 Activate();
@@ -267,23 +267,23 @@ namespace LanmeTec.ChildForms
                     subject = "MT Contact us";
                 }
 
-                string empty = string.Empty;
-                empty = empty + "Name:" + text;
-                empty += "</br>";
-                empty = empty + "Phone:" + text2;
-                empty += "</br>";
-                empty = empty + "E-mail:" + text3;
-                empty += "</br>";
-                empty += text4;
-                List<string> list = new List<string>();
+                string body = string.Empty;
+                body = body + "Name:" + nameText;
+                body += "</br>";
+                body = body + "Phone:" + phoneText;
+                body += "</br>";
+                body = body + "E-mail:" + emailText;
+                body += "</br>";
+                body += messageText;
+                List<string> attachments = new List<string>();
                 // The list is empty when no file is chosen, or holds the single chosen path.
                 if (!string.IsNullOrWhiteSpace(enclosure_path))
                 {
-                    list.Add(enclosure_path);
+                    attachments.Add(enclosure_path);
                 }
                 // The e-mail the user entered is passed along with the subject, the body and the
                 // attachment list. The result's FailMessage is shown as given.
-                SharedClass.Models.OperationResult operationResult = SendMailHelper.SendMail(text3, subject, empty, list);
+                SharedClass.Models.OperationResult operationResult = SendMailHelper.SendMail(emailText, subject, body, attachments);
                 if (operationResult.IsSuccess)
                 {
                     new CustomMessageBox(this, isSuccess: true, OperationType.Send, "Send Successfully").ShowDialog();
