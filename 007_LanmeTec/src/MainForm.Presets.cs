@@ -121,16 +121,16 @@ namespace LanmeTec
         /// </summary>
         private void getModeBind_1()
         {
-            foreach (string str in UCStaticParams.list_navigations_1)
+            foreach (string navigation in UCStaticParams.list_navigations_1)
             {
                 // Substring(0, 1) throws on a name with no characters, so every name must have at
                 // least one.
-                string key = str.Substring(0, 1);
+                string key = navigation.Substring(0, 1);
                 if (!this.dic_initial_navigations_1.Keys.Contains<string>(key))
                 {
                     this.dic_initial_navigations_1.Add(key, new List<string>());
                 }
-                this.dic_initial_navigations_1[key].Add(str);
+                this.dic_initial_navigations_1[key].Add(navigation);
             }
             if (this.isnewmodel)
             {
@@ -138,21 +138,21 @@ namespace LanmeTec
             }
             else
             {
-                foreach (string str2 in UCStaticParams.list_navigations_1)
+                foreach (string navigation in UCStaticParams.list_navigations_1)
                 {
                     // Every name in list_navigations_1 needs an entry in dic_navigation_commands,
                     // or the indexer throws KeyNotFoundException.
-                    this.dic_navigation_framepanel_1.Add(str2, this.Add_Framepanel(this.PANEL_COMMAND, UCStaticParams.dic_navigation_commands[str2], str2, 1));
-                    this.dic_navigation_framepanel_1[str2].Visible = false;
+                    this.dic_navigation_framepanel_1.Add(navigation, this.Add_Framepanel(this.PANEL_COMMAND, UCStaticParams.dic_navigation_commands[navigation], navigation, 1));
+                    this.dic_navigation_framepanel_1[navigation].Visible = false;
                 }
             }
             // Each group is reversed in place, so it ends up in the opposite order to
             // list_navigations_1. Example: "A1", "A2", "B1" give A → [A2, A1] and B → [B1].
             // Reversing during enumeration of Keys is allowed because only the list contents
             // change, not the dictionary.
-            foreach (string str3 in this.dic_initial_navigations_1.Keys)
+            foreach (string key in this.dic_initial_navigations_1.Keys)
             {
-                this.dic_initial_navigations_1[str3].Reverse();
+                this.dic_initial_navigations_1[key].Reverse();
             }
             // This runs on the UI thread through Control.BeginInvoke, so the four loads never
             // increment the counter at the same time.
@@ -163,14 +163,14 @@ namespace LanmeTec
         private void getModeBind_2()
         {
             UCStaticParams.Generate_CommandUC_2();
-            foreach (string str in UCStaticParams.list_navigations_2)
+            foreach (string navigation in UCStaticParams.list_navigations_2)
             {
-                string key = str.Substring(0, 1);
+                string key = navigation.Substring(0, 1);
                 if (!this.dic_initial_navigations_2.Keys.Contains<string>(key))
                 {
                     this.dic_initial_navigations_2.Add(key, new List<string>());
                 }
-                this.dic_initial_navigations_2[key].Add(str);
+                this.dic_initial_navigations_2[key].Add(navigation);
             }
             if (this.isnewmodel)
             {
@@ -178,15 +178,15 @@ namespace LanmeTec
             }
             else
             {
-                foreach (string str2 in UCStaticParams.list_navigations_2)
+                foreach (string navigation in UCStaticParams.list_navigations_2)
                 {
-                    this.dic_navigation_framepanel_2.Add(str2, this.Add_Framepanel(this.PANEL_COMMAND2, UCStaticParams.dic_navigation_commands[str2], str2, 2));
-                    this.dic_navigation_framepanel_2[str2].Visible = false;
+                    this.dic_navigation_framepanel_2.Add(navigation, this.Add_Framepanel(this.PANEL_COMMAND2, UCStaticParams.dic_navigation_commands[navigation], navigation, 2));
+                    this.dic_navigation_framepanel_2[navigation].Visible = false;
                 }
             }
-            foreach (string str3 in this.dic_initial_navigations_2.Keys)
+            foreach (string key in this.dic_initial_navigations_2.Keys)
             {
-                this.dic_initial_navigations_2[str3].Reverse();
+                this.dic_initial_navigations_2[key].Reverse();
             }
             this.asynchronousCompleteCount++;
             this.asynchronousCompleteOperation();
@@ -196,14 +196,14 @@ namespace LanmeTec
         private void getModeBind_3()
         {
             UCStaticParams.Generate_CommandUC_3();
-            foreach (string str in UCStaticParams.list_navigations_3)
+            foreach (string navigation in UCStaticParams.list_navigations_3)
             {
-                string key = str.Substring(0, 1);
+                string key = navigation.Substring(0, 1);
                 if (!this.dic_initial_navigations_3.Keys.Contains<string>(key))
                 {
                     this.dic_initial_navigations_3.Add(key, new List<string>());
                 }
-                this.dic_initial_navigations_3[key].Add(str);
+                this.dic_initial_navigations_3[key].Add(navigation);
             }
             if (this.isnewmodel)
             {
@@ -211,15 +211,15 @@ namespace LanmeTec
             }
             else
             {
-                foreach (string str2 in UCStaticParams.list_navigations_3)
+                foreach (string navigation in UCStaticParams.list_navigations_3)
                 {
-                    this.dic_navigation_framepanel_3.Add(str2, this.Add_Framepanel(this.PANEL_COMMAND3, UCStaticParams.dic_navigation_commands[str2], str2, 3));
-                    this.dic_navigation_framepanel_3[str2].Visible = false;
+                    this.dic_navigation_framepanel_3.Add(navigation, this.Add_Framepanel(this.PANEL_COMMAND3, UCStaticParams.dic_navigation_commands[navigation], navigation, 3));
+                    this.dic_navigation_framepanel_3[navigation].Visible = false;
                 }
             }
-            foreach (string str3 in this.dic_initial_navigations_3.Keys)
+            foreach (string key in this.dic_initial_navigations_3.Keys)
             {
-                this.dic_initial_navigations_3[str3].Reverse();
+                this.dic_initial_navigations_3[key].Reverse();
             }
             this.asynchronousCompleteCount++;
             this.asynchronousCompleteOperation();
@@ -228,14 +228,14 @@ namespace LanmeTec
         private void getModeBind_4()
         {
             UCStaticParams.Generate_CommandUC_4();
-            foreach (string str in UCStaticParams.list_navigations_4)
+            foreach (string navigation in UCStaticParams.list_navigations_4)
             {
-                string key = str.Substring(0, 1);
+                string key = navigation.Substring(0, 1);
                 if (!this.dic_initial_navigations_4.Keys.Contains<string>(key))
                 {
                     this.dic_initial_navigations_4.Add(key, new List<string>());
                 }
-                this.dic_initial_navigations_4[key].Add(str);
+                this.dic_initial_navigations_4[key].Add(navigation);
             }
             if (this.isnewmodel)
             {
@@ -243,15 +243,15 @@ namespace LanmeTec
             }
             else
             {
-                foreach (string str2 in UCStaticParams.list_navigations_4)
+                foreach (string navigation in UCStaticParams.list_navigations_4)
                 {
-                    this.dic_navigation_framepanel_4.Add(str2, this.Add_Framepanel(this.PANEL_COMMAND4, UCStaticParams.dic_navigation_commands[str2], str2, 4));
-                    this.dic_navigation_framepanel_4[str2].Visible = false;
+                    this.dic_navigation_framepanel_4.Add(navigation, this.Add_Framepanel(this.PANEL_COMMAND4, UCStaticParams.dic_navigation_commands[navigation], navigation, 4));
+                    this.dic_navigation_framepanel_4[navigation].Visible = false;
                 }
             }
-            foreach (string str3 in this.dic_initial_navigations_4.Keys)
+            foreach (string key in this.dic_initial_navigations_4.Keys)
             {
-                this.dic_initial_navigations_4[str3].Reverse();
+                this.dic_initial_navigations_4[key].Reverse();
             }
             this.asynchronousCompleteCount++;
             this.asynchronousCompleteOperation();
@@ -580,26 +580,26 @@ namespace LanmeTec
             }
             if (StaticParams.probe_obj.Dic_InfoType_Value.Keys.Contains<Info_Type>(Info_Type.SUPPORTED_CONFIGS))
             {
-                byte num =1;
+                byte mask =1;
                 // The AT_BCFG value is parsed as hexadecimal, so text that is not hex makes
                 // Convert throw FormatException, and nothing in this method catches it. Only the
                 // low four bits are read, one per configuration: bit 0 is configuration 0, and so
                 // on up to bit 3 for configuration 3.
-                ulong num2 = Convert.ToUInt64(StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.SUPPORTED_CONFIGS], 16);
-                List<int> list = new List<int>();
-                // After this loop, list holds the indices whose bit is clear. Example: "5" is
-                // binary 0101, so bits 0 and 2 are set, list becomes {1, 3}, and those two labels
+                ulong configBits = Convert.ToUInt64(StaticParams.probe_obj.Dic_InfoType_Value[Info_Type.SUPPORTED_CONFIGS], 16);
+                List<int> disabledConfigs = new List<int>();
+                // After this loop, disabledConfigs holds the indices whose bit is clear. Example: "5" is
+                // binary 0101, so bits 0 and 2 are set, disabledConfigs becomes {1, 3}, and those two labels
                 // are greyed below.
                 for (int i = 0;i < 4;i++)
                 {
-                    list.Add(i);
-                    if ((num2 & num) == num)
+                    disabledConfigs.Add(i);
+                    if ((configBits & mask) == mask)
                     {
-                        list.Remove(i);
+                        disabledConfigs.Remove(i);
                     }
-                    // num takes the values 1, 2, 4 and 8, so four shifts never leave the byte
+                    // mask takes the values 1, 2, 4 and 8, so four shifts never leave the byte
                     // range.
-                    num = (byte)(num << 1);
+                    mask = (byte)(mask << 1);
                 }
                 // All four labels are reset to black first. Without this, a configuration that was
                 // disabled on an earlier read and is enabled now would stay grey.
@@ -612,7 +612,7 @@ namespace LanmeTec
                 LAB_CONFIG2.ForeColor = Color.FromArgb(0, 0, 0);
                 LAB_CONFIG3.ForeColor = Color.FromArgb(0, 0, 0);
                 // configMoreList is kept across calls. This loop adds each index from 0 to 3 that
-                // is not already present, then removes the ones in list. Afterwards it holds every
+                // is not already present, then removes the ones in disabledConfigs. Afterwards it holds every
                 // enabled index and no disabled one, and values outside 0 to 3 that were already
                 // in it stay untouched. With "5" it ends as {0, 2}.
                 for (int j = 0;j < 4;j++)
@@ -623,7 +623,7 @@ namespace LanmeTec
                     {
                         this.configMoreList.Add(j);
                     }
-                    foreach (int i in list)
+                    foreach (int i in disabledConfigs)
                     {
                         if (j == i)
                         {
@@ -631,7 +631,7 @@ namespace LanmeTec
                         }
                     }
                 }
-                foreach (int i in list)
+                foreach (int i in disabledConfigs)
                 {
                     switch (i)
                     {
