@@ -93,7 +93,7 @@ namespace LanmeTec
                                 #region 右侧面板
                                 PanelControlMenuModel panelMenuChildren = new PanelControlMenuModel();
                                 #endregion
-                                MenuItemModel item2 = new MenuItemModel()
+                                MenuItemModel childItem = new MenuItemModel()
                                 {
                                     Key = "c" + Guid.NewGuid().ToString(),
                                     Text = UCStaticParams.navigation_abbreviation(val, false),
@@ -115,25 +115,25 @@ namespace LanmeTec
                                 // "XABC" and "AB".
                                 if (isKeyWord)
                                 {
-                                    if (keyword.Contains(item2.Text) || keyword.Contains(item2.TextTips) || keyword.Contains(item2.Text_Lower) || keyword.Contains(item2.TextTips_Lower) || keyword.Contains(item2.Text_Upper) || keyword.Contains(item2.TextTips_Upper))
+                                    if (keyword.Contains(childItem.Text) || keyword.Contains(childItem.TextTips) || keyword.Contains(childItem.Text_Lower) || keyword.Contains(childItem.TextTips_Lower) || keyword.Contains(childItem.Text_Upper) || keyword.Contains(childItem.TextTips_Upper))
                                     {
-                                        MenuItemModel.Childrens.Add(item2);
+                                        MenuItemModel.Childrens.Add(childItem);
                                     }
-                                    else if (keyword.Exists(w => item2.Text.Contains(w) || item2.TextTips.Contains(w) || item2.Text_Lower.Contains(w.ToLower()) || item2.TextTips_Lower.Contains(w.ToLower()) || item2.Text_Upper.Contains(w.ToUpper()) || item2.TextTips_Upper.Contains(w.ToUpper())))
+                                    else if (keyword.Exists(w => childItem.Text.Contains(w) || childItem.TextTips.Contains(w) || childItem.Text_Lower.Contains(w.ToLower()) || childItem.TextTips_Lower.Contains(w.ToLower()) || childItem.Text_Upper.Contains(w.ToUpper()) || childItem.TextTips_Upper.Contains(w.ToUpper())))
                                     {
-                                        MenuItemModel.Childrens.Add(item2);
+                                        MenuItemModel.Childrens.Add(childItem);
                                     }
                                 }
                                 else
                                 {
-                                    MenuItemModel.Childrens.Add(item2);
+                                    MenuItemModel.Childrens.Add(childItem);
                                 }
                                 #region 右侧面板
                                 // The right-panel model receives every child, whether or not the
                                 // keyword filter kept it in the left menu.
-                                panelMenuChildren.Key = item2.Key;
-                                panelMenuChildren.Text = item2.Text;
-                                panelMenuChildren.Preset = item2.Preset;
+                                panelMenuChildren.Key = childItem.Key;
+                                panelMenuChildren.Text = childItem.Text;
+                                panelMenuChildren.Preset = childItem.Preset;
                                 panelMenu.Children.Add(panelMenuChildren);
                                 #endregion
                             }
@@ -204,7 +204,7 @@ namespace LanmeTec
                                 valChildKey = searchKeyWordList44.FirstOrDefault();
                                 searchKeyWordList44.RemoveAt(0);
                             }
-                            MenuItemModel item2 = new MenuItemModel()
+                            MenuItemModel childItem = new MenuItemModel()
                             {
                                 Key = "h" + Guid.NewGuid().ToString(),
                                 Text = valChildKey,
@@ -220,7 +220,7 @@ namespace LanmeTec
                                 CurrentSize = CommandUC.Comm.StaticPublicHelpers.GetCurrentSizeType(this),
                                 Preset = i == 4 ? OperationPreset.Preset3 : i == 3 ? OperationPreset.Preset2 : i == 2 ? OperationPreset.Preset1 : OperationPreset.Preset0
                             };
-                            MenuItemModel.Childrens.Add(item2);
+                            MenuItemModel.Childrens.Add(childItem);
                         }
                     }
                     #endregion
@@ -271,9 +271,9 @@ namespace LanmeTec
                         MenuItemModel.Childrens = new List<MenuItemModel>();
                         foreach (var item in dataSource)
                         {
-                            foreach (var item2 in item.Childrens)
+                            foreach (var childItem in item.Childrens)
                             {
-                                MenuItemModel.Childrens.Add(item2);
+                                MenuItemModel.Childrens.Add(childItem);
                             }
                         }
                         dataSource.Clear();
@@ -334,9 +334,9 @@ namespace LanmeTec
                 if (sender is MENU_PARENT_ITEM)
                 {
                     result_menu_parent = true;
-                    MENU_PARENT_ITEM sender2 = sender as MENU_PARENT_ITEM;
-                    string val = sender2.GetLabTitle();
-                    switch (sender2.Preset)
+                    MENU_PARENT_ITEM parentItem = sender as MENU_PARENT_ITEM;
+                    string val = parentItem.GetLabTitle();
+                    switch (parentItem.Preset)
                     {
                         case OperationPreset.Preset0:
                             last_navigation_parent1 = val;
@@ -365,17 +365,17 @@ namespace LanmeTec
             {
                 if (sender is MENU_CHILDREN_ITEM)
                 {
-                    MENU_CHILDREN_ITEM sender2 = sender as MENU_CHILDREN_ITEM;
-                    sender2.SetSelectedItemOperation();
-                    bool isSearchKeyWord = sender2.GetIsSearchKeyWord();
+                    MENU_CHILDREN_ITEM childItem = sender as MENU_CHILDREN_ITEM;
+                    childItem.SetSelectedItemOperation();
+                    bool isSearchKeyWord = childItem.GetIsSearchKeyWord();
                     #region 点击的时候处理原始navigation匹配Info信息给前台
-                    string navigation = UCStaticParams.navigation_abbreviation(sender2.GetLabTitle(), true);
+                    string navigation = UCStaticParams.navigation_abbreviation(childItem.GetLabTitle(), true);
                     // History rows, and any title that maps to a non-blank navigation, go through
                     // this workspace's search box handler. The method then returns here, so the
                     // panel code below does not run for them.
                     if (isSearchKeyWord || !string.IsNullOrWhiteSpace(navigation))
                     {
-                        switch (sender2.Preset)
+                        switch (childItem.Preset)
                         {
                             case OperationPreset.Preset0:
                                 // The previously checked item is unchecked only when the
@@ -386,7 +386,7 @@ namespace LanmeTec
                                 {
                                     lastMENU_CHILDREN_ITEM_0.SetUncheckSelectItemOperation();
                                 }
-                                lastMENU_CHILDREN_ITEM_0 = sender2;
+                                lastMENU_CHILDREN_ITEM_0 = childItem;
                                 SEARCHBOX_SearchChangedEvent(navigation, false, true, false);
                                 last_navigation1 = navigation;
                                 break;
@@ -395,7 +395,7 @@ namespace LanmeTec
                                 {
                                     lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
                                 }
-                                lastMENU_CHILDREN_ITEM_1 = sender2;
+                                lastMENU_CHILDREN_ITEM_1 = childItem;
                                 SEARCHBOX_2_SearchChangedEvent(navigation, false, true, false);
                                 last_navigation2 = navigation;
                                 break;
@@ -404,7 +404,7 @@ namespace LanmeTec
                                 {
                                     lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
                                 }
-                                lastMENU_CHILDREN_ITEM_2 = sender2;
+                                lastMENU_CHILDREN_ITEM_2 = childItem;
                                 SEARCHBOX_3_SearchChangedEvent(navigation, false, true, false);
                                 last_navigation3 = navigation;
                                 break;
@@ -413,7 +413,7 @@ namespace LanmeTec
                                 {
                                     lastMENU_CHILDREN_ITEM_3.SetUncheckSelectItemOperation();
                                 }
-                                lastMENU_CHILDREN_ITEM_3 = sender2;
+                                lastMENU_CHILDREN_ITEM_3 = childItem;
                                 SEARCHBOX_4_SearchChangedEvent(navigation, false, true, false);
                                 last_navigation4 = navigation;
                                 break;
@@ -425,14 +425,14 @@ namespace LanmeTec
                     // The four cases below repeat the same steps on each workspace's own fields,
                     // panel and search box. A change to one case usually belongs in all four.
                     FramePanel framepanel = null;
-                    switch (sender2.Preset)
+                    switch (childItem.Preset)
                     {
                         case OperationPreset.Preset0:
                             if (last_navigation1 != navigation)
                             {
                                 lastMENU_CHILDREN_ITEM_0.SetUncheckSelectItemOperation();
                             }
-                            lastMENU_CHILDREN_ITEM_0 = sender2;
+                            lastMENU_CHILDREN_ITEM_0 = childItem;
                             // The previously shown panel is hidden and deselected before the new
                             // one is looked up.
                             if (last_navigation_framepanel_1 != null)
@@ -486,7 +486,7 @@ namespace LanmeTec
                             {
                                 lastMENU_CHILDREN_ITEM_1.SetUncheckSelectItemOperation();
                             }
-                            lastMENU_CHILDREN_ITEM_1 = sender2;
+                            lastMENU_CHILDREN_ITEM_1 = childItem;
                             if (last_navigation_framepanel_2 != null)
                             {
                                 last_navigation_framepanel_2.Visible = false;
@@ -531,7 +531,7 @@ namespace LanmeTec
                             {
                                 lastMENU_CHILDREN_ITEM_2.SetUncheckSelectItemOperation();
                             }
-                            lastMENU_CHILDREN_ITEM_2 = sender2;
+                            lastMENU_CHILDREN_ITEM_2 = childItem;
                             if (last_navigation_framepanel_3 != null)
                             {
                                 last_navigation_framepanel_3.Visible = false;
@@ -576,7 +576,7 @@ namespace LanmeTec
                             {
                                 lastMENU_CHILDREN_ITEM_3.SetUncheckSelectItemOperation();
                             }
-                            lastMENU_CHILDREN_ITEM_3 = sender2;
+                            lastMENU_CHILDREN_ITEM_3 = childItem;
                             if (last_navigation_framepanel_4 != null)
                             {
                                 last_navigation_framepanel_4.Visible = false;
@@ -644,9 +644,9 @@ namespace LanmeTec
                 {
                     if (sender is MENU_PARENT_ITEM)
                     {
-                        MENU_PARENT_ITEM sender2 = sender as MENU_PARENT_ITEM;
-                        string keyVal = sender2.GetLabTitle();
-                        RightPanelControlMenu(keyVal, sender2.Preset, ((MENU_PARENT_ITEM)sender).Bottom);
+                        MENU_PARENT_ITEM parentItem = sender as MENU_PARENT_ITEM;
+                        string keyVal = parentItem.GetLabTitle();
+                        RightPanelControlMenu(keyVal, parentItem.Preset, ((MENU_PARENT_ITEM)sender).Bottom);
                     }
                 }
             }

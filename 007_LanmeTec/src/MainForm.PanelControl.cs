@@ -77,18 +77,18 @@ namespace LanmeTec
             // normal colours and font, so only one entry stays highlighted.
             foreach (var item in panelControl_Menu.Controls)
             {
-                foreach (Control item2 in (item as Control).Controls)
+                foreach (Control child in (item as Control).Controls)
                 {
-                    if (item2 is Panel)
+                    if (child is Panel)
                     {
-                        item2.BackColor = Color.FromArgb(22, 77, 120);
-                        foreach (Control item3 in item2.Controls)
+                        child.BackColor = Color.FromArgb(22, 77, 120);
+                        foreach (Control grandchild in child.Controls)
                         {
-                            if (item3 is Label)
+                            if (grandchild is Label)
                             {
-                                item3.BackColor = Color.FromArgb(22, 77, 120);
-                                item3.ForeColor = Color.FromArgb(255, 255, 255);
-                                item3.Font = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), item3.Font.Size);
+                                grandchild.BackColor = Color.FromArgb(22, 77, 120);
+                                grandchild.ForeColor = Color.FromArgb(255, 255, 255);
+                                grandchild.Font = new Font(EnmHelper.GetEnumDescription(EnmFamilyName.AlibabaSans), grandchild.Font.Size);
                             }
                         }
                     }
