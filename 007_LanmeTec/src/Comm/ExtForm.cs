@@ -691,12 +691,12 @@ namespace LanmeTec.Comm
                 Control[] cs = control1.Controls.Find("MENU_CHILDREN_ITEM", true);
                 foreach (Control item in cs)
                 {
-                    MENU_CHILDREN_ITEM item2 = (MENU_CHILDREN_ITEM)item;
+                    MENU_CHILDREN_ITEM menuItem = (MENU_CHILDREN_ITEM)item;
                     // Only the first child item with this title is activated, and its handler also
                     // receives null event args.
-                    if (item2.GetLabTitle() == last_navigation1)
+                    if (menuItem.GetLabTitle() == last_navigation1)
                     {
-                        item2.lblTitle_MouseDown(item2, null);
+                        menuItem.lblTitle_MouseDown(menuItem, null);
                         break;
                     }
                 }
@@ -706,10 +706,10 @@ namespace LanmeTec.Comm
                 Control[] cs = control2.Controls.Find("MENU_CHILDREN_ITEM", true);
                 foreach (Control item in cs)
                 {
-                    MENU_CHILDREN_ITEM item2 = (MENU_CHILDREN_ITEM)item;
-                    if (item2.GetLabTitle() == last_navigation2)
+                    MENU_CHILDREN_ITEM menuItem = (MENU_CHILDREN_ITEM)item;
+                    if (menuItem.GetLabTitle() == last_navigation2)
                     {
-                        item2.lblTitle_MouseDown(item2, null);
+                        menuItem.lblTitle_MouseDown(menuItem, null);
                         break;
                     }
                 }
@@ -719,10 +719,10 @@ namespace LanmeTec.Comm
                 Control[] cs = control3.Controls.Find("MENU_CHILDREN_ITEM", true);
                 foreach (Control item in cs)
                 {
-                    MENU_CHILDREN_ITEM item2 = (MENU_CHILDREN_ITEM)item;
-                    if (item2.GetLabTitle() == last_navigation3)
+                    MENU_CHILDREN_ITEM menuItem = (MENU_CHILDREN_ITEM)item;
+                    if (menuItem.GetLabTitle() == last_navigation3)
                     {
-                        item2.lblTitle_MouseDown(item2, null);
+                        menuItem.lblTitle_MouseDown(menuItem, null);
                         break;
                     }
                 }
@@ -732,10 +732,10 @@ namespace LanmeTec.Comm
                 Control[] cs = control4.Controls.Find("MENU_CHILDREN_ITEM", true);
                 foreach (Control item in cs)
                 {
-                    MENU_CHILDREN_ITEM item2 = (MENU_CHILDREN_ITEM)item;
-                    if (item2.GetLabTitle() == last_navigation4)
+                    MENU_CHILDREN_ITEM menuItem = (MENU_CHILDREN_ITEM)item;
+                    if (menuItem.GetLabTitle() == last_navigation4)
                     {
-                        item2.lblTitle_MouseDown(item2, null);
+                        menuItem.lblTitle_MouseDown(menuItem, null);
                         break;
                     }
                 }
