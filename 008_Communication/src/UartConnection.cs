@@ -2062,7 +2062,7 @@ namespace Communication
                 {
                     try
                     {
-                        // 分组发送中会出现回显的数据不完整，回显数据可能需要根据`\n`和`\r`进行分块 (Issue #122)
+                        // 分组发送中会出现回显的数据不完整，回显数据可能需要根据`\n`和`\r`进行分块
                         int last_newline = recv_str.LastIndexOf('\n');
                         int last_carriage = recv_str.LastIndexOf('\r');
 
@@ -2353,7 +2353,7 @@ namespace Communication
             // success and on failure alike.
             try
             {
-                //Issue #82 - 分解步骤
+                // 分解步骤
                 try
                 {
                     sp.BaseStream.Dispose();

@@ -434,7 +434,7 @@ namespace Communication.Bluetooth
             log("Obtain the services and characteristic values of the device...");
             try
             {
-                // Step 3: Get all the services provided by the device
+                // Get all the services provided by the device
                 // Refers to: https://msdn.microsoft.com/en-us/library/windows/desktop/dn930066(v=vs.85).aspx
                 GattDeviceServicesResult result = await ble_Device.GetGattServicesAsync(BluetoothCacheMode.Uncached);
 
