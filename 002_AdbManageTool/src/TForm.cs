@@ -1125,7 +1125,7 @@ namespace CommandUC
                     { //窗体拖动
                         m.Msg = 0x00A1;
                         m.LParam = IntPtr.Zero;
-                        m.WParam = (IntPtr)2;
+                        m.WParam = (IntPtr)HTCAPTION;
                         base.WndProc(ref m);
                         return;
                     }

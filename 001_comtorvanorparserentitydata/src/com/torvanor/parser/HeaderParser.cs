@@ -405,7 +405,7 @@ namespace com.torvanor.parser
 						// Bit 7 of byte 4 marks a multi-packet frame.
 						int flag = (frame.rawFrameData[4] >> 7) & 1;
 						header.multiPacketFlag = flag;
-						hasMultiPacket = (1 == flag);
+						hasMultiPacket = (FLAG_MULTI_PACKET_BIT7 == flag);
 						header.hasMultiPacket = hasMultiPacket;
 
 						if (hasMultiPacket)
