@@ -42,16 +42,16 @@ namespace com.torvanor.parser.entity.data {
 
 			long longitudeSigned = (((long) ((sbyte) data[1])) << 24 | ((long) (data[2])) << 16 |
 			                        ((long) (data[3])) << 8 | ((long) (data[4])));
-			java.math.BigDecimal sery = new java.math.BigDecimal("0.000001");
-			java.math.BigDecimal ser = new java.math.BigDecimal(longitudeSigned);
-			ser = ser.multiply(sery);
-			Longitude = Double.valueOf(ser.doubleValue());
+			java.math.BigDecimal lonScale = new java.math.BigDecimal("0.000001");
+			java.math.BigDecimal lon = new java.math.BigDecimal(longitudeSigned);
+			lon = lon.multiply(lonScale);
+			Longitude = Double.valueOf(lon.doubleValue());
 			long latitudeSigned = (((long) ((sbyte) data[5])) << 24 | ((long) (data[6])) << 16 |
 			                       ((long) (data[7])) << 8 | ((long) (data[8])));
-			java.math.BigDecimal serty = new java.math.BigDecimal("0.000001");
-			java.math.BigDecimal sert = new java.math.BigDecimal(latitudeSigned);
-			sert = sert.multiply(serty);
-			Latitude = Double.valueOf(sert.doubleValue());
+			java.math.BigDecimal latScale = new java.math.BigDecimal("0.000001");
+			java.math.BigDecimal lat = new java.math.BigDecimal(latitudeSigned);
+			lat = lat.multiply(latScale);
+			Latitude = Double.valueOf(lat.doubleValue());
 
 			UTC = Long.valueOf(Long.parseLong(HexUtil.formatHexString(Arrays.copyOfRange(data, 9, 13)), 16));
 			Speed =
