@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Program.Tests
 {
-    public class CommandUCPagesTests2
+    public class CommandUCProfilePageTests
     {
         [Fact]
         public void QRC2B_KeepsOneCommandPerProfileAndFillsItFromAQryReply()
