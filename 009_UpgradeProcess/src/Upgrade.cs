@@ -155,11 +155,11 @@ namespace UpgradeProcess
             if (len == 1)
                 value = buffer[index];
             else if (len == 2)
-                value = (uint)(((uint)(buffer[index]) << 8) + buffer[index + 1]);
+                value = ((uint)(buffer[index]) << 8) + buffer[index + 1];
             else if (len == 3)
-                value = (uint)(((uint)(buffer[index]) << 16) + ((uint)(buffer[index + 1]) << 8) + buffer[index + 2]);
+                value = ((uint)(buffer[index]) << 16) + ((uint)(buffer[index + 1]) << 8) + buffer[index + 2];
             else if (len == 4)
-                value = (uint)(((uint)(buffer[index]) << 24) + ((uint)(buffer[index + 1]) << 16) + ((uint)(buffer[index + 2]) << 8) + buffer[index + 3]);
+                value = ((uint)(buffer[index]) << 24) + ((uint)(buffer[index + 1]) << 16) + ((uint)(buffer[index + 2]) << 8) + buffer[index + 3];
             return value;
         }
         /// <summary>
@@ -176,11 +176,11 @@ namespace UpgradeProcess
             if (len == 1)
                 value = buffer[index];
             else if (len == 2)
-                value = (uint)(((uint)(buffer[index + 1]) << 8) + buffer[index]);
+                value = ((uint)(buffer[index + 1]) << 8) + buffer[index];
             else if (len == 3)
-                value = (uint)(((uint)(buffer[index + 2]) << 16) + ((uint)(buffer[index + 1]) << 8) + buffer[index]);
+                value = ((uint)(buffer[index + 2]) << 16) + ((uint)(buffer[index + 1]) << 8) + buffer[index];
             else if (len == 4)
-                value = (uint)(((uint)(buffer[index + 3]) << 24) + ((uint)(buffer[index + 2]) << 16) + ((uint)(buffer[index + 1]) << 8) + buffer[index]);
+                value = ((uint)(buffer[index + 3]) << 24) + ((uint)(buffer[index + 2]) << 16) + ((uint)(buffer[index + 1]) << 8) + buffer[index];
             return value;
         }
         /// <summary>查表计算CRC16</summary>
@@ -978,7 +978,7 @@ namespace UpgradeProcess
                     // The device answers with its own sync frame (ID 0x11) whose payload is the
                     // sent code plus 1. Example: code 0xFE expects 0xFF, and SYNC2 then sends
                     // (byte)(0xFE + 2) = 0x00.
-                    isPackageCorrect = packageEsp[4].Equals((byte)(code + (byte)0x01));
+                    isPackageCorrect = packageEsp[4].Equals((byte)(code + 0x01));
                 }
                 if (isPackageCorrect)
                 {
@@ -1050,7 +1050,7 @@ namespace UpgradeProcess
                         break;
                     }
                     //停留在第二位验证长度 为9
-                    bool isPackageCorrect = BitConverter.ToUInt16(packageEsp, 2).Equals((ushort)0x09);
+                    bool isPackageCorrect = BitConverter.ToUInt16(packageEsp, 2).Equals(0x09);
                     if (isPackageCorrect)
                     {
                         //去除crc外进行验证
@@ -1060,7 +1060,7 @@ namespace UpgradeProcess
                     if (isPackageCorrect)
                     {
                         // The uint32 fields are read in machine byte order.
-                        fmtHbd = new FmtHbd((int)packageEsp[4], BitConverter.ToUInt32(packageEsp, 5), BitConverter.ToUInt32(packageEsp, 9));
+                        fmtHbd = new FmtHbd(packageEsp[4], BitConverter.ToUInt32(packageEsp, 5), BitConverter.ToUInt32(packageEsp, 9));
                         //移除此响应的部分
                         listBytes.RemoveRange(0, 15);
                         //正确响应
@@ -1083,7 +1083,7 @@ namespace UpgradeProcess
                         break;
                     }
                     //停留 验证长度1
-                    bool isPackageCorrect = BitConverter.ToUInt16(packageEsp, 2).Equals((ushort)0x01);
+                    bool isPackageCorrect = BitConverter.ToUInt16(packageEsp, 2).Equals(0x01);
                     if (isPackageCorrect)
                     {
                         isPackageCorrect = crc16(packageEsp.Skip(1).Take(4).ToArray()).Equals(BitConverter.ToUInt16(packageEsp, 5));
