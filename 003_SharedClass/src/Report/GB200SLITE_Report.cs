@@ -200,19 +200,19 @@ namespace SharedClass.Report
 			UInt32 ret = 0;
 			if (len == 1)
 			{
-				ret = (UInt32)buffer[idx];
+				ret = buffer[idx];
 			}
 			else if (len == 2)
 			{
-				ret = (UInt32)(buffer[idx] << 8) + (UInt32)(buffer[idx + 1]);
+				ret = (UInt32)(buffer[idx] << 8) + buffer[idx + 1];
 			}
 			else if (len == 3)
 			{
-				ret = (UInt32)(buffer[idx] << 16) + (UInt32)(buffer[idx + 1] << 8) + (UInt32)(buffer[idx + 2]);
+				ret = (UInt32)(buffer[idx] << 16) + (UInt32)(buffer[idx + 1] << 8) + buffer[idx + 2];
 			}
 			else if (len == 4)
 			{
-				ret = (UInt32)(buffer[idx] << 24) + (UInt32)(buffer[idx + 1] << 16) + (UInt32)(buffer[idx + 2] << 8) + (UInt32)(buffer[idx + 3]);
+				ret = (UInt32)(buffer[idx] << 24) + (UInt32)(buffer[idx + 1] << 16) + (UInt32)(buffer[idx + 2] << 8) + buffer[idx + 3];
 			}
 
 			index += len;
@@ -231,7 +231,7 @@ namespace SharedClass.Report
             }
             else if (len == 3)
             {
-                ret = (Int32)(((sbyte)buffer[idx] << 16) + (buffer[idx + 1] << 8) + (buffer[idx + 2]));
+                ret = ((sbyte)buffer[idx] << 16) + (buffer[idx + 1] << 8) + (buffer[idx + 2]);
             }
             else if (len == 4)
             {
@@ -246,7 +246,7 @@ namespace SharedClass.Report
 			UInt64 ret = 0;
 			if (len == 1)
 			{
-				ret = (UInt64)buffer[idx];
+				ret = buffer[idx];
 			}
 			else if (len == 2)
 			{
@@ -263,19 +263,19 @@ namespace SharedClass.Report
 
 			else if (len == 5)
 			{
-				ret = (((UInt64)buffer[idx] << 32) + ((UInt64)buffer[idx + 1] << 24) + ((UInt64)buffer[idx + 2] << 16) + ((UInt64)buffer[idx + 3] << 8) + (UInt64)(buffer[idx + 4]));
+				ret = (((UInt64)buffer[idx] << 32) + ((UInt64)buffer[idx + 1] << 24) + ((UInt64)buffer[idx + 2] << 16) + ((UInt64)buffer[idx + 3] << 8) + buffer[idx + 4]);
 			}
 			else if (len == 6)
 			{
-				ret = (((UInt64)buffer[idx] << 40) + ((UInt64)buffer[idx + 1] << 32) + ((UInt64)buffer[idx + 2] << 24) + ((UInt64)buffer[idx + 3] << 16) + ((UInt64)buffer[idx + 4] << 8) + (UInt64)(buffer[idx + 5]));
+				ret = (((UInt64)buffer[idx] << 40) + ((UInt64)buffer[idx + 1] << 32) + ((UInt64)buffer[idx + 2] << 24) + ((UInt64)buffer[idx + 3] << 16) + ((UInt64)buffer[idx + 4] << 8) + buffer[idx + 5]);
 			}
 			else if (len == 7)
 			{
-				ret = (((UInt64)buffer[idx] << 48) + ((UInt64)buffer[idx + 1] << 40) + ((UInt64)buffer[idx + 2] << 32) + ((UInt64)buffer[idx + 3] << 24) + ((UInt64)buffer[idx + 4] << 16) + ((UInt64)buffer[idx + 5] << 8) + (UInt64)(buffer[idx + 6]));
+				ret = (((UInt64)buffer[idx] << 48) + ((UInt64)buffer[idx + 1] << 40) + ((UInt64)buffer[idx + 2] << 32) + ((UInt64)buffer[idx + 3] << 24) + ((UInt64)buffer[idx + 4] << 16) + ((UInt64)buffer[idx + 5] << 8) + buffer[idx + 6]);
 			}
 			else if (len == 8)
 			{
-				ret = (((UInt64)buffer[idx] << 56) + ((UInt64)buffer[idx + 1] << 48) + ((UInt64)buffer[idx + 2] << 40) + ((UInt64)buffer[idx + 3] << 32) + ((UInt64)buffer[idx + 4] << 24) + ((UInt64)buffer[idx + 5] << 16) + ((UInt64)buffer[idx + 6] << 8) + (UInt64)(buffer[idx + 7]));
+				ret = (((UInt64)buffer[idx] << 56) + ((UInt64)buffer[idx + 1] << 48) + ((UInt64)buffer[idx + 2] << 40) + ((UInt64)buffer[idx + 3] << 32) + ((UInt64)buffer[idx + 4] << 24) + ((UInt64)buffer[idx + 5] << 16) + ((UInt64)buffer[idx + 6] << 8) + buffer[idx + 7]);
 			}
 
 			index += len;
@@ -512,7 +512,7 @@ namespace SharedClass.Report
 
                 temp_ = (Int16)temp32;
                 last_latitude += temp_ / 32 * 0.000001;
-                temp32 = (UInt32)hextouint32(buffer, index, 2);
+                temp32 = hextouint32(buffer, index, 2);
                 last_time = last_time.AddSeconds(temp32);
 
                 DateTime date = DateTime.UtcNow;
@@ -842,7 +842,7 @@ namespace SharedClass.Report
             }
             else
             {
-                num = (int)buffer[index++];
+                num = buffer[index++];
                 strb_asc.AppendFormat("{0},", num.ToString());
                 strb_log.AppendFormat("Number:     {0}\n", num.ToString());
             }
