@@ -779,22 +779,22 @@ namespace Communication
                             // StaticReference; the interval times both the first wait and each
                             // resend.
                             send_string = StaticReference.dic_step_command[Command_Step.WakeUp];
-                            command_timeout_timer.Interval = (double)StaticReference.wakeup_interval;
+                            command_timeout_timer.Interval = StaticReference.wakeup_interval;
                             break;
 
                         case Command_Step.CSUB:
                             send_string = StaticReference.dic_step_command[Command_Step.CSUB];
-                            command_timeout_timer.Interval = (double)StaticReference.readcsub_interval;
+                            command_timeout_timer.Interval = StaticReference.readcsub_interval;
                             break;
 
                         case Command_Step.ReadSw:
                             send_string = StaticReference.dic_step_command[Command_Step.ReadSw];
-                            command_timeout_timer.Interval = (double)StaticReference.readsw_interval;
+                            command_timeout_timer.Interval = StaticReference.readsw_interval;
                             break;
 
                         case Command_Step.ReadHw:
                             send_string = StaticReference.dic_step_command[Command_Step.ReadHw];
-                            command_timeout_timer.Interval = (double)StaticReference.readhw_interval;
+                            command_timeout_timer.Interval = StaticReference.readhw_interval;
                             break;
 
                         case Command_Step.Preset:
@@ -802,7 +802,7 @@ namespace Communication
                             // with preset 3, each '$' becomes "3". The readhw interval is reused
                             // here.
                             send_string = StaticReference.dic_step_command[Command_Step.Preset].Replace("$", preset.ToString());
-                            command_timeout_timer.Interval = (double)StaticReference.readhw_interval;
+                            command_timeout_timer.Interval = StaticReference.readhw_interval;
                             break;
 
                         case Command_Step.Execute:
@@ -837,7 +837,7 @@ namespace Communication
                                 // becomes "AT@X=1,2,001A$". A line with no comma becomes just the
                                 // counter and '$'.
                                 send_string = send_string.Substring(0, send_string.LastIndexOf(',') + 1) + (count_number++).ToString("X4") + "$";
-                                command_timeout_timer.Interval = (double)StaticReference.command_interval;
+                                command_timeout_timer.Interval = StaticReference.command_interval;
                             }
                             else
                             {
@@ -847,7 +847,7 @@ namespace Communication
 
                         case Command_Step.Sleep:
                             send_string = StaticReference.dic_step_command[Command_Step.Sleep];
-                            command_timeout_timer.Interval = (double)StaticReference.sleep_interval;
+                            command_timeout_timer.Interval = StaticReference.sleep_interval;
                             break;
 
                         case Command_Step.Finish:
