@@ -29,7 +29,7 @@ namespace Program.Tests
         /// <summary>Ends the window's UI thread (a second live UI thread stalls later forms under Mono), then puts the directory back.</summary>
         public void Dispose()
         {
-            Form.BeginInvoke((Action)Application.ExitThread);
+            Form.BeginInvoke(Application.ExitThread);
             ui.Join(10000);
             Environment.CurrentDirectory = directory;
         }
@@ -125,7 +125,7 @@ namespace Program.Tests
         /// <summary>The panel the server shows for a device, once it is listed (a detail panel once it shows the report).</summary>
         private object DevicePanel(string dictionary, string imei)
         {
-            object panel = WaitFor(() => (object)Ui(() => ((IDictionary)Member(form, dictionary)).Contains(imei) ? ((IDictionary)Member(form, dictionary))[imei] : null));
+            object panel = WaitFor(() => Ui(() => ((IDictionary)Member(form, dictionary)).Contains(imei) ? ((IDictionary)Member(form, dictionary))[imei] : null));
             return dictionary.Contains("bottom") ? WaitFor(() => (long)Member(panel, "report_counter") > 0 ? panel : null) : panel;
         }
 

@@ -89,7 +89,7 @@ namespace Program.Tests
 
             Assert.Equal("GETTER_METHODS", adapter.marshal(ExecutableType.GETTER_METHODS));
             Assert.Same(ExecutableType.ALL, adapter.unmarshal("ALL"));
-            Assert.Null(new Adapter1().marshal((ExecutableType)null));
+            Assert.Null(new Adapter1().marshal(null));
             Assert.Throws<java.lang.IllegalArgumentException>(() => adapter.unmarshal("all"));
         }
     }
