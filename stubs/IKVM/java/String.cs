@@ -132,7 +132,7 @@ namespace java.lang
 				string text;
 				switch (char.ToLowerInvariant(conversion))
 				{
-					case 'd': text = toJavaString(arg is Number nd ? (object)nd.longValue() : arg); break;
+					case 'd': text = toJavaString(arg is Number nd ? nd.longValue() : arg); break;
 					case 'x': text = arg is Number nx ? (arg is Long ? nx.longValue().ToString("x") : nx.intValue().ToString("x")) : global::System.Convert.ToInt64(arg).ToString("x"); break;
 					case 'f':
 						double value = arg is Number nf ? nf.doubleValue() : global::System.Convert.ToDouble(arg);
