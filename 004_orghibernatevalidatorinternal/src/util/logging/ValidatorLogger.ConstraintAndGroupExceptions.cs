@@ -31,7 +31,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// be the caller and the cut would drop a real frame. copyOfRange keeps the array's
 			// element type, so the cast back to StackTraceElement[] holds. An empty trace would
 			// make a start of 1 exceed the length and throw.
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			// The exception is returned untouched after the trim, so the caller may add details
 			// before throwing it.
 			return illegalArgumentException;
@@ -47,7 +47,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000027: Max cannot be negative.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -60,7 +60,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000154: length cannot be negative.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -74,9 +74,9 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			// The cause is passed to the constructor here, so the trim below touches only the new
 			// exception's trace, not the cause's.
-			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000113: The regular expression '%1$s' is invalid.", new object[1] { e.getPattern() }), (Exception)e);
+			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000113: The regular expression '%1$s' is invalid.", new object[1] { e.getPattern() }), e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -90,9 +90,9 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			// Positional %1$s takes the first element of the args array, so the quotes in the
 			// message wrap exactly the script text.
-			javax.validation.ConstraintDeclarationException constraintDeclarationException = new javax.validation.ConstraintDeclarationException(java.lang.String.format(getLoggingLocale(), "HV000109: An error occurred during the evaluation of script \"%1$s\".", new object[1] { script }), (Exception)e);
+			javax.validation.ConstraintDeclarationException constraintDeclarationException = new javax.validation.ConstraintDeclarationException(java.lang.String.format(getLoggingLocale(), "HV000109: An error occurred during the evaluation of script \"%1$s\".", new object[1] { script }), e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(constraintDeclarationException);
-			java.lang.Throwable.instancehelper_setStackTrace(constraintDeclarationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(constraintDeclarationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return constraintDeclarationException;
 		}
 
@@ -106,7 +106,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.ConstraintDeclarationException constraintDeclarationException = new javax.validation.ConstraintDeclarationException(java.lang.String.format(getLoggingLocale(), "HV000090: Script \"%1$s\" must return true or false.", new object[1] { script }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(constraintDeclarationException);
-			java.lang.Throwable.instancehelper_setStackTrace(constraintDeclarationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(constraintDeclarationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return constraintDeclarationException;
 		}
 
@@ -123,7 +123,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// null result prints as "null".
 			javax.validation.ConstraintDeclarationException constraintDeclarationException = new javax.validation.ConstraintDeclarationException(java.lang.String.format(getLoggingLocale(), "HV000091: Script \"%1$s\" returned %2$s which cannot be converted to a %3$s (need either true or false). It is recommended to use a language specific return operator to avoid ambiguities. E.g. in Groovy use \"return true\" instead of simply \"true\".", new object[3] { script, executionResult, type }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(constraintDeclarationException);
-			java.lang.Throwable.instancehelper_setStackTrace(constraintDeclarationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(constraintDeclarationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return constraintDeclarationException;
 		}
 
@@ -137,7 +137,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000139: Inconsistent configuration. The method level validation builder must be given as return value of ValidationProviderResolver#getMethodValidationBuilder if any such builder is registered.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -154,7 +154,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// wrapper's string form rather than the raw Class object.
 			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000034: Unable to find provider: %1$s.", new object[1] { new org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(providerClass) }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -166,9 +166,9 @@ namespace org.hibernate.validator.@internal.util.logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public javax.validation.ValidationException getExceptionDuringIsValidCallException(java.lang.RuntimeException e)
 		{
-			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000025: An exception occurred during isValid call.", new object[0]), (Exception)e);
+			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000025: An exception occurred during isValid call.", new object[0]), e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -185,7 +185,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// render classes alike.
 			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000062: The custom ConstraintValidatorFactory must not return null for %1$s.", new object[1] { new org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(validatorClass) }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -207,7 +207,7 @@ namespace org.hibernate.validator.@internal.util.logging
 				path
 			}));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(unexpectedTypeException);
-			java.lang.Throwable.instancehelper_setStackTrace(unexpectedTypeException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(unexpectedTypeException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return unexpectedTypeException;
 		}
 
@@ -228,7 +228,7 @@ namespace org.hibernate.validator.@internal.util.logging
 				new org.hibernate.validator.@internal.util.logging.formatter.CollectionOfObjectsToStringFormatter(validatorClasses)
 			}));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(unexpectedTypeException);
-			java.lang.Throwable.instancehelper_setStackTrace(unexpectedTypeException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(unexpectedTypeException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return unexpectedTypeException;
 		}
 
@@ -241,9 +241,9 @@ namespace org.hibernate.validator.@internal.util.logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public javax.validation.ValidationException getUnableToInitializeConstraintValidatorException(java.lang.Class validatorClass, java.lang.RuntimeException e)
 		{
-			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000064: Unable to instantiate %1$s.", new object[1] { new org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(validatorClass) }), (Exception)e);
+			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000064: Unable to instantiate %1$s.", new object[1] { new org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(validatorClass) }), e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -257,7 +257,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000027: At least one custom message must be created if the default error message gets disabled.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -271,7 +271,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000123: \"%1$s\" is not a valid Java identifier.", new object[1] { identifier }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -285,7 +285,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000062: Unable to parse property path \"%1$s\".", new object[1] { propertyPath }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -300,7 +300,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000136: Type %1$s is not supported for unwrapping.", new object[1] { new org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(type) }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -314,7 +314,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000137: Inconsistent fail fast configuration. Fail fast enabled via programmatic API, but explicitly disabled via properties", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -328,7 +328,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000138: Invalid property path.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -347,7 +347,7 @@ namespace org.hibernate.validator.@internal.util.logging
 				propertyName
 			}));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -361,7 +361,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000089: Property path must provide an index or a map key.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -373,9 +373,9 @@ namespace org.hibernate.validator.@internal.util.logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public javax.validation.ValidationException getErrorDuringCallOfTraversableResolverIsReachableException(java.lang.RuntimeException e)
 		{
-			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000145: TraversableResolver#isReachable() raised an exception.", new object[0]), (Exception)e);
+			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000145: TraversableResolver#isReachable() raised an exception.", new object[0]), e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -386,9 +386,9 @@ namespace org.hibernate.validator.@internal.util.logging
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public javax.validation.ValidationException getErrorDuringCallOfTraversableResolverIsCascadableException(java.lang.RuntimeException e)
 		{
-			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000146: TraversableResolver#isCascadable() raised an exception.", new object[0]), (Exception)e);
+			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000146: TraversableResolver#isCascadable() raised an exception.", new object[0]), e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -407,7 +407,7 @@ namespace org.hibernate.validator.@internal.util.logging
 				new org.hibernate.validator.@internal.util.logging.formatter.CollectionOfObjectsToStringFormatter(groupList)
 			}));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(groupDefinitionException);
-			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return groupDefinitionException;
 		}
 
@@ -420,7 +420,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			java.lang.IllegalArgumentException illegalArgumentException = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), "HV000130: You have to specify at least one group.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(illegalArgumentException);
-			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(illegalArgumentException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return illegalArgumentException;
 		}
 
@@ -435,7 +435,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.ValidationException validationException = new javax.validation.ValidationException(java.lang.String.format(getLoggingLocale(), "HV000171: %1$s is not an interface. Only interfaces are allowed as group or sequence.", new object[1] { new org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(clazz) }));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(validationException);
-			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(validationException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return validationException;
 		}
 
@@ -449,7 +449,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.GroupDefinitionException groupDefinitionException = new javax.validation.GroupDefinitionException(java.lang.String.format(getLoggingLocale(), "HV000080: Sequences are not allowed as composing parts of a group sequence.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(groupDefinitionException);
-			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return groupDefinitionException;
 		}
 
@@ -462,7 +462,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.GroupDefinitionException groupDefinitionException = new javax.validation.GroupDefinitionException(java.lang.String.format(getLoggingLocale(), "HV000081: Cyclic dependency in groups definition.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(groupDefinitionException);
-			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return groupDefinitionException;
 		}
 
@@ -475,7 +475,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.GroupDefinitionException groupDefinitionException = new javax.validation.GroupDefinitionException(java.lang.String.format(getLoggingLocale(), "HV000088: Unable to expand group sequence.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(groupDefinitionException);
-			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return groupDefinitionException;
 		}
 
@@ -488,7 +488,7 @@ namespace org.hibernate.validator.@internal.util.logging
 		{
 			javax.validation.GroupDefinitionException groupDefinitionException = new javax.validation.GroupDefinitionException(java.lang.String.format(getLoggingLocale(), "HV000086: 'default' group sequence must contain at least 2 groups, one of them being default.", new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(groupDefinitionException);
-			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)(object[])java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(groupDefinitionException, (java.lang.StackTraceElement[])(object)java.util.Arrays.copyOfRange((object[])array, 1, array.Length));
 			return groupDefinitionException;
 		}
 	}

@@ -25,7 +25,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // [thisMethod, caller, a, b, c] becomes [caller, a, b, c], so the reported origin is
             // the caller. copyOfRange requires the start index not to exceed the length. The trace
             // therefore has to hold at least one element, which this method's own frame provides.
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             // The exception is returned, not thrown. The caller decides whether to throw it, and
             // the trimmed trace already points at that caller.
             return exception;
@@ -39,7 +39,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // chosen.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ArgumentIndexRequired(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(type)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -50,7 +50,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // template.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ContainerElementTypeConfiguredMoreThanOnce(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(type)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -63,7 +63,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // to be written as %%.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ParameterCallNotAllowed(), new object[] {}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -74,7 +74,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // specifiers, and %% for a literal percent sign.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ReturnValueCallNotAllowed(), new object[] {}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -85,7 +85,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // produces. A null argument is rendered by %s as "null" rather than failing.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ContainerElementTypeDuplicateInXml(), new object[] {rootConstraintLocation, path}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -98,7 +98,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // extractor class is wrapped in a ClassObjectFormatter for display.
             global::javax.validation.valueextraction.ValueExtractorDefinitionException exception = new global::javax.validation.valueextraction.ValueExtractorDefinitionException(global::java.lang.String.format(getLoggingLocale(), ParallelValueExtractorDefinitions(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(extractorImplementationType)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -114,7 +114,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // MostSpecificValueExtractorAmbiguous() template expects.
             global::javax.validation.ConstraintDeclarationException exception = new global::javax.validation.ConstraintDeclarationException(global::java.lang.String.format(getLoggingLocale(), MostSpecificValueExtractorAmbiguous(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(valueType), new global::org.hibernate.validator.@internal.util.logging.formatter.CollectionOfClassesObjectFormatter(valueExtractors)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -127,7 +127,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // passed to the template.
             global::javax.validation.valueextraction.ValueExtractorDefinitionException exception = new global::javax.validation.valueextraction.ValueExtractorDefinitionException(global::java.lang.String.format(getLoggingLocale(), ExtractedValueTypeAttributeNotAllowed(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(extractorImplementationType)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -142,7 +142,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // trace, not e's.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ValueExtractorExtractionError(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(extractorImplementationType)}), e);
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -154,7 +154,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // above.
             global::javax.validation.valueextraction.ValueExtractorDeclarationException exception = new global::javax.validation.valueextraction.ValueExtractorDeclarationException(global::java.lang.String.format(getLoggingLocale(), ValueExtractorDuplicateInXml(), new object[] {className}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -169,7 +169,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // ImplicitUnwrappingAmbiguous() template.
             global::javax.validation.ConstraintDeclarationException exception = new global::javax.validation.ConstraintDeclarationException(global::java.lang.String.format(getLoggingLocale(), ImplicitUnwrappingAmbiguous(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(valueType), new global::org.hibernate.validator.@internal.util.logging.formatter.CollectionOfClassesObjectFormatter(valueExtractors)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -180,7 +180,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // specifiers.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ConstraintDescriptorUnwrappingUnsupported(), new object[] {}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -193,7 +193,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // extractorImplementationType in the other definition factories.
             global::javax.validation.valueextraction.ValueExtractorDefinitionException exception = new global::javax.validation.valueextraction.ValueExtractorDefinitionException(global::java.lang.String.format(getLoggingLocale(), OnlyUnboundWildcardsSupported(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(valueExtractorClass)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -203,7 +203,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // The type is wrapped in a TypeFormatter, as in the other type-based messages.
             global::javax.validation.ValidationException exception = new global::javax.validation.ValidationException(global::java.lang.String.format(getLoggingLocale(), ContainerElementOnArrayUnsupported(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(type)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -216,7 +216,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // that order.
             global::java.lang.IllegalArgumentException exception = new global::java.lang.IllegalArgumentException(global::java.lang.String.format(getLoggingLocale(), ValidatedTypeMissingProperty(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(validatedType), propertyName}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -231,7 +231,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // template.
             global::javax.validation.ConstraintDeclarationException exception = new global::javax.validation.ConstraintDeclarationException(global::java.lang.String.format(getLoggingLocale(), NoValueExtractorForRuntimeType(), new object[] {new global::org.hibernate.validator.@internal.util.logging.formatter.TypeFormatter(declaredType), declaredTypeParameter, new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(valueType)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
 
@@ -244,7 +244,7 @@ namespace org.hibernate.validator.@internal.util.logging {
             // not thrown here.
             global::java.lang.ClassCastException exception = new global::java.lang.ClassCastException(global::java.lang.String.format(getLoggingLocale(), UnableToCastToType(), new object[] {@object, new global::org.hibernate.validator.@internal.util.logging.formatter.ClassObjectFormatter(clazz)}));
             global::java.lang.StackTraceElement[] stackTrace = global::java.lang.Throwable.instancehelper_getStackTrace(exception);
-            global::java.lang.Throwable.instancehelper_setStackTrace(exception, (global::java.lang.StackTraceElement[])global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
+            global::java.lang.Throwable.instancehelper_setStackTrace(exception, global::java.util.Arrays.copyOfRange(stackTrace, 1, stackTrace.Length));
             return exception;
         }
         

@@ -765,7 +765,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// Drops element 0, which is this factory's own frame, so the trace starts at the code
 			// that asked for the exception. With N frames the copy keeps indexes 1 to N-1. The
 			// trace must hold at least one frame, or copyOfRange rejects the range.
-			java.lang.Throwable.instancehelper_setStackTrace(val, (java.lang.StackTraceElement[])java.util.Arrays.copyOfRange(array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(val, java.util.Arrays.copyOfRange(array, 1, array.Length));
 			return val;
 		}
 
@@ -782,7 +782,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// This is the same one-frame trim as in the other factories. The trace is read before
 			// it is set, so the copy always starts from the full trace captured when the exception
 			// was built.
-			java.lang.Throwable.instancehelper_setStackTrace(val, (java.lang.StackTraceElement[])java.util.Arrays.copyOfRange(array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(val, java.util.Arrays.copyOfRange(array, 1, array.Length));
 			return val;
 		}
 
@@ -794,7 +794,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// though this exception loses its first frame.
 			java.lang.IllegalArgumentException val = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), InvalidBigDecimalFormat(), new object[] { value }), e);
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(val);
-			java.lang.Throwable.instancehelper_setStackTrace(val, (java.lang.StackTraceElement[])java.util.Arrays.copyOfRange(array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(val, java.util.Arrays.copyOfRange(array, 1, array.Length));
 			return val;
 		}
 
@@ -806,7 +806,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// still decides how the text is formatted.
 			java.lang.IllegalArgumentException val = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), InvalidLengthForIntegerPart(), new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(val);
-			java.lang.Throwable.instancehelper_setStackTrace(val, (java.lang.StackTraceElement[])java.util.Arrays.copyOfRange(array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(val, java.util.Arrays.copyOfRange(array, 1, array.Length));
 			return val;
 		}
 
@@ -818,7 +818,7 @@ namespace org.hibernate.validator.@internal.util.logging
 			// trimmed trace is the only location information.
 			java.lang.IllegalArgumentException val = new java.lang.IllegalArgumentException(java.lang.String.format(getLoggingLocale(), InvalidLengthForFractionPart(), new object[0]));
 			java.lang.StackTraceElement[] array = java.lang.Throwable.instancehelper_getStackTrace(val);
-			java.lang.Throwable.instancehelper_setStackTrace(val, (java.lang.StackTraceElement[])java.util.Arrays.copyOfRange(array, 1, array.Length));
+			java.lang.Throwable.instancehelper_setStackTrace(val, java.util.Arrays.copyOfRange(array, 1, array.Length));
 			return val;
 		}
 	}
