@@ -283,7 +283,7 @@ namespace com.torvanor.parser.entity.data
         protected internal override void parse()
         {
             // Empty data leaves every field null.
-            if ((int)this.data.Length == 0)
+            if (this.data.Length == 0)
             {
                 return;
             }
@@ -293,7 +293,7 @@ namespace com.torvanor.parser.entity.data
             // the range runs past the array, so a payload cut short at the end of the data does
             // not fail. It reads as if zero bytes followed: tag 1 followed by only AB CD is read
             // as AB CD 00 00.
-            if (num < (int)this.data.Length && (int)this.data[num] == 1)
+            if (num < this.data.Length && this.data[num] == 1)
             {
                 // The four-byte value is unsigned and read with Long.parseLong, because raws above
                 // 0x7FFFFFFF do not fit parseInt. The scale is 0.1, so 00 00 30 39 = 12345 gives
@@ -303,34 +303,34 @@ namespace com.torvanor.parser.entity.data
                 this.TotalDistance = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 2)
+            if (num < this.data.Length && this.data[num] == 2)
             {
                 this.TotalFuelUsed = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 3)
+            if (num < this.data.Length && this.data[num] == 3)
             {
                 this.HighResolutionTotalFuelUsed = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 4)
+            if (num < this.data.Length && this.data[num] == 4)
             {
                 this.TotalHoursOfOperation = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 5)
+            if (num < this.data.Length && this.data[num] == 5)
             {
                 // The two-byte value is read unsigned. The raw range 0 to 65535 becomes 0 to
                 // 6553.5 after scaling. The offset moves by the tag plus 2 bytes.
                 this.VehicleSpeed = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 6)
+            if (num < this.data.Length && this.data[num] == 6)
             {
                 this.EngineRPM = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 7)
+            if (num < this.data.Length && this.data[num] == 7)
             {
                 // The short cast reads the two bytes as signed. FF 38 is 65336 unsigned, becomes
                 // -200, and is stored as -20.0. Without the cast the same bytes would give 6533.6.
@@ -339,200 +339,200 @@ namespace com.torvanor.parser.entity.data
                 this.EngineTorque = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 8)
+            if (num < this.data.Length && this.data[num] == 8)
             {
                 this.EngineFuelRate = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 9)
+            if (num < this.data.Length && this.data[num] == 9)
             {
                 this.FuelLevel = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 10)
+            if (num < this.data.Length && this.data[num] == 10)
             {
                 this.SecondaryTankFuelLevel = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 11)
+            if (num < this.data.Length && this.data[num] == 11)
             {
                 this.EngineCoolantTemperature = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 12)
+            if (num < this.data.Length && this.data[num] == 12)
             {
                 this.AcceleratorPedalPosition = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 13)
+            if (num < this.data.Length && this.data[num] == 13)
             {
                 this.EngineLoad = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 14)
+            if (num < this.data.Length && this.data[num] == 14)
             {
                 // One-byte states are stored raw and unscaled, in the range 0 to 255. The offset
                 // moves by the tag plus 1 byte.
                 this.ClutchSwitch = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 15)
+            if (num < this.data.Length && this.data[num] == 15)
             {
                 this.BrakeSwitch = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 16)
+            if (num < this.data.Length && this.data[num] == 16)
             {
                 this.CruiseControl = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 17)
+            if (num < this.data.Length && this.data[num] == 17)
             {
                 this.PTOGovernorState = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 18)
+            if (num < this.data.Length && this.data[num] == 18)
             {
                 this.ParkingBrakeSwitch = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 19)
+            if (num < this.data.Length && this.data[num] == 19)
             {
                 this.BrakePedalPosition = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 20)
+            if (num < this.data.Length && this.data[num] == 20)
             {
                 this.ActualRetarderPercentTorque = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 21)
+            if (num < this.data.Length && this.data[num] == 21)
             {
                 this.DriversDemandRetarderPercentTorque = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 22)
+            if (num < this.data.Length && this.data[num] == 22)
             {
                 this.RetarderSelectionNonEngine = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 23)
+            if (num < this.data.Length && this.data[num] == 23)
             {
                 this.RetarderTorqueModeStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 24)
+            if (num < this.data.Length && this.data[num] == 24)
             {
                 this.AtLeastOnePTOEngaged = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 25)
+            if (num < this.data.Length && this.data[num] == 25)
             {
                 this.SteeringWheelAngle = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 26)
+            if (num < this.data.Length && this.data[num] == 26)
             {
                 this.AmbientAirTemperature = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 27)
+            if (num < this.data.Length && this.data[num] == 27)
             {
                 // The 8 payload bytes are stored as hex text. The offset moves by the tag plus 8.
                 this.DoorsStatus = HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 9));
                 num += 9;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 28)
+            if (num < this.data.Length && this.data[num] == 28)
             {
                 this.TransmissionGear = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 29)
+            if (num < this.data.Length && this.data[num] == 29)
             {
                 this.AirInletPressure = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 30)
+            if (num < this.data.Length && this.data[num] == 30)
             {
                 this.AxleWeight1 = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 31)
+            if (num < this.data.Length && this.data[num] == 31)
             {
                 this.AxleWeight2 = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 32)
+            if (num < this.data.Length && this.data[num] == 32)
             {
                 this.AxleWeight3 = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 33)
+            if (num < this.data.Length && this.data[num] == 33)
             {
                 this.AxleWeight4 = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 34)
+            if (num < this.data.Length && this.data[num] == 34)
             {
                 this.ServiceDistance = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 35)
+            if (num < this.data.Length && this.data[num] == 35)
             {
                 this.ServiceBrakeAirPressureCircuit1 = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 36)
+            if (num < this.data.Length && this.data[num] == 36)
             {
                 this.ServiceBrakeAirPressureCircuit2 = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 37)
+            if (num < this.data.Length && this.data[num] == 37)
             {
                 this.AdBlueTankLevel = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 38)
+            if (num < this.data.Length && this.data[num] == 38)
             {
                 this.FuelType = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 39)
+            if (num < this.data.Length && this.data[num] == 39)
             {
                 this.TotalGaseousFuelUsed = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 40)
+            if (num < this.data.Length && this.data[num] == 40)
             {
                 this.AlternatorStatus1 = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 41)
+            if (num < this.data.Length && this.data[num] == 41)
             {
                 this.AlternatorStatus2 = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 42)
+            if (num < this.data.Length && this.data[num] == 42)
             {
                 this.AlternatorStatus3 = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 43)
+            if (num < this.data.Length && this.data[num] == 43)
             {
                 this.AlternatorStatus4 = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 44)
+            if (num < this.data.Length && this.data[num] == 44)
             {
                 this.ABSEBSAmberWarningSignalStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 45)
+            if (num < this.data.Length && this.data[num] == 45)
             {
                 this.TelltaleStatus = HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 9));
                 num += 9;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 46)
+            if (num < this.data.Length && this.data[num] == 46)
             {
                 this.HighEngineTemperature = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
@@ -540,7 +540,7 @@ namespace com.torvanor.parser.entity.data
             // The end of the VIN is found from the data itself. It runs from just after the tag up
             // to the first zero byte, and the offset is advanced by the number of bytes actually
             // found.
-            if (num < (int)this.data.Length && (int)this.data[num] == 47)
+            if (num < this.data.Length && this.data[num] == 47)
             {
                 string result = "";
                 try
@@ -548,7 +548,7 @@ namespace com.torvanor.parser.entity.data
                     // The whole rest of the data is formatted as hex, then cut at the first "00".
                     // Spaces are stripped only afterwards, so just the bytes before the terminator
                     // remain.
-                    result = HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, (int)this.data.Length), true).Split(new string[] { "00" }, StringSplitOptions.None)[0]
+                    result = HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, this.data.Length), true).Split(new string[] { "00" }, StringSplitOptions.None)[0]
                         .Replace(" ", "");
                 }
                 catch (System.Exception ex)
@@ -584,174 +584,174 @@ namespace com.torvanor.parser.entity.data
                     num += 2;
                 }
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 48)
+            if (num < this.data.Length && this.data[num] == 48)
             {
                 this.Driver1CardStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 49)
+            if (num < this.data.Length && this.data[num] == 49)
             {
                 this.Driver2CardStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 50)
+            if (num < this.data.Length && this.data[num] == 50)
             {
                 this.Driver1TimeRelatedStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 51)
+            if (num < this.data.Length && this.data[num] == 51)
             {
                 this.Driver2TimeRelatedStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 52)
+            if (num < this.data.Length && this.data[num] == 52)
             {
                 this.Driver1WorkingStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 53)
+            if (num < this.data.Length && this.data[num] == 53)
             {
                 this.Driver2WorkingStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 54)
+            if (num < this.data.Length && this.data[num] == 54)
             {
                 this.DriverSeatBelt = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 55)
+            if (num < this.data.Length && this.data[num] == 55)
             {
                 this.OilLevel = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 56)
+            if (num < this.data.Length && this.data[num] == 56)
             {
                 this.CoolantLevel = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 57)
+            if (num < this.data.Length && this.data[num] == 57)
             {
                 this.TractorMountedTrailerABSWarning = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 58)
+            if (num < this.data.Length && this.data[num] == 58)
             {
                 this.HVAvailableChargePower = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 59)
+            if (num < this.data.Length && this.data[num] == 59)
             {
                 this.HVAvailableDischargePower = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 60)
+            if (num < this.data.Length && this.data[num] == 60)
             {
                 this.HVTotalEnergyThroughput = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 61)
+            if (num < this.data.Length && this.data[num] == 61)
             {
                 this.HVBatteryVoltage = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 62)
+            if (num < this.data.Length && this.data[num] == 62)
             {
                 this.HVCellVoltageMax = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 63)
+            if (num < this.data.Length && this.data[num] == 63)
             {
                 this.HVCellVoltageMaxNumberStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 64)
+            if (num < this.data.Length && this.data[num] == 64)
             {
                 this.HVCellVoltageMin = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 65)
+            if (num < this.data.Length && this.data[num] == 65)
             {
                 this.HVCellVoltageMinNumberStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 66)
+            if (num < this.data.Length && this.data[num] == 66)
             {
                 this.RangeDistance = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 67)
+            if (num < this.data.Length && this.data[num] == 67)
             {
                 this.HVTotalChargeEnergy = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 68)
+            if (num < this.data.Length && this.data[num] == 68)
             {
                 this.SOC = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 69)
+            if (num < this.data.Length && this.data[num] == 69)
             {
                 this.SOH = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 70)
+            if (num < this.data.Length && this.data[num] == 70)
             {
                 this.HVCellMinMaxMUXStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 71)
+            if (num < this.data.Length && this.data[num] == 71)
             {
                 this.HVCellTempMax = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 72)
+            if (num < this.data.Length && this.data[num] == 72)
             {
                 this.HVCellTempMaxNumberStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 73)
+            if (num < this.data.Length && this.data[num] == 73)
             {
                 this.HVCellTempMin = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 74)
+            if (num < this.data.Length && this.data[num] == 74)
             {
                 this.HVCellTempMinNumberStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 75)
+            if (num < this.data.Length && this.data[num] == 75)
             {
                 this.HVBatteryCurrent = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 76)
+            if (num < this.data.Length && this.data[num] == 76)
             {
                 this.HVBatteryTemperature = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 77)
+            if (num < this.data.Length && this.data[num] == 77)
             {
                 this.HVChargeStatus = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 78)
+            if (num < this.data.Length && this.data[num] == 78)
             {
                 this.TirePressure = HexUtil.toFloat((float)(Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 5)), 16) * 0.1f));
                 num += 5;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 79)
+            if (num < this.data.Length && this.data[num] == 79)
             {
                 this.OilTemperature = HexUtil.toFloat((float)((short)Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 3)), 16) * 0.1f));
                 num += 3;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 80)
+            if (num < this.data.Length && this.data[num] == 80)
             {
                 // This reading has a single payload byte but is scaled by 0.1 like the wider ones,
                 // so raw 0xFF gives 25.5. The offset moves by the tag plus 1.
                 this.V12BatteryVoltage = HexUtil.toFloat((float)(Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num + 1, num + 2)), 16) * 0.1f));
                 num += 2;
             }
-            if (num < (int)this.data.Length && (int)this.data[num] == 81)
+            if (num < this.data.Length && this.data[num] == 81)
             {
                 // This is the last tag, read as four unsigned bytes. The offset is not advanced
                 // because nothing is read after it.
