@@ -15,7 +15,7 @@ namespace com.torvanor.parser.entity.data
 			[JSONField(ordinal=2)]
 			public java.lang.Integer RSSI;
 
-			[LineNumberTable((ushort)48), MethodImpl(MethodImplOptions.NoInlining)]
+			[LineNumberTable(48), MethodImpl(MethodImplOptions.NoInlining)]
 			public WifiMAC()
 			{
 			}
@@ -50,7 +50,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Number = java.lang.Integer.valueOf(this.data[0]);
 			// A zero count leaves Hotspots null rather than an empty list.
 			if (this.Number.intValue() > 0)
 			{
@@ -65,7 +65,7 @@ namespace com.torvanor.parser.entity.data
 					// BigInteger reads the byte as two's complement, so 0xC4 gives -60.
 					wifiMAC1.RSSI = java.lang.Integer.valueOf(new java.math.BigInteger(new byte[]
 					{
-						(byte)this.data[num + 6]
+						this.data[num + 6]
 					}).intValue());
 					this.Hotspots.add(wifiMAC);
 					num += 7;

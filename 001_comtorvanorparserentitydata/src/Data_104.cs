@@ -13,7 +13,7 @@ namespace com.torvanor.parser.entity.data
 
 			public string FileName;
 
-			[LineNumberTable((ushort)49), MethodImpl(MethodImplOptions.NoInlining)]
+			[LineNumberTable(49), MethodImpl(MethodImplOptions.NoInlining)]
 			internal FileItem()
 			{
 			}
@@ -50,7 +50,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Number = java.lang.Integer.valueOf(this.data[0]);
 			if (this.Number.intValue() <= 0)
 			{
 				return;
@@ -66,7 +66,7 @@ namespace com.torvanor.parser.entity.data
 				// Parsed as a long, so all four bytes fit unsigned: 0 to 4294967295.
 				fileItem.FileSize = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num, num + 4)), 16);
 				num += 4;
-				int num2 = (int)this.data[num];
+				int num2 = this.data[num];
 				fileItem.FileName = java.lang.String.newhelper(java.util.Arrays.copyOfRange(this.data, num + 1, num + 1 + num2));
 				this.Files.add(fileItem);
 				num += num2 + 1;

@@ -46,8 +46,8 @@ namespace com.torvanor.parser.entity.data
 				return;
 			}
 			int num = this.data.Length;
-			this.Mode = java.lang.Integer.valueOf((int)this.data[0]);
-			this.Status = java.lang.Integer.valueOf((int)this.data[1]);
+			this.Mode = java.lang.Integer.valueOf(this.data[0]);
+			this.Status = java.lang.Integer.valueOf(this.data[1]);
 			if (num == 2)
 			{
 				return;

@@ -47,13 +47,13 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			int num = (int)this.data[6];
+			int num = this.data[6];
 			this.Name = java.lang.String.newhelper(java.util.Arrays.copyOfRange(this.data, 7, 7 + num));
 			if (this.data.Length <= 7 + num)
 			{
 				return;
 			}
-			this.Length = java.lang.Integer.valueOf((int)this.data[7 + num]);
+			this.Length = java.lang.Integer.valueOf(this.data[7 + num]);
 			this.Data = HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 8 + num, 8 + num + this.Length.intValue()));
 		}
 	}

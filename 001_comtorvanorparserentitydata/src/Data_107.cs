@@ -33,7 +33,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.Status = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Status = java.lang.Integer.valueOf(this.data[0]);
 			// DataUsage is bytes 1 to 4 big-endian, read as a long so a value with the top bit set
 			// stays unsigned.
 			this.DataUsage = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 1, 5)), 16));

@@ -13,7 +13,7 @@ namespace com.torvanor.parser.entity.data
 
 			public java.lang.Integer RSSI;
 
-			[LineNumberTable((ushort)48), MethodImpl(MethodImplOptions.NoInlining)]
+			[LineNumberTable(48), MethodImpl(MethodImplOptions.NoInlining)]
 			public Beacon()
 			{
 			}
@@ -48,7 +48,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Number = java.lang.Integer.valueOf(this.data[0]);
 			int num = 1;
 			// A zero count leaves Beacons null; a short payload ends the loop early, so Number may
 			// exceed the list size.
@@ -63,7 +63,7 @@ namespace com.torvanor.parser.entity.data
 					// The byte is read as two's complement, so 0xC4 gives -60.
 					beacon1.RSSI = java.lang.Integer.valueOf(new java.math.BigInteger(new byte[]
 					{
-						(byte)this.data[num + 6]
+						this.data[num + 6]
 					}).intValue());
 					this.Beacons.add(beacon);
 					num += 7;

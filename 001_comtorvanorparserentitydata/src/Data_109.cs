@@ -18,7 +18,7 @@ namespace com.torvanor.parser.entity.data
 			[JSONField(ordinal=3)]
 			public java.lang.Integer PreviousStatus;
 
-			[LineNumberTable((ushort)47), MethodImpl(MethodImplOptions.NoInlining)]
+			[LineNumberTable(47), MethodImpl(MethodImplOptions.NoInlining)]
 			public BleLock()
 			{
 			}
@@ -54,7 +54,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Number = java.lang.Integer.valueOf(this.data[0]);
 			int num = 1;
 			// A zero count leaves BLELocks null rather than an empty list.
 			if (this.Number.intValue() > 0)
@@ -68,8 +68,8 @@ namespace com.torvanor.parser.entity.data
 					bleLock.MAC = HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num, num + 6));
 					// Status bytes are read unsigned, 0 to 255, unlike the signed RSSI in
 					// Data_100.
-					bleLock.CurrentStatus = java.lang.Integer.valueOf((int)this.data[num + 6]);
-					bleLock.PreviousStatus = java.lang.Integer.valueOf((int)this.data[num + 7]);
+					bleLock.CurrentStatus = java.lang.Integer.valueOf(this.data[num + 6]);
+					bleLock.PreviousStatus = java.lang.Integer.valueOf(this.data[num + 7]);
 					this.BLELocks.add(bleLock);
 					num += 8;
 				}

@@ -50,25 +50,25 @@ namespace com.torvanor.parser.entity.data
 			this.Connectivity = new Data_120.Data_Connectivity();
 			// Bytes 5-7 are bit flags, each stored as 0 or 1. Byte 7 holds the first eight flags
 			// with bit 0 first, and byte 6 holds the next eight. Byte 4 is never read.
-			this.Connectivity.MainControlChip = new Integer((int)this.data[7] & 1);
-			this.Connectivity.Modem = new Integer((int)this.data[7] >> 1 & 1);
-			this.Connectivity.ReadingIMEI = new Integer((int)this.data[7] >> 2 & 1);
-			this.Connectivity.SIM = new Integer((int)this.data[7] >> 3 & 1);
-			this.Connectivity.GNSS = new Integer((int)this.data[7] >> 4 & 1);
-			this.Connectivity.GSensor = new Integer((int)this.data[7] >> 5 & 1);
-			this.Connectivity.ExternalFlash = new Integer((int)this.data[7] >> 6 & 1);
-			this.Connectivity.Bluetooth = new Integer((int)this.data[7] >> 7 & 1);
-			this.Connectivity.ReadingBluetoothMAC = new Integer((int)this.data[6] & 1);
-			this.Connectivity.PowerManagementChip = new Integer((int)this.data[6] >> 1 & 1);
-			this.Connectivity.ReadingBatteryVoltage = new Integer((int)this.data[6] >> 2 & 1);
-			this.Connectivity.ReadingMainVoltage = new Integer((int)this.data[6] >> 3 & 1);
-			this.Connectivity.CAN = new Integer((int)this.data[6] >> 4 & 1);
-			this.Connectivity.OBD = new Integer((int)this.data[6] >> 5 & 1);
-			this.Connectivity.Wirepas = new Integer((int)this.data[6] >> 6 & 1);
-			this.Connectivity.TFCard = new Integer((int)this.data[6] >> 7 & 1);
+			this.Connectivity.MainControlChip = new Integer(this.data[7] & 1);
+			this.Connectivity.Modem = new Integer(this.data[7] >> 1 & 1);
+			this.Connectivity.ReadingIMEI = new Integer(this.data[7] >> 2 & 1);
+			this.Connectivity.SIM = new Integer(this.data[7] >> 3 & 1);
+			this.Connectivity.GNSS = new Integer(this.data[7] >> 4 & 1);
+			this.Connectivity.GSensor = new Integer(this.data[7] >> 5 & 1);
+			this.Connectivity.ExternalFlash = new Integer(this.data[7] >> 6 & 1);
+			this.Connectivity.Bluetooth = new Integer(this.data[7] >> 7 & 1);
+			this.Connectivity.ReadingBluetoothMAC = new Integer(this.data[6] & 1);
+			this.Connectivity.PowerManagementChip = new Integer(this.data[6] >> 1 & 1);
+			this.Connectivity.ReadingBatteryVoltage = new Integer(this.data[6] >> 2 & 1);
+			this.Connectivity.ReadingMainVoltage = new Integer(this.data[6] >> 3 & 1);
+			this.Connectivity.CAN = new Integer(this.data[6] >> 4 & 1);
+			this.Connectivity.OBD = new Integer(this.data[6] >> 5 & 1);
+			this.Connectivity.Wirepas = new Integer(this.data[6] >> 6 & 1);
+			this.Connectivity.TFCard = new Integer(this.data[6] >> 7 & 1);
 			// Only bits 0 and 1 of byte 5 are used. Its higher bits are ignored.
-			this.Connectivity.WiFi = new Integer((int)this.data[5] & 1);
-			this.Connectivity.Camera = new Integer((int)this.data[5] >> 1 & 1);
+			this.Connectivity.WiFi = new Integer(this.data[5] & 1);
+			this.Connectivity.Camera = new Integer(this.data[5] >> 1 & 1);
 		}
 
 		public class Data_Connectivity : java.lang.Object

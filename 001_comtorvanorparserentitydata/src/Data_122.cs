@@ -46,7 +46,7 @@ namespace com.torvanor.parser.entity.data
 			}
 			// Byte 0 is the record count, from 0 to 255. When it is 0, Sensors stays null rather
 			// than empty.
-			this.Number = new Integer((int)this.data[0]);
+			this.Number = new Integer(this.data[0]);
 			if (this.Number.intValue() > 0)
 			{
 				int offset = 1;
@@ -58,12 +58,12 @@ namespace com.torvanor.parser.entity.data
 				while (index < this.Number.intValue())
 				{
 					Data_122.Sensor sensor = new Data_122.Sensor();
-					sensor.AlarmID = new Integer((int)this.data[offset]);
+					sensor.AlarmID = new Integer(this.data[offset]);
 					Data_122.Sensor current = sensor;
 					BigInteger raw = new BigInteger(Arrays.copyOfRange(this.data, offset + 1, offset + 3));
 					current.Temperature = Float.valueOf((float)(raw.intValue() * 0.1f));
 					sensor.Temperature = Float.valueOf((float)(java.lang.Math.round(sensor.Temperature.floatValue() * 100f) / 100f));
-					sensor.Humidity = new Integer((int)this.data[offset + 3]);
+					sensor.Humidity = new Integer(this.data[offset + 3]);
 					sensor.Time = new Long(Long.parseLong(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 4, offset + 8)), 16));
 					// The offset always advances by 8, so records with fixed sizes never depend on
 					// each other's contents.

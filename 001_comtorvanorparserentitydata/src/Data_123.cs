@@ -43,7 +43,7 @@ namespace com.torvanor.parser.entity.data
 				return;
 			}
 			// Byte 0 is the battery count. When it is 0, Batteries stays null.
-			this.Number = new Integer((int)this.data[0]);
+			this.Number = new Integer(this.data[0]);
 			if (this.Number.intValue() > 0)
 			{
 				int offset = 1;

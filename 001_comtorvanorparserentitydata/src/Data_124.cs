@@ -36,7 +36,7 @@ namespace com.torvanor.parser.entity.data
 			}
 			// Byte 1 gives the UID length in bytes, and the UID starts at byte 2. Byte 0 is not
 			// read. A length of 0 leaves UID null.
-			int length = (int)this.data[1];
+			int length = this.data[1];
 			if (length > 0)
 			{
 				this.UID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, 2, 2 + length));

@@ -43,8 +43,8 @@ namespace com.torvanor.parser.entity.data
 				return;
 			}
 			// Both status bytes are read as values from 0 to 255.
-			this.CurrentStatus = new Integer((int)this.data[0]);
-			this.PreviousStatus = new Integer((int)this.data[1]);
+			this.CurrentStatus = new Integer(this.data[0]);
+			this.PreviousStatus = new Integer(this.data[1]);
 			Data_125 target = this;
 			// Bytes 2-5 are read as signed two's complement, so 0xFFFFFFFF gives -1. This differs
 			// from the base-16 parse used for time fields elsewhere.

@@ -48,15 +48,15 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.Mode = new Integer((int)this.data[0]);
+			this.Mode = new Integer(this.data[0]);
 			// Byte 1 packs two 4-bit statuses. The low nibble is the SpO2 status and the high
 			// nibble is the heart status, so 0x21 gives StatusHeart 2 and StatusSpO2 1. JSON order
 			// follows the ordinal, not this assignment order.
-			this.StatusSpO2 = new Integer((int)this.data[1] & 15);
-			this.StatusHeart = new Integer((int)this.data[1] >> 4 & 15);
+			this.StatusSpO2 = new Integer(this.data[1] & 15);
+			this.StatusHeart = new Integer(this.data[1] >> 4 & 15);
 			// Bytes 2-3 form an unsigned 16-bit heart rate, where 0x0048 gives 72.
 			this.HeartRate = new Integer(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 2, 4)), 16));
-			this.SpO2 = new Integer((int)this.data[4]);
+			this.SpO2 = new Integer(this.data[4]);
 		}
 	}
 }

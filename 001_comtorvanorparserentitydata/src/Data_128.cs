@@ -44,7 +44,7 @@ namespace com.torvanor.parser.entity.data
 				return;
 			}
 			// Byte 0 is the node count. When it is 0, Nodes stays null.
-			this.Number = new Integer((int)this.data[0]);
+			this.Number = new Integer(this.data[0]);
 			if (this.Number.intValue() > 0)
 			{
 				this.Nodes = new ArrayList();
@@ -57,7 +57,7 @@ namespace com.torvanor.parser.entity.data
 				{
 					Data_128.Mode mode = new Data_128.Mode();
 					mode.NodeAddress = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 1, offset + 5));
-					mode.Length = new Integer((int)this.data[offset + 5]);
+					mode.Length = new Integer(this.data[offset + 5]);
 					mode.Data = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 6, offset + 6 + mode.Length.intValue()));
 					this.Nodes.add(mode);
 					// A record with Length 3 takes 6 + 3 = 9 bytes, so the next record starts 9

@@ -49,10 +49,10 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.ADCRange = new Integer((int)this.data[0]);
+			this.ADCRange = new Integer(this.data[0]);
 			// Byte 1 is kept as a hex string for output and as an int for the channel tests below.
 			this.LEDsMask = HexUtil.formatHexString(Arrays.copyOfRange(this.data, 1, 2));
-			int mask = (int)this.data[1];
+			int mask = this.data[1];
 			// Only the channels whose bit is set take up bytes, in the order RED, IR, GREEN. Each
 			// is unsigned 16-bit. Mask 0x05 puts RED at bytes 2-3 and GREEN at bytes 4-5, and IR
 			// stays null.

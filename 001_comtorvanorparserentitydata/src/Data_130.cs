@@ -69,7 +69,7 @@ namespace com.torvanor.parser.entity.data
 			this.ChargeEndVoltage = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 14, 16)), 16));
 			this.TargetChargeCurrent = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 16, 18)), 16));
 			// Byte 18 is the message length (0 to 255); the text follows it directly from byte 19.
-			int num = (int)this.data[18];
+			int num = this.data[18];
 			// Decoded with the machine's default code page, so non-ASCII text can differ between
 			// hosts.
 			this.ChargerMessage = System.Text.Encoding.Default.GetString(Arrays.copyOfRange(this.data, 19, 19 + num));

@@ -153,7 +153,7 @@ namespace com.torvanor.parser.entity.data
 			// An empty payload leaves every field null.
 			if (this.data.Length != 0)
 			{
-				this.HarshBehaviorType = java.lang.Integer.valueOf((int)this.data[2]);
+				this.HarshBehaviorType = java.lang.Integer.valueOf(this.data[2]);
 				this.di = new com.torvanor.parser.entity.data.Data_145.MaximumAccelerationDataInfo(null);
 				// The maximum block spans bytes 3 to 8. The end index of copyOfRange is exclusive,
 				// so (3, 9) takes six bytes.

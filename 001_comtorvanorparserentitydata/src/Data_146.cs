@@ -43,7 +43,7 @@ namespace com.torvanor.parser.entity.data
 		{
 			if (this.data.Length != 0)
 			{
-				int count = (int)this.data[4];
+				int count = this.data[4];
 				// A zero count leaves dk null rather than empty.
 				if (count > 0)
 				{
@@ -52,7 +52,7 @@ namespace com.torvanor.parser.entity.data
 					for (int i = 0; i < count; i++)
 					{
 						com.torvanor.parser.entity.data.Data_146.Events events = new com.torvanor.parser.entity.data.Data_146.Events();
-						events.EventID = java.lang.Integer.valueOf((int)this.data[offset]);
+						events.EventID = java.lang.Integer.valueOf(this.data[offset]);
 						// Entry n starts at 5 + 3n. Its count is the two bytes after the ID, read
 						// as one hex number with the first byte high: 0x01, 0x2C gives 300.
 						events.EventCount = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 1, offset + 3)), 16));

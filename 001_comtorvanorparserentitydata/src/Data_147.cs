@@ -48,7 +48,7 @@ namespace com.torvanor.parser.entity.data
 		{
 			if (this.data.Length != 0)
 			{
-				int count = (int)this.data[1];
+				int count = this.data[1];
 				// Zero cameras leaves Cameras null, not an empty list.
 				if (count > 0)
 				{
@@ -57,11 +57,11 @@ namespace com.torvanor.parser.entity.data
 					for (int i = 0; i < count; i++)
 					{
 						com.torvanor.parser.entity.data.Data_147.Camera camera = new com.torvanor.parser.entity.data.Data_147.Camera();
-						camera.CameraID = java.lang.Integer.valueOf((int)this.data[offset]);
-						camera.CameraConnection = java.lang.Integer.valueOf((int)this.data[offset + 1]);
-						camera.CameraMode = java.lang.Integer.valueOf((int)this.data[offset + 2]);
-						camera.CameraRecording = java.lang.Integer.valueOf((int)this.data[offset + 3]);
-						camera.EventRecording = java.lang.Integer.valueOf((int)this.data[offset + 4]);
+						camera.CameraID = java.lang.Integer.valueOf(this.data[offset]);
+						camera.CameraConnection = java.lang.Integer.valueOf(this.data[offset + 1]);
+						camera.CameraMode = java.lang.Integer.valueOf(this.data[offset + 2]);
+						camera.CameraRecording = java.lang.Integer.valueOf(this.data[offset + 3]);
+						camera.EventRecording = java.lang.Integer.valueOf(this.data[offset + 4]);
 						this.Cameras.add(camera);
 						// Each entry occupies 8 bytes, but only the first 5 are read. The stride
 						// must stay 8 or later cameras shift. With count 2, entries start at bytes

@@ -43,7 +43,7 @@ namespace com.torvanor.parser.entity.data
 		{
 			if (this.data.Length != 0)
 			{
-				int count = (int)this.data[4];
+				int count = this.data[4];
 				// With a zero count, dl stays null.
 				if (count > 0)
 				{
@@ -52,7 +52,7 @@ namespace com.torvanor.parser.entity.data
 					for (int i = 0; i < count; i++)
 					{
 						com.torvanor.parser.entity.data.Data_148.Events events = new com.torvanor.parser.entity.data.Data_148.Events();
-						events.EventID = java.lang.Integer.valueOf((int)this.data[offset]);
+						events.EventID = java.lang.Integer.valueOf(this.data[offset]);
 						// The two bytes after the ID are parsed as hex, so the first is the high
 						// byte. The largest value, 0xFFFF, is 65535.
 						events.EventCount = java.lang.Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 1, offset + 3)), 16));

@@ -78,7 +78,7 @@ namespace com.torvanor.parser.entity.data
 		{
 			if (this.data.Length != 0)
 			{
-				int count = (int)this.data[1];
+				int count = this.data[1];
 				// A zero count leaves Features null.
 				if (count > 0)
 				{
@@ -87,8 +87,8 @@ namespace com.torvanor.parser.entity.data
 					for (int i = 0; i < count; i++)
 					{
 						com.torvanor.parser.entity.data.Data_149.Feature feature = new com.torvanor.parser.entity.data.Data_149.Feature(this, null);
-						feature.FeatureType = java.lang.Integer.valueOf((int)this.data[offset]);
-						feature.ActivationStatus = java.lang.Integer.valueOf((int)this.data[offset + 1]);
+						feature.FeatureType = java.lang.Integer.valueOf(this.data[offset]);
+						feature.ActivationStatus = java.lang.Integer.valueOf(this.data[offset + 1]);
 						// Four bytes, offset+2 to +5, read as a long so a value with the top bit set
 						// stays unsigned.
 						feature.ActivationTime = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset + 2, offset + 6)), 16));

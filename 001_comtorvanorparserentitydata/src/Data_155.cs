@@ -71,7 +71,7 @@ namespace com.torvanor.parser.entity.data
 		{
 			if (this.data.Length != 0)
 			{
-				this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+				this.Number = java.lang.Integer.valueOf(this.data[0]);
 				int offset = 1;
 				int entrySize = 2;
 				// Created even when Number is 0, which gives an empty list rather than null,
@@ -80,8 +80,8 @@ namespace com.torvanor.parser.entity.data
 				for (int i = 0; i < this.Number.intValue(); i++)
 				{
 					com.torvanor.parser.entity.data.Data_155.GEOsInfo info = new com.torvanor.parser.entity.data.Data_155.GEOsInfo(null);
-					info.GEOID = java.lang.Integer.valueOf((int)this.data[offset]);
-					info.GEOStatus = java.lang.Integer.valueOf((int)this.data[offset + 1]);
+					info.GEOID = java.lang.Integer.valueOf(this.data[offset]);
+					info.GEOStatus = java.lang.Integer.valueOf(this.data[offset + 1]);
 					this.GEOs.add(info);
 					offset += entrySize;
 				}

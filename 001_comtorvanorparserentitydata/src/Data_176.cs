@@ -37,7 +37,7 @@ namespace com.torvanor.parser.entity.data
 			bool flag = this.data.Length == 0;
 			if (!flag)
 			{
-				this.Number = Integer.valueOf((int)this.data[0]);
+				this.Number = Integer.valueOf(this.data[0]);
 				int num = 1;
 				this.Sensors = new ArrayList();
 				int i = 0;
@@ -51,13 +51,13 @@ namespace com.torvanor.parser.entity.data
 					}
 					// Stops when a header or its declared payload would run past the end, so
 					// Sensors may hold fewer entries than Number says.
-					if (num + 2 > this.data.Length || num + 2 + (int)this.data[num + 1] > this.data.Length)
+					if (num + 2 > this.data.Length || num + 2 + this.data[num + 1] > this.data.Length)
 					{
 						break;
 					}
 					Data_176.Sensor sensor = new Data_176.Sensor(null);
-					sensor.AlarmID = Integer.valueOf((int)this.data[num]);
-					sensor.RawDataLength = Integer.valueOf((int)this.data[num + 1]);
+					sensor.AlarmID = Integer.valueOf(this.data[num]);
+					sensor.RawDataLength = Integer.valueOf(this.data[num + 1]);
 					sensor.RawData = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 2, num + 2 + sensor.RawDataLength.intValue()));
 					this.Sensors.add(sensor);
 					// Each record takes 2 header bytes plus its payload, so a length of 3 moves
@@ -85,7 +85,7 @@ namespace com.torvanor.parser.entity.data
 		internal class Sensor : java.lang.Object
 		{
 			[Modifiers(Modifiers.Synthetic)]
-			[LineNumberTable((ushort)45)]
+			[LineNumberTable(45)]
 			internal Sensor(Data_176.SensorAccess @this) : this()
 			{
 			}
@@ -95,7 +95,7 @@ namespace com.torvanor.parser.entity.data
 			public Integer RawDataLength;
 			[JSONField(ordinal = 3)]
 			public string RawData;
-			[LineNumberTable((ushort)45)]
+			[LineNumberTable(45)]
 			private Sensor()
 			{
 			}

@@ -39,7 +39,7 @@ namespace com.torvanor.parser.entity.data
 			bool flag = this.data.Length == 0;
 			if (!flag)
 			{
-				this.Number = Integer.valueOf((int)this.data[0]);
+				this.Number = Integer.valueOf(this.data[0]);
 				int num = 1;
 				this.Sensors = new ArrayList();
 				int i = 0;
@@ -58,10 +58,10 @@ namespace com.torvanor.parser.entity.data
 						break;
 					}
 					Data_177.Sensor sensor = new Data_177.Sensor(null);
-					sensor.AlarmID = Integer.valueOf((int)this.data[num]);
-					sensor.SensorModel = Integer.valueOf((int)this.data[num + 1]);
+					sensor.AlarmID = Integer.valueOf(this.data[num]);
+					sensor.SensorModel = Integer.valueOf(this.data[num + 1]);
 					sensor.Version = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 2, num + 3));
-					sensor.PGNNumber = Integer.valueOf((int)this.data[num + 3]);
+					sensor.PGNNumber = Integer.valueOf(this.data[num + 3]);
 					sensor.PGNs = new ArrayList();
 					int j = 0;
 					for (;;)
@@ -74,13 +74,13 @@ namespace com.torvanor.parser.entity.data
 						}
 						// A truncated PGN ends the whole parse. The sensor being built is not
 						// added, and later sensors are not read.
-						if (num + 7 > this.data.Length || num + 7 + (int)this.data[num + 6] > this.data.Length)
+						if (num + 7 > this.data.Length || num + 7 + this.data[num + 6] > this.data.Length)
 						{
 							return;
 						}
 						Data_177.Sensor.PGN pgn = new Data_177.Sensor.PGN(null);
 						pgn.dp = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 4, num + 6));
-						pgn.PGNDataLength = Integer.valueOf((int)this.data[num + 6]);
+						pgn.PGNDataLength = Integer.valueOf(this.data[num + 6]);
 						pgn.PGNData = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 7, num + 7 + pgn.PGNDataLength.intValue()));
 						sensor.PGNs.add(pgn);
 						// The offset stays 4 bytes behind the PGN entries because the header is
@@ -114,7 +114,7 @@ namespace com.torvanor.parser.entity.data
 		internal class Sensor : java.lang.Object
 		{
 			[Modifiers(Modifiers.Synthetic)]
-			[LineNumberTable((ushort)55)]
+			[LineNumberTable(55)]
 			internal Sensor(Data_177.SensorAccess @this) : this()
 			{
 			}
@@ -128,7 +128,7 @@ namespace com.torvanor.parser.entity.data
 			public Integer PGNNumber;
 			[JSONField(ordinal = 5)]
 			public List PGNs;
-			[LineNumberTable((ushort)55)]
+			[LineNumberTable(55)]
 			private Sensor()
 			{
 			}
@@ -137,7 +137,7 @@ namespace com.torvanor.parser.entity.data
 			internal class PGN : java.lang.Object
 			{
 				[Modifiers(Modifiers.Synthetic)]
-				[LineNumberTable((ushort)71)]
+				[LineNumberTable(71)]
 				internal PGN(Data_177.SensorAccess @this) : this()
 				{
 				}
@@ -147,7 +147,7 @@ namespace com.torvanor.parser.entity.data
 				public Integer PGNDataLength;
 				[JSONField(ordinal = 3)]
 				public string PGNData;
-				[LineNumberTable((ushort)71)]
+				[LineNumberTable(71)]
 				private PGN()
 				{
 				}

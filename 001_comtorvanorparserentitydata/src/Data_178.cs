@@ -36,7 +36,7 @@ namespace com.torvanor.parser.entity.data
 			if (!flag)
 			{
 				// The count is unsigned, 0 to 255. Empty input leaves Number and Beacons null.
-				this.Number = Integer.valueOf((int)this.data[0]);
+				this.Number = Integer.valueOf(this.data[0]);
 				int num = 1;
 				int num2 = 8;
 				this.Beacons = new ArrayList();
@@ -56,10 +56,10 @@ namespace com.torvanor.parser.entity.data
 						break;
 					}
 					Data_178.Beacon beacon = new Data_178.Beacon(null);
-					beacon.Type = Integer.valueOf((int)this.data[num]);
+					beacon.Type = Integer.valueOf(this.data[num]);
 					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
 					// The cast through sbyte makes signal strength signed, so 0xC4 gives -60.
-					beacon.RSSI = Integer.valueOf((int)(sbyte)this.data[num + 7]);
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
 					this.Beacons.add(beacon);
 					num += num2;
 					i++;
@@ -83,7 +83,7 @@ namespace com.torvanor.parser.entity.data
 		internal class Beacon : java.lang.Object
 		{
 			[Modifiers(Modifiers.Synthetic)]
-			[LineNumberTable((ushort)45)]
+			[LineNumberTable(45)]
 			internal Beacon(Data_178.BeaconAccess @this) : this()
 			{
 			}
@@ -93,7 +93,7 @@ namespace com.torvanor.parser.entity.data
 			public string MAC;
 			[JSONField(ordinal = 3)]
 			public Integer RSSI;
-			[LineNumberTable((ushort)45)]
+			[LineNumberTable(45)]
 			private Beacon()
 			{
 			}

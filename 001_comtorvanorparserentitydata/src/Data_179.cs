@@ -38,7 +38,7 @@ namespace com.torvanor.parser.entity.data
 			bool flag = this.data.Length == 0;
 			if (!flag)
 			{
-				this.Number = Integer.valueOf((int)this.data[0]);
+				this.Number = Integer.valueOf(this.data[0]);
 				int num = 1;
 				int num2 = 28;
 				this.Beacons = new ArrayList();
@@ -58,14 +58,14 @@ namespace com.torvanor.parser.entity.data
 						break;
 					}
 					Data_179.Beacon beacon = new Data_179.Beacon(null);
-					beacon.Type = Integer.valueOf((int)this.data[num]);
+					beacon.Type = Integer.valueOf(this.data[num]);
 					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
-					beacon.RSSI = Integer.valueOf((int)(sbyte)this.data[num + 7]);
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
 					// The two bytes are parsed as one hex number with the first byte high, so 0x0C
 					// 0xE4 gives 3300.
 					beacon.Voltage = Integer.valueOf(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 8, num + 10)), 16));
 					// Read as an unsigned 16-bit value in tenths, so 0x00FA gives 25.0.
-					beacon.Temperature = HexUtil.toFloat((float)Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 10, num + 12)), 16) * 0.1f).floatValue();
+					beacon.Temperature = HexUtil.toFloat(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 10, num + 12)), 16) * 0.1f).floatValue();
 					beacon.NID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 12, num + 22));
 					beacon.BID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 22, num + 28));
 					this.Beacons.add(beacon);
@@ -91,7 +91,7 @@ namespace com.torvanor.parser.entity.data
 		internal class Beacon : java.lang.Object
 		{
 			[Modifiers(Modifiers.Synthetic)]
-			[LineNumberTable((ushort)49)]
+			[LineNumberTable(49)]
 			internal Beacon(Data_179.BeaconAccess @this) : this()
 			{
 			}
@@ -109,7 +109,7 @@ namespace com.torvanor.parser.entity.data
 			public string NID;
 			[JSONField(ordinal = 7)]
 			public string BID;
-			[LineNumberTable((ushort)49)]
+			[LineNumberTable(49)]
 			private Beacon()
 			{
 			}

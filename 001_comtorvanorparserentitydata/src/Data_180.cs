@@ -38,7 +38,7 @@ namespace com.torvanor.parser.entity.data
 			bool flag = this.data.Length == 0;
 			if (!flag)
 			{
-				this.Number = Integer.valueOf((int)this.data[0]);
+				this.Number = Integer.valueOf(this.data[0]);
 				int num = 1;
 				int num2 = 28;
 				this.Beacons = new ArrayList();
@@ -58,10 +58,10 @@ namespace com.torvanor.parser.entity.data
 						break;
 					}
 					Data_180.Beacon beacon = new Data_180.Beacon(null);
-					beacon.Type = Integer.valueOf((int)this.data[num]);
+					beacon.Type = Integer.valueOf(this.data[num]);
 					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
 					// The byte is read as signed, so 0xB0 gives -80.
-					beacon.RSSI = Integer.valueOf((int)(sbyte)this.data[num + 7]);
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
 					beacon.UUID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 8, num + 24));
 					beacon.Major = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 24, num + 26));
 					beacon.Minor = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 26, num + 28));
@@ -88,7 +88,7 @@ namespace com.torvanor.parser.entity.data
 		internal class Beacon : java.lang.Object
 		{
 			[Modifiers(Modifiers.Synthetic)]
-			[LineNumberTable((ushort)48)]
+			[LineNumberTable(48)]
 			internal Beacon(Data_180.BeaconAccess @this) : this()
 			{
 			}
@@ -104,7 +104,7 @@ namespace com.torvanor.parser.entity.data
 			public string Major;
 			[JSONField(ordinal = 6)]
 			public string Minor;
-			[LineNumberTable((ushort)48)]
+			[LineNumberTable(48)]
 			private Beacon()
 			{
 			}

@@ -37,7 +37,7 @@ namespace com.torvanor.parser.entity.data
 			bool flag = this.data.Length == 0;
 			if (!flag)
 			{
-				this.Number = Integer.valueOf((int)this.data[0]);
+				this.Number = Integer.valueOf(this.data[0]);
 				int num = 1;
 				int num2 = 10;
 				this.Beacons = new ArrayList();
@@ -57,9 +57,9 @@ namespace com.torvanor.parser.entity.data
 						break;
 					}
 					Data_181.Beacon beacon = new Data_181.Beacon(null);
-					beacon.Type = Integer.valueOf((int)this.data[num]);
+					beacon.Type = Integer.valueOf(this.data[num]);
 					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
-					beacon.RSSI = Integer.valueOf((int)(sbyte)this.data[num + 7]);
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
 					// The two bytes are parsed as one hex number with the first byte high, so 0x0B
 					// 0xB8 gives 3000.
 					beacon.Voltage = Integer.valueOf(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 8, num + 10)), 16));
@@ -86,7 +86,7 @@ namespace com.torvanor.parser.entity.data
 		internal class Beacon : java.lang.Object
 		{
 			[Modifiers(Modifiers.Synthetic)]
-			[LineNumberTable((ushort)46)]
+			[LineNumberTable(46)]
 			internal Beacon(Data_181.BeaconAccess @this) : this()
 			{
 			}
@@ -98,7 +98,7 @@ namespace com.torvanor.parser.entity.data
 			public Integer RSSI;
 			[JSONField(ordinal = 4)]
 			public Integer Voltage;
-			[LineNumberTable((ushort)46)]
+			[LineNumberTable(46)]
 			private Beacon()
 			{
 			}

@@ -76,8 +76,8 @@ namespace com.torvanor.parser.entity.data
 				for (int i = 0; i < Number.intValue() && num + num2 <= data.Length; i++)
 				{
 					Sensor sensor = new Sensor(null);
-					sensor.AlarmID = Integer.valueOf((int)data[num]);
-					sensor.RelayState = Integer.valueOf((int)data[num + 1]);
+					sensor.AlarmID = Integer.valueOf(data[num]);
+					sensor.RelayState = Integer.valueOf(data[num + 1]);
 					Sensors.add(sensor);
 					num += num2;
 				}

@@ -85,7 +85,7 @@ namespace com.torvanor.parser.entity.data
 				for (int i = 0; i < Number.intValue() && num + num2 <= data.Length; i++)
 				{
 					Sensor sensor = new Sensor(null);
-					sensor.AlarmID = Integer.valueOf((int)data[num]);
+					sensor.AlarmID = Integer.valueOf(data[num]);
 					// Multi-byte fields are parsed as base-16 text, so the first byte is most
 					// significant.
 					sensor.Voltage = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 1, num + 3)), 16));
@@ -94,9 +94,9 @@ namespace com.torvanor.parser.entity.data
 					// 38 is 65336, then -200, giving -20.0.
 					int num3 = (short)Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 4, num + 6)), 16);
 					// A value of 0x8000 or more is negative before scaling.
-					sensor.Temperature = HexUtil.toFloat((float)((float)num3 * 0.1f)).floatValue();
-					sensor.LockedState = Integer.valueOf((int)data[num + 6]);
-					sensor.RotationState = Integer.valueOf((int)data[num + 7]);
+					sensor.Temperature = HexUtil.toFloat((float)(num3 * 0.1f)).floatValue();
+					sensor.LockedState = Integer.valueOf(data[num + 6]);
+					sensor.RotationState = Integer.valueOf(data[num + 7]);
 					Sensors.add(sensor);
 					num += num2;
 				}

@@ -38,7 +38,7 @@ namespace com.torvanor.parser.entity.data
 				batteriesInfo.Current = HexUtil.convertFloatParams(this.data, num + 3, num + 5);
 				// The 3-byte temperature is offset by -273.15, Kelvin to Celsius, so a raw 298
 				// gives 24.85.
-				batteriesInfo.Temperature = Double.valueOf(HexUtil.add((double)HexUtil.convertIntegerParams(this.data, num + 5, num + 8).intValue(), -273.15));
+				batteriesInfo.Temperature = Double.valueOf(HexUtil.add(HexUtil.convertIntegerParams(this.data, num + 5, num + 8).intValue(), -273.15));
 				batteriesInfo.ChargingStatus = HexUtil.convertIntegerParams(this.data, num + 8, num + 9);
 				batteriesInfo.BatteryHealth = HexUtil.convertIntegerParams(this.data, num + 9, num + 10);
 				batteriesInfo.ChargingInterval = HexUtil.convertFloatParams(this.data, num + 10, num + 12);
