@@ -30,7 +30,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.ProfileID = java.lang.Integer.valueOf((int)this.data[0]);
+			this.ProfileID = java.lang.Integer.valueOf(this.data[0]);
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.Percentage = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Percentage = java.lang.Integer.valueOf(this.data[0]);
 		}
 	}
 }

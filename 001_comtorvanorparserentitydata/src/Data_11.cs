@@ -32,7 +32,7 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			this.InfoLength = java.lang.Integer.valueOf((int)this.data[2]);
+			this.InfoLength = java.lang.Integer.valueOf(this.data[2]);
 			// Removing NUL characters strips the zero padding copyOfRange adds when fewer bytes
 			// follow than InfoLength claims.
 			this.Info = java.lang.String.instancehelper_replaceAll(java.lang.String.newhelper(java.util.Arrays.copyOfRange(this.data, 3, 3 + this.InfoLength.intValue())), "\0", "");

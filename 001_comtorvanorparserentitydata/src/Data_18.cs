@@ -26,7 +26,7 @@ namespace com.torvanor.parser.entity.data
 			bool flag = this.data.Length == 0;
 			if (!flag)
 			{
-				this.CurrentGNSSAntenna = Integer.valueOf((int)this.data[0]);
+				this.CurrentGNSSAntenna = Integer.valueOf(this.data[0]);
 			}
 		}
 

@@ -72,7 +72,7 @@ namespace com.torvanor.parser.entity.data {
                     levelSuffix = "%";
                 }
                 offset += 1;
-                GaseousFuelLevel = new java.lang.StringBuilder().append(new java.text.DecimalFormat("#.00").format((double) java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 3)), 16) * 0.01)).append(levelSuffix).ToString();
+                GaseousFuelLevel = new java.lang.StringBuilder().append(new java.text.DecimalFormat("#.00").format(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 3)), 16) * 0.01)).append(levelSuffix).ToString();
                 offset += 3;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 3)) {
@@ -104,11 +104,11 @@ namespace com.torvanor.parser.entity.data {
                 offset += 3;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 10)) {
-                TotalEngineIdleTime = HexUtil.toDouble((double) java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
+                TotalEngineIdleTime = HexUtil.toDouble(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
                 offset += 4;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 11)) {
-                TotalEngineHours = HexUtil.toDouble((double) java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
+                TotalEngineHours = HexUtil.toDouble(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
                 offset += 4;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 12)) {
@@ -116,17 +116,17 @@ namespace com.torvanor.parser.entity.data {
                 offset += 1;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 13)) {
-                TotalDrivingTime = HexUtil.toDouble((double) java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
+                TotalDrivingTime = HexUtil.toDouble(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
                 offset += 4;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 14)) {
-                TotalIdleFuelUsed = HexUtil.toDouble((double) java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
+                TotalIdleFuelUsed = HexUtil.toDouble(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
                 offset += 4;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 15)) {
-                FuelLevelLiter = HexUtil.toDouble((double) java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
+                FuelLevelLiter = HexUtil.toDouble(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
                 offset += 4;
-                FuelLevelPercentage = HexUtil.toDouble((double) java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
+                FuelLevelPercentage = HexUtil.toDouble(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
                 offset += 4;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 16)) {
@@ -138,11 +138,11 @@ namespace com.torvanor.parser.entity.data {
                     consumptionSuffix = "L/h";
                 }
                 offset += 1;
-                FuelConsumption = new java.lang.StringBuilder().append(new java.text.DecimalFormat("#.00").format((double) java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 3)), 16) * 0.01)).append(consumptionSuffix).ToString();
+                FuelConsumption = new java.lang.StringBuilder().append(new java.text.DecimalFormat("#.00").format(java.lang.Integer.parseInt(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 3)), 16) * 0.01)).append(consumptionSuffix).ToString();
                 offset += 3;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 17)) {
-                TotalFuelUsed = HexUtil.toDouble((double) java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
+                TotalFuelUsed = HexUtil.toDouble(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16) * 0.01);
                 offset += 4;
             }
             if (offset < this.data.Length && ByteBitUtils.isBitEnable(mask, 18)) {

@@ -29,18 +29,18 @@ namespace com.torvanor.parser.entity.data
                 return;
             }
             // Fewer than 3 bytes throws on the direct byte reads below.
-            this.firmwareVersionNumber = new FirmwareVersionNumberInfo((SyntheticAccessor)null);
+            this.firmwareVersionNumber = new FirmwareVersionNumberInfo(null);
             this.firmwareVersionNumber.RawData = HexUtil.formatHexString(Arrays.copyOfRange(this.data, 0, 3));
             // Byte 0 holds the major number in its high nibble and the minor in its low nibble, so
             // 0x12 gives "1.2".
-            int major = (int)this.data[0] >> 4 & 15;
-            int minor = (int)this.data[0] & 15;
+            int major = this.data[0] >> 4 & 15;
+            int minor = this.data[0] & 15;
             string majorMinor = new StringBuilder().append(major).append(".").append(minor).toString();
             // Byte 1 is printed in decimal, so 0x0A gives ".10".
             string revisionPart = new StringBuilder().append(".").append(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(this.data, 1, 2)), 16)).toString();
             // Byte 2 packs a letter code in its low 5 bits and a build number in its top 3 bits.
-            int letter = HexUtil.convertToLetter((int)this.data[2] & 31);
-            string buildPart = new StringBuilder().append("[").append((int)this.data[2] >> 5 & 7).append("]").toString();
+            int letter = HexUtil.convertToLetter(this.data[2] & 31);
+            string buildPart = new StringBuilder().append("[").append(this.data[2] >> 5 & 7).append("]").toString();
             // Bytes 12 05 A3 give "1.2.5", then the letter for code 3, then "[5]".
             this.firmwareVersionNumber.Version = new StringBuilder().append(majorMinor).append(revisionPart).append((char)letter).append(buildPart).toString();
             // Missing serial bytes are zero-padded.

@@ -26,7 +26,7 @@ namespace com.torvanor.parser.entity.data
             }
             // Only the low nibble of byte 1 counts, and byte 0 is ignored. A one-byte payload
             // throws.
-            IOState = Integer.valueOf((int)this.data[1] & 15);
+            IOState = Integer.valueOf(this.data[1] & 15);
         }
 
         public Integer IOState;

@@ -12,7 +12,7 @@ namespace com.torvanor.parser.entity.data {
 		protected internal override void parse() {
 			// Needs at least one byte, because data[0] is read without a length check. The ID is
 			// unsigned, 0 to 255.
-			AlarmID = Integer.valueOf((int) data[0]);
+			AlarmID = Integer.valueOf(data[0]);
 			AlarmMask1 = HexUtil.convertStringParams(data, 1, 5);
 			AlarmMask2 = HexUtil.convertStringParams(data, 5, 13);
 		}

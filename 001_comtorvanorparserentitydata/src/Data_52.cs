@@ -10,8 +10,8 @@ namespace com.torvanor.parser.entity.data {
 		protected internal override void parse() {
 			// Needs at least two bytes. Both are read without a length check as unsigned values, 0
 			// to 255.
-			Status = Integer.valueOf((int) data[0]);
-			CANDataDetection = Integer.valueOf((int) data[1]);
+			Status = Integer.valueOf(data[0]);
+			CANDataDetection = Integer.valueOf(data[1]);
 		}
 	}
 }

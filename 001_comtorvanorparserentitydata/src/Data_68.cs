@@ -8,7 +8,7 @@ namespace com.torvanor.parser.entity.data {
 				return;
 			}
 			// C# bytes are unsigned, so the value is 0 to 255. Any later bytes are ignored.
-			AbsoluteThrottlePosition = Integer.valueOf((int) data[0]);
+			AbsoluteThrottlePosition = Integer.valueOf(data[0]);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace com.torvanor.parser.entity.data {
 				return;
 			}
 			// Only the first byte is used, read unsigned as 0 to 255.
-			EngineLoad = Integer.valueOf((int) data[0]);
+			EngineLoad = Integer.valueOf(data[0]);
 		}
 	}
 }

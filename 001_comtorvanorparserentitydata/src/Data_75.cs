@@ -8,7 +8,7 @@ namespace com.torvanor.parser.entity.data {
 				return;
 			}
 			// Only the first byte is used, read unsigned as 0 to 255.
-			MILStatus = Integer.valueOf((int) data[0]);
+			MILStatus = Integer.valueOf(data[0]);
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace com.torvanor.parser.entity.data {
 			if (data.Length == 4) {
 				StringBuilder builder = new StringBuilder();
 				for (int i = 0; i < data.Length; i++) {
-					builder.append((int) data[i]);
+					builder.append(data[i]);
 					if (i != 3) {
 						builder.append(".");
 					}

@@ -41,13 +41,13 @@ namespace com.torvanor.parser.entity.data {
 			FixMode = Integer.valueOf(Integer.parseInt(new StringBuilder().append("").append(s7).append(s8).ToString(), 2));
 
 			long longitudeSigned = (((long) ((sbyte) data[1])) << 24 | ((long) (data[2])) << 16 |
-			                        ((long) (data[3])) << 8 | ((long) (data[4])));
+			                        ((long) (data[3])) << 8 | data[4]);
 			java.math.BigDecimal lonScale = new java.math.BigDecimal("0.000001");
 			java.math.BigDecimal lon = new java.math.BigDecimal(longitudeSigned);
 			lon = lon.multiply(lonScale);
 			Longitude = Double.valueOf(lon.doubleValue());
 			long latitudeSigned = (((long) ((sbyte) data[5])) << 24 | ((long) (data[6])) << 16 |
-			                       ((long) (data[7])) << 8 | ((long) (data[8])));
+			                       ((long) (data[7])) << 8 | data[8]);
 			java.math.BigDecimal latScale = new java.math.BigDecimal("0.000001");
 			java.math.BigDecimal lat = new java.math.BigDecimal(latitudeSigned);
 			lat = lat.multiply(latScale);

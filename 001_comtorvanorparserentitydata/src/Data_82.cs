@@ -39,13 +39,13 @@ namespace com.torvanor.parser.entity.data {
 			FixMode = Integer.valueOf(((sbyte) data[0]) & 0x03);
 			FixState = Integer.valueOf((((sbyte) data[0]) >> 2) & 0x03);
 			long longitudeSigned = (((long) ((sbyte) data[1])) << 24 | ((long) (data[2])) << 16 |
-			                        ((long) (data[3])) << 8 | ((long) (data[4])));
+			                        ((long) (data[3])) << 8 | data[4]);
 			java.math.BigDecimal sery = new java.math.BigDecimal("0.000001");
 			java.math.BigDecimal ser = new java.math.BigDecimal(longitudeSigned);
 			ser = ser.multiply(sery);
 			Longitude = Double.valueOf(ser.doubleValue());
 			long latitudeSigned = (((long) ((sbyte) data[5])) << 24 | ((long) (data[6])) << 16 |
-			                       ((long) (data[7])) << 8 | ((long) (data[8])));
+			                       ((long) (data[7])) << 8 | data[8]);
 			java.math.BigDecimal serty = new java.math.BigDecimal("0.000001");
 			java.math.BigDecimal sert = new java.math.BigDecimal(latitudeSigned);
 			sert = sert.multiply(serty);

@@ -42,7 +42,7 @@ namespace com.torvanor.parser.entity.data
 			{ 
 				return;
 			}
-			this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Number = java.lang.Integer.valueOf(this.data[0]);
 			// Cursor at the start of the current record. Each record's first byte is not read, so
 			// the fields sit at offsets 1 to 10.
 			int num = 1;

@@ -36,7 +36,7 @@ namespace com.torvanor.parser.entity.data
 			{ 
 				return;
 			}
-			this.ConnectionStatus = java.lang.Integer.valueOf((int)this.data[0]);
+			this.ConnectionStatus = java.lang.Integer.valueOf(this.data[0]);
 			// The two bytes' hex text is read as one base-16 number, so 3039 gives 12345.
 			// copyOfRange pads a short array with zeros.
 			this.Voltage = java.lang.Integer.valueOf(java.lang.Integer.parseInt(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 1, 1 + 2)), 16));

@@ -53,7 +53,7 @@ namespace com.torvanor.parser.entity.data
 					// The status lies 4 bytes past the end of the text, so a 20-byte ICCID puts it
 					// at byte 34. If the record is shorter, the error is printed and SIMCardStatus
 					// stays null.
-					this.SIMCardStatus = java.lang.Integer.valueOf((int)this.data[14 + num2]);
+					this.SIMCardStatus = java.lang.Integer.valueOf(this.data[14 + num2]);
 				}
 				catch (System.Exception caught)
 				{
@@ -73,7 +73,7 @@ namespace com.torvanor.parser.entity.data
 					// Bytes 18-21 are skipped, and the status is read only when byte 22 exists.
 					if (this.data.Length >= 23)
 					{
-						this.SIMCardStatus = java.lang.Integer.valueOf((int)this.data[22]);
+						this.SIMCardStatus = java.lang.Integer.valueOf(this.data[22]);
 					}
 				}
 				catch (System.Exception caught)

@@ -64,7 +64,7 @@ namespace com.torvanor.parser.entity.data
 			{ 
 				return;
 			}
-			this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Number = java.lang.Integer.valueOf(this.data[0]);
 			// Number only decides whether the list is built. The loop walks every 6 bytes after
 			// it, so 12 remaining bytes give 2 entries whatever Number says.
 			if (this.Number.intValue() > 0)
@@ -74,10 +74,10 @@ namespace com.torvanor.parser.entity.data
 				for (int i = 0; i < satellites.Length; i += 6)
 				{
 					com.torvanor.parser.entity.data.Data_89.Data_GSV data_GSV = new com.torvanor.parser.entity.data.Data_89.Data_GSV();
-					data_GSV.GNSSID = java.lang.Integer.valueOf((int)satellites[i]);
-					data_GSV.SVID = java.lang.Integer.valueOf((int)satellites[i + 1]);
-					data_GSV.SignalStrength = java.lang.Integer.valueOf((int)satellites[i + 2]);
-					data_GSV.Elevation = java.lang.Integer.valueOf((int)satellites[i + 3]);
+					data_GSV.GNSSID = java.lang.Integer.valueOf(satellites[i]);
+					data_GSV.SVID = java.lang.Integer.valueOf(satellites[i + 1]);
+					data_GSV.SignalStrength = java.lang.Integer.valueOf(satellites[i + 2]);
+					data_GSV.Elevation = java.lang.Integer.valueOf(satellites[i + 3]);
 					// Azimuth is two bytes read as one base-16 number, so 01 0E gives 270.
 					data_GSV.Azimuth = java.lang.Integer.valueOf(java.lang.Integer.parseInt(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(satellites, i + 4, i + 4 + 2)), 16));
 					this.GSV.add(data_GSV);

@@ -105,13 +105,13 @@ namespace com.torvanor.parser.entity.data
 			{
 				// Bits 0 to 6 of byte 0 say which optional sections follow, in this order: modem,
 				// BLE, ECU, OBD, Wirepas, platform, coprocessor.
-				int num = (((int)this.data[0] & 1) == 0) ? 0 : 1;
-				int num2 = (((int)this.data[0] >> 1 & 1) == 0) ? 0 : 1;
-				int num3 = (((int)this.data[0] >> 2 & 1) == 0) ? 0 : 1;
-				int num4 = (((int)this.data[0] >> 3 & 1) == 0) ? 0 : 1;
-				int num5 = (((int)this.data[0] >> 4 & 1) == 0) ? 0 : 1;
-				int num6 = (((int)this.data[0] >> 5 & 1) == 0) ? 0 : 1;
-				int num7 = (((int)this.data[0] >> 6 & 1) == 0) ? 0 : 1;
+				int num = ((this.data[0] & 1) == 0) ? 0 : 1;
+				int num2 = ((this.data[0] >> 1 & 1) == 0) ? 0 : 1;
+				int num3 = ((this.data[0] >> 2 & 1) == 0) ? 0 : 1;
+				int num4 = ((this.data[0] >> 3 & 1) == 0) ? 0 : 1;
+				int num5 = ((this.data[0] >> 4 & 1) == 0) ? 0 : 1;
+				int num6 = ((this.data[0] >> 5 & 1) == 0) ? 0 : 1;
+				int num7 = ((this.data[0] >> 6 & 1) == 0) ? 0 : 1;
 				java.lang.StringBuilder bootloaderBuilder = new java.lang.StringBuilder();
 				bootloaderBuilder.append("R").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 1, 2)));
 				bootloaderBuilder.append("A").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 2, 3)));
@@ -125,7 +125,7 @@ namespace com.torvanor.parser.entity.data
 				java.lang.StringBuilder hardwareBuilder = new java.lang.StringBuilder();
 				// The sbyte cast sign-extends, so byte 7 values from 0x80 up print as eight hex
 				// digits (0x80 gives "ffffff80").
-				hardwareBuilder.append(java.lang.Integer.toHexString((int)(sbyte)this.data[7]));
+				hardwareBuilder.append(java.lang.Integer.toHexString((sbyte)this.data[7]));
 				hardwareBuilder.append(".").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 8, 9)));
 				this.HardwareVersion = hardwareBuilder.toString();
 				// Cursor after the fixed 9-byte header. Each present section moves it, so the
@@ -171,12 +171,12 @@ namespace com.torvanor.parser.entity.data
 				{
 					// The byte at the cursor is not read. Byte +1 is the mesh API version and
 					// bytes +2 to +5 form the dotted firmware version, e.g. 5.1.0.23.
-					this.MeshAPIVersion = new java.lang.StringBuilder().append((int)this.data[num8 + 1]).append("").toString();
+					this.MeshAPIVersion = new java.lang.StringBuilder().append(this.data[num8 + 1]).append("").toString();
 					java.lang.StringBuilder wirepasBuilder = new java.lang.StringBuilder();
-					wirepasBuilder.append((int)this.data[num8 + 2]);
-					wirepasBuilder.append(".").append((int)this.data[num8 + 3]);
-					wirepasBuilder.append(".").append((int)this.data[num8 + 4]);
-					wirepasBuilder.append(".").append((int)this.data[num8 + 5]);
+					wirepasBuilder.append(this.data[num8 + 2]);
+					wirepasBuilder.append(".").append(this.data[num8 + 3]);
+					wirepasBuilder.append(".").append(this.data[num8 + 4]);
+					wirepasBuilder.append(".").append(this.data[num8 + 5]);
 					this.WirepasFirmwareVersion = wirepasBuilder.toString();
 					num8 += 6;
 				}

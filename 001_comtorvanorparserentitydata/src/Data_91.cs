@@ -39,7 +39,7 @@ namespace com.torvanor.parser.entity.data
 			{ 
 				return;
 			}
-			this.MotionStatus = java.lang.Integer.valueOf((int)this.data[0]);
+			this.MotionStatus = java.lang.Integer.valueOf(this.data[0]);
 			// Each duration is a two-byte base-16 number times 10, so 0x0012 gives 180.
 			this.CurrentDuration = java.lang.Integer.valueOf(java.lang.Integer.parseInt(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 1, 1 + 2)), 16) * 10);
 			this.PreviousDuration = java.lang.Integer.valueOf(java.lang.Integer.parseInt(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 3, 3 + 2)), 16) * 10);

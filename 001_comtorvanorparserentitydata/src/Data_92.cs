@@ -37,9 +37,9 @@ namespace com.torvanor.parser.entity.data
 			{ 
 				return;
 			}
-			this.GEOID = java.lang.Integer.valueOf((int)this.data[0]);
+			this.GEOID = java.lang.Integer.valueOf(this.data[0]);
 			// A one-byte record throws here, because byte 1 is indexed directly.
-			this.GEOStatus = java.lang.Integer.valueOf((int)this.data[1]);
+			this.GEOStatus = java.lang.Integer.valueOf(this.data[1]);
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace com.torvanor.parser.entity.data
 			{ 
 				return;
 			}
-			this.Number = java.lang.Integer.valueOf((int)this.data[0]);
+			this.Number = java.lang.Integer.valueOf(this.data[0]);
 			// Number drives the loop, not the byte count. A pair that starts at the end comes back
 			// zero-filled from copyOfRange, and one that starts past it throws.
 			int num = 1;
