@@ -20,12 +20,12 @@ namespace com.torvanor.middleware {
         Frame frame;
         frameParser = new FrameParser();
         frame = frameParser.findFrameData(java.util.Arrays.copyOfRange(buffer, 0, size));
-        if ((object)frame != null) {
-          return JSON.toJSONString((object)frame);
+        if (frame != null) {
+          return JSON.toJSONString(frame);
         }
-        return JSON.toJSONString((object)new CRC8Info(false, "CRC-8 Error!"));
+        return JSON.toJSONString(new CRC8Info(false, "CRC-8 Error!"));
       }
-      return JSON.toJSONString((object)new CRC8Info(false, "buffer.length Error!"));
+      return JSON.toJSONString(new CRC8Info(false, "buffer.length Error!"));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,7 +49,7 @@ namespace com.torvanor.middleware {
       if (buffer.Length >= size) {
         frameParser = new FrameParser();
         found = frameParser.findFrameData(java.util.Arrays.copyOfRange(buffer, 0, size));
-        if ((object)found != null) {
+        if (found != null) {
           result = found;
         } else {
           result = new Frame("CRC-8 Error!");

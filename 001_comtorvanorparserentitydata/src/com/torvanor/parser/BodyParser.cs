@@ -124,7 +124,7 @@ namespace com.torvanor.parser {
       [MethodImpl(MethodImplOptions.NoInlining)]
       [LineNumberTable(new byte[] {67, 146, 130})]
       private bool filterOldDevice(string deviceType, int protocolVersion) {
-        if (java.lang.String.instancehelper_equals(deviceType, (object)"C011") && protocolVersion < 22) {
+        if (java.lang.String.instancehelper_equals(deviceType, "C011") && protocolVersion < 22) {
           return true;
         }
         return false;
@@ -199,14 +199,14 @@ namespace com.torvanor.parser {
             recordData.Data = (Data_ID)constructor.newInstance(new object[1] {valueBytes}, getCallerID());
           } catch (System.Exception ex) {
             java.lang.Exception exception = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
-            if ((object)exception == null) {
+            if (exception == null) {
               throw;
             }
             java.lang.Throwable.instancehelper_printStackTrace(exception);
             return records;
           }
           index += idSize + valueSize + valueLength;
-          ((java.util.List)records).add((object)recordData);
+          ((java.util.List)records).add(recordData);
         }
         return records;
       }
@@ -269,7 +269,7 @@ namespace com.torvanor.parser {
               dataIds = parseDataIDs(dataIdBytes);
             } catch (System.Exception ex) {
               java.lang.Exception exception = ByteCodeHelper.MapException<java.lang.Exception>(ex, ByteCodeHelper.MapFlags.None);
-              if ((object)exception == null) {
+              if (exception == null) {
                 throw;
               }
               java.lang.Throwable.instancehelper_printStackTrace(exception);
@@ -277,11 +277,11 @@ namespace com.torvanor.parser {
             }
             java.util.Collections.sort(dataIds, new ReportBodyParser.RecordDataComparator(this));
             record.DataIDs = dataIds;
-            ((java.util.List)records).add((object)record);
+            ((java.util.List)records).add(record);
             position += recordLength;
           }
         }
-        java.util.Collections.sort((java.util.List)records, new ReportBodyParser.ReportRecordComparator(this));
+        java.util.Collections.sort(records, new ReportBodyParser.ReportRecordComparator(this));
         body.Records = records;
         return body;
       }
@@ -291,7 +291,7 @@ namespace com.torvanor.parser {
       }
 
       internal static ikvm.@internal.CallerID getCallerID() {
-        if ((object)callerID == null) {
+        if (callerID == null) {
           callerID = new ReportBodyParser.CallerIDImpl();
         }
         return callerID;
@@ -305,20 +305,20 @@ namespace com.torvanor.parser {
         internal ReportBodyParser reportBodyParser;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)183)]
+        [LineNumberTable(183)]
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal RecordDataComparator(ReportBodyParser reportBodyParser) {
           this.reportBodyParser = reportBodyParser;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)183)]
+        [LineNumberTable(183)]
         [Modifiers(Modifiers.Public | Modifiers.Synthetic | Modifiers.Bridge)]
         public virtual int compare(object left, object right) {
           return compare((RecordData)left, (RecordData)right);
         }
 
-        [LineNumberTable((ushort)186)]
+        [LineNumberTable(186)]
         public virtual int compare(RecordData left, RecordData right) {
           return left.ID <= right.ID ? -1 : 1;
         }
@@ -359,7 +359,7 @@ namespace com.torvanor.parser {
         }
 
         bool java.util.Comparator.equals(object other) {
-          return java.lang.Object.instancehelper_equals((object)this, other);
+          return java.lang.Object.instancehelper_equals(this, other);
         }
       }
 
@@ -372,20 +372,20 @@ namespace com.torvanor.parser {
         internal ReportBodyParser reportBodyParser;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)194)]
+        [LineNumberTable(194)]
         [EditorBrowsable(EditorBrowsableState.Never)]
         internal ReportRecordComparator(ReportBodyParser reportBodyParser) {
           this.reportBodyParser = reportBodyParser;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)197)]
+        [LineNumberTable(197)]
         public virtual int compare(ReportRecord left, ReportRecord right) {
           return java.lang.Integer.compare(java.lang.Integer.parseInt(left.ID, 16), java.lang.Integer.parseInt(right.ID, 16));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [LineNumberTable((ushort)194)]
+        [LineNumberTable(194)]
         [Modifiers(Modifiers.Public | Modifiers.Synthetic | Modifiers.Bridge)]
         public virtual int compare(object left, object right) {
           return compare((ReportRecord)left, (ReportRecord)right);
@@ -427,7 +427,7 @@ namespace com.torvanor.parser {
         }
 
         bool java.util.Comparator.equals(object other) {
-          return java.lang.Object.instancehelper_equals((object)this, other);
+          return java.lang.Object.instancehelper_equals(this, other);
         }
       }
 

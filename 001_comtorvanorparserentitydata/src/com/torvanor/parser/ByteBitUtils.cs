@@ -8,7 +8,7 @@ namespace com.torvanor.parser {
   [SourceFile("ByteBitUtils.java")]
   public class ByteBitUtils : java.lang.Object {
     [MethodImpl(MethodImplOptions.NoInlining)]
-    [LineNumberTable((ushort)7)]
+    [LineNumberTable(7)]
     public ByteBitUtils() {
     }
 
@@ -29,7 +29,7 @@ namespace com.torvanor.parser {
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    [LineNumberTable((ushort)20)]
+    [LineNumberTable(20)]
     public static string byteToBitString(byte b) {
       int value = (sbyte)b;
       return new java.lang.StringBuilder().append("").append(value >> 7 & 1).append(value >> 6 & 1).append(value >> 5 & 1).append(value >> 4 & 1).append(value >> 3 & 1).append(value >> 2 & 1).append(value >> 1 & 1).append(value >> 0 & 1).toString();
@@ -41,7 +41,7 @@ namespace com.torvanor.parser {
       int length;
       int value;
       if (null == byteStr) {
-        return (byte)0;
+        return 0;
       }
       length = java.lang.String.instancehelper_length(byteStr);
       switch (length) {
@@ -50,7 +50,7 @@ namespace com.torvanor.parser {
           value = length != 8 ? java.lang.Integer.parseInt(byteStr, 2) : (java.lang.String.instancehelper_charAt(byteStr, 0) != '0' ? java.lang.Integer.parseInt(byteStr, 2) - 256 : java.lang.Integer.parseInt(byteStr, 2));
           return (byte)value;
         default:
-          return (byte)0;
+          return 0;
       }
     }
 
@@ -78,9 +78,9 @@ namespace com.torvanor.parser {
     public static string bytesToHexString(byte[] src) {
       java.lang.StringBuilder stringBuilder = new java.lang.StringBuilder();
       if (src == null || src.Length <= 0)
-        return (string) null;
+        return null;
       for (int index = 0; index < src.Length; ++index) {
-        string upperCase = java.lang.String.instancehelper_toUpperCase(java.lang.Integer.toHexString((int) src[index]));
+        string upperCase = java.lang.String.instancehelper_toUpperCase(java.lang.Integer.toHexString(src[index]));
         if (java.lang.String.instancehelper_length(upperCase) < 2)
           stringBuilder.append(0);
         stringBuilder.append(upperCase);
@@ -96,15 +96,15 @@ namespace com.torvanor.parser {
       int high;
       int low;
       if (hexString == null || java.lang.String.instancehelper_length(hexString) == 0)
-        return (byte[]) null;
+        return null;
       string lowerCase = java.lang.String.instancehelper_toLowerCase(hexString);
       byte[] result = new byte[java.lang.String.instancehelper_length(lowerCase) / 2];
       charIndex = 0;
       for (byteIndex = 0; byteIndex < java.lang.String.instancehelper_length(lowerCase); ++byteIndex) {
         if (charIndex > java.lang.String.instancehelper_length(lowerCase) - 1)
           break;
-        high = (sbyte) (java.lang.Character.digit(java.lang.String.instancehelper_charAt(lowerCase, charIndex), 16) & (int) byte.MaxValue);
-        low = (sbyte) (java.lang.Character.digit(java.lang.String.instancehelper_charAt(lowerCase, charIndex + 1), 16) & (int) byte.MaxValue);
+        high = (sbyte) (java.lang.Character.digit(java.lang.String.instancehelper_charAt(lowerCase, charIndex), 16) & byte.MaxValue);
+        low = (sbyte) (java.lang.Character.digit(java.lang.String.instancehelper_charAt(lowerCase, charIndex + 1), 16) & byte.MaxValue);
         result[byteIndex] = (byte) (high << 4 | low);
         charIndex += 2;
       }

@@ -89,7 +89,7 @@ namespace com.torvanor.parser
 		}
 		
 		public static string extractData(byte[] data, int position) {
-			return formatHexString(new[] {(byte) data[position]});
+			return formatHexString(new[] {data[position]});
 		}
 		
 		/// <summary>
@@ -154,16 +154,16 @@ namespace com.torvanor.parser
 		
 		public static string byteToBit(byte b) {
 			int num = b;
-			return new StringBuilder().append("").append((int) (num >> 7 & 1)).append((int) (num >> 6 & 1)).append(
-				(int) (num >> 5 & 1)).append((int) (num >> 4 & 1)).append((int) (num >> 3 & 1)).append((int) (num >> 2 &
-																											  1)).append(
-				(int) (num >> 1 & 1)).append((int) (num >> 0 & 1)).toString();
+			return new StringBuilder().append("").append(num >> 7 & 1).append(num >> 6 & 1).append(
+				num >> 5 & 1).append(num >> 4 & 1).append(num >> 3 & 1).append(num >> 2 &
+																											  1).append(
+				num >> 1 & 1).append(num >> 0 & 1).toString();
 		}
 		
 		public static byte[] subBytes(byte[] src, int begin, int count) {
 			byte[] array = new byte[count];
 			for (int i = begin; i < begin + count; i++) {
-				array[i - begin] = unchecked((byte) src[i]);
+				array[i - begin] = unchecked(src[i]);
 			}
 			return array;
 		}
@@ -324,12 +324,12 @@ namespace com.torvanor.parser
 				available += - 1;
 				// The shift sign-extends a negative running value, but the index is masked to 4
 				// bits, so only the top nibble reaches the table.
-				uint num4 = (uint) ((int) ((short) num >> 12));
-				num = (short) ((int) ((short) num << 4));
-				num = (short) ((int) ((short) num ^ array[(((int) num4 ^ (int) file_data[num2] >> 4) & 15)]));
-				num4 = (uint) ((int) ((short) num >> 12));
-				num = (short) ((int) ((short) num << 4));
-				num = (short) ((int) ((short) num ^ array[(((int) num4 ^ (int) file_data[num2] & 15) & 15)]));
+				uint num4 = (uint) ((short) num >> 12);
+				num = (short) ((short) num << 4);
+				num = (short) ((short) num ^ array[(((int) num4 ^ file_data[num2] >> 4) & 15)]);
+				num4 = (uint) ((short) num >> 12);
+				num = (short) ((short) num << 4);
+				num = (short) ((short) num ^ array[(((int) num4 ^ file_data[num2] & 15) & 15)]);
 				num2++;
 			}
 			return (short) num;
@@ -397,13 +397,13 @@ namespace com.torvanor.parser
 			if (num3 < 32) {
 				for (int j = num3; j > 0; j--) {
 					int num5 = binary[j - 1] - 48;
-					num4 += (long) (Math.pow(2, (double) (num3 - j)) * num5);
+					num4 += (long) (Math.pow(2, num3 - j) * num5);
 				}
 			}
 			else if (num3 == 32) {
 				for (int j = num3; j > 1; j--) {
 					int num5 = binary[j - 1] - 48;
-					num4 += (long) (Math.pow(2, (double) (num3 - j)) * num5);
+					num4 += (long) (Math.pow(2, num3 - j) * num5);
 				}
 				// A 32-digit string here has no leading zero, so its first bit is the
 				// two's-complement sign. The loop skips it and this adds -2^31, so 32 ones give

@@ -53,7 +53,7 @@ namespace com.torvanor.parser
 			public override Tail parse(byte[] data, int offset)
 			{
 				com.torvanor.parser.entity.frame.Tail.HBDTail hbdTail = new com.torvanor.parser.entity.frame.Tail.HBDTail();
-				hbdTail.CheckByte = Integer.toHexString((int)data[data.Length - 2]);
+				hbdTail.CheckByte = Integer.toHexString(data[data.Length - 2]);
 				hbdTail.CountNumber = Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, data.Length - 4, data.Length - 2), false), 16);
 				// The send time comes from fixed bytes 16 to 19, not from the end, so the frame
 				// must hold at least 20 bytes.
@@ -127,7 +127,7 @@ namespace com.torvanor.parser
 			{
 				return new com.torvanor.parser.entity.frame.Tail.ReportTail
 				{
-					CheckByte = Integer.toHexString((int)data[data.Length - 2]),
+					CheckByte = Integer.toHexString(data[data.Length - 2]),
 					CountNumber = Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, data.Length - 4, data.Length - 2), false), 16)
 				};
 			}
