@@ -34,7 +34,7 @@ namespace org.hibernate.validator.@internal.xml.binding
 				return null;
 			}
 			// Writes the enum's text form, which unmarshal reads back with valueOf.
-			return ((java.lang.Enum)value).toString();
+			return value.toString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
