@@ -98,26 +98,26 @@ namespace CommandUC.Usercontrol
             dIDForm.ConfirmEvent += delegate (List<int> new_list_dataids)
             {
                 list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text = text + list_dataid + "|";
-                    text2 += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
+                    dataIds = dataIds + list_dataid + "|";
+                    displayText += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
                 }
                 // IDs are joined with '|'. For example, 4 and 12 become "4|12", and an empty list
                 // gives a blank field.
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
                 {
                     if (i + 1 == 4)
@@ -126,66 +126,66 @@ namespace CommandUC.Usercontrol
                         // its data IDs.
                         if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            text3 += ",";
+                            fields += ",";
                             continue;
                         }
-                        string str = text3;
+                        string fieldsSoFar = fields;
                         ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                        text3 = str + controlObj.Get_Control_Value() + ",";
+                        fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                     }
                     else if (i + 1 == 5)
                     {
-                        text3 = text3 + text + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        string str2 = text3;
+                        string fieldsSoFar = fields;
                         ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                        text3 = str2 + controlObj.Get_Control_Value() + ",";
+                        fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                     }
                 }
-                Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{text3}FFFF$";
+                Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{fields}FFFF$";
             };
             dIDForm.ShowDialog();
         }
 
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string dataIds = string.Empty;
             foreach (int list_dataid in list_dataids)
             {
-                text = text + list_dataid + "|";
+                dataIds = dataIds + list_dataid + "|";
             }
-            if (text.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                text = text.Substring(0, text.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string text2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                         continue;
                     }
-                    string str = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    string str2 = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str2 + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
             }
-            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{text2}FFFF$";
+            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{fields}FFFF$";
         }
 
         public override bool ParseCommand(string str)
@@ -222,23 +222,23 @@ namespace CommandUC.Usercontrol
                 // it.
                 if (!string.IsNullOrEmpty(array[9 + PublicParams.IndexAdd]))
                 {
-                    string[] array2 = array[9 + PublicParams.IndexAdd].Split('|');
-                    foreach (string s in array2)
+                    string[] ids = array[9 + PublicParams.IndexAdd].Split('|');
+                    foreach (string s in ids)
                     {
                         list_dataids.Add(int.Parse(s));
                     }
                 }
-                string text = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
+                    displayText += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
                 }
-                if (text.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-                TB_DATAID.Text = text;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
                 return result;
             }
             catch (Exception ex)
@@ -254,35 +254,35 @@ namespace CommandUC.Usercontrol
         {
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            // text stays empty, so this command has a blank data-ID field. The defaults loaded
+            // dataIds stays empty, so this command has a blank data-ID field. The defaults loaded
             // next by GetUIReference are not added to Command_Context here.
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                         continue;
                     }
-                    string str = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    string str2 = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str2 + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
             }
-            Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{text2}FFFF$";
+            Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{fields}FFFF$";
             GetUIReference();
         }
 

@@ -73,27 +73,27 @@ namespace CommandUC.Usercontrol
             dIDForm.ConfirmEvent += delegate (List<int> new_list_dataids)
             {
                 list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text = text + list_dataid + "|";
-                    text2 += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
+                    dataIds = dataIds + list_dataid + "|";
+                    displayText += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
                 }
                 // IDs are joined with '|'. An empty list leaves the field blank, giving
                 // "...,1,,FFFF$".
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
                 // Trimming applies only when the display separator leaves a trailing comma.
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
                 {
                     if (i + 1 == 4)
@@ -102,25 +102,25 @@ namespace CommandUC.Usercontrol
                         // data IDs unchanged.
                         if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            text3 += ",";
+                            fields += ",";
                             continue;
                         }
-                        string str = text3;
+                        string fieldsSoFar = fields;
                         ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                        text3 = str + controlObj.Get_Control_Value() + ",";
+                        fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                     }
                     else if (i + 1 == 5)
                     {
-                        text3 = text3 + text + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        string str2 = text3;
+                        string fieldsSoFar = fields;
                         ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                        text3 = str2 + controlObj.Get_Control_Value() + ",";
+                        fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                     }
                 }
-                Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{text3}FFFF$";
+                Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{fields}FFFF$";
             };
             dIDForm.ShowDialog();
         }
@@ -131,41 +131,41 @@ namespace CommandUC.Usercontrol
         /// </summary>
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string dataIds = string.Empty;
             foreach (int list_dataid in list_dataids)
             {
-                text = text + list_dataid + "|";
+                dataIds = dataIds + list_dataid + "|";
             }
-            if (text.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                text = text.Substring(0, text.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string text2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                         continue;
                     }
-                    string str = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    string str2 = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str2 + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
             }
-            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{text2}FFFF$";
+            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{fields}FFFF$";
         }
 
         public override bool ParseCommand(string str)
@@ -202,23 +202,23 @@ namespace CommandUC.Usercontrol
                 // before it.
                 if (!string.IsNullOrEmpty(array[9 + PublicParams.IndexAdd]))
                 {
-                    string[] array2 = array[9 + PublicParams.IndexAdd].Split('|');
-                    foreach (string s in array2)
+                    string[] ids = array[9 + PublicParams.IndexAdd].Split('|');
+                    foreach (string s in ids)
                     {
                         list_dataids.Add(int.Parse(s));
                     }
                 }
-                string text = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
+                    displayText += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
                 }
-                if (text.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-                TB_DATAID.Text = text;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
                 return result;
             }
             catch (Exception ex)
@@ -234,36 +234,36 @@ namespace CommandUC.Usercontrol
         {
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            // text is never filled here, so this command carries a blank data-ID field. The
+            // dataIds is never filled here, so this command carries a blank data-ID field. The
             // defaults that GetUIReference loads afterwards reach a command only through
             // GetCommandContext or the edit dialog.
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                         continue;
                     }
-                    string str = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    string str2 = text2;
+                    string fieldsSoFar = fields;
                     ControlObj controlObj = Dic_Index_ControlObj[i + 1];
-                    text2 = str2 + controlObj.Get_Control_Value() + ",";
+                    fields = fieldsSoFar + controlObj.Get_Control_Value() + ",";
                 }
             }
-            Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{text2}FFFF$";
+            Command_Context = $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword()},{fields}FFFF$";
             GetUIReference();
         }
 
