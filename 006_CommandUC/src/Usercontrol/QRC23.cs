@@ -74,81 +74,81 @@ namespace CommandUC.Usercontrol
             // Runs only when the form is confirmed. The edited list replaces list_dataids, and the
             // text box and Command_Context are rebuilt at once so the preview follows the new IDs.
             form.ConfirmEvent += delegate (List<int> new_list_dataids) {
-                string str;
-                string str2;
-                string str3;
-                string str4;
+                string dataIds;
+                string displayText;
+                string fields;
+                string commandContext;
                 int num;
                 this.list_dataids = new_list_dataids;
-                str = string.Empty;
-                str2 = string.Empty;
-                foreach (int num3 in this.list_dataids) {
-                    str = str + num3.ToString() + "|";
-                    str2 = str2 + string.Format("{0} {1}{2}", num3, UCStaticParams.dic_id_data[num3], PublicHelpers.DataIdsDisplayTempSeparator());
+                dataIds = string.Empty;
+                displayText = string.Empty;
+                foreach (int dataId in this.list_dataids) {
+                    dataIds = dataIds + dataId.ToString() + "|";
+                    displayText = displayText + string.Format("{0} {1}{2}", dataId, UCStaticParams.dic_id_data[dataId], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
                 // Drops the last '|', e.g. "3|7|" becomes "3|7". An empty list leaves field 5
                 // empty.
-                if (str.EndsWith("|")) {
-                    str = str.Substring(0, str.Length - 1);
+                if (dataIds.EndsWith("|")) {
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
-                if (str2.EndsWith(",")) {
-                    str2 = str2.Substring(0, str2.Length - 1);
+                if (displayText.EndsWith(",")) {
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                str2 = new PublicHelpers().GetDataIdsDisplayTemp(str2);
-                this.TB_DATAID.Text = str2;
-                str3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
+                fields = string.Empty;
                 for (num = 0; num < base.Dic_Index_ControlObj.Keys.Count; num++) {
                     if ((num + 1) == 4) {
                         // The "Empty-No" action item sends an empty field 4, which leaves the
                         // terminal's data IDs unchanged.
                         if (base.Dic_Index_ControlObj[num + 1].control.Text.Contains("Empty-No")) {
-                            str3 = str3 + ",";
+                            fields = fields + ",";
                             continue;
                         }
-                        str3 = str3 + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
+                        fields = fields + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
                         continue;
                     }
                     if ((num + 1) == 5) {
-                        str3 = str3 + str + ",";
+                        fields = fields + dataIds + ",";
                         continue;
                     }
-                    str3 = str3 + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
+                    fields = fields + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
                 }
-                str4 = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str3);
-                this.Command_Context = str4;
+                commandContext = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
+                this.Command_Context = commandContext;
             };
             form.ShowDialog();
         }
 
         public override string GetCommandContext(object sender, EventArgs e) {
-            string str;
-            string str2;
+            string dataIds;
+            string fields;
             int num;
 
-            str = string.Empty;
-            foreach (int num2 in this.list_dataids) {
-                str = str + num2.ToString() + "|";
+            dataIds = string.Empty;
+            foreach (int dataId in this.list_dataids) {
+                dataIds = dataIds + dataId.ToString() + "|";
             }
-            if (str.EndsWith("|")) {
-                str = str.Substring(0, str.Length - 1);
+            if (dataIds.EndsWith("|")) {
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            str2 = string.Empty;
+            fields = string.Empty;
             for (num = 0; num < base.Dic_Index_ControlObj.Keys.Count; num++) {
                 if ((num + 1) == 4) {
                     if (base.Dic_Index_ControlObj[num + 1].control.Text.Contains("Empty-No")) {
-                        str2 = str2 + ",";
+                        fields = fields + ",";
                         continue;
                     }
-                    str2 = str2 + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
+                    fields = fields + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
                     continue;
                 }
                 if ((num + 1) == 5) {
-                    str2 = str2 + str + ",";
+                    fields = fields + dataIds + ",";
                     continue;
                 }
-                str2 = str2 + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
+                fields = fields + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
             }
-            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str2);
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
         }
 
         public override bool ParseCommand(string str) {
@@ -174,19 +174,19 @@ namespace CommandUC.Usercontrol
                 // non-number or an ID missing from dic_id_data throws, is logged and returns
                 // false. IDs added before the throw stay in list_dataids.
                 if (!string.IsNullOrEmpty(strArray[9 + PublicParams.IndexAdd])) {
-                    foreach (string str2 in strArray[9 + PublicParams.IndexAdd].Split(new char[] { '|' })) {
-                        this.list_dataids.Add(int.Parse(str2));
+                    foreach (string id in strArray[9 + PublicParams.IndexAdd].Split(new char[] { '|' })) {
+                        this.list_dataids.Add(int.Parse(id));
                     }
                 }
-                string str3 = string.Empty;
-                foreach (int num2 in this.list_dataids) {
-                    str3 = str3 + string.Format("{0} {1}{2}", num2, UCStaticParams.dic_id_data[num2], PublicHelpers.DataIdsDisplayTempSeparator());
+                string displayText = string.Empty;
+                foreach (int dataId in this.list_dataids) {
+                    displayText = displayText + string.Format("{0} {1}{2}", dataId, UCStaticParams.dic_id_data[dataId], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (str3.EndsWith(",")) {
-                    str3 = str3.Substring(0, str3.Length - 1);
+                if (displayText.EndsWith(",")) {
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                str3 = new PublicHelpers().GetDataIdsDisplayTemp(str3);
-                this.TB_DATAID.Text = str3;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
                 return flag;
             }
             catch (Exception exception) {
@@ -196,33 +196,33 @@ namespace CommandUC.Usercontrol
         }
 
         /// <summary>
-        /// The data-ID field is written empty here because str is never filled. GetUIReference
+        /// The data-ID field is written empty here because dataIds is never filled. GetUIReference
         /// reloads the default IDs only after Command_Context is set.
         /// </summary>
         public override void Refresh_Params() {
-            string str;
-            string str2;
+            string dataIds;
+            string fields;
             int num;
             this.TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            str = string.Empty;
-            str2 = string.Empty;
+            dataIds = string.Empty;
+            fields = string.Empty;
             for (num = 0; num < base.Dic_Index_ControlObj.Keys.Count; num++) {
                 if ((num + 1) == 4) {
                     if (base.Dic_Index_ControlObj[num + 1].control.Text.Contains("Empty-No")) {
-                        str2 = str2 + ",";
+                        fields = fields + ",";
                         continue;
                     }
-                    str2 = str2 + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
+                    fields = fields + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
                     continue;
                 }
                 if ((num + 1) == 5) {
-                    str2 = str2 + str + ",";
+                    fields = fields + dataIds + ",";
                     continue;
                 }
-                str2 = str2 + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
+                fields = fields + base.Dic_Index_ControlObj[num + 1].Get_Control_Value() + ",";
             }
-            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), str2);
+            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             this.GetUIReference();
         }
 
