@@ -108,37 +108,37 @@ namespace CommandUC.Usercontrol
 
         public override string GetCommandContext(object sender = null, EventArgs e = null)
         {
-            string str = string.Empty;
-            string str1 = string.Empty;
-            foreach (string str2 in this.list_plmns_white)
+            string whitePlmns = string.Empty;
+            string blackPlmns = string.Empty;
+            foreach (string plmn in this.list_plmns_white)
             {
-                str = string.Concat(str, str2, "|");
+                whitePlmns = string.Concat(whitePlmns, plmn, "|");
             }
-            foreach (string str3 in this.list_plmns_black)
+            foreach (string plmn in this.list_plmns_black)
             {
-                str1 = string.Concat(str1, str3, "|");
+                blackPlmns = string.Concat(blackPlmns, plmn, "|");
             }
-            if (str.EndsWith("|"))
+            if (whitePlmns.EndsWith("|"))
             {
-                str = str.Substring(0, str.Length - 1);
+                whitePlmns = whitePlmns.Substring(0, whitePlmns.Length - 1);
             }
-            if (str1.EndsWith("|"))
+            if (blackPlmns.EndsWith("|"))
             {
-                str1 = str1.Substring(0, str1.Length - 1);
+                blackPlmns = blackPlmns.Substring(0, blackPlmns.Length - 1);
             }
             // TrimEnd also drops pipes left by empty trailing entries: ["a",""] joins to "a||",
             // the Substring leaves "a|", and this leaves "a".
-            if (!string.IsNullOrWhiteSpace(str))
+            if (!string.IsNullOrWhiteSpace(whitePlmns))
             {
-                str = str.TrimEnd(new char[] { '|' });
+                whitePlmns = whitePlmns.TrimEnd(new char[] { '|' });
             }
-            if (!string.IsNullOrWhiteSpace(str1))
+            if (!string.IsNullOrWhiteSpace(blackPlmns))
             {
-                str1 = str1.TrimEnd(new char[] { '|' });
+                blackPlmns = blackPlmns.TrimEnd(new char[] { '|' });
             }
             // Fields four and five are always sent empty. Example: mode "1", allowed
             // ["46000","46001"], blocked empty gives "AT@TOF=<password>,1,46000|46001,,,,FFFF$".
-            return string.Format("AT@TOF={0},{1},{2},{3},{4},{5},FFFF$", new object[] { StaticPublicHelpers.GetDevicePassword(false), this.CB_MODE_TOF.Real_Value, str, str1, string.Empty, string.Empty });
+            return string.Format("AT@TOF={0},{1},{2},{3},{4},{5},FFFF$", new object[] { StaticPublicHelpers.GetDevicePassword(false), this.CB_MODE_TOF.Real_Value, whitePlmns, blackPlmns, string.Empty, string.Empty });
         }
 
         public override bool ParseCommand(string str)
@@ -149,8 +149,8 @@ namespace CommandUC.Usercontrol
             bool flag;
             try
             {
-                string str1 = string.Empty;
-                string str2 = string.Empty;
+                string whitePlmns = string.Empty;
+                string blackPlmns = string.Empty;
                 // Fields are read at fixed offsets shifted by PublicParams.IndexAdd: mode at 5,
                 // allowed list at 6, blocked list at 7. A reply with too few fields throws here or
                 // below, and the catch returns false with the mode and the cleared lists already
@@ -160,27 +160,27 @@ namespace CommandUC.Usercontrol
                 this.list_plmns_black.Clear();
                 if (!string.IsNullOrEmpty(strArrays[6 + PublicParams.IndexAdd]))
                 {
-                    string[] strArrays1 = strArrays[6 + PublicParams.IndexAdd].Split(new char[] { '|' });
-                    this.list_plmns_white = strArrays1.ToList();
-                    str1 = strArrays[6 + PublicParams.IndexAdd];
+                    string[] whiteEntries = strArrays[6 + PublicParams.IndexAdd].Split(new char[] { '|' });
+                    this.list_plmns_white = whiteEntries.ToList();
+                    whitePlmns = strArrays[6 + PublicParams.IndexAdd];
                 }
                 if (!string.IsNullOrEmpty(strArrays[7 + PublicParams.IndexAdd]))
                 {
-                    string[] strArrays2 = strArrays[7 + PublicParams.IndexAdd].Split(new char[] { '|' });
-                    this.list_plmns_black = strArrays2.ToList();
-                    str2 = strArrays[7 + PublicParams.IndexAdd];
+                    string[] blackEntries = strArrays[7 + PublicParams.IndexAdd].Split(new char[] { '|' });
+                    this.list_plmns_black = blackEntries.ToList();
+                    blackPlmns = strArrays[7 + PublicParams.IndexAdd];
                 }
-                if (!string.IsNullOrWhiteSpace(str1))
+                if (!string.IsNullOrWhiteSpace(whitePlmns))
                 {
-                    str1 = str1.TrimEnd(new char[] { '|' });
+                    whitePlmns = whitePlmns.TrimEnd(new char[] { '|' });
                 }
-                if (!string.IsNullOrWhiteSpace(str2))
+                if (!string.IsNullOrWhiteSpace(blackPlmns))
                 {
-                    str2 = str2.TrimEnd(new char[] { '|' });
+                    blackPlmns = blackPlmns.TrimEnd(new char[] { '|' });
                 }
                 // Built from the raw reply fields rather than from the lists, with trailing pipes
                 // removed.
-                Command_Context = string.Format("AT@TOF={0},{1},{2},{3},{4},{5},FFFF$", new object[] { StaticPublicHelpers.GetDevicePassword(false), this.CB_MODE_TOF.Real_Value, str1, str2, string.Empty, string.Empty });
+                Command_Context = string.Format("AT@TOF={0},{1},{2},{3},{4},{5},FFFF$", new object[] { StaticPublicHelpers.GetDevicePassword(false), this.CB_MODE_TOF.Real_Value, whitePlmns, blackPlmns, string.Empty, string.Empty });
                 flag = true;
             }
             catch (Exception exception)
@@ -198,33 +198,33 @@ namespace CommandUC.Usercontrol
             this.list_plmns_white = new List<string>();
             this.list_plmns_black = new List<string>();
             base.Refresh_Params();
-            string str = string.Empty;
-            string str1 = string.Empty;
-            foreach (string str2 in this.list_plmns_white)
+            string whitePlmns = string.Empty;
+            string blackPlmns = string.Empty;
+            foreach (string plmn in this.list_plmns_white)
             {
-                str = string.Concat(str, str2, "|");
+                whitePlmns = string.Concat(whitePlmns, plmn, "|");
             }
-            foreach (string str3 in this.list_plmns_black)
+            foreach (string plmn in this.list_plmns_black)
             {
-                str1 = string.Concat(str1, str3, "|");
+                blackPlmns = string.Concat(blackPlmns, plmn, "|");
             }
-            if (str.EndsWith("|"))
+            if (whitePlmns.EndsWith("|"))
             {
-                str = str.Substring(0, str.Length - 1);
+                whitePlmns = whitePlmns.Substring(0, whitePlmns.Length - 1);
             }
-            if (str1.EndsWith("|"))
+            if (blackPlmns.EndsWith("|"))
             {
-                str1 = str1.Substring(0, str1.Length - 1);
+                blackPlmns = blackPlmns.Substring(0, blackPlmns.Length - 1);
             }
-            if (!string.IsNullOrWhiteSpace(str))
+            if (!string.IsNullOrWhiteSpace(whitePlmns))
             {
-                str = str.TrimEnd(new char[] { '|' });
+                whitePlmns = whitePlmns.TrimEnd(new char[] { '|' });
             }
-            if (!string.IsNullOrWhiteSpace(str1))
+            if (!string.IsNullOrWhiteSpace(blackPlmns))
             {
-                str1 = str1.TrimEnd(new char[] { '|' });
+                blackPlmns = blackPlmns.TrimEnd(new char[] { '|' });
             }
-            Command_Context = string.Format("AT@TOF={0},{1},{2},{3},{4},{5},FFFF$", new object[] { StaticPublicHelpers.GetDevicePassword(false), this.CB_MODE_TOF.Real_Value, str, str1, string.Empty, string.Empty });
+            Command_Context = string.Format("AT@TOF={0},{1},{2},{3},{4},{5},FFFF$", new object[] { StaticPublicHelpers.GetDevicePassword(false), this.CB_MODE_TOF.Real_Value, whitePlmns, blackPlmns, string.Empty, string.Empty });
         }
 
         /// <summary>
