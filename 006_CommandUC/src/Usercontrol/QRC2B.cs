@@ -19,9 +19,9 @@ namespace CommandUC.Usercontrol
 		public QRC2B(List<int> list_profiles)
 		{
 			this.InitializeComponent();
-			foreach (int num in list_profiles)
+			foreach (int profileId in list_profiles)
 			{
-				this.CB_2BH_ProfileID.Items.Add(string.Format("{0}-Profile {0} ({1})", num, UCStaticParams.dic_id_profile[num]));
+				this.CB_2BH_ProfileID.Items.Add(string.Format("{0}-Profile {0} ({1})", profileId, UCStaticParams.dic_id_profile[profileId]));
 			}
 			if (this.CB_2BH_ProfileID.Items.Count > 0)
 			{
@@ -81,19 +81,19 @@ namespace CommandUC.Usercontrol
 			{
 				this.Dic_Index_ControlObj[2].Set_Control_MultiKey();
 				this.Command_Multi = true;
-				string arg = "";
+				string dataIds = "";
 				if (this.list_dataids != null)
 				{
-					foreach (int num2 in this.list_dataids)
+					foreach (int dataId in this.list_dataids)
 					{
 						// Data IDs are joined with '|', so [1,5,9] gives "1|5|9"; an empty list
 						// gives an empty field.
-						arg = arg + num2 + "|";
+						dataIds = dataIds + dataId + "|";
 					}
 				}
-				if (!string.IsNullOrWhiteSpace(arg))
+				if (!string.IsNullOrWhiteSpace(dataIds))
 				{
-					arg = arg.TrimEnd(new char[]
+					dataIds = dataIds.TrimEnd(new char[]
 					{
 						'|'
 					});
@@ -115,7 +115,7 @@ namespace CommandUC.Usercontrol
 						})[0].Trim(),
 						"",
 						"1",
-						arg,
+						dataIds,
 						"0",
 						"0"
 					}));
@@ -166,25 +166,25 @@ namespace CommandUC.Usercontrol
 			dataIDForm.ConfirmEvent += delegate(List<int> new_list_dataids)
 			{
 				this.list_dataids = new_list_dataids;
-				string text = string.Empty;
-				string text2 = string.Empty;
+				string dataIds = string.Empty;
+				string displayText = string.Empty;
 				foreach (int num in this.list_dataids)
 				{
-					text = text + num + "|";
-					text2 += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
+					dataIds = dataIds + num + "|";
+					displayText += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
 				}
-				if (text.EndsWith("|"))
+				if (dataIds.EndsWith("|"))
 				{
-					text = text.Substring(0, text.Length - 1);
+					dataIds = dataIds.Substring(0, dataIds.Length - 1);
 				}
 				// Only trims if the display separator leaves a trailing comma.
-				if (text2.EndsWith(","))
+				if (displayText.EndsWith(","))
 				{
-					text2 = text2.Substring(0, text2.Length - 1);
+					displayText = displayText.Substring(0, displayText.Length - 1);
 				}
-				text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-				this.TB_DATAID.Text = text2;
-				string arg = string.Empty;
+				displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+				this.TB_DATAID.Text = displayText;
+				string fields = string.Empty;
 				// i + 1 is the field index. Every field, even the last, is followed by a comma, so
 				// the command ends ",FFFF$".
 				for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
@@ -195,23 +195,23 @@ namespace CommandUC.Usercontrol
 						// data IDs unchanged.
 						if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
 						{
-							arg += ",";
+							fields += ",";
 						}
 						else
 						{
-							arg = arg + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+							fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 						}
 					}
 					else if (i + 1 == 5)
 					{
-						arg = arg + text + ",";
+						fields = fields + dataIds + ",";
 					}
 					else
 					{
-						arg = arg + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+						fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 					}
 				}
-				this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), arg);
+				this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
 			};
 			dataIDForm.ShowDialog();
 		}
@@ -223,10 +223,10 @@ namespace CommandUC.Usercontrol
 			// the panel falls back to defaults.
 			if (sender != null && sender.Equals(this.CB_2BH_ProfileID))
 			{
-				string text = this.CB_2BH_ProfileID.SelectedItem.ToString();
-				if (text.Contains("-"))
+				string profileId = this.CB_2BH_ProfileID.SelectedItem.ToString();
+				if (profileId.Contains("-"))
 				{
-					text = text.Split(new char[]
+					profileId = profileId.Split(new char[]
 					{
 						'-'
 					})[0].Trim();
@@ -235,77 +235,77 @@ namespace CommandUC.Usercontrol
 				{
 					this.ParseCommandContext(this.Dic_Index_CommandContext[this.CB_2BH_ProfileID.SelectedItem.ToString()], ",,,,,,");
 				}
-				else if (this.Dic_Index_CommandContext.Keys.Contains(text))
+				else if (this.Dic_Index_CommandContext.Keys.Contains(profileId))
 				{
-					this.ParseCommandContext(this.Dic_Index_CommandContext[text], ",,,,,,");
+					this.ParseCommandContext(this.Dic_Index_CommandContext[profileId], ",,,,,,");
 				}
 				else
 				{
 					this.Refresh_Params();
 				}
 			}
-			string text2 = string.Empty;
+			string dataIds = string.Empty;
 			foreach (int num in this.list_dataids)
 			{
-				text2 = text2 + num + "|";
+				dataIds = dataIds + num + "|";
 			}
-			if (text2.EndsWith("|"))
+			if (dataIds.EndsWith("|"))
 			{
-				text2 = text2.Substring(0, text2.Length - 1);
+				dataIds = dataIds.Substring(0, dataIds.Length - 1);
 			}
-			string text3 = string.Empty;
+			string commandContext = string.Empty;
 			for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
 			{
 				if (i + 1 == 4)
 				{
 					if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
 					{
-						text3 += ",";
+						commandContext += ",";
 					}
 					else
 					{
-						text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+						commandContext = commandContext + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 					}
 				}
 				else if (i + 1 == 5)
 				{
-					text3 = text3 + text2 + ",";
+					commandContext = commandContext + dataIds + ",";
 				}
 				else
 				{
-					text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+					commandContext = commandContext + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 				}
 			}
-			if (!string.IsNullOrEmpty(text3))
+			if (!string.IsNullOrEmpty(commandContext))
 			{
-				text3 = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
+				commandContext = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), commandContext);
 			}
 			// The rebuilt command is stored per profile only when profile IDs are supported;
 			// otherwise it is just returned.
 			if (this.Dic_Index_CommandContext.Count > 0 && this.isProfileIds)
 			{
-				string text4 = this.CB_2BH_ProfileID.SelectedItem.ToString();
-				if (text4.Contains("-"))
+				string profileId = this.CB_2BH_ProfileID.SelectedItem.ToString();
+				if (profileId.Contains("-"))
 				{
-					text4 = text4.Split(new char[]
+					profileId = profileId.Split(new char[]
 					{
 						'-'
 					})[0].Trim();
 				}
 				if (this.Dic_Index_CommandContext.Keys.Contains(this.CB_2BH_ProfileID.SelectedItem.ToString()))
 				{
-					this.Dic_Index_CommandContext[this.CB_2BH_ProfileID.SelectedItem.ToString()] = text3;
+					this.Dic_Index_CommandContext[this.CB_2BH_ProfileID.SelectedItem.ToString()] = commandContext;
 				}
-				else if (this.Dic_Index_CommandContext.Keys.Contains(text4))
+				else if (this.Dic_Index_CommandContext.Keys.Contains(profileId))
 				{
-					this.Dic_Index_CommandContext[text4] = text3;
+					this.Dic_Index_CommandContext[profileId] = commandContext;
 				}
 				else
 				{
-					this.Dic_Index_CommandContext.Add(this.CB_2BH_ProfileID.SelectedItem.ToString(), text3);
+					this.Dic_Index_CommandContext.Add(this.CB_2BH_ProfileID.SelectedItem.ToString(), commandContext);
 				}
 			}
-			return text3;
+			return commandContext;
 		}
 
 		/// <summary>
@@ -325,28 +325,28 @@ namespace CommandUC.Usercontrol
 			{
 				try
 				{
-					foreach (string text in array)
+					foreach (string report in array)
 					{
-						if (!string.IsNullOrWhiteSpace(text))
+						if (!string.IsNullOrWhiteSpace(report))
 						{
-							string[] array3 = text.Split(new char[]
+							string[] reportFields = report.Split(new char[]
 							{
 								','
 							});
-							string arg = string.Empty;
+							string displayText = string.Empty;
 							// The profile-ID column can list several profiles joined by '|'. Each
 							// one is selected in turn and given the same field values from this
 							// report.
-							string text2 = array3[6 + PublicParams.IndexAdd];
-							if (text2.Contains("|"))
+							string profileIds = reportFields[6 + PublicParams.IndexAdd];
+							if (profileIds.Contains("|"))
 							{
-								foreach (string text3 in text2.Split(new char[]
+								foreach (string profileId in profileIds.Split(new char[]
 								{
 									'|'
 								}))
 								{
-									this.CB_2BH_ProfileID.Real_Value = text3;
-									for (int j = PublicParams.StartIndexParseCommand; j < array3.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str); j++)
+									this.CB_2BH_ProfileID.Real_Value = profileId;
+									for (int j = PublicParams.StartIndexParseCommand; j < reportFields.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str); j++)
 									{
 										// Subtracting StartIndexParseCommand - 1 maps reply
 										// columns to field indexes, so column
@@ -355,45 +355,45 @@ namespace CommandUC.Usercontrol
 										{
 											// An empty action column selects the first item,
 											// "Empty-No".
-											if (array3[j] == "")
+											if (reportFields[j] == "")
 											{
 												this.CB_ACTION.SelectedIndex = 0;
 											}
-											else if (!this.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array3[j]))
+											else if (!this.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(reportFields[j]))
 											{
 												flag = false;
 											}
 										}
 										else if (j - (PublicParams.StartIndexParseCommand - 1) == 6)
 										{
-											string text4 = array3[j];
+											string interval = reportFields[j];
 											// An empty or "0" interval is shown as the control's
 											// minimum, because Parse_Control_Value is never given
 											// "0".
-											if (string.IsNullOrWhiteSpace(text4))
+											if (string.IsNullOrWhiteSpace(interval))
 											{
 												decimal minimum = this.NUD_TimeInterval.Minimum;
-												text4 = minimum.ToString();
+												interval = minimum.ToString();
 											}
-											if (text4 == "0")
+											if (interval == "0")
 											{
 												decimal minimum = this.NUD_TimeInterval.Minimum;
-												text4 = minimum.ToString();
+												interval = minimum.ToString();
 											}
-											if (!this.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(text4))
+											if (!this.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(interval))
 											{
 												flag = false;
 											}
 										}
-										else if (!this.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array3[j]))
+										else if (!this.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(reportFields[j]))
 										{
 											flag = false;
 										}
 									}
 									this.list_dataids.Clear();
-									if (!string.IsNullOrEmpty(array3[9 + PublicParams.IndexAdd]))
+									if (!string.IsNullOrEmpty(reportFields[9 + PublicParams.IndexAdd]))
 									{
-										foreach (string text5 in array3[9 + PublicParams.IndexAdd].Split(new char[]
+										foreach (string id in reportFields[9 + PublicParams.IndexAdd].Split(new char[]
 										{
 											'|'
 										}))
@@ -401,97 +401,97 @@ namespace CommandUC.Usercontrol
 											// int.Parse throws on a non-numeric or empty item such
 											// as "1||2". The catch below turns that into a false
 											// result.
-											this.list_dataids.Add(int.Parse(text5));
+											this.list_dataids.Add(int.Parse(id));
 										}
 									}
-									arg = string.Empty;
-									using (List<int>.Enumerator enumerator3 = this.list_dataids.GetEnumerator())
+									displayText = string.Empty;
+									using (List<int>.Enumerator enumerator = this.list_dataids.GetEnumerator())
 									{
-										while (enumerator3.MoveNext())
+										while (enumerator.MoveNext())
 										{
-											int dataid = enumerator3.Current;
+											int dataid = enumerator.Current;
 											// IDs the current protocol does not define are kept in
 											// list_dataids but left out of the display text.
 											if (UCStaticParams.device_obj.Protocol_Obj.List_DataIds.Where((int w) => w == dataid).Count<int>() > 0)
 											{
-												arg += string.Format("{0} {1}{2}", dataid, UCStaticParams.dic_id_data[dataid], PublicHelpers.DataIdsDisplayTempSeparator());
+												displayText += string.Format("{0} {1}{2}", dataid, UCStaticParams.dic_id_data[dataid], PublicHelpers.DataIdsDisplayTempSeparator());
 											}
 										}
 									}
-									if (arg.EndsWith(","))
+									if (displayText.EndsWith(","))
 									{
-										arg = arg.Substring(0, arg.Length - 1);
+										displayText = displayText.Substring(0, displayText.Length - 1);
 									}
-									this.TB_DATAID.Text = arg;
+									this.TB_DATAID.Text = displayText;
 								}
 							}
 							else
 							{
 								if (this.isProfileIds)
 								{
-									this.CB_2BH_ProfileID.Real_Value = text2;
+									this.CB_2BH_ProfileID.Real_Value = profileIds;
 								}
-								for (int k = PublicParams.StartIndexParseCommand; k < array3.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str); k++)
+								for (int k = PublicParams.StartIndexParseCommand; k < reportFields.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str); k++)
 								{
 									if (k - (PublicParams.StartIndexParseCommand - 1) == 4)
 									{
-										if (array3[k] == "")
+										if (reportFields[k] == "")
 										{
 											this.CB_ACTION.SelectedIndex = 0;
 										}
-										else if (!this.Dic_Index_ControlObj[k - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array3[k]))
+										else if (!this.Dic_Index_ControlObj[k - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(reportFields[k]))
 										{
 											flag = false;
 										}
 									}
 									else if (k - (PublicParams.StartIndexParseCommand - 1) == 6)
 									{
-										string text6 = array3[k];
-										if (string.IsNullOrWhiteSpace(text6) || text6 == "0")
+										string interval = reportFields[k];
+										if (string.IsNullOrWhiteSpace(interval) || interval == "0")
 										{
 											decimal minimum = this.NUD_TimeInterval.Minimum;
-											text6 = minimum.ToString();
+											interval = minimum.ToString();
 										}
-										if (!this.Dic_Index_ControlObj[k - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(text6))
+										if (!this.Dic_Index_ControlObj[k - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(interval))
 										{
 											flag = false;
 										}
 									}
-									else if (!this.Dic_Index_ControlObj[k - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array3[k]))
+									else if (!this.Dic_Index_ControlObj[k - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(reportFields[k]))
 									{
 										flag = false;
 									}
 								}
 							}
 							this.list_dataids.Clear();
-							if (!string.IsNullOrEmpty(array3[9 + PublicParams.IndexAdd]))
+							if (!string.IsNullOrEmpty(reportFields[9 + PublicParams.IndexAdd]))
 							{
-								foreach (string text7 in array3[9 + PublicParams.IndexAdd].Split(new char[]
+								foreach (string id in reportFields[9 + PublicParams.IndexAdd].Split(new char[]
 								{
 									'|'
 								}))
 								{
-									this.list_dataids.Add(int.Parse(text7));
+									this.list_dataids.Add(int.Parse(id));
 								}
 							}
-							arg = string.Empty;
-							using (List<int>.Enumerator enumerator3 = this.list_dataids.GetEnumerator())
+							displayText = string.Empty;
+							using (List<int>.Enumerator enumerator = this.list_dataids.GetEnumerator())
 							{
-								while (enumerator3.MoveNext())
+								while (enumerator.MoveNext())
 								{
-									int dataid = enumerator3.Current;
+									int dataid = enumerator.Current;
 									if (UCStaticParams.device_obj.Protocol_Obj.List_DataIds.Where((int w) => w == dataid).Count<int>() > 0)
 									{
-										arg += string.Format("{0} {1}{2}", dataid, UCStaticParams.dic_id_data[dataid], PublicHelpers.DataIdsDisplayTempSeparator());
+										displayText += string.Format("{0} {1}{2}", dataid, UCStaticParams.dic_id_data[dataid], PublicHelpers.DataIdsDisplayTempSeparator());
 									}
 								}
 							}
-							if (arg.EndsWith(","))
+							if (displayText.EndsWith(","))
 							{
-								arg = arg.Substring(0, arg.Length - 1);
+								displayText = displayText.Substring(0, displayText.Length - 1);
 							}
-							arg = new PublicHelpers().GetDataIdsDisplayTemp(arg);
-							this.TB_DATAID.Text = arg;
+							displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+							this.TB_DATAID.Text = displayText;
 						}
 					}
 				}
@@ -515,33 +515,33 @@ namespace CommandUC.Usercontrol
 			this.TB_DATAID.Text = string.Empty;
 			// Clears the data-ID text before the base reset.
 			base.Refresh_Params();
-			string arg = string.Empty;
-			string arg2 = string.Empty;
+			string dataIds = string.Empty;
+			string fields = string.Empty;
 			for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
 			{
 				if (i + 1 == 4)
 				{
 					if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
 					{
-						arg2 += ",";
+						fields += ",";
 					}
 					else
 					{
-						arg2 = arg2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+						fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 					}
 				}
 				else if (i + 1 == 5)
 				{
-					arg2 = arg2 + arg + ",";
+					fields = fields + dataIds + ",";
 				}
 				else
 				{
-					arg2 = arg2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+					fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 				}
 			}
 			// The command is built with an empty data-ID field. The default IDs reloaded next only
 			// reach the command on the next GetCommandContext.
-			this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), arg2);
+			this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
 			this.GetUIReference();
 		}
 
