@@ -25,22 +25,22 @@ namespace com.torvanor.parser
 			if (data == null) {
 				return null;
 			}
-			int num = data.Length;
-			char[] array = new char[num << 1];
+			int length = data.Length;
+			char[] hexChars = new char[length << 1];
 			int i = 0;
-			int num2 = 0;
-			for (; i < num; i++) {
-				char[] array2 = array;
-				int num3 = num2;
-				num2 = num3 + 1;
+			int nextIndex = 0;
+			for (; i < length; i++) {
+				char[] target = hexChars;
+				int index = nextIndex;
+				nextIndex = index + 1;
 				// Writes the high nibble first. For example, 0xAB gives "ab" or "AB".
-				array2[num3] = toDigits[(240 & data[i]) >> 4];
-				array2 = array;
-				num3 = num2;
-				num2 = num3 + 1;
-				array2[num3] = toDigits[15 & data[i]];
+				target[index] = toDigits[(240 & data[i]) >> 4];
+				target = hexChars;
+				index = nextIndex;
+				nextIndex = index + 1;
+				target[index] = toDigits[15 & data[i]];
 			}
-			return array;
+			return hexChars;
 		}
 		
 		public static string encodeHexStr(byte[] data) {
@@ -57,35 +57,35 @@ namespace com.torvanor.parser
 		}
 		
 		public static byte[] decodeHex(char[] data) {
-			int num = data.Length;
-			if ((num & 1) != 0) {
+			int length = data.Length;
+			if ((length & 1) != 0) {
 				string text = "Odd number of characters.";
 				throw new RuntimeException(text);
 			}
-			byte[] array = new byte[num >> 1];
+			byte[] array = new byte[length >> 1];
 			int i = 0;
-			int num2 = 0;
-			while (i < num) {
-				int num3 = toDigit(data[i], i) << 4;
+			int byteIndex = 0;
+			while (i < length) {
+				int value = toDigit(data[i], i) << 4;
 				i++;
-				num3 |= toDigit(data[i], i);
+				value |= toDigit(data[i], i);
 				i++;
-				array[num2] = unchecked((byte) (num3 & 255));
-				num2++;
+				array[byteIndex] = unchecked((byte) (value & 255));
+				byteIndex++;
 			}
 			return array;
 		}
 		
 		protected internal static int toDigit(char ch, int index) {
-			int num = ch;
-			int num2 = java.lang.Character.digit((char) num, 16);
-			if (num2 == -1) {
-				string text = new StringBuilder().append("Illegal hexadecimal character ").append((char) num).
+			int charCode = ch;
+			int digitValue = java.lang.Character.digit((char) charCode, 16);
+			if (digitValue == -1) {
+				string text = new StringBuilder().append("Illegal hexadecimal character ").append((char) charCode).
 					append(
 					" at index ").append(index).toString();
 				throw new RuntimeException(text);
 			}
-			return num2;
+			return digitValue;
 		}
 		
 		public static string extractData(byte[] data, int position) {
@@ -98,13 +98,13 @@ namespace com.torvanor.parser
 		/// expression, as in Java split.
 		/// </summary>
 		public static int getIndex(string str, string c, int times) {
-			int num = 0;
+			int index = 0;
 			string[] array = java.lang.String.instancehelper_split(str, c);
-			int num2 = array.Length <= times ? array.Length : times;
-			for (int i = 0; i < num2; i++) {
-				num += array[i].Length;
+			int pieceCount = array.Length <= times ? array.Length : times;
+			for (int i = 0; i < pieceCount; i++) {
+				index += array[i].Length;
 			}
-			return num + times - 1;
+			return index + times - 1;
 		}
 		
 		public static long bytesToLong(byte[] input, int offset, bool littleEndian) {
@@ -122,20 +122,20 @@ namespace com.torvanor.parser
 		/// 0x03, 0x04} gives 0x01020304.
 		/// </summary>
 		public static int byteArrayToInt(byte[] bytes) {
-			int num = 0;
+			int result = 0;
 			for (int i = 0; i < 4; i++) {
-				int num2 = (3 - i) * 8;
-				num += bytes[i] << num2;
+				int shift = (3 - i) * 8;
+				result += bytes[i] << shift;
 			}
-			return num;
+			return result;
 		}
 		
 		public static byte[] short2byte(short s) {
-			int num = s;
+			int value = s;
 			byte[] array = new byte[2];
 			for (int i = 0; i < 2; i++) {
-				int num2 = 16 - (i + 1) * 8;
-				array[i] = unchecked((byte) (num >> num2 & 255));
+				int shift = 16 - (i + 1) * 8;
+				array[i] = unchecked((byte) (value >> shift & 255));
 			}
 			return array;
 		}
@@ -180,15 +180,15 @@ namespace com.torvanor.parser
 				java.lang.String.instancehelper_trim(key).Length == 0) {
 				return 0;
 			}
-			int num = 0;
-			int num2 = 0;
+			int count = 0;
+			int fromIndex = 0;
 			// Each search resumes after the last match, so overlapping matches are not counted.
 			// For example, "aaaa" with "aa" gives 2.
-			while ((num2 = java.lang.String.instancehelper_indexOf(str, key, num2)) != -1) {
-				num2 += key.Length;
-				num++;
+			while ((fromIndex = java.lang.String.instancehelper_indexOf(str, key, fromIndex)) != -1) {
+				fromIndex += key.Length;
+				count++;
 			}
-			return num;
+			return count;
 		}
 		
 		static HexUtil() {
@@ -318,21 +318,21 @@ namespace com.torvanor.parser
 									0, 4129, 8258, 12387, 16516, 20645, 24774, 28903, -32504, 
 									-28375, -24246, -20117, -15988, -11859, -7730, -3601
 								};
-			int num = 0;
-			int num2 = 0;
+			int crc = 0;
+			int position = 0;
 			while (available > 0) {
 				available += - 1;
 				// The shift sign-extends a negative running value, but the index is masked to 4
 				// bits, so only the top nibble reaches the table.
-				uint num4 = (uint) ((short) num >> 12);
-				num = (short) ((short) num << 4);
-				num = (short) ((short) num ^ array[(((int) num4 ^ file_data[num2] >> 4) & 15)]);
-				num4 = (uint) ((short) num >> 12);
-				num = (short) ((short) num << 4);
-				num = (short) ((short) num ^ array[(((int) num4 ^ file_data[num2] & 15) & 15)]);
-				num2++;
+				uint topNibble = (uint) ((short) crc >> 12);
+				crc = (short) ((short) crc << 4);
+				crc = (short) ((short) crc ^ array[(((int) topNibble ^ file_data[position] >> 4) & 15)]);
+				topNibble = (uint) ((short) crc >> 12);
+				crc = (short) ((short) crc << 4);
+				crc = (short) ((short) crc ^ array[(((int) topNibble ^ file_data[position] & 15) & 15)]);
+				position++;
 			}
-			return (short) num;
+			return (short) crc;
 		}
 		
 		public static string formatHexString(byte[] data) {
@@ -381,36 +381,36 @@ namespace com.torvanor.parser
 			// Leading zeros are stripped so the length test below counts only significant bits. An
 			// all-zero string keeps its last character, giving 0.
 			if (_Length >= 2 && binary[0] == '0') {
-				int num = 0;
+				int firstNonZero = 0;
 				for (int i = 0; i < binary.Length; i++) {
 					if (binary[i] != '0') {
-						num = i;
+						firstNonZero = i;
 						break;
 					}
 				}
-				binary = num == 0
+				binary = firstNonZero == 0
 							 ? java.lang.String.instancehelper_substring(binary, _Length - 1, _Length)
-							 : java.lang.String.instancehelper_substring(binary, num, _Length);
+							 : java.lang.String.instancehelper_substring(binary, firstNonZero, _Length);
 			}
-			int num3 = binary.Length;
-			long num4 = 0L;
-			if (num3 < 32) {
-				for (int j = num3; j > 0; j--) {
-					int num5 = binary[j - 1] - 48;
-					num4 += (long) (Math.pow(2, num3 - j) * num5);
+			int bitCount = binary.Length;
+			long result = 0L;
+			if (bitCount < 32) {
+				for (int j = bitCount; j > 0; j--) {
+					int bitValue = binary[j - 1] - 48;
+					result += (long) (Math.pow(2, bitCount - j) * bitValue);
 				}
 			}
-			else if (num3 == 32) {
-				for (int j = num3; j > 1; j--) {
-					int num5 = binary[j - 1] - 48;
-					num4 += (long) (Math.pow(2, num3 - j) * num5);
+			else if (bitCount == 32) {
+				for (int j = bitCount; j > 1; j--) {
+					int bitValue = binary[j - 1] - 48;
+					result += (long) (Math.pow(2, bitCount - j) * bitValue);
 				}
 				// A 32-digit string here has no leading zero, so its first bit is the
 				// two's-complement sign. The loop skips it and this adds -2^31, so 32 ones give
 				// -1. Longer strings match neither branch and give 0.
-				num4 += - 2147483648L;
+				result += - 2147483648L;
 			}
-			return java.lang.Long.valueOf(num4).intValue();
+			return java.lang.Long.valueOf(result).intValue();
 		}
 		
 		public static byte[] hexStringToByteArray(string hexString) {
