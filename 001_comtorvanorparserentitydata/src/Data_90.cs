@@ -105,13 +105,13 @@ namespace com.torvanor.parser.entity.data
 			{
 				// Bits 0 to 6 of byte 0 say which optional sections follow, in this order: modem,
 				// BLE, ECU, OBD, Wirepas, platform, coprocessor.
-				int num = ((this.data[0] & 1) == 0) ? 0 : 1;
-				int num2 = ((this.data[0] >> 1 & 1) == 0) ? 0 : 1;
-				int num3 = ((this.data[0] >> 2 & 1) == 0) ? 0 : 1;
-				int num4 = ((this.data[0] >> 3 & 1) == 0) ? 0 : 1;
-				int num5 = ((this.data[0] >> 4 & 1) == 0) ? 0 : 1;
-				int num6 = ((this.data[0] >> 5 & 1) == 0) ? 0 : 1;
-				int num7 = ((this.data[0] >> 6 & 1) == 0) ? 0 : 1;
+				int hasModem = ((this.data[0] & 1) == 0) ? 0 : 1;
+				int hasBle = ((this.data[0] >> 1 & 1) == 0) ? 0 : 1;
+				int hasEcu = ((this.data[0] >> 2 & 1) == 0) ? 0 : 1;
+				int hasObd = ((this.data[0] >> 3 & 1) == 0) ? 0 : 1;
+				int hasWirepas = ((this.data[0] >> 4 & 1) == 0) ? 0 : 1;
+				int hasPlatform = ((this.data[0] >> 5 & 1) == 0) ? 0 : 1;
+				int hasCoprocessor = ((this.data[0] >> 6 & 1) == 0) ? 0 : 1;
 				java.lang.StringBuilder bootloaderBuilder = new java.lang.StringBuilder();
 				bootloaderBuilder.append("R").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 1, 2)));
 				bootloaderBuilder.append("A").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 2, 3)));
@@ -130,79 +130,79 @@ namespace com.torvanor.parser.entity.data
 				this.HardwareVersion = hardwareBuilder.toString();
 				// Cursor after the fixed 9-byte header. Each present section moves it, so the
 				// sections must be read in bit order.
-				int num8 = 9;
-				if (num != 0)
+				int cursor = 9;
+				if (hasModem != 0)
 				{
 					// Length-prefixed text. A length of 12 covers bytes 10-21 and moves the cursor
 					// to 22.
-					int num9 = this.data[9];
-					this.ModemFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, 10, 10 + num9));
-					num8 += num9 + 1;
+					int modemLength = this.data[9];
+					this.ModemFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, 10, 10 + modemLength));
+					cursor += modemLength + 1;
 				}
-				if (num2 != 0)
+				if (hasBle != 0)
 				{
 					java.lang.StringBuilder bleBootloaderBuilder = new java.lang.StringBuilder();
 					// Six single bytes: three for the BLE bootloader, then three for the BLE
 					// firmware.
-					bleBootloaderBuilder.append("R").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, num8, num8 + 1)));
-					bleBootloaderBuilder.append("A").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, num8 + 1, num8 + 2)));
-					bleBootloaderBuilder.append("V").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, num8 + 2, num8 + 3)));
+					bleBootloaderBuilder.append("R").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, cursor, cursor + 1)));
+					bleBootloaderBuilder.append("A").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, cursor + 1, cursor + 2)));
+					bleBootloaderBuilder.append("V").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, cursor + 2, cursor + 3)));
 					this.BLEBootloaderVersion = bleBootloaderBuilder.toString();
 					java.lang.StringBuilder bleFirmwareBuilder = new java.lang.StringBuilder();
-					bleFirmwareBuilder.append("R").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, num8 + 3, num8 + 4)));
-					bleFirmwareBuilder.append("A").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, num8 + 4, num8 + 5)));
-					bleFirmwareBuilder.append("V").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, num8 + 5, num8 + 6)));
+					bleFirmwareBuilder.append("R").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, cursor + 3, cursor + 4)));
+					bleFirmwareBuilder.append("A").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, cursor + 4, cursor + 5)));
+					bleFirmwareBuilder.append("V").append(com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, cursor + 5, cursor + 6)));
 					this.BLEFirmwareVersion = bleFirmwareBuilder.toString();
-					num8 += 6;
+					cursor += 6;
 				}
-				if (num3 != 0)
+				if (hasEcu != 0)
 				{
-					int num10 = this.data[num8];
-					this.ECUFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, num8 + 1, num8 + 1 + num10));
-					num8 += num10 + 1;
+					int ecuLength = this.data[cursor];
+					this.ECUFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, cursor + 1, cursor + 1 + ecuLength));
+					cursor += ecuLength + 1;
 				}
-				if (num4 != 0)
+				if (hasObd != 0)
 				{
-					int num11 = this.data[num8];
-					this.OBDFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, num8 + 1, num8 + 1 + num11));
-					num8 += num11 + 1;
+					int obdLength = this.data[cursor];
+					this.OBDFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, cursor + 1, cursor + 1 + obdLength));
+					cursor += obdLength + 1;
 				}
-				if (num5 != 0)
+				if (hasWirepas != 0)
 				{
 					// The byte at the cursor is not read. Byte +1 is the mesh API version and
 					// bytes +2 to +5 form the dotted firmware version, e.g. 5.1.0.23.
-					this.MeshAPIVersion = new java.lang.StringBuilder().append(this.data[num8 + 1]).append("").toString();
+					this.MeshAPIVersion = new java.lang.StringBuilder().append(this.data[cursor + 1]).append("").toString();
 					java.lang.StringBuilder wirepasBuilder = new java.lang.StringBuilder();
-					wirepasBuilder.append(this.data[num8 + 2]);
-					wirepasBuilder.append(".").append(this.data[num8 + 3]);
-					wirepasBuilder.append(".").append(this.data[num8 + 4]);
-					wirepasBuilder.append(".").append(this.data[num8 + 5]);
+					wirepasBuilder.append(this.data[cursor + 2]);
+					wirepasBuilder.append(".").append(this.data[cursor + 3]);
+					wirepasBuilder.append(".").append(this.data[cursor + 4]);
+					wirepasBuilder.append(".").append(this.data[cursor + 5]);
 					this.WirepasFirmwareVersion = wirepasBuilder.toString();
-					num8 += 6;
+					cursor += 6;
 				}
-				if (num6 != 0)
+				if (hasPlatform != 0)
 				{
-					int num12 = this.data[num8];
-					this.PlatformVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, num8 + 1, num8 + 1 + num12));
-					num8 += num12 + 1;
+					int platformLength = this.data[cursor];
+					this.PlatformVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, cursor + 1, cursor + 1 + platformLength));
+					cursor += platformLength + 1;
 				}
-				if (num7 != 0)
+				if (hasCoprocessor != 0)
 				{
-					int num13 = this.data[num8];
+					int coprocessorLength = this.data[cursor];
 					// This is the last section, so the cursor is not moved.
-					this.CoprocessorFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, num8 + 1, num8 + 1 + num13));
+					this.CoprocessorFirmwareVersion = java.lang.String.newhelper(Arrays.copyOfRange(this.data, cursor + 1, cursor + 1 + coprocessorLength));
 				}
 			}
 			if (this.data[0] == 128)
 			{
-				int num14 = this.data.Length;
+				int dataLength = this.data.Length;
 				int num15 = 1;
 				// Each entry is tag, length, value, so the step is length + 2. A tag at 1 with
 				// length 5 puts the next tag at 8. Unknown tags are stepped over.
-				for (int i = 1; i < num14; i += this.data[i + 1] + num15 + 1)
+				for (int i = 1; i < dataLength; i += this.data[i + 1] + num15 + 1)
 				{
-					int num16 = this.data[i];
-					switch (num16)
+					int tag = this.data[i];
+					switch (tag)
 					{
 					case 5:
 						this.BootloaderVersion = this.getCurrentNameVersion(i, this.data[i + 1]);
