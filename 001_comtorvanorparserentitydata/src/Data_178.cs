@@ -32,36 +32,36 @@ namespace com.torvanor.parser.entity.data
 		})]
 		protected internal override void parse()
 		{
-			bool flag = this.data.Length == 0;
-			if (!flag)
+			bool isEmpty = this.data.Length == 0;
+			if (!isEmpty)
 			{
 				// The count is unsigned, 0 to 255. Empty input leaves Number and Beacons null.
 				this.Number = Integer.valueOf(this.data[0]);
-				int num = 1;
-				int num2 = 8;
+				int offset = 1;
+				int recordSize = 8;
 				this.Beacons = new ArrayList();
 				int i = 0;
 				for (;;)
 				{
-					bool flag2 = i >= this.Number.intValue();
-					bool flag3 = flag2;
-					if (flag3)
+					bool allRead = i >= this.Number.intValue();
+					bool done = allRead;
+					if (done)
 					{
 						break;
 					}
 					// A record that would run past the end stops the loop, so Beacons may be
 					// shorter than Number.
-					if (num + num2 > this.data.Length)
+					if (offset + recordSize > this.data.Length)
 					{
 						break;
 					}
 					Data_178.Beacon beacon = new Data_178.Beacon(null);
-					beacon.Type = Integer.valueOf(this.data[num]);
-					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
+					beacon.Type = Integer.valueOf(this.data[offset]);
+					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 1, offset + 7)));
 					// The cast through sbyte makes signal strength signed, so 0xC4 gives -60.
-					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[offset + 7]);
 					this.Beacons.add(beacon);
-					num += num2;
+					offset += recordSize;
 					i++;
 				}
 			}

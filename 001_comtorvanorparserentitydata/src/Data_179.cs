@@ -35,41 +35,41 @@ namespace com.torvanor.parser.entity.data
 		protected internal override void parse()
 		{
 			// Empty input leaves Number and Beacons null.
-			bool flag = this.data.Length == 0;
-			if (!flag)
+			bool isEmpty = this.data.Length == 0;
+			if (!isEmpty)
 			{
 				this.Number = Integer.valueOf(this.data[0]);
-				int num = 1;
-				int num2 = 28;
+				int offset = 1;
+				int recordSize = 28;
 				this.Beacons = new ArrayList();
 				int i = 0;
 				for (;;)
 				{
-					bool flag2 = i >= this.Number.intValue();
-					bool flag3 = flag2;
-					if (flag3)
+					bool allRead = i >= this.Number.intValue();
+					bool done = allRead;
+					if (done)
 					{
 						break;
 					}
 					// A partial trailing record is dropped and the loop stops, so Beacons may be
 					// shorter than Number.
-					if (num + num2 > this.data.Length)
+					if (offset + recordSize > this.data.Length)
 					{
 						break;
 					}
 					Data_179.Beacon beacon = new Data_179.Beacon(null);
-					beacon.Type = Integer.valueOf(this.data[num]);
-					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
-					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
+					beacon.Type = Integer.valueOf(this.data[offset]);
+					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 1, offset + 7)));
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[offset + 7]);
 					// The two bytes are parsed as one hex number with the first byte high, so 0x0C
 					// 0xE4 gives 3300.
-					beacon.Voltage = Integer.valueOf(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 8, num + 10)), 16));
+					beacon.Voltage = Integer.valueOf(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 8, offset + 10)), 16));
 					// Read as an unsigned 16-bit value in tenths, so 0x00FA gives 25.0.
-					beacon.Temperature = HexUtil.toFloat(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 10, num + 12)), 16) * 0.1f).floatValue();
-					beacon.NID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 12, num + 22));
-					beacon.BID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 22, num + 28));
+					beacon.Temperature = HexUtil.toFloat(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 10, offset + 12)), 16) * 0.1f).floatValue();
+					beacon.NID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 12, offset + 22));
+					beacon.BID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 22, offset + 28));
 					this.Beacons.add(beacon);
-					num += num2;
+					offset += recordSize;
 					i++;
 				}
 			}

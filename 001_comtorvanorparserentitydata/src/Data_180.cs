@@ -35,38 +35,38 @@ namespace com.torvanor.parser.entity.data
 		protected internal override void parse()
 		{
 			// Empty input leaves Number and Beacons null.
-			bool flag = this.data.Length == 0;
-			if (!flag)
+			bool isEmpty = this.data.Length == 0;
+			if (!isEmpty)
 			{
 				this.Number = Integer.valueOf(this.data[0]);
-				int num = 1;
-				int num2 = 28;
+				int offset = 1;
+				int recordSize = 28;
 				this.Beacons = new ArrayList();
 				int i = 0;
 				for (;;)
 				{
-					bool flag2 = i >= this.Number.intValue();
-					bool flag3 = flag2;
-					if (flag3)
+					bool allRead = i >= this.Number.intValue();
+					bool done = allRead;
+					if (done)
 					{
 						break;
 					}
 					// Stops at the first record that would overrun the data, so Beacons may hold
 					// fewer entries than Number.
-					if (num + num2 > this.data.Length)
+					if (offset + recordSize > this.data.Length)
 					{
 						break;
 					}
 					Data_180.Beacon beacon = new Data_180.Beacon(null);
-					beacon.Type = Integer.valueOf(this.data[num]);
-					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
+					beacon.Type = Integer.valueOf(this.data[offset]);
+					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 1, offset + 7)));
 					// The byte is read as signed, so 0xB0 gives -80.
-					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
-					beacon.UUID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 8, num + 24));
-					beacon.Major = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 24, num + 26));
-					beacon.Minor = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 26, num + 28));
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[offset + 7]);
+					beacon.UUID = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 8, offset + 24));
+					beacon.Major = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 24, offset + 26));
+					beacon.Minor = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 26, offset + 28));
 					this.Beacons.add(beacon);
-					num += num2;
+					offset += recordSize;
 					i++;
 				}
 			}

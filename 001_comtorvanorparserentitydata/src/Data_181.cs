@@ -34,37 +34,37 @@ namespace com.torvanor.parser.entity.data
 		protected internal override void parse()
 		{
 			// Empty input leaves Number and Beacons null.
-			bool flag = this.data.Length == 0;
-			if (!flag)
+			bool isEmpty = this.data.Length == 0;
+			if (!isEmpty)
 			{
 				this.Number = Integer.valueOf(this.data[0]);
-				int num = 1;
-				int num2 = 10;
+				int offset = 1;
+				int recordSize = 10;
 				this.Beacons = new ArrayList();
 				int i = 0;
 				for (;;)
 				{
-					bool flag2 = i >= this.Number.intValue();
-					bool flag3 = flag2;
-					if (flag3)
+					bool allRead = i >= this.Number.intValue();
+					bool done = allRead;
+					if (done)
 					{
 						break;
 					}
 					// A short trailing record ends the loop, so Beacons may be shorter than
 					// Number.
-					if (num + num2 > this.data.Length)
+					if (offset + recordSize > this.data.Length)
 					{
 						break;
 					}
 					Data_181.Beacon beacon = new Data_181.Beacon(null);
-					beacon.Type = Integer.valueOf(this.data[num]);
-					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 1, num + 7)));
-					beacon.RSSI = Integer.valueOf((sbyte)this.data[num + 7]);
+					beacon.Type = Integer.valueOf(this.data[offset]);
+					beacon.MAC = HexUtil.getMacAddress(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 1, offset + 7)));
+					beacon.RSSI = Integer.valueOf((sbyte)this.data[offset + 7]);
 					// The two bytes are parsed as one hex number with the first byte high, so 0x0B
 					// 0xB8 gives 3000.
-					beacon.Voltage = Integer.valueOf(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 8, num + 10)), 16));
+					beacon.Voltage = Integer.valueOf(Convert.ToInt32(HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 8, offset + 10)), 16));
 					this.Beacons.add(beacon);
-					num += num2;
+					offset += recordSize;
 					i++;
 				}
 			}
