@@ -44,19 +44,19 @@ namespace com.torvanor.parser.entity.data
 			if (data.Length != 0)
 			{
 				Number = Integer.valueOf(data[0]);
-				int num = 1;
-				int num2 = 3;
+				int offset = 1;
+				int recordSize = 3;
 				// The list is created even for a zero count, so Sensors is empty rather than null.
 				Sensors = new ArrayList();
 				for (int i = 0; i < Number.intValue(); i++)
 				{
 					Sensor sensor = new Sensor();
-					sensor.AlarmID = Integer.valueOf(data[num]);
+					sensor.AlarmID = Integer.valueOf(data[offset]);
 					// Two bytes read big-endian via hex text: 01 2C gives 300.
-					sensor.TirePressure = Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 1, num + 3)), 16));
+					sensor.TirePressure = Integer.valueOf(java.lang.Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, offset + 1, offset + 3)), 16));
 					Sensors.add(sensor);
 					// Each sensor record is three bytes: alarm ID, then pressure.
-					num += num2;
+					offset += recordSize;
 				}
 			}
 		}

@@ -48,29 +48,29 @@ namespace com.torvanor.parser.entity.data
 			if (data.Length != 0)
 			{
 				Number = Integer.valueOf(data[0]);
-				int num = 1;
+				int offset = 1;
 				// Each record is six bytes: alarm ID, value type, then a four-byte value.
-				int num2 = 6;
+				int recordSize = 6;
 				// Created before the loop, so a zero count gives an empty list.
 				Sensors = new ArrayList();
 				for (int i = 0; i < Number.intValue(); i++)
 				{
 					Sensor sensor = new Sensor();
-					sensor.AlarmID = Integer.valueOf(data[num]);
-					sensor.ValueType = Integer.valueOf(data[num + 1]);
+					sensor.AlarmID = Integer.valueOf(data[offset]);
+					sensor.ValueType = Integer.valueOf(data[offset + 1]);
 					// Type 2 keeps the raw integer; other types are scaled by 0.01, so 00 00 04 D2
 					// gives 12.34.
 					if (sensor.ValueType.intValue() == 2)
 					{
 						// Long.parseLong holds the full unsigned 32-bit range.
-						sensor.FuelValue = Double.valueOf(Long.parseLong(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 2, num + 6)), 16));
+						sensor.FuelValue = Double.valueOf(Long.parseLong(HexUtil.formatHexString(Arrays.copyOfRange(data, offset + 2, offset + 6)), 16));
 					}
 					else
 					{
-						sensor.FuelValue = HexUtil.toDouble(Long.parseLong(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 2, num + 6)), 16) * 0.01);
+						sensor.FuelValue = HexUtil.toDouble(Long.parseLong(HexUtil.formatHexString(Arrays.copyOfRange(data, offset + 2, offset + 6)), 16) * 0.01);
 					}
 					Sensors.add(sensor);
-					num += num2;
+					offset += recordSize;
 				}
 			}
 		}

@@ -34,36 +34,36 @@ namespace com.torvanor.parser.entity.data
 		protected internal override void parse()
 		{
 			// Empty input leaves Number and Sensors null rather than zero and an empty list.
-			bool flag = this.data.Length == 0;
-			if (!flag)
+			bool isEmpty = this.data.Length == 0;
+			if (!isEmpty)
 			{
 				this.Number = Integer.valueOf(this.data[0]);
-				int num = 1;
+				int offset = 1;
 				this.Sensors = new ArrayList();
 				int i = 0;
 				for (;;)
 				{
-					bool flag2 = i >= this.Number.intValue();
-					bool flag3 = flag2;
-					if (flag3)
+					bool allRead = i >= this.Number.intValue();
+					bool done = allRead;
+					if (done)
 					{
 						break;
 					}
 					// Stops when a header or its declared payload would run past the end, so
 					// Sensors may hold fewer entries than Number says.
-					if (num + 2 > this.data.Length || num + 2 + this.data[num + 1] > this.data.Length)
+					if (offset + 2 > this.data.Length || offset + 2 + this.data[offset + 1] > this.data.Length)
 					{
 						break;
 					}
 					Data_176.Sensor sensor = new Data_176.Sensor(null);
-					sensor.AlarmID = Integer.valueOf(this.data[num]);
-					sensor.RawDataLength = Integer.valueOf(this.data[num + 1]);
-					sensor.RawData = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 2, num + 2 + sensor.RawDataLength.intValue()));
+					sensor.AlarmID = Integer.valueOf(this.data[offset]);
+					sensor.RawDataLength = Integer.valueOf(this.data[offset + 1]);
+					sensor.RawData = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 2, offset + 2 + sensor.RawDataLength.intValue()));
 					this.Sensors.add(sensor);
 					// Each record takes 2 header bytes plus its payload, so a length of 3 moves
 					// the offset by 5.
-					int num2 = 2 + sensor.RawDataLength.intValue();
-					num += num2;
+					int recordSize = 2 + sensor.RawDataLength.intValue();
+					offset += recordSize;
 					i++;
 				}
 			}

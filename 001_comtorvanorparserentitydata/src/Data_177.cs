@@ -36,63 +36,63 @@ namespace com.torvanor.parser.entity.data
 		})]
 		protected internal override void parse()
 		{
-			bool flag = this.data.Length == 0;
-			if (!flag)
+			bool isEmpty = this.data.Length == 0;
+			if (!isEmpty)
 			{
 				this.Number = Integer.valueOf(this.data[0]);
-				int num = 1;
+				int offset = 1;
 				this.Sensors = new ArrayList();
 				int i = 0;
 				for (;;)
 				{
-					bool flag2 = i >= this.Number.intValue();
-					bool flag3 = flag2;
-					if (flag3)
+					bool allRead = i >= this.Number.intValue();
+					bool done = allRead;
+					if (done)
 					{
 						break;
 					}
 					// Only the sensor header is checked here. Each PGN is checked on its own
 					// below.
-					if (num + 4 > this.data.Length)
+					if (offset + 4 > this.data.Length)
 					{
 						break;
 					}
 					Data_177.Sensor sensor = new Data_177.Sensor(null);
-					sensor.AlarmID = Integer.valueOf(this.data[num]);
-					sensor.SensorModel = Integer.valueOf(this.data[num + 1]);
-					sensor.Version = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 2, num + 3));
-					sensor.PGNNumber = Integer.valueOf(this.data[num + 3]);
+					sensor.AlarmID = Integer.valueOf(this.data[offset]);
+					sensor.SensorModel = Integer.valueOf(this.data[offset + 1]);
+					sensor.Version = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 2, offset + 3));
+					sensor.PGNNumber = Integer.valueOf(this.data[offset + 3]);
 					sensor.PGNs = new ArrayList();
 					int j = 0;
 					for (;;)
 					{
-						bool flag4 = j >= sensor.PGNNumber.intValue();
-						bool flag5 = flag4;
-						if (flag5)
+						bool allPgnsRead = j >= sensor.PGNNumber.intValue();
+						bool pgnsDone = allPgnsRead;
+						if (pgnsDone)
 						{
 							break;
 						}
 						// A truncated PGN ends the whole parse. The sensor being built is not
 						// added, and later sensors are not read.
-						if (num + 7 > this.data.Length || num + 7 + this.data[num + 6] > this.data.Length)
+						if (offset + 7 > this.data.Length || offset + 7 + this.data[offset + 6] > this.data.Length)
 						{
 							return;
 						}
 						Data_177.Sensor.PGN pgn = new Data_177.Sensor.PGN(null);
-						pgn.dp = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 4, num + 6));
-						pgn.PGNDataLength = Integer.valueOf(this.data[num + 6]);
-						pgn.PGNData = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 7, num + 7 + pgn.PGNDataLength.intValue()));
+						pgn.dp = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 4, offset + 6));
+						pgn.PGNDataLength = Integer.valueOf(this.data[offset + 6]);
+						pgn.PGNData = HexUtil.formatHexString(Arrays.copyOfRange(this.data, offset + 7, offset + 7 + pgn.PGNDataLength.intValue()));
 						sensor.PGNs.add(pgn);
 						// The offset stays 4 bytes behind the PGN entries because the header is
 						// skipped only after this loop. A PGN with 2 data bytes moves it by 5, so
-						// the next PGN again starts at num + 4.
-						num = num + 2 + 1 + pgn.PGNDataLength.intValue();
+						// the next PGN again starts at offset + 4.
+						offset = offset + 2 + 1 + pgn.PGNDataLength.intValue();
 						j++;
 					}
 					this.Sensors.add(sensor);
-					// Skips the sensor header, leaving num at the next sensor.
-					int num2 = 4;
-					num += num2;
+					// Skips the sensor header, leaving offset at the next sensor.
+					int headerSize = 4;
+					offset += headerSize;
 					i++;
 				}
 			}

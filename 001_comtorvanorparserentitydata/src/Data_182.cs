@@ -68,18 +68,18 @@ namespace com.torvanor.parser.entity.data
 			{
 				// The count is read unsigned, 0 to 255.
 				Number = Integer.valueOf(data[0]);
-				int num = 1;
-				int num2 = 2;
+				int offset = 1;
+				int recordSize = 2;
 				Sensors = new ArrayList();
 				// Stops at the count or when fewer than two bytes remain, so a short payload
 				// yields fewer sensors than Number.
-				for (int i = 0; i < Number.intValue() && num + num2 <= data.Length; i++)
+				for (int i = 0; i < Number.intValue() && offset + recordSize <= data.Length; i++)
 				{
 					Sensor sensor = new Sensor(null);
-					sensor.AlarmID = Integer.valueOf(data[num]);
-					sensor.RelayState = Integer.valueOf(data[num + 1]);
+					sensor.AlarmID = Integer.valueOf(data[offset]);
+					sensor.RelayState = Integer.valueOf(data[offset + 1]);
 					Sensors.add(sensor);
-					num += num2;
+					offset += recordSize;
 				}
 			}
 		}

@@ -78,27 +78,27 @@ namespace com.torvanor.parser.entity.data
 			if (data.Length != 0)
 			{
 				Number = Integer.valueOf(data[0]);
-				int num = 1;
+				int offset = 1;
 				// Record size; the offsets below must add up to it.
-				int num2 = 8;
+				int recordSize = 8;
 				Sensors = new ArrayList();
-				for (int i = 0; i < Number.intValue() && num + num2 <= data.Length; i++)
+				for (int i = 0; i < Number.intValue() && offset + recordSize <= data.Length; i++)
 				{
 					Sensor sensor = new Sensor(null);
-					sensor.AlarmID = Integer.valueOf(data[num]);
+					sensor.AlarmID = Integer.valueOf(data[offset]);
 					// Multi-byte fields are parsed as base-16 text, so the first byte is most
 					// significant.
-					sensor.Voltage = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 1, num + 3)), 16));
-					sensor.Percentage = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 3, num + 4)), 16));
+					sensor.Voltage = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, offset + 1, offset + 3)), 16));
+					sensor.Percentage = Integer.valueOf(Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, offset + 3, offset + 4)), 16));
 					// The cast to short makes this a signed value in tenths of a degree, e.g. FF
 					// 38 is 65336, then -200, giving -20.0.
-					int num3 = (short)Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, num + 4, num + 6)), 16);
+					int temperatureTenths = (short)Integer.parseInt(HexUtil.formatHexString(Arrays.copyOfRange(data, offset + 4, offset + 6)), 16);
 					// A value of 0x8000 or more is negative before scaling.
-					sensor.Temperature = HexUtil.toFloat((float)(num3 * 0.1f)).floatValue();
-					sensor.LockedState = Integer.valueOf(data[num + 6]);
-					sensor.RotationState = Integer.valueOf(data[num + 7]);
+					sensor.Temperature = HexUtil.toFloat((float)(temperatureTenths * 0.1f)).floatValue();
+					sensor.LockedState = Integer.valueOf(data[offset + 6]);
+					sensor.RotationState = Integer.valueOf(data[offset + 7]);
 					Sensors.add(sensor);
-					num += num2;
+					offset += recordSize;
 				}
 			}
 		}
