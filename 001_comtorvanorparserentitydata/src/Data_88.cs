@@ -41,19 +41,19 @@ namespace com.torvanor.parser.entity.data
 			}
 			// Bytes 0-7 are the IMSI, kept as hex text.
 			this.IMSI = com.torvanor.parser.entity.data.HexUtil.formatHexString(Arrays.copyOfRange(this.data, 0, 8));
-			int num = this.data[8];
+			int iccidMarker = this.data[8];
 			// A 255 in byte 8 marks the ICCID as length-prefixed text. Any other value makes byte
 			// 8 the start of a fixed 10-byte ICCID.
-			if (255 == num)
+			if (255 == iccidMarker)
 			{
-				int num2 = this.data[9];
-				this.ICCID = java.lang.String.newhelper(Arrays.copyOfRange(this.data, 10, 10 + num2));
+				int iccidLength = this.data[9];
+				this.ICCID = java.lang.String.newhelper(Arrays.copyOfRange(this.data, 10, 10 + iccidLength));
 				try
 				{
 					// The status lies 4 bytes past the end of the text, so a 20-byte ICCID puts it
 					// at byte 34. If the record is shorter, the error is printed and SIMCardStatus
 					// stays null.
-					this.SIMCardStatus = java.lang.Integer.valueOf(this.data[14 + num2]);
+					this.SIMCardStatus = java.lang.Integer.valueOf(this.data[14 + iccidLength]);
 				}
 				catch (System.Exception caught)
 				{
