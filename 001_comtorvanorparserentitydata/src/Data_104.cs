@@ -56,20 +56,20 @@ namespace com.torvanor.parser.entity.data
 				return;
 			}
 			this.Files = new java.util.ArrayList();
-			int num = 1;
+			int offset = 1;
 			// The guard covers only the fixed nine bytes; a short name is zero-padded by
 			// copyOfRange.
-			for (int i = 0; i < this.Number.intValue() && num + 9 <= this.data.Length; i++)
+			for (int i = 0; i < this.Number.intValue() && offset + 9 <= this.data.Length; i++)
 			{
-				num += 4;
+				offset += 4;
 				com.torvanor.parser.entity.data.Data_104.FileItem fileItem = new com.torvanor.parser.entity.data.Data_104.FileItem();
 				// Parsed as a long, so all four bytes fit unsigned: 0 to 4294967295.
-				fileItem.FileSize = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, num, num + 4)), 16);
-				num += 4;
-				int num2 = this.data[num];
-				fileItem.FileName = java.lang.String.newhelper(java.util.Arrays.copyOfRange(this.data, num + 1, num + 1 + num2));
+				fileItem.FileSize = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, offset, offset + 4)), 16);
+				offset += 4;
+				int nameLength = this.data[offset];
+				fileItem.FileName = java.lang.String.newhelper(java.util.Arrays.copyOfRange(this.data, offset + 1, offset + 1 + nameLength));
 				this.Files.add(fileItem);
-				num += num2 + 1;
+				offset += nameLength + 1;
 			}
 		}
 	}
