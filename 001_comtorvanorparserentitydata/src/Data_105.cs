@@ -45,10 +45,10 @@ namespace com.torvanor.parser.entity.data
 			{
 				return;
 			}
-			int num = this.data.Length;
+			int length = this.data.Length;
 			this.Mode = java.lang.Integer.valueOf(this.data[0]);
 			this.Status = java.lang.Integer.valueOf(this.data[1]);
-			if (num == 2)
+			if (length == 2)
 			{
 				return;
 			}
@@ -56,17 +56,17 @@ namespace com.torvanor.parser.entity.data
 			this.Radius = java.lang.Long.valueOf(java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 2, 6)), 16));
 			// Coordinates are unsigned millionths of a unit: 113250000 becomes 113.25, and none
 			// can be negative.
-			long value = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 6, 10)), 16);
+			long rawLongitude = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 6, 10)), 16);
 			// BigDecimal keeps the scaling exact until the final conversion to double.
-			java.math.BigDecimal bigDecimal = new java.math.BigDecimal("0.000001");
-			java.math.BigDecimal bigDecimal2 = new java.math.BigDecimal(value);
-			bigDecimal2 = bigDecimal2.multiply(bigDecimal);
-			this.Longitude = java.lang.Double.valueOf(bigDecimal2.doubleValue());
-			long value2 = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 10, 14)), 16);
-			java.math.BigDecimal bigDecimal3 = new java.math.BigDecimal("0.000001");
-			java.math.BigDecimal bigDecimal4 = new java.math.BigDecimal(value2);
-			bigDecimal4 = bigDecimal4.multiply(bigDecimal3);
-			this.Latitude = java.lang.Double.valueOf(bigDecimal4.doubleValue());
+			java.math.BigDecimal longitudeScale = new java.math.BigDecimal("0.000001");
+			java.math.BigDecimal longitude = new java.math.BigDecimal(rawLongitude);
+			longitude = longitude.multiply(longitudeScale);
+			this.Longitude = java.lang.Double.valueOf(longitude.doubleValue());
+			long rawLatitude = java.lang.Long.parseLong(HexUtil.formatHexString(java.util.Arrays.copyOfRange(this.data, 10, 14)), 16);
+			java.math.BigDecimal latitudeScale = new java.math.BigDecimal("0.000001");
+			java.math.BigDecimal latitude = new java.math.BigDecimal(rawLatitude);
+			latitude = latitude.multiply(latitudeScale);
+			this.Latitude = java.lang.Double.valueOf(latitude.doubleValue());
 		}
 	}
 }
