@@ -81,16 +81,16 @@ namespace com.torvanor.parser.entity.data
 			}
 			// The 0.2 Hz block starts at byte 4 and the 1 Hz block follows it. With type 2, three
 			// 0.2 Hz samples take bytes 4-48 and two 1 Hz samples take bytes 49-78.
-			int num = this.Samples0p2Hz.intValue() * this.UnitDataSize.intValue();
+			int data0p2HzLength = this.Samples0p2Hz.intValue() * this.UnitDataSize.intValue();
 			// A sample count of zero leaves the matching string null.
 			if (this.Samples0p2Hz.intValue() > 0)
 			{
-				this.Data0p2Hz = HexUtil.formatHexString(Arrays.copyOfRange(this.data, 4, 4 + num));
+				this.Data0p2Hz = HexUtil.formatHexString(Arrays.copyOfRange(this.data, 4, 4 + data0p2HzLength));
 			}
-			int num2 = this.Samples1Hz.intValue() * this.UnitDataSize.intValue();
+			int data1HzLength = this.Samples1Hz.intValue() * this.UnitDataSize.intValue();
 			if (this.Samples1Hz.intValue() > 0)
 			{
-				this.Data1Hz = HexUtil.formatHexString(Arrays.copyOfRange(this.data, num + 4, num + 4 + num2));
+				this.Data1Hz = HexUtil.formatHexString(Arrays.copyOfRange(this.data, data0p2HzLength + 4, data0p2HzLength + 4 + data1HzLength));
 			}
 		}
 	}
