@@ -43,17 +43,17 @@ namespace SharedClass.Helpers
                     // than 15 characters with neither delimiter makes Substring throw.
                     if (string.IsNullOrWhiteSpace(dataID) && dataJson.StartsWith("Data "))
                     {
-                        string arr1 = dataJson.Replace("Data ", "").Replace(" ", "");
+                        string withoutPrefix = dataJson.Replace("Data ", "").Replace(" ", "");
 
                         string sIDs = string.Empty;
                         for (int i = 0; i < 15; i++)
                         {
-                            string item = arr1.Substring(i, 1);
+                            string item = withoutPrefix.Substring(i, 1);
                             if (item == ":" || item == "{")
                             {
                                 break;
                             }
-                            sIDs += arr1.Substring(i, 1);
+                            sIDs += withoutPrefix.Substring(i, 1);
                         }
                         dataID = sIDs;
                     }
@@ -253,30 +253,30 @@ namespace SharedClass.Helpers
 
                                                 // Four hex digits are read as a signed 16-bit value,
                                                 // so "0064" is 100 and "FFF6" is -10.
-                                                Int16 num0 = Convert.ToInt16(item.Substring(0, 4), 16);
-                                                Int16 num1 = Convert.ToInt16(item.Substring(4, 4), 16);
-                                                Int16 num2 = Convert.ToInt16(item.Substring(8, 4), 16);
+                                                Int16 accelX = Convert.ToInt16(item.Substring(0, 4), 16);
+                                                Int16 accelY = Convert.ToInt16(item.Substring(4, 4), 16);
+                                                Int16 accelZ = Convert.ToInt16(item.Substring(8, 4), 16);
 
                                                 // The widths (11 for the index, 31 per value) keep
                                                 // rows aligned under the header.
                                                 sb.AppendFormat("{0}{1}{2}{3}",
                                                     idx.ToString().PadRight(11, ' '),
-                                                    num0.ToString().PadRight(31, ' '),
-                                                    num1.ToString().PadRight(31, ' '),
-                                                    (num2.ToString() + (!isNine ? "" : "")).PadRight(31, ' '));
+                                                    accelX.ToString().PadRight(31, ' '),
+                                                    accelY.ToString().PadRight(31, ' '),
+                                                    (accelZ.ToString() + (!isNine ? "" : "")).PadRight(31, ' '));
 
-                                                Int16 gnum0 = 0;
-                                                Int16 gnum1 = 0;
-                                                Int16 gnum2 = 0;
+                                                Int16 gyroX = 0;
+                                                Int16 gyroY = 0;
+                                                Int16 gyroZ = 0;
                                                 if (isNine)
                                                 {
-                                                    gnum0 = Convert.ToInt16(item.Substring(12, 4), 16);
-                                                    gnum1 = Convert.ToInt16(item.Substring(16, 4), 16);
-                                                    gnum2 = Convert.ToInt16(item.Substring(20, 4), 16);
+                                                    gyroX = Convert.ToInt16(item.Substring(12, 4), 16);
+                                                    gyroY = Convert.ToInt16(item.Substring(16, 4), 16);
+                                                    gyroZ = Convert.ToInt16(item.Substring(20, 4), 16);
                                                     sb.AppendFormat("{0}{1}{2}",
-                                                        gnum0.ToString().PadRight(31, ' '),
-                                                        gnum1.ToString().PadRight(31, ' '),
-                                                        gnum2.ToString().PadRight(31, ' '));
+                                                        gyroX.ToString().PadRight(31, ' '),
+                                                        gyroY.ToString().PadRight(31, ' '),
+                                                        gyroZ.ToString().PadRight(31, ' '));
                                                 }
 
                                                 sb.Append("\r\n");
@@ -400,18 +400,18 @@ namespace SharedClass.Helpers
                                                 // 1,000,000 for display, so 121500000 prints as
                                                 // 121.5. Values from 80000000 hex upward come out
                                                 // negative.
-                                                Int16 num0 = Convert.ToInt16(item.Substring(0, 2), 16);
-                                                Int32 num1 = Convert.ToInt32(item.Substring(2, 8), 16);
-                                                Int32 num2 = Convert.ToInt32(item.Substring(10, 8), 16);
-                                                Int32 num3 = Convert.ToInt32(item.Substring(18, 8), 16);
-                                                Int16 num4 = Convert.ToInt16(item.Substring(26, 4), 16);
+                                                Int16 status = Convert.ToInt16(item.Substring(0, 2), 16);
+                                                Int32 longitude = Convert.ToInt32(item.Substring(2, 8), 16);
+                                                Int32 latitude = Convert.ToInt32(item.Substring(10, 8), 16);
+                                                Int32 utcTime = Convert.ToInt32(item.Substring(18, 8), 16);
+                                                Int16 speed = Convert.ToInt16(item.Substring(26, 4), 16);
 
                                                 string fixState = "";
                                                 // JudgeBit positions 3 and 2 form the fix state
                                                 // code: "00" is Off, "01" No fix and "10" Fix. "11"
                                                 // leaves the text empty.
-                                                string fMode = SharedPublicHelper.JudgeBit((ushort)num0, 3) ? "1" : "0";
-                                                string fState = SharedPublicHelper.JudgeBit((ushort)num0, 2) ? "1" : "0";
+                                                string fMode = SharedPublicHelper.JudgeBit((ushort)status, 3) ? "1" : "0";
+                                                string fState = SharedPublicHelper.JudgeBit((ushort)status, 2) ? "1" : "0";
                                                 switch (fMode + fState)
                                                 {
                                                     case "00":
@@ -430,8 +430,8 @@ namespace SharedClass.Helpers
                                                 // Positions 1 and 0 give the mode appended after " &
                                                 // ": "00" is 2D, "01" is 3D, and "10" or "11" is
                                                 // Unknown.
-                                                fMode = SharedPublicHelper.JudgeBit((ushort)num0, 1) ? "1" : "0";
-                                                fState = SharedPublicHelper.JudgeBit((ushort)num0, 0) ? "1" : "0";
+                                                fMode = SharedPublicHelper.JudgeBit((ushort)status, 1) ? "1" : "0";
+                                                fState = SharedPublicHelper.JudgeBit((ushort)status, 0) ? "1" : "0";
                                                 switch (fMode + fState)
                                                 {
                                                     case "00":
@@ -453,10 +453,10 @@ namespace SharedClass.Helpers
                                                 sb.AppendFormat("{0}{1}{2}{3}{4}{5}",
                                                     idx.ToString().PadRight(11, ' '),
                                                     fixState.ToString().PadRight(26, ' '),
-                                                    (num1 / 1000000.0).ToString().PadRight(17, ' '),
-                                                    (num2 / 1000000.0).ToString().PadRight(17, ' '),
-                                                    SharedPublicHelperExt.ConvertIntDatetime(num3).ToChangeDateTimeFormat("yyyy-MM-dd HH:mm:ss").ToString().PadRight(30, ' '),
-                                                    ((float)Math.Round((num4 * 0.1f * 100.00f)) / 100 + (!isFourteen ? "" : "")).PadRight(16, ' '));
+                                                    (longitude / 1000000.0).ToString().PadRight(17, ' '),
+                                                    (latitude / 1000000.0).ToString().PadRight(17, ' '),
+                                                    SharedPublicHelperExt.ConvertIntDatetime(utcTime).ToChangeDateTimeFormat("yyyy-MM-dd HH:mm:ss").ToString().PadRight(30, ' '),
+                                                    ((float)Math.Round((speed * 0.1f * 100.00f)) / 100 + (!isFourteen ? "" : "")).PadRight(16, ' '));
 
                                                 if (isFourteen)
                                                 {
@@ -464,15 +464,15 @@ namespace SharedClass.Helpers
                                                     // 15 shows as 1.5. Altitude is six hex digits read
                                                     // into Int32, so it is never negative (0 to
                                                     // 16777215).
-                                                    Int16 gnum0 = Convert.ToInt16(item.Substring(30, 2), 16);
-                                                    Int16 gnum1 = Convert.ToInt16(item.Substring(32, 4), 16);
-                                                    Int32 gnum2 = Convert.ToInt32(item.Substring(36, 6), 16);
-                                                    Int16 gnum3 = Convert.ToInt16(item.Substring(42, 2), 16);
+                                                    Int16 hdop = Convert.ToInt16(item.Substring(30, 2), 16);
+                                                    Int16 azimuth = Convert.ToInt16(item.Substring(32, 4), 16);
+                                                    Int32 altitude = Convert.ToInt32(item.Substring(36, 6), 16);
+                                                    Int16 satelliteCount = Convert.ToInt16(item.Substring(42, 2), 16);
                                                     sb.AppendFormat("{0}{1}{2}{3}",
-                                                        ((float)Math.Round((gnum0 * 0.1f * 100.00f)) / 100 + "").PadRight(17, ' '),
-                                                        gnum1.ToString().PadRight(19, ' '),
-                                                        gnum2.ToString().PadRight(16, ' '),
-                                                        gnum3.ToString().PadRight(15, ' '));
+                                                        ((float)Math.Round((hdop * 0.1f * 100.00f)) / 100 + "").PadRight(17, ' '),
+                                                        azimuth.ToString().PadRight(19, ' '),
+                                                        altitude.ToString().PadRight(16, ' '),
+                                                        satelliteCount.ToString().PadRight(15, ' '));
                                                 }
 
                                                 sb.Append("\r\n");
