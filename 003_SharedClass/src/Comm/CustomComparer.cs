@@ -11,27 +11,27 @@ namespace SharedClass.Comm
     {
         public int Compare(object x, object y)
         {
-            string str1 = (string)x;
-            string str2 = (string)y;
+            string first = (string)x;
+            string second = (string)y;
 
             // 首先比较它们的长度
-            if (str1.Length > str2.Length)
+            if (first.Length > second.Length)
             {
                 return 1;
             }
-            else if (str1.Length < str2.Length)
+            else if (first.Length < second.Length)
             {
                 return -1;
             }
 
             // 如果长度相等，则按照自然顺序进行比较
-            for (int i = 0; i < str1.Length; i++)
+            for (int i = 0; i < first.Length; i++)
             {
-                if (str1[i] > str2[i])
+                if (first[i] > second[i])
                 {
                     return 1;
                 }
-                else if (str1[i] < str2[i])
+                else if (first[i] < second[i])
                 {
                     return -1;
                 }
