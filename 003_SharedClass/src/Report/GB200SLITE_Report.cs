@@ -2603,8 +2603,8 @@ namespace SharedClass.Report
             //添加原始数据
             res.original_hex = hexsplit(buffer, 0, buffer.Length);
 
-            StringBuilder strbresult1 = new StringBuilder();
-            StringBuilder strbresult2 = new StringBuilder();
+            StringBuilder strb_result_asc = new StringBuilder();
+            StringBuilder strb_result_log = new StringBuilder();
 
             bool gt300sl = false;
             int reportnumber = 0;
@@ -2665,28 +2665,28 @@ namespace SharedClass.Report
                 }
                 catch
                 {
-                    strbresult1.Append(str_asc);
-                    strbresult2.Append(str_asc.ToString() + "\r\n" + str_log.ToString() + "\r\n");
+                    strb_result_asc.Append(str_asc);
+                    strb_result_log.Append(str_asc.ToString() + "\r\n" + str_log.ToString() + "\r\n");
 
                     res.count_number = countnum;
                     res.unique_id = unique_id;
                     res.point_list = null;
-                    res.anaylsed_log = strbresult2;
-                    res.analysed_ascii = strbresult1;
+                    res.anaylsed_log = strb_result_log;
+                    res.analysed_ascii = strb_result_asc;
                     res.anaylse_state = Analyse_State.State_Fail;
                     return res;
                 }
 
                 if (len > buffer.Length - idx)
                 {
-                    strbresult1.Append(str_asc);
-                    strbresult2.Append(str_asc.ToString() + "\r\n" + str_log.ToString() + "\r\n");
+                    strb_result_asc.Append(str_asc);
+                    strb_result_log.Append(str_asc.ToString() + "\r\n" + str_log.ToString() + "\r\n");
 
                     res.count_number = countnum;
                     res.unique_id = unique_id;
                     res.point_list = null;
-                    res.anaylsed_log = strbresult2;
-                    res.analysed_ascii = strbresult1;
+                    res.anaylsed_log = strb_result_log;
+                    res.analysed_ascii = strb_result_asc;
                     res.anaylse_state = Analyse_State.State_Fail;
 
                     return res;
@@ -2700,11 +2700,11 @@ namespace SharedClass.Report
                 if (gt300sl)
                 {
                     reportnumber++;
-                    strbresult1.Append(string.Format("***Report{0}:\r\n\r\n{1}\r\n\r\n", reportnumber, hexsplit(buffer, idx, len)));
+                    strb_result_asc.Append(string.Format("***Report{0}:\r\n\r\n{1}\r\n\r\n", reportnumber, hexsplit(buffer, idx, len)));
                 }
 
-                strbresult1.Append(str_asc);
-                strbresult2.Append(str_asc.ToString() + "\r\n" + str_log.ToString() + "\r\n");
+                strb_result_asc.Append(str_asc);
+                strb_result_log.Append(str_asc.ToString() + "\r\n" + str_log.ToString() + "\r\n");
 
                 idx += len;
 
@@ -2716,8 +2716,8 @@ namespace SharedClass.Report
             res.unique_id = unique_id;
             res.point_list = point_list;
             res.multi_report = gt300sl;
-            res.anaylsed_log = strbresult2;
-            res.analysed_ascii = strbresult1;
+            res.anaylsed_log = strb_result_log;
+            res.analysed_ascii = strb_result_asc;
             res.anaylse_state = Analyse_State.State_OK;
             return res;
         }
