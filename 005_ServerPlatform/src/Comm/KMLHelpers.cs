@@ -638,28 +638,28 @@ namespace ServerPlatform.Comm
 
                 if (dataList != null && dataList.Count > 0)
                 {
-                    foreach (var item in dataList)
+                    foreach (var report in dataList)
                     {
                         try
                         {
                             
                             // Report fields left empty are filled from Head; for numbers, zero or
                             // less counts as empty.
-                            if (string.IsNullOrWhiteSpace(item.IMEI) && item.Head != null) item.IMEI = item.Head.IMEI;
-                            if (string.IsNullOrWhiteSpace(item.DeviceType) && item.Head != null) item.DeviceType = item.Head.DeviceType;
-                            if (item.ProtocolVersion <= 0 && item.Head != null) item.ProtocolVersion = item.Head.ProtocolVersion;
-                            if (item.CustomVersion <= 0 && item.Head != null) item.CustomVersion = item.Head.CustomVersion;
-                            if (string.IsNullOrWhiteSpace(item.IMEI) && item.Head != null) item.IMEI = item.Head.IMEI;
-                            if (string.IsNullOrWhiteSpace(item.CommandWord) && item.Head != null) item.CommandWord = item.Head.CommandWord;
-                            if (item.MultiPacketFlag <= 0 && item.Head != null) item.MultiPacketFlag = item.Head.MultiPacketFlag;
-                            if (string.IsNullOrWhiteSpace(item.SubCommand) && item.Head != null) item.SubCommand = item.Head.SubCommand;
-                            if (string.IsNullOrWhiteSpace(item.Cause) && item.Head != null) item.Cause = item.Head.Cause;
-                            if (item.SerialNumber <= 0 && item.Head != null) item.SerialNumber = item.Head.SerialNumber;
-                            if (string.IsNullOrWhiteSpace(item.GeneratedTime) && item.Head != null) item.GeneratedTime = item.Head.GeneratedTime;
+                            if (string.IsNullOrWhiteSpace(report.IMEI) && report.Head != null) report.IMEI = report.Head.IMEI;
+                            if (string.IsNullOrWhiteSpace(report.DeviceType) && report.Head != null) report.DeviceType = report.Head.DeviceType;
+                            if (report.ProtocolVersion <= 0 && report.Head != null) report.ProtocolVersion = report.Head.ProtocolVersion;
+                            if (report.CustomVersion <= 0 && report.Head != null) report.CustomVersion = report.Head.CustomVersion;
+                            if (string.IsNullOrWhiteSpace(report.IMEI) && report.Head != null) report.IMEI = report.Head.IMEI;
+                            if (string.IsNullOrWhiteSpace(report.CommandWord) && report.Head != null) report.CommandWord = report.Head.CommandWord;
+                            if (report.MultiPacketFlag <= 0 && report.Head != null) report.MultiPacketFlag = report.Head.MultiPacketFlag;
+                            if (string.IsNullOrWhiteSpace(report.SubCommand) && report.Head != null) report.SubCommand = report.Head.SubCommand;
+                            if (string.IsNullOrWhiteSpace(report.Cause) && report.Head != null) report.Cause = report.Head.Cause;
+                            if (report.SerialNumber <= 0 && report.Head != null) report.SerialNumber = report.Head.SerialNumber;
+                            if (string.IsNullOrWhiteSpace(report.GeneratedTime) && report.Head != null) report.GeneratedTime = report.Head.GeneratedTime;
                             // GeneratedTime falls back to Tail only when Head left it blank, and
                             // CountNumber comes only from Tail.
-                            if (string.IsNullOrWhiteSpace(item.GeneratedTime) && item.Tail != null) item.GeneratedTime = item.Tail.GeneratedTime;
-                            if (string.IsNullOrWhiteSpace(item.CountNumber) && item.Tail != null) item.CountNumber = item.Tail.CountNumber;
+                            if (string.IsNullOrWhiteSpace(report.GeneratedTime) && report.Tail != null) report.GeneratedTime = report.Tail.GeneratedTime;
+                            if (string.IsNullOrWhiteSpace(report.CountNumber) && report.Tail != null) report.CountNumber = report.Tail.CountNumber;
                         }
                         catch (Exception)
                         {
@@ -670,43 +670,43 @@ namespace ServerPlatform.Comm
                         // rewritten as "yyyy-MM-dd HH:mm:ss"; other values are left unchanged.
                         // This runs outside any try, so a one-character value, or such a prefix
                         // followed by non-numeric text, throws out of fileAnalyse and ReadKML.
-                        if (!string.IsNullOrWhiteSpace(item.GeneratedTime))
+                        if (!string.IsNullOrWhiteSpace(report.GeneratedTime))
                         {
-                            if (item.GeneratedTime.Substring(0, 2) == "16" || item.GeneratedTime.Substring(0, 2) == "17" || item.GeneratedTime.Substring(0, 2) == "18")
+                            if (report.GeneratedTime.Substring(0, 2) == "16" || report.GeneratedTime.Substring(0, 2) == "17" || report.GeneratedTime.Substring(0, 2) == "18")
                             {
-                                item.GeneratedTime = SharedClass.Helpers.SharedPublicHelperExt.ToChangeDateTimeFormat(SharedClass.Helpers.SharedPublicHelperExt.ConvertIntDatetime(Convert.ToDouble(item.GeneratedTime)), "yyyy-MM-dd HH:mm:ss");
+                                report.GeneratedTime = SharedClass.Helpers.SharedPublicHelperExt.ToChangeDateTimeFormat(SharedClass.Helpers.SharedPublicHelperExt.ConvertIntDatetime(Convert.ToDouble(report.GeneratedTime)), "yyyy-MM-dd HH:mm:ss");
                             }
                         }
 
                         // When the report has no Records of its own, or an empty list, those under
                         // Body are used.
-                        if (item.Records == null || item.Records.Count <= 0)
+                        if (report.Records == null || report.Records.Count <= 0)
                         {
-                            if (item.Body != null) item.Records = item.Body.Records;
+                            if (report.Body != null) report.Records = report.Body.Records;
                         }
 
-                        if (item.Records != null)
+                        if (report.Records != null)
                         {
-                            foreach (var item1 in item.Records)
+                            foreach (var record in report.Records)
                             {
                                 // recordLength and ID are alternate field names, read only when
                                 // RecordLength or RecordID is empty.
-                                if (item1.RecordLength <= 0) item1.RecordLength = item1.recordLength;
-                                if (string.IsNullOrWhiteSpace(item1.RecordID)) item1.RecordID = item1.ID;
+                                if (record.RecordLength <= 0) record.RecordLength = record.recordLength;
+                                if (string.IsNullOrWhiteSpace(record.RecordID)) record.RecordID = record.ID;
 
                                 // The same conversion rule is applied to the record's own
                                 // GeneratedTime.
-                                if (!string.IsNullOrWhiteSpace(item1.GeneratedTime))
+                                if (!string.IsNullOrWhiteSpace(record.GeneratedTime))
                                 {
-                                    if (item1.GeneratedTime.Substring(0, 2) == "16" || item1.GeneratedTime.Substring(0, 2) == "17" || item1.GeneratedTime.Substring(0, 2) == "18")
+                                    if (record.GeneratedTime.Substring(0, 2) == "16" || record.GeneratedTime.Substring(0, 2) == "17" || record.GeneratedTime.Substring(0, 2) == "18")
                                     {
-                                        item1.GeneratedTime = SharedClass.Helpers.SharedPublicHelperExt.ToChangeDateTimeFormat(SharedClass.Helpers.SharedPublicHelperExt.ConvertIntDatetime(Convert.ToDouble(item1.GeneratedTime)), "yyyy-MM-dd HH:mm:ss");
+                                        record.GeneratedTime = SharedClass.Helpers.SharedPublicHelperExt.ToChangeDateTimeFormat(SharedClass.Helpers.SharedPublicHelperExt.ConvertIntDatetime(Convert.ToDouble(record.GeneratedTime)), "yyyy-MM-dd HH:mm:ss");
                                     }
                                 }
 
                                 // DataIDs must not be null. The loop throws for null, and that
                                 // exception is not caught inside fileAnalyse.
-                                foreach (var item2 in item1.DataIDs)
+                                foreach (var dataIdEntry in record.DataIDs)
                                 {
                                     #region 地图信息
 
@@ -714,7 +714,7 @@ namespace ServerPlatform.Comm
                                     // and two-space runs, as found in indented output, are removed
                                     // before it is deserialized. Removing every double space also
                                     // shortens runs of spaces inside string values.
-                                    string rStr = item2.ToString().Replace("\r\n", "").Replace("  ", "").Replace("  \"", "\"");
+                                    string rStr = dataIdEntry.ToString().Replace("\r\n", "").Replace("  ", "").Replace("  \"", "\"");
                                     string dataID = string.Empty;
 
                                     if (!string.IsNullOrWhiteSpace(rStr))
@@ -761,7 +761,7 @@ namespace ServerPlatform.Comm
                                                         // exactly the string "50" and whose DataID is "81"
                                                         // or "82" are used. Inside a switch, continue moves
                                                         // to the next DataIDs entry, not past the switch.
-                                                        if (item1.RecordID != "50") continue;
+                                                        if (record.RecordID != "50") continue;
                                                         if (dataID != "81" && dataID != "82") continue;
 
                                                         SharedClass.Models.MapInfoModel MapInfoModel = Newtonsoft.Json.JsonConvert.DeserializeObject<SharedClass.Models.MapInfoModel>(rStr);
@@ -795,17 +795,17 @@ namespace ServerPlatform.Comm
                                                             // that does not parse as an unsigned decimal, such
                                                             // as "01A0", "-1" or "NA", is kept as it is. A null
                                                             // string converts to 0 and gives "0000".
-                                                            MapInfoModel.CountNumber = Convert.ToUInt32(item.CountNumber).ToString("X4");
+                                                            MapInfoModel.CountNumber = Convert.ToUInt32(report.CountNumber).ToString("X4");
                                                         }
                                                         catch (Exception)
                                                         {
-                                                            MapInfoModel.CountNumber = item.CountNumber;
+                                                            MapInfoModel.CountNumber = report.CountNumber;
                                                         }
                                                         // RecordCountNumber is numeric and is formatted the
                                                         // same way, so 26 becomes "001A".
-                                                        MapInfoModel.RecordCountNumber = item1.RecordCountNumber.ToString("X4");
-                                                        MapInfoModel.RecordID = item1.RecordID;
-                                                        MapInfoModel.IMEI = item.IMEI;
+                                                        MapInfoModel.RecordCountNumber = record.RecordCountNumber.ToString("X4");
+                                                        MapInfoModel.RecordID = record.RecordID;
+                                                        MapInfoModel.IMEI = report.IMEI;
 
                                                         PlacemarkModel placemarkModelItem = new PlacemarkModel();
 
@@ -920,13 +920,13 @@ namespace ServerPlatform.Comm
                                                             {
                                                                 placemarkModelItem.ReportDate = DateTime.Parse(MapInfoModel.GeneratedTime);
                                                             }
-                                                            else if (!string.IsNullOrWhiteSpace(item1.GeneratedTime))
+                                                            else if (!string.IsNullOrWhiteSpace(record.GeneratedTime))
                                                             {
-                                                                placemarkModelItem.ReportDate = DateTime.Parse(item1.GeneratedTime);
+                                                                placemarkModelItem.ReportDate = DateTime.Parse(record.GeneratedTime);
                                                             }
-                                                            else if (!string.IsNullOrWhiteSpace(item.GeneratedTime))
+                                                            else if (!string.IsNullOrWhiteSpace(report.GeneratedTime))
                                                             {
-                                                                placemarkModelItem.ReportDate = DateTime.Parse(item.GeneratedTime);
+                                                                placemarkModelItem.ReportDate = DateTime.Parse(report.GeneratedTime);
                                                             }
                                                         }
                                                         catch (Exception) { }
@@ -962,15 +962,15 @@ namespace ServerPlatform.Comm
 
                                                             try
                                                             {
-                                                                MapInfoModel.CountNumber = Convert.ToUInt32(item.CountNumber).ToString("X4");
+                                                                MapInfoModel.CountNumber = Convert.ToUInt32(report.CountNumber).ToString("X4");
                                                             }
                                                             catch (Exception)
                                                             {
-                                                                MapInfoModel.CountNumber = item.CountNumber;
+                                                                MapInfoModel.CountNumber = report.CountNumber;
                                                             }
-                                                            MapInfoModel.RecordCountNumber = item1.RecordCountNumber.ToString("X4");
-                                                            MapInfoModel.RecordID = item1.RecordID;
-                                                            MapInfoModel.IMEI = item.IMEI;
+                                                            MapInfoModel.RecordCountNumber = record.RecordCountNumber.ToString("X4");
+                                                            MapInfoModel.RecordID = record.RecordID;
+                                                            MapInfoModel.IMEI = report.IMEI;
 
                                                             PlacemarkModel placemarkModelItem = new PlacemarkModel();
 
@@ -1070,13 +1070,13 @@ namespace ServerPlatform.Comm
                                                                 {
                                                                     placemarkModelItem.ReportDate = DateTime.Parse(MapInfoModel.GeneratedTime);
                                                                 }
-                                                                else if (!string.IsNullOrWhiteSpace(item1.GeneratedTime))
+                                                                else if (!string.IsNullOrWhiteSpace(record.GeneratedTime))
                                                                 {
-                                                                    placemarkModelItem.ReportDate = DateTime.Parse(item1.GeneratedTime);
+                                                                    placemarkModelItem.ReportDate = DateTime.Parse(record.GeneratedTime);
                                                                 }
-                                                                else if (!string.IsNullOrWhiteSpace(item.GeneratedTime))
+                                                                else if (!string.IsNullOrWhiteSpace(report.GeneratedTime))
                                                                 {
-                                                                    placemarkModelItem.ReportDate = DateTime.Parse(item.GeneratedTime);
+                                                                    placemarkModelItem.ReportDate = DateTime.Parse(report.GeneratedTime);
                                                                 }
                                                             }
                                                             catch (Exception) { }
