@@ -98,25 +98,25 @@ namespace CommandUC.Usercontrol
                 // The confirmed list replaces the field as a whole. The command text is rebuilt
                 // only on confirm, not on cancel.
                 list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text = text + list_dataid.ToString() + "|";
-                    text2 += string.Format("{0} {1}{2}", list_dataid, UCStaticParams.dic_id_data[list_dataid], PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataIds = dataIds + list_dataid.ToString() + "|";
+                    displayText += string.Format("{0} {1}{2}", list_dataid, UCStaticParams.dic_id_data[list_dataid], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
                 // This drops the trailing separator, so "5|12|" becomes "5|12".
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 // Field 4 is sent empty when the "Empty-No" action is chosen, so the device keeps
                 // its data IDs. Field 5 is the data ID list joined with "|".
                 for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
@@ -125,60 +125,60 @@ namespace CommandUC.Usercontrol
                     {
                         if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            text3 += ",";
+                            fields += ",";
                         }
                         else
                         {
-                            text3 = text3 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                            fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                         }
                     }
                     else if (i + 1 == 5)
                     {
-                        text3 = text3 + text + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        text3 = text3 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
-                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
+                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             };
             dataIDForm.ShowDialog();
         }
 
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string dataIds = string.Empty;
             // For ids [5, 12] this gives "5|12". An empty list leaves the data ID field empty.
             foreach (int list_dataid in list_dataids)
             {
-                text = text + list_dataid.ToString() + "|";
+                dataIds = dataIds + list_dataid.ToString() + "|";
             }
-            if (text.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                text = text.Substring(0, text.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string text2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text2 = text2 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text2 = text2 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
 
                 // Building the command also toggles Record Count. Modes 0 and 1 disable it, so it
@@ -199,7 +199,7 @@ namespace CommandUC.Usercontrol
                     }
                 }
             }
-            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
         }
 
         public override bool ParseCommand(string str)
@@ -235,25 +235,25 @@ namespace CommandUC.Usercontrol
                 list_dataids.Clear();
                 if (!string.IsNullOrEmpty(array[9+PublicParams.IndexAdd]))
                 {
-                    string[] array2 = array[9 + PublicParams.IndexAdd].Split('|');
-                    foreach (string value in array2)
+                    string[] ids = array[9 + PublicParams.IndexAdd].Split('|');
+                    foreach (string value in ids)
                     {
                         // A non-numeric id, or one missing from dic_id_data below, throws. The
                         // catch then logs the reply and returns false.
                         list_dataids.Add(int.Parse(value));
                     }
                 }
-                string text = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text += string.Format("{0} {1}{2}", list_dataid, UCStaticParams.dic_id_data[list_dataid], PublicHelpers.DataIdsDisplayTempSeparator());
+                    displayText += string.Format("{0} {1}{2}", list_dataid, UCStaticParams.dic_id_data[list_dataid], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (text.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-                TB_DATAID.Text = text;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
                 return flag;
             }
             catch (Exception ex)
@@ -268,33 +268,33 @@ namespace CommandUC.Usercontrol
             // This is cleared before the base reset so no stale data IDs stay shown.
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            string text = string.Empty;
-            string text2 = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text2 = text2 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    // text is still empty here, so the default command carries an empty data ID
+                    // dataIds is still empty here, so the default command carries an empty data ID
                     // field. GetUIReference reloads the default ids only afterwards.
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text2 = text2 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             GetUIReference();
         }
 

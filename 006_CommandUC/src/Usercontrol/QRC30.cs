@@ -108,26 +108,26 @@ namespace CommandUC.Usercontrol
             dataIDForm.ConfirmEvent += delegate (List<int> new_list_dataids)
             {
                 list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int num in list_dataids)
                 {
-                    text = text + num.ToString() + "|";
-                    text2 += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataIds = dataIds + num.ToString() + "|";
+                    displayText += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
                 // The pipe-joined text goes into the command. The second string is display-only
                 // and loses just a trailing comma.
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                this.TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
                 {
                     if (i + 1 == 4)
@@ -136,23 +136,23 @@ namespace CommandUC.Usercontrol
                         // stored IDs stay unchanged.
                         if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No") == true)
                         {
-                            text3 += ",";
+                            fields += ",";
                         }
                         else
                         {
-                            text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                            fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                         }
                     }
                     else if (i + 1 == 5)
                     {
-                        text3 = text3 + text + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
-                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
+                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             };
             dataIDForm.ShowDialog();
         }
@@ -163,42 +163,42 @@ namespace CommandUC.Usercontrol
         /// </summary>
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string dataIds = string.Empty;
 
             foreach (int num in list_dataids)
             {
-                text = text + num.ToString() + "|";
+                dataIds = dataIds + num.ToString() + "|";
             }
-            if (text.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                text = text.Substring(0, text.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
 
-            string text2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No") == true)
                     {
-                        text2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
 
-            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
         }
 
         public override bool ParseCommand(string str)
@@ -241,25 +241,25 @@ namespace CommandUC.Usercontrol
                 // must move together if the reply layout changes.
                 if (!string.IsNullOrEmpty(array[9 + PublicParams.IndexAdd]))
                 {
-                    string[] array2 = array[9 + PublicParams.IndexAdd].Split(new char[] { '|' });
-                    foreach (string s in array2)
+                    string[] ids = array[9 + PublicParams.IndexAdd].Split(new char[] { '|' });
+                    foreach (string s in ids)
                     {
                         list_dataids.Add(int.Parse(s));
                     }
                 }
 
-                string text = string.Empty;
+                string displayText = string.Empty;
                 foreach (int num in list_dataids)
                 {
-                    text += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
+                    displayText += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (text.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
 
-                text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-                this.TB_DATAID.Text = text;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
 
                 return flag;
             }
@@ -280,33 +280,33 @@ namespace CommandUC.Usercontrol
         {
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            string commandContext = string.Empty;
-            string text2 = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No") == true)
                     {
-                        text2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    // commandContext is always empty, so this command carries an empty data-ID
+                    // dataIds is always empty, so this command carries an empty data-ID
                     // field.
-                    text2 = text2 + commandContext + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
 
             GetUIReference();
         }

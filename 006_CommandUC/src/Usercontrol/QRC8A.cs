@@ -66,24 +66,24 @@ namespace CommandUC.Usercontrol
 			dataIDForm.ConfirmEvent += delegate(List<int> new_list_dataids)
 			{
 				this.list_dataids = new_list_dataids;
-				string text = string.Empty;
-				string text2 = string.Empty;
+				string dataIds = string.Empty;
+				string displayText = string.Empty;
 				foreach (int num in this.list_dataids)
 				{
-					text = text + num.ToString() + "|";
-					text2 += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
+					dataIds = dataIds + num.ToString() + "|";
+					displayText += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
 				}
-				if (text.EndsWith("|"))
+				if (dataIds.EndsWith("|"))
 				{
-					text = text.Substring(0, text.Length - 1);
+					dataIds = dataIds.Substring(0, dataIds.Length - 1);
 				}
-				if (text2.EndsWith(","))
+				if (displayText.EndsWith(","))
 				{
-					text2 = text2.Substring(0, text2.Length - 1);
+					displayText = displayText.Substring(0, displayText.Length - 1);
 				}
-				text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-				this.TB_DATAID.Text = text2;
-				string text3 = string.Empty;
+				displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+				this.TB_DATAID.Text = displayText;
+				string fields = string.Empty;
 				for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
 				{
 					if (i + 1 == 4)
@@ -92,63 +92,63 @@ namespace CommandUC.Usercontrol
 						// the terminal's current data IDs.
 						if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
 						{
-							text3 += ",";
+							fields += ",";
 						}
 						else
 						{
-							text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+							fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 						}
 					}
 					else if (i + 1 == 5)
 					{
 						// Data IDs go out joined by '|', so [3, 5] becomes 3|5.
-						text3 = text3 + text + ",";
+						fields = fields + dataIds + ",";
 					}
 					else
 					{
-						text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+						fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 					}
 				}
 				// Every field ends with a comma, so FFFF$ follows the last one directly.
-				this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
+				this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
 			};
 			dataIDForm.ShowDialog();
 		}
 		public override string GetCommandContext(object sender, EventArgs e)
 		{
-			string text = string.Empty;
+			string dataIds = string.Empty;
 			foreach (int num in this.list_dataids)
 			{
-				text = text + num.ToString() + "|";
+				dataIds = dataIds + num.ToString() + "|";
 			}
-			if (text.EndsWith("|"))
+			if (dataIds.EndsWith("|"))
 			{
-				text = text.Substring(0, text.Length - 1);
+				dataIds = dataIds.Substring(0, dataIds.Length - 1);
 			}
-			string text2 = string.Empty;
+			string fields = string.Empty;
 			for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
 			{
 				if (i + 1 == 4)
 				{
 					if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
 					{
-						text2 += ",";
+						fields += ",";
 					}
 					else
 					{
-						text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+						fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 					}
 				}
 				else if (i + 1 == 5)
 				{
-					text2 = text2 + text + ",";
+					fields = fields + dataIds + ",";
 				}
 				else
 				{
-					text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+					fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 				}
 			}
-			return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+			return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
 		}
 		public override bool ParseCommand(string str)
 		{
@@ -188,28 +188,28 @@ namespace CommandUC.Usercontrol
 				this.list_dataids.Clear();
 				if (!string.IsNullOrEmpty(array[9 + PublicParams.IndexAdd]))
 				{
-					string[] array2 = array[9 + PublicParams.IndexAdd].Split(new char[]
+					string[] ids = array[9 + PublicParams.IndexAdd].Split(new char[]
 					{
 						'|'
 					});
-					foreach (string value in array2)
+					foreach (string value in ids)
 					{
 						// A non-numeric ID or too short a reply throws and ends in the catch
 						// below, which logs the reply and returns false.
 						this.list_dataids.Add(int.Parse(value));
 					}
 				}
-				string text = string.Empty;
+				string displayText = string.Empty;
 				foreach (int num in this.list_dataids)
 				{
-					text += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
+					displayText += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
 				}
-				if (text.EndsWith(","))
+				if (displayText.EndsWith(","))
 				{
-					text = text.Substring(0, text.Length - 1);
+					displayText = displayText.Substring(0, displayText.Length - 1);
 				}
-				text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-				this.TB_DATAID.Text = text;
+				displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+				this.TB_DATAID.Text = displayText;
 				result = flag;
 			}
 			catch (Exception ex)
@@ -223,33 +223,33 @@ namespace CommandUC.Usercontrol
 		{
 			this.TB_DATAID.Text = string.Empty;
 			base.Refresh_Params();
-			string text = string.Empty;
-			string text2 = string.Empty;
+			string dataIds = string.Empty;
+			string fields = string.Empty;
 			for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
 			{
 				if (i + 1 == 4)
 				{
 					if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
 					{
-						text2 += ",";
+						fields += ",";
 					}
 					else
 					{
-						text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+						fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 					}
 				}
 				else if (i + 1 == 5)
 				{
-					// text is never filled in this method, so field 5 is built empty;
+					// dataIds is never filled in this method, so field 5 is built empty;
 					// GetUIReference then reloads the default IDs into list_dataids.
-					text2 = text2 + text + ",";
+					fields = fields + dataIds + ",";
 				}
 				else
 				{
-					text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+					fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
 				}
 			}
-			this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+			this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
 			this.GetUIReference();
 		}
 		public override bool Check_Params_Valid()
