@@ -79,28 +79,28 @@ namespace CommandUC.Usercontrol
             dataIDForm.ConfirmEvent += (List<int> new_list_dataids) =>
             {
                 this.list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int current in this.list_dataids)
                 {
                     // IDs are joined with "|" inside one field because commas separate fields. For
                     // example, IDs 3 and 5 give "3|5".
-                    text = text + current + "|";
-                    text2 += string.Format("{0} {1}{2}", current, UCStaticParams.dic_id_data[current], PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataIds = dataIds + current + "|";
+                    displayText += string.Format("{0} {1}{2}", current, UCStaticParams.dic_id_data[current], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
                 // Only a trailing comma is trimmed, so this assumes DataIdsDisplayTempSeparator
                 // ends with one.
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                this.TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 // Same field layout as GetCommandContext, so the two must change together. With
                 // password P and IDs 3 and 5, the result is
                 // "AT@QRC=P,10,,<mode>,<action>,3|5,FFFF$".
@@ -112,23 +112,23 @@ namespace CommandUC.Usercontrol
                         // so renaming that item changes the command.
                         if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            text3 += ",";
+                            fields += ",";
                         }
                         else
                         {
-                            text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                            fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                         }
                     }
                     else if (i + 1 == 5)
                     {
-                        text3 = text3 + text + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
-                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
+                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             }; 
             dataIDForm.ShowDialog();
         }
@@ -138,39 +138,39 @@ namespace CommandUC.Usercontrol
         /// </summary>
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string dataIds = string.Empty;
             foreach (int current in this.list_dataids)
             {
-                text = text + current + "|";
+                dataIds = dataIds + current + "|";
             }
-            if (text.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                text = text.Substring(0, text.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string text2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
         }
 
         public override bool ParseCommand(string str)
@@ -179,10 +179,10 @@ namespace CommandUC.Usercontrol
             {
                 ','
             });
-            bool flag2 = false;
+            bool errorResult = false;
             try
             {
-                bool flag = true;
+                bool result = true;
                 // Reply fields map to keys as i - (StartIndexParseCommand - 1). If
                 // StartIndexParseCommand is 2, array[2] is field 1 and array[5] is field 4. A
                 // failing field makes the result false, but the loop continues.
@@ -197,12 +197,12 @@ namespace CommandUC.Usercontrol
                         }
                         else if (!this.Dic_Index_ControlObj[i - (CommandUC.Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array[i]))
                         {
-                            flag = false;
+                            result = false;
                         }
                     }
                     else if (!this.Dic_Index_ControlObj[i - (CommandUC.Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array[i]))
                     {
-                        flag = false;
+                        result = false;
                     }
                 }
                 this.list_dataids.Clear();
@@ -210,37 +210,37 @@ namespace CommandUC.Usercontrol
                 // above.
                 if (!string.IsNullOrEmpty(array[9 + CommandUC.Comm.PublicParams.IndexAdd]))
                 {
-                    string[] array2 = array[9 + CommandUC.Comm.PublicParams.IndexAdd].Split(new char[]
+                    string[] ids = array[9 + CommandUC.Comm.PublicParams.IndexAdd].Split(new char[]
                     {
                         '|'
                     });
-                    for (int i = 0; i < array2.Length; i++)
+                    for (int i = 0; i < ids.Length; i++)
                     {
-                        string str2 = array2[i];
+                        string id = ids[i];
                         // A non-numeric ID throws here, as does an ID missing from dic_id_data
                         // below. Both land in the catch, which logs and returns false with
                         // list_dataids possibly only partly filled.
-                        this.list_dataids.Add(int.Parse(str2));
+                        this.list_dataids.Add(int.Parse(id));
                     }
                 }
-                string text = string.Empty;
+                string displayText = string.Empty;
                 foreach (int num in this.list_dataids)
                 {
-                    text += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
+                    displayText += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (text.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-                this.TB_DATAID.Text = text;
-                return flag;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
+                return result;
             }
             catch (Exception e)
             {
                 PublicHelpers.SaveErrorLog(String.Format("ParseCommand【{0}】Error Reason: ", str) + e.ToString(), "MT");
             }
-            return flag2;
+            return errorResult;
         }
 
         public override void Refresh_Params()
@@ -249,33 +249,33 @@ namespace CommandUC.Usercontrol
             // The controls are read after base.Refresh_Params, so the command reflects what that
             // call leaves.
             base.Refresh_Params();
-            string value = string.Empty;
-            string text = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text = text + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
                     // The data-ID field is left empty. GetUIReference then loads the defaults into
                     // list_dataids, so Command_Context lacks them until it is rebuilt.
-                    text = text + value + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text = text + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text);
+            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             this.GetUIReference();
         }
 

@@ -53,27 +53,27 @@ namespace CommandUC.Usercontrol
             dataIDForm.ConfirmEvent += (List<int> new_list_dataids) =>
             {
                 this.list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int current in this.list_dataids)
                 {
                     // "|" separates IDs inside the one field; 4, 7 and 9 become "4|7|9".
-                    text = text + current + "|";
-                    text2 += string.Format("{0} {1}{2}", current, UCStaticParams.dic_id_data[current], PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataIds = dataIds + current + "|";
+                    displayText += string.Format("{0} {1}{2}", current, UCStaticParams.dic_id_data[current], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
                 // Assumes DataIdsDisplayTempSeparator ends with a comma, since nothing else is
                 // trimmed.
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                this.TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 // Mirrors GetCommandContext, so keep the two in step. Password P with IDs 4 and 7
                 // yields "AT@QRC=P,11,,,<action>,4|7,FFFF$".
                 for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
@@ -83,23 +83,23 @@ namespace CommandUC.Usercontrol
                         // Text match on "Empty-No" turns that choice into an empty action field.
                         if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            text3 += ",";
+                            fields += ",";
                         }
                         else
                         {
-                            text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                            fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                         }
                     }
                     else if (i + 1 == 5)
                     {
-                        text3 = text3 + text + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        text3 = text3 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
-                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
+                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             };
              dataIDForm.ShowDialog();
         }
@@ -109,39 +109,39 @@ namespace CommandUC.Usercontrol
         /// </summary>
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string text = string.Empty;
+            string dataIds = string.Empty;
             foreach (int current in this.list_dataids)
             {
-                text = text + current + "|";
+                dataIds = dataIds + current + "|";
             }
-            if (text.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                text = text.Substring(0, text.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string text2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    text2 = text2 + text + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text2 = text2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text2);
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
         }
 
         public override bool ParseCommand(string str)
@@ -150,10 +150,10 @@ namespace CommandUC.Usercontrol
             {
                 ','
             });
-            bool flag2 = false;
+            bool errorResult = false;
             try
             {
-                bool flag = true;
+                bool result = true;
                 // array[StartIndexParseCommand] is field 1. The loop stops
                 // GetStartIndexParseCommandLength("") entries before the end. Any field that fails
                 // to parse makes the method return false, but later fields are still read.
@@ -169,12 +169,12 @@ namespace CommandUC.Usercontrol
                         }
                         else if (!this.Dic_Index_ControlObj[i - (CommandUC.Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array[i]))
                         {
-                            flag = false;
+                            result = false;
                         }
                     }
                     else if (!this.Dic_Index_ControlObj[i - (CommandUC.Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(array[i]))
                     {
-                        flag = false;
+                        result = false;
                     }
                 }
                 this.list_dataids.Clear();
@@ -182,37 +182,37 @@ namespace CommandUC.Usercontrol
                 // empty.
                 if (!string.IsNullOrEmpty(array[9 + CommandUC.Comm.PublicParams.IndexAdd]))
                 {
-                    string[] array2 = array[9 + CommandUC.Comm.PublicParams.IndexAdd].Split(new char[]
+                    string[] ids = array[9 + CommandUC.Comm.PublicParams.IndexAdd].Split(new char[]
                     {
                         '|'
                     });
-                    for (int i = 0; i < array2.Length; i++)
+                    for (int i = 0; i < ids.Length; i++)
                     {
-                        string str2 = array2[i];
+                        string id = ids[i];
                         // int.Parse throws on a non-numeric ID, and dic_id_data throws on an
                         // unknown one. Either way the catch logs the whole reply and returns
                         // false.
-                        this.list_dataids.Add(int.Parse(str2));
+                        this.list_dataids.Add(int.Parse(id));
                     }
                 }
-                string text = string.Empty;
+                string displayText = string.Empty;
                 foreach (int num in this.list_dataids)
                 {
-                    text += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
+                    displayText += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (text.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text = new PublicHelpers().GetDataIdsDisplayTemp(text);
-                this.TB_DATAID.Text = text;
-                return flag;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                this.TB_DATAID.Text = displayText;
+                return result;
             }
             catch (Exception e)
             {
                 PublicHelpers.SaveErrorLog(String.Format("ParseCommand【{0}】Error Reason: ", str) + e.ToString(), "MT");
             }
-            return flag2;
+            return errorResult;
         }
 
         public override void Refresh_Params()
@@ -220,33 +220,33 @@ namespace CommandUC.Usercontrol
             this.TB_DATAID.Text = string.Empty;
             // The controls are read after the base reset.
             base.Refresh_Params();
-            string value = string.Empty;
-            string text = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text = text + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
                     // The data-ID field is sent empty. The defaults loaded by GetUIReference only
                     // reach the command on the next build.
-                    text = text + value + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text = text + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text);
+            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             this.GetUIReference();
         }
 
