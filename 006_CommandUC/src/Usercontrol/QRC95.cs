@@ -80,27 +80,27 @@ namespace CommandUC.Usercontrol
             {
                 // The panel keeps the list the form hands back, not a copy.
                 list_dataids = new_list_dataids;
-                string text = string.Empty;
-                string text2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text = text + list_dataid + "|";
-                    text2 += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
+                    dataIds = dataIds + list_dataid + "|";
+                    displayText += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
                 }
                 // Joining leaves one trailing pipe. An empty list gives an empty slot 5.
-                if (text.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    text = text.Substring(0, text.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
                 // Only a trailing comma is stripped, so this relies on the display separator
                 // ending in a comma.
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                TB_DATAID.Text = text2;
-                string text3 = string.Empty;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
+                string fields = string.Empty;
                 for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
                 {
                     if (i + 1 == 4)
@@ -109,25 +109,25 @@ namespace CommandUC.Usercontrol
                         // leaves the terminal's data IDs unchanged.
                         if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            text3 += ",";
+                            fields += ",";
                         }
                         else
                         {
-                            text3 = text3 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                            fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                         }
                     }
                     else if (i + 1 == 5)
                     {
-                        text3 = text3 + text + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        text3 = text3 + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 // Action 2 with IDs 4 and 9 gives "AT@QRC=<password>,95,,,2,4|9,FFFF$". With no
                 // IDs the command ends "2,,FFFF$".
-                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text3);
+                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             };
             dataIDForm.ShowDialog();
         }
@@ -138,39 +138,39 @@ namespace CommandUC.Usercontrol
         /// </summary>
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string value = string.Empty;
+            string dataIds = string.Empty;
             foreach (int list_dataid in list_dataids)
             {
-                value = value + list_dataid + "|";
+                dataIds = dataIds + list_dataid + "|";
             }
-            if (value.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                value = value.Substring(0, value.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string text = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text = text + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    text = text + value + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text = text + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{text}FFFF$";
+            return $"AT@{"QRC"}={StaticPublicHelpers.GetDevicePassword(false)},{fields}FFFF$";
         }
 
         public override bool ParseCommand(string str)
@@ -207,24 +207,24 @@ namespace CommandUC.Usercontrol
                 list_dataids.Clear();
                 if (!string.IsNullOrEmpty(array[9 + PublicParams.IndexAdd]))
                 {
-                    foreach (string text in array[9 + PublicParams.IndexAdd].Split('|'))
+                    foreach (string id in array[9 + PublicParams.IndexAdd].Split('|'))
                     {
                         // A non-numeric ID throws here, and an ID missing from dic_id_data throws
                         // below. Both land in the catch.
-                        list_dataids.Add(int.Parse(text));
+                        list_dataids.Add(int.Parse(id));
                     }
                 }
-                string text2 = string.Empty;
+                string displayText = string.Empty;
                 foreach (int list_dataid in list_dataids)
                 {
-                    text2 += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
+                    displayText += $"{list_dataid} {UCStaticParams.dic_id_data[list_dataid]}{PublicHelpers.DataIdsDisplayTempSeparator()}";
                 }
-                if (text2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    text2 = text2.Substring(0, text2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                text2 = new PublicHelpers().GetDataIdsDisplayTemp(text2);
-                TB_DATAID.Text = text2;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
                 return result;
             }
             catch (Exception ex)
@@ -244,31 +244,31 @@ namespace CommandUC.Usercontrol
         {
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            string value = string.Empty;
-            string text = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        text += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        text = text + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    text = text + value + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    text = text + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), text);
+            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", StaticPublicHelpers.GetDevicePassword(false), fields);
             GetUIReference();
         }
 
