@@ -62,17 +62,17 @@ namespace CommandUC.Usercontrol
             dataIDForm.ConfirmEvent += delegate (List<int> new_list_dataids)
             {
                 this.list_dataids = new_list_dataids;
-                string str = string.Empty;
+                string dataIds = string.Empty;
                 string dataIdsDisplayTemp = string.Empty;
                 foreach (int num in this.list_dataids)
                 {
-                    str = str + num.ToString() + "|";
+                    dataIds = dataIds + num.ToString() + "|";
                     dataIdsDisplayTemp += string.Format("{0} {1}{2}", num, UCStaticParams.dic_id_data[num], Comm.PublicHelpers.DataIdsDisplayTempSeparator());
                 }
                 // Drops the separator after the last ID. An empty selection leaves field 5 blank.
-                if (str.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    str = str.Substring(0, str.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
                 // Only a trailing comma is trimmed; other separators are left to
                 // GetDataIdsDisplayTemp.
@@ -83,7 +83,7 @@ namespace CommandUC.Usercontrol
                 dataIdsDisplayTemp = new Comm.PublicHelpers().GetDataIdsDisplayTemp(dataIdsDisplayTemp);
 
                 this.TB_DATAID.Text = dataIdsDisplayTemp;
-                string str2 = string.Empty;
+                string fields = string.Empty;
                 for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
                 {
                     if (i + 1 == 4)
@@ -92,65 +92,65 @@ namespace CommandUC.Usercontrol
                         // selects it again when that field comes back empty.
                         if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                         {
-                            str2 += ",";
+                            fields += ",";
                         }
                         else
                         {
-                            str2 = str2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                            fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                         }
                     }
                     else if (i + 1 == 5)
                     {
-                        str2 = str2 + str + ",";
+                        fields = fields + dataIds + ",";
                     }
                     else
                     {
-                        str2 = str2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 // Example: fields 91, empty, mode 1, action 1 and IDs 3 and 7 give
                 // "AT@QRC=<password>,91,,1,1,3|7,FFFF$". Every field ends with a comma, including
                 // the last one before FFFF$.
-                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(false), str2);
+                this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(false), fields);
             };
             dataIDForm.ShowDialog();
         }
 
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string str = string.Empty;
+            string dataIds = string.Empty;
             foreach (int num in this.list_dataids)
             {
-                str = str + num.ToString() + "|";
+                dataIds = dataIds + num.ToString() + "|";
             }
-            if (str.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                str = str.Substring(0, str.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
-            string str2 = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        str2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        str2 = str2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    str2 = str2 + str + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    str2 = str2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(false), str2);
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(false), fields);
         }
 
         public override bool ParseCommand(string str)
@@ -226,33 +226,33 @@ namespace CommandUC.Usercontrol
             // Cleared before the base reset so no old IDs stay on screen.
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            string str = string.Empty;
-            string str2 = string.Empty;
+            string dataIds = string.Empty;
+            string fields = string.Empty;
             for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[i + 1].control.Text.Contains("Empty-No"))
                     {
-                        str2 += ",";
+                        fields += ",";
                     }
                     else
                     {
-                        str2 = str2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                        fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                     }
                 }
                 else if (i + 1 == 5)
                 {
-                    // str is empty at this point, so the rebuilt command has a blank data ID field
+                    // dataIds is empty at this point, so the rebuilt command has a blank data ID field
                     // until the IDs are edited. GetUIReference then restores the default list.
-                    str2 = str2 + str + ",";
+                    fields = fields + dataIds + ",";
                 }
                 else
                 {
-                    str2 = str2 + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    fields = fields + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
-            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(false), str2);
+            this.Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(false), fields);
             GetUIReference();
         }
 
