@@ -47,29 +47,29 @@ namespace CommandUC.Usercontrol
             datainfoForm.ConfirmEvent += delegate (List<int> new_list_dataids)
             {
                 list_dataids = new_list_dataids;
-                string str = string.Empty;
-                string str2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int i in list_dataids)
                 {
-                    str += i.ToString() + "|";
-                    str2 += string.Format("{0} {1}{2}", i, UCStaticParams.dic_id_data[i], PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataIds += i.ToString() + "|";
+                    displayText += string.Format("{0} {1}{2}", i, UCStaticParams.dic_id_data[i], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
                 //Clear the last character "|"
-                if (str.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
                     // Joins IDs with "|". For example, [3, 7] becomes "3|7", and an empty list
                     // leaves an empty field.
-                    str = str.Substring(0, str.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
                 //Clear the last character ","
-                if (str2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
                     // This trim only takes effect when the display separator ends with a comma.
-                    str2 = str2.Substring(0, str2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                str2 = new PublicHelpers().GetDataIdsDisplayTemp(str2);
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
 
-                TB_DATAID.Text = str2;
+                TB_DATAID.Text = displayText;
 
                 string Command_Line = string.Empty;
 
@@ -93,7 +93,7 @@ namespace CommandUC.Usercontrol
                     //Data ID
                     else if (i + 1 == 5)
                     {
-                        Command_Line += str + ",";
+                        Command_Line += dataIds + ",";
                     }
                     else
                     {
@@ -116,15 +116,15 @@ namespace CommandUC.Usercontrol
         /// <returns></returns>
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string str = string.Empty;
+            string dataIds = string.Empty;
             foreach (int i in list_dataids)
             {
-                str += i.ToString() + "|";
+                dataIds += i.ToString() + "|";
             }
             //Clear the last character "|"
-            if (str.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                str = str.Substring(0, str.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
 
             string Command_Line = string.Empty;
@@ -147,7 +147,7 @@ namespace CommandUC.Usercontrol
                 //Data ID
                 else if (i + 1 == 5)
                 {
-                    Command_Line += str + ",";
+                    Command_Line += dataIds + ",";
                 }
                 else
                 {
@@ -212,19 +212,19 @@ namespace CommandUC.Usercontrol
                     }
                 }
 
-                string str2 = string.Empty;
+                string displayText = string.Empty;
                 foreach (int i in list_dataids)
                 {
-                    str2 += string.Format("{0} {1}{2}", i, UCStaticParams.dic_id_data[i], PublicHelpers.DataIdsDisplayTempSeparator());
+                    displayText += string.Format("{0} {1}{2}", i, UCStaticParams.dic_id_data[i], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
                 //Clear the last character ","
-                if (str2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    str2 = str2.Substring(0, str2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
-                str2 = new PublicHelpers().GetDataIdsDisplayTemp(str2);
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
 
-                TB_DATAID.Text = str2;
+                TB_DATAID.Text = displayText;
                 #endregion
                 return flag;
             }
@@ -243,7 +243,7 @@ namespace CommandUC.Usercontrol
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
             // Stays empty so the rebuilt command carries a blank data-ID field.
-            string str = string.Empty;
+            string dataIds = string.Empty;
 
             string Command_Line = string.Empty;
 
@@ -265,7 +265,7 @@ namespace CommandUC.Usercontrol
                 //Data ID
                 else if (i + 1 == 5)
                 {
-                    Command_Line += str + ",";
+                    Command_Line += dataIds + ",";
                 }
                 else
                 {

@@ -60,26 +60,26 @@ namespace CommandUC.Usercontrol
             dataIDForm.ConfirmEvent += delegate (List<int> new_list_dataids)
             {
                 list_dataids = new_list_dataids;
-                string str = string.Empty;
-                string str1 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (int item in list_dataids)
                 {
-                    str += item.ToString() + "|";
-                    str1 += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], PublicHelpers.DataIdsDisplayTempSeparator());
+                    dataIds += item.ToString() + "|";
+                    displayText += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (str.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    str = str.Substring(0, str.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
 
                 // The trailing separator is trimmed only when it ends in a comma.
-                if (str1.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    str1 = str1.Substring(0, str1.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
 
-                str1 = new PublicHelpers().GetDataIdsDisplayTemp(str1);
-                TB_DATAID.Text = str1;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
 
                 string parameter = string.Empty;
                 for (int i = 0; i < base.Dic_Index_ControlObj.Keys.Count; i++)
@@ -99,7 +99,7 @@ namespace CommandUC.Usercontrol
                     }
                     else if (i + 1 == 5)
                     {
-                        parameter += str + ",";
+                        parameter += dataIds + ",";
                     }
                     else
                     {
@@ -118,14 +118,14 @@ namespace CommandUC.Usercontrol
         public override string GetCommandContext(object sender, EventArgs e)
         {
             // [3, 17] gives "3|17", and an empty list still leaves the field's comma.
-            string str = string.Empty;
+            string dataIds = string.Empty;
             foreach (int item in list_dataids)
             {
-                str += item.ToString() + "|";
+                dataIds += item.ToString() + "|";
             }
-            if (str.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                str = str.Substring(0, str.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
             string parameter = string.Empty;
             for (int i = 0; i < base.Dic_Index_ControlObj.Keys.Count; i++)
@@ -143,7 +143,7 @@ namespace CommandUC.Usercontrol
                 }
                 else if (i + 1 == 5)
                 {
-                    parameter += str + ",";
+                    parameter += dataIds + ",";
                 }
                 else
                 {
@@ -195,18 +195,18 @@ namespace CommandUC.Usercontrol
                     }
                 }
 
-                string str1 = string.Empty;
+                string displayText = string.Empty;
                 foreach (int item in list_dataids)
                 {
-                    str1 += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], PublicHelpers.DataIdsDisplayTempSeparator());
+                    displayText += string.Format("{0} {1}{2}", item, UCStaticParams.dic_id_data[item], PublicHelpers.DataIdsDisplayTempSeparator());
                 }
-                if (str1.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    str1 = str1.Substring(0, str1.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
 
-                str1 = new PublicHelpers().GetDataIdsDisplayTemp(str1);
-                TB_DATAID.Text = str1;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
                 return result;
             }
             catch (Exception ex)
@@ -223,7 +223,7 @@ namespace CommandUC.Usercontrol
             // The data-ID field of Command_Context is built empty here. The defaults reach
             // list_dataids and the box only afterwards, from GetUIReference.
             base.Refresh_Params();
-            string str = string.Empty;
+            string dataIds = string.Empty;
             string parameter = string.Empty;
             for (int i = 0; i < base.Dic_Index_ControlObj.Keys.Count; i++)
             {
@@ -240,7 +240,7 @@ namespace CommandUC.Usercontrol
                 }
                 else if (i + 1 == 5)
                 {
-                    parameter += str + ",";
+                    parameter += dataIds + ",";
                 }
                 else
                 {
