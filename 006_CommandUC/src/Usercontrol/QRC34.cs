@@ -104,28 +104,28 @@ namespace CommandUC.Usercontrol
             childForm.ConfirmEvent += (List<int> new_list_dataids) => 
             {
                 list_dataids = new_list_dataids;
-                string str_dataids_1 = string.Empty;
-                string str_dataids_2 = string.Empty;
+                string dataIds = string.Empty;
+                string displayText = string.Empty;
                 foreach (var item in list_dataids)
                 {
-                    str_dataids_1 = str_dataids_1 + item.ToString() + "|";
-                    str_dataids_2 = str_dataids_2 + $"{item} {UCStaticParams.dic_id_data[item]}" + PublicHelpers.DataIdsDisplayTempSeparator();
+                    dataIds = dataIds + item.ToString() + "|";
+                    displayText = displayText + $"{item} {UCStaticParams.dic_id_data[item]}" + PublicHelpers.DataIdsDisplayTempSeparator();
                 }
 
                 // Drops the trailing "|", so "5|12|" becomes "5|12". An empty list leaves the
                 // field empty.
-                if (str_dataids_1.EndsWith("|"))
+                if (dataIds.EndsWith("|"))
                 {
-                    str_dataids_1 = str_dataids_1.Substring(0, str_dataids_1.Length - 1);
+                    dataIds = dataIds.Substring(0, dataIds.Length - 1);
                 }
 
-                if (str_dataids_2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    str_dataids_2 = str_dataids_2.Substring(0, str_dataids_2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
 
-                str_dataids_2 = new PublicHelpers().GetDataIdsDisplayTemp(str_dataids_2);
-                TB_DATAID.Text = str_dataids_2;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
 
                 string payload = string.Empty;
 
@@ -146,7 +146,7 @@ namespace CommandUC.Usercontrol
                     }
                     else if (i + 1 == 5)
                     {
-                        payload += $"{str_dataids_1},";
+                        payload += $"{dataIds},";
                     }
                     else
                     {
@@ -161,15 +161,15 @@ namespace CommandUC.Usercontrol
 
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string str_dataids_1 = string.Empty;
+            string dataIds = string.Empty;
             foreach (var item in list_dataids)
             {
-                str_dataids_1 = str_dataids_1 + item.ToString() + "|";
+                dataIds = dataIds + item.ToString() + "|";
             }
 
-            if (str_dataids_1.EndsWith("|"))
+            if (dataIds.EndsWith("|"))
             {
-                str_dataids_1 = str_dataids_1.Substring(0, str_dataids_1.Length - 1);
+                dataIds = dataIds.Substring(0, dataIds.Length - 1);
             }
 
             string payload = string.Empty;
@@ -189,7 +189,7 @@ namespace CommandUC.Usercontrol
                 }
                 else if (i + 1 == 5)
                 {
-                    payload += $"{str_dataids_1},";
+                    payload += $"{dataIds},";
                 }
                 else
                 {
@@ -206,7 +206,7 @@ namespace CommandUC.Usercontrol
             try
             {
                 bool Flag = true;
-                string str_dataids_2 = string.Empty;
+                string displayText = string.Empty;
                 // index3 - (StartIndexParseCommand - 1) maps reply field StartIndexParseCommand to
                 // key 1. Each following field maps to the next key.
                 for (int index3 = PublicParams.StartIndexParseCommand; index3 < strArray.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(""); ++index3)
@@ -252,16 +252,16 @@ namespace CommandUC.Usercontrol
 
                 foreach (var item in list_dataids)
                 {
-                    str_dataids_2 = str_dataids_2 + $"{item} {UCStaticParams.dic_id_data[item]}" + PublicHelpers.DataIdsDisplayTempSeparator();
+                    displayText = displayText + $"{item} {UCStaticParams.dic_id_data[item]}" + PublicHelpers.DataIdsDisplayTempSeparator();
                 }
 
-                if (str_dataids_2.EndsWith(","))
+                if (displayText.EndsWith(","))
                 {
-                    str_dataids_2 = str_dataids_2.Substring(0, str_dataids_2.Length - 1);
+                    displayText = displayText.Substring(0, displayText.Length - 1);
                 }
 
-                str_dataids_2 = new PublicHelpers().GetDataIdsDisplayTemp(str_dataids_2);
-                TB_DATAID.Text = str_dataids_2;
+                displayText = new PublicHelpers().GetDataIdsDisplayTemp(displayText);
+                TB_DATAID.Text = displayText;
 
                 return Flag;
             }
@@ -277,10 +277,10 @@ namespace CommandUC.Usercontrol
         {
             TB_DATAID.Text = string.Empty;
             base.Refresh_Params();
-            string str_dataids_1 = string.Empty;
+            string dataIds = string.Empty;
             string payload = string.Empty;
 
-            // str_dataids_1 is never filled here, so the data-ID field of this default command is
+            // dataIds is never filled here, so the data-ID field of this default command is
             // always empty.
             for (int i = 0; i < Dic_Index_ControlObj.Keys.Count; i++)
             {
@@ -297,7 +297,7 @@ namespace CommandUC.Usercontrol
                 }
                 else if (i + 1 == 5)
                 {
-                    payload += $"{str_dataids_1},";
+                    payload += $"{dataIds},";
                 }
                 else
                 {
