@@ -71,7 +71,7 @@ namespace CommandUC.Usercontrol
                 str_names = new Comm.PublicHelpers().GetDataIdsDisplayTemp(str_names);
                 TB_DATAID.Text = str_names;
 
-                string str = string.Empty;
+                string fields = string.Empty;
                 for (int index = 0; index < this.Dic_Index_ControlObj.Keys.Count; index++)
                 {
                     if (index + 1 == 4)
@@ -80,21 +80,21 @@ namespace CommandUC.Usercontrol
                         // IDs stay in field 5.
                         if (this.Dic_Index_ControlObj[index + 1].control.Text.Contains("Empty-No"))
                         {
-                            str += ",";
+                            fields += ",";
                         }
                         else
-                            str += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
+                            fields += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
                     }
                     else if (index + 1 == 5)
                     {
                         // Field 5 is taken from list_dataids, not from a control.
-                        str += str_ids + ",";
+                        fields += str_ids + ",";
                     }
                     else
-                        str += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
+                        fields += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
                 }
                 // FFFF$ comes right after the fifth field's comma, e.g. "...,1,10|20,FFFF$".
-                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(), str);
+                Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(), fields);
             }
             );
             df.ShowDialog();
@@ -112,26 +112,26 @@ namespace CommandUC.Usercontrol
                 str_ids = str_ids.Substring(0, str_ids.Length - 1);
             }
 
-            string str = string.Empty;
+            string fields = string.Empty;
             for (int index = 0; index < this.Dic_Index_ControlObj.Keys.Count; index++)
             {
                 if (index + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[index + 1].control.Text.Contains("Empty-No"))
                     {
-                        str += ",";
+                        fields += ",";
                     }
                     else
-                        str += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
+                        fields += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
                 }
                 else if (index + 1 == 5)
                 {
-                    str += str_ids + ",";
+                    fields += str_ids + ",";
                 }
                 else
-                    str += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
+                    fields += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
             }
-            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(), str);
+            return string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(), fields);
         }
 
         /// <summary>
@@ -146,20 +146,20 @@ namespace CommandUC.Usercontrol
                 bool bCheck = true;
                 // The key is the reply position minus StartIndexParseCommand plus 1. The trailing
                 // elements counted by GetStartIndexParseCommandLength are skipped.
-                for (int index1 = Comm.PublicParams.StartIndexParseCommand; index1 < zuHeCanShus.Length - Comm.StaticPublicHelpers.GetStartIndexParseCommandLength(""); index1++)
+                for (int index = Comm.PublicParams.StartIndexParseCommand; index < zuHeCanShus.Length - Comm.StaticPublicHelpers.GetStartIndexParseCommandLength(""); index++)
                 {
-                    if ((index1 - (Comm.PublicParams.StartIndexParseCommand - 1)) == 4)
+                    if ((index - (Comm.PublicParams.StartIndexParseCommand - 1)) == 4)
                     {
                         // An empty action maps back to the "Empty-No" item, mirroring how it is
                         // sent.
-                        if (zuHeCanShus[index1] == "")
+                        if (zuHeCanShus[index] == "")
                         {
                             this.CB_ACTION.SelectedIndex = 0;
                         }
-                        else if (!this.Dic_Index_ControlObj[index1 - (Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(zuHeCanShus[index1]))
+                        else if (!this.Dic_Index_ControlObj[index - (Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(zuHeCanShus[index]))
                             bCheck = false;
                     }
-                    else if (!this.Dic_Index_ControlObj[index1 - (Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(zuHeCanShus[index1]))
+                    else if (!this.Dic_Index_ControlObj[index - (Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(zuHeCanShus[index]))
                         bCheck = false;
                 }
                 list_dataids.Clear();
@@ -205,27 +205,27 @@ namespace CommandUC.Usercontrol
 
             string str_ids = string.Empty;
 
-            string str = string.Empty;
+            string fields = string.Empty;
             for (int index = 0; index < this.Dic_Index_ControlObj.Keys.Count; index++)
             {
                 if (index + 1 == 4)
                 {
                     if (this.Dic_Index_ControlObj[index + 1].control.Text.Contains("Empty-No"))
                     {
-                        str += ",";
+                        fields += ",";
                     }
                     else
-                        str += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
+                        fields += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
                 }
                 else if (index + 1 == 5)
                 {
-                    str += str_ids + ",";
+                    fields += str_ids + ",";
                 }
                 else
-                    str += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
+                    fields += this.Dic_Index_ControlObj[index + 1].Get_Control_Value() + ",";
             }
             // Built before GetUIReference runs, so the Data IDs field in this command is empty.
-            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(), str);
+            Command_Context = string.Format("AT@{0}={1},{2}FFFF$", "QRC", Comm.StaticPublicHelpers.GetDevicePassword(), fields);
 
             GetUIReference();
         }
