@@ -166,46 +166,46 @@ namespace CommandUC.Comm
             {
                 // Cuts at the earliest end pattern, then splits. For example, "A,B*7F\r" is cut at
                 // index 3 to "A,B", giving "A" and "B".
-                int num = -1;
+                int endIndex = -1;
                 for (int j = 0; j < this.m_arrEndPattern.Length; j++)
                 {
                     index = strData.IndexOf(this.m_arrEndPattern[j]);
-                    if (((index != -1) && (index < num)) || ((num == -1) && (index != -1)))
+                    if (((index != -1) && (index < endIndex)) || ((endIndex == -1) && (index != -1)))
                     {
-                        num = index;
+                        endIndex = index;
                     }
                 }
-                return ((num != -1) ? strData.Substring(0, num) : strData).Split(this.m_arrDelimiters);
+                return ((endIndex != -1) ? strData.Substring(0, endIndex) : strData).Split(this.m_arrDelimiters);
             }
             ArrayList list = new ArrayList();
             string str = null;
-            int num4 = 0;
+            int position = 0;
             do
             {
-                byte num2;
+                byte currentByte;
                 str = null;
                 // A field written as '{', up to four digits, then '}' is taken as exactly that
                 // many raw bytes, so it may contain delimiters. For example, "{3}a,b" gives the
                 // single field "a,b". A non-digit before '}' falls back to delimiter scanning.
-                if ('{' == this.m_arrData[num4])
+                if ('{' == this.m_arrData[position])
                 {
-                    int num3 = 0;
+                    int fieldLength = 0;
                     for (index = 1; index < 6; index++)
                     {
-                        num2 = this.m_arrData[num4 + index];
-                        if (num2 == 0x7d)
+                        currentByte = this.m_arrData[position + index];
+                        if (currentByte == 0x7d)
                         {
-                            num4 += index + 1;
-                            str = this.m_utf8Enc.GetString(this.m_arrData, num4, num3);
-                            num4 += num3;
+                            position += index + 1;
+                            str = this.m_utf8Enc.GetString(this.m_arrData, position, fieldLength);
+                            position += fieldLength;
                             break;
                         }
-                        if ((num2 < 0x30) || (num2 > 0x39))
+                        if ((currentByte < 0x30) || (currentByte > 0x39))
                         {
                             break;
                         }
-                        num3 *= 10;
-                        num3 += num2 - 0x30;
+                        fieldLength *= 10;
+                        fieldLength += currentByte - 0x30;
                     }
                 }
                 if (str == null)
@@ -213,22 +213,22 @@ namespace CommandUC.Comm
                     // Stops on the next delimiter byte and leaves the position on it. Two
                     // delimiters in a row give an empty field. If no delimiter follows, the
                     // trailing text is not added and the loop ends.
-                    for (int k = num4; (str == null) && (k < this.m_arrData.Length); k++)
+                    for (int k = position; (str == null) && (k < this.m_arrData.Length); k++)
                     {
-                        num2 = this.m_arrData[k];
+                        currentByte = this.m_arrData[k];
                         for (int m = 0; (str == null) && (m < this.m_arrDelimiters.Length); m++)
                         {
-                            if (num2 == (byte)this.m_arrDelimiters[m])
+                            if (currentByte == (byte)this.m_arrDelimiters[m])
                             {
-                                if (k == num4)
+                                if (k == position)
                                 {
                                     str = "";
                                 }
                                 else
                                 {
-                                    str = this.m_utf8Enc.GetString(this.m_arrData, num4, k - num4);
+                                    str = this.m_utf8Enc.GetString(this.m_arrData, position, k - position);
                                 }
-                                num4 = k;
+                                position = k;
                             }
                         }
                     }
@@ -239,12 +239,12 @@ namespace CommandUC.Comm
                 }
                 // A CR or '*' at the current position ends the sentence once the field before it
                 // has been added.
-                num2 = this.m_arrData[num4];
-                if ((13 == num2) || (0x2a == num2))
+                currentByte = this.m_arrData[position];
+                if ((13 == currentByte) || (0x2a == currentByte))
                 {
                     str = null;
                 }
-                num4++;
+                position++;
             }
             while (str != null);
             return (string[])list.ToArray(typeof(string));
