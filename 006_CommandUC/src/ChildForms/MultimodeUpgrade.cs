@@ -449,32 +449,32 @@ namespace CommandUC.ChildForms
             ComListening = true;
             try
             {
-                string str = "";
+                string received = "";
                 if (e.EventType == SerialData.Chars)
                 {
                     try
                     {
-                        str = spCom.ReadExisting();
-                        myParser.Write(str);
+                        received = spCom.ReadExisting();
+                        myParser.Write(received);
                         Sentence polledSentence = null;
                         while ((polledSentence = myParser.NextSentence()) != null)
                         {
-                            string str1 = polledSentence.ToString();
-                            str1 = str1.Replace("\r", "");
-                            str1 = str1.Replace("\n", "");
-                            str1 = str1.Trim();
-                            Console.WriteLine(str1);
+                            string sentenceText = polledSentence.ToString();
+                            sentenceText = sentenceText.Replace("\r", "");
+                            sentenceText = sentenceText.Replace("\n", "");
+                            sentenceText = sentenceText.Trim();
+                            Console.WriteLine(sentenceText);
                             // A sentence reaches the step parser only if it contains "BLE", "AT"
                             // or "Mcu" (case-sensitive) and neither excluded marker. All other
                             // sentences are only printed to the console.
-                            if ((str1.Contains("BLE")
+                            if ((sentenceText.Contains("BLE")
                                 
-                                ||str1.Contains("AT") ||
-                                str1.Contains("Mcu"))
-                                && !str1.Contains("SENSOR ID")
-                                && !str1.Contains("BAT_CTRL_ON:")
+                                ||sentenceText.Contains("AT") ||
+                                sentenceText.Contains("Mcu"))
+                                && !sentenceText.Contains("SENSOR ID")
+                                && !sentenceText.Contains("BAT_CTRL_ON:")
                                 )
-                                this.Invoke(dataReceived, new object[] { str1 });
+                                this.Invoke(dataReceived, new object[] { sentenceText });
                         }
                     }
                     catch (System.Exception ex)
@@ -503,9 +503,9 @@ namespace CommandUC.ChildForms
             Console.WriteLine(r);
             ShowMessageLog(r);
 
-            string str = "";
-            string str1;
-            string str2;
+            string echoCommand = "";
+            string versionCommand;
+            string versionTask;
             string strTvbs;
             string strWT;
             string strWb;
@@ -524,8 +524,8 @@ namespace CommandUC.ChildForms
                             // Echo is switched on because MCUV moves on only when the device
                             // echoes "AT+MCUCMD=1" back. Without the echo the version lines that
                             // follow would never be accepted.
-                            str = "ATE1";
-                            if (spCom_SendData(str))
+                            echoCommand = "ATE1";
+                            if (spCom_SendData(echoCommand))
                             {
                                 sendTimer.Stop();
                                 sendTimer.Start();
@@ -546,9 +546,9 @@ namespace CommandUC.ChildForms
                         {
                             AddProsessInfo("Wake up device", "Done", "Wake up success");
                             string strPath = Path.GetFileName(tbFilePath.Text);
-                            str1 = "AT+MCUCMD=1";
+                            versionCommand = "AT+MCUCMD=1";
 
-                            str2 = "MCU Version";
+                            versionTask = "MCU Version";
                             if (strPath.Contains("GB100MGL"))
                             {
                                 pStep = ProcessStep.CHK;
@@ -557,10 +557,10 @@ namespace CommandUC.ChildForms
                             {
                                 pStep = ProcessStep.MCUV;
 
-                                if (spCom_SendData(str1))
+                                if (spCom_SendData(versionCommand))
                                 {
                                     sendTimer.Stop();
-                                    AddProsessInfo(str2, "Doing", "Read Version");
+                                    AddProsessInfo(versionTask, "Doing", "Read Version");
                                     sendTimer.Start();
                                 }
                                 else
@@ -768,8 +768,8 @@ namespace CommandUC.ChildForms
                                 // index. The first record therefore goes out as "AT+MCUBIN=1,1,"
                                 // followed by the file's first line, sent as read without its line
                                 // break.
-                                string str9 = string.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
-                                if (spCom_SendData(str9))
+                                string lineCommand = string.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
+                                if (spCom_SendData(lineCommand))
                                 {
                                     sendTimer.Stop();
                                     sendTimer.Interval = 3000;
@@ -829,8 +829,8 @@ namespace CommandUC.ChildForms
                             AddProsessInfo("Send data", "Done", dataRecv);
                             pStep = ProcessStep.UPDATE;
                             btnStart.Enabled = false;
-                            string str10 = "AT+MCUBIN=2";
-                            if (spCom_SendData(str10))
+                            string updateCommand = "AT+MCUBIN=2";
+                            if (spCom_SendData(updateCommand))
                             {
                                 ShowMessage("Upgrading", Color.Red);
                                 sendTimer.Stop();
@@ -1017,9 +1017,9 @@ namespace CommandUC.ChildForms
             Console.WriteLine(r);
             ShowMessageLog(r);
 
-            string str = "";
-            string str1;
-            string str2;
+            string echoCommand = "";
+            string versionCommand;
+            string versionTask;
             string strTvbs;
             string strWT;
             string strWb;
@@ -1037,8 +1037,8 @@ namespace CommandUC.ChildForms
                             AddProsessInfo("Wake up device", "Done", "Wake up success");
                             // Echo is switched on because MCUV moves on only when the device
                             // echoes "AT+BLUENRG=16" back.
-                            str = "ATE1";
-                            if (spCom_SendData(str))
+                            echoCommand = "ATE1";
+                            if (spCom_SendData(echoCommand))
                             {
                                 sendTimer.Stop();
                                 sendTimer.Start();
@@ -1059,8 +1059,8 @@ namespace CommandUC.ChildForms
                         {
                             AddProsessInfo("Wake up device", "Done", "Wake up success");
 							string strPath = Path.GetFileName(tbFilePath.Text);
-							str1 = "AT+BLUENRG=1";
-							str2 = "BLE Version";
+							versionCommand = "AT+BLUENRG=1";
+							versionTask = "BLE Version";
 							if (strPath.Contains("GB100MGL"))
 							{
 								pStep = ProcessStep.CHK;
@@ -1068,7 +1068,7 @@ namespace CommandUC.ChildForms
 							else
 							{
 							
-								if (spCom_SendData(str1))
+								if (spCom_SendData(versionCommand))
 								{
 									// Sleep runs on the UI thread, so nothing is parsed for this
 									// second. The reply to AT+BLUENRG=1 is handled afterwards,
@@ -1078,12 +1078,12 @@ namespace CommandUC.ChildForms
 									Thread.Sleep(1000);
 								}
 								pStep = ProcessStep.MCUV;
-								str1 = "AT+BLUENRG=16";
-								str2 = "BLE Version";
-								if (spCom_SendData(str1))
+								versionCommand = "AT+BLUENRG=16";
+								versionTask = "BLE Version";
+								if (spCom_SendData(versionCommand))
 								{
 									sendTimer.Stop();
-									AddProsessInfo(str2, "Doing", "Read Version");
+									AddProsessInfo(versionTask, "Doing", "Read Version");
 									sendTimer.Start();
 								}
 								else
@@ -1347,8 +1347,8 @@ namespace CommandUC.ChildForms
                             AddProsessInfo("Send data", "Done", dataRecv);
                             pStep = ProcessStep.UPDATE;
                             btnStart.Enabled = false;
-                            string str10 = "AT+BLEBIN=2";
-                            if (spCom_SendData(str10))
+                            string updateCommand = "AT+BLEBIN=2";
+                            if (spCom_SendData(updateCommand))
                             {
                                 ShowMessage("Upgrading", Color.Red);
                                 sendTimer.Stop();
@@ -1779,14 +1779,14 @@ namespace CommandUC.ChildForms
 
                         if (OpenSerialPort(cbComList.SelectedItem.ToString(), int.Parse(cbBaudrate.SelectedItem.ToString())))
                         {
-                            string str11 = "AT+MCUCMD=1";
+                            string versionCommand = "AT+MCUCMD=1";
                             sendTimer.Stop();
                             if (fileopenble)
                             {
-                                str11 = "AT+BLUENRG=17";
+                                versionCommand = "AT+BLUENRG=17";
                             }
 
-                            if (spCom_SendData(str11))
+                            if (spCom_SendData(versionCommand))
                             {
                                 AddProsessInfo("Upgraded", "Doing", "Upgrade");
 
@@ -1813,13 +1813,13 @@ namespace CommandUC.ChildForms
                         if (OpenSerialPort(cbComList.SelectedItem.ToString(), int.Parse(cbBaudrate.SelectedItem.ToString())))
                         {
                             sendTimer.Stop();
-                            string str11 = "AT+MCUCMD=1";
+                            string versionCommand = "AT+MCUCMD=1";
                             if (fileopenble)
                             {
-                                str11 = "AT+BLUENRG=17";
+                                versionCommand = "AT+BLUENRG=17";
                             }
 
-                            if (spCom_SendData(str11))
+                            if (spCom_SendData(versionCommand))
                             {
                                 AddProsessInfo("Upgraded", "Doing", "Upgrade");
                             }
@@ -1841,8 +1841,8 @@ namespace CommandUC.ChildForms
                 case ProcessStep.TVBS:
                     {
                         sendTimer.Stop();
-                        string str12 = "AT+MCUCMD=14";
-                        spCom_SendData(str12);
+                        string tvbsCommand = "AT+MCUCMD=14";
+                        spCom_SendData(tvbsCommand);
                         pStep = ProcessStep.NONE;
                         sendTimer.Interval = 500;
                         sendTimer.Start();
@@ -1985,11 +1985,11 @@ namespace CommandUC.ChildForms
                 ListViewItem v = lvProcessInfo.Items[lvProcessInfo.Items.Count - 1];
                 if (v.Text != task)
                 {
-                    ListViewItem v1 = new ListViewItem(task);
+                    ListViewItem processInfoItem = new ListViewItem(task);
 
-                    v1.SubItems.Add(statu);
-                    v1.SubItems.Add(process);
-                    lvProcessInfo.Items.Add(v1);
+                    processInfoItem.SubItems.Add(statu);
+                    processInfoItem.SubItems.Add(process);
+                    lvProcessInfo.Items.Add(processInfoItem);
                 }
                 else
                 {
@@ -2000,11 +2000,11 @@ namespace CommandUC.ChildForms
             }
             else
             {
-                ListViewItem v1 = new ListViewItem(task);
+                ListViewItem processInfoItem = new ListViewItem(task);
 
-                v1.SubItems.Add(statu);
-                v1.SubItems.Add(process);
-                lvProcessInfo.Items.Add(v1);
+                processInfoItem.SubItems.Add(statu);
+                processInfoItem.SubItems.Add(process);
+                lvProcessInfo.Items.Add(processInfoItem);
             }
         }
 

@@ -557,16 +557,16 @@ namespace CommandUC.Comm
 
                         while ((nextSentence = myParser.NextSentence()) != null)
                         {
-                            String str1 = nextSentence.ToString();
+                            String sentenceText = nextSentence.ToString();
 
-                            str1 = str1.Replace("\r", "").Replace("\n", "").Trim();
-                            WriteLine(str1);
+                            sentenceText = sentenceText.Replace("\r", "").Replace("\n", "").Trim();
+                            WriteLine(sentenceText);
 
                             // Lines containing "SENSOR ID" or "BAT_CTRL_ON:" are dropped. Every
                             // other line goes to the parser bound in OpenSerialPort.
-                            if (str1.Contains("") && !str1.Contains("SENSOR ID") && !str1.Contains("BAT_CTRL_ON:"))
+                            if (sentenceText.Contains("") && !sentenceText.Contains("SENSOR ID") && !sentenceText.Contains("BAT_CTRL_ON:"))
                             {
-                                dataReceived(str1);
+                                dataReceived(sentenceText);
                             }
                         }
                     }
@@ -594,7 +594,7 @@ namespace CommandUC.Comm
             String task = string.Format("{0}\tRecv: {1}", DateTime.Now.ToString(), dataRecv);
             WriteLine(task);
 
-            string str = "", strTmp = "";
+            string command = "", strTmp = "";
             #region
 
             // Each step acts only on the reply it expects, and other lines are logged and ignored.
@@ -609,8 +609,8 @@ namespace CommandUC.Comm
 
                         // ATE1 turns command echo on. ChkMcuVer depends on it, because it waits
                         // for the echoed "AT+MCUCMD=1" line before reading the version.
-                        str = "ATE1";
-                        if (spCom_SendData(str))
+                        command = "ATE1";
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             sendTimer.Start();
@@ -630,7 +630,7 @@ namespace CommandUC.Comm
                         AddProsessInfo("Wake up device", "Done", "Wake up success");
                         var fileName = Path.GetFileName(filePath);
 
-                        str = "AT+MCUCMD=1";
+                        command = "AT+MCUCMD=1";
                         strTmp = "MCU Version";
 
                         // No query is sent here for this file. The still-running sendTimer finds
@@ -646,10 +646,10 @@ namespace CommandUC.Comm
                             pStep = ProcessStep.ChkMcuVer;
                         }
 
-                        str = "AT+MCUCMD=1";
+                        command = "AT+MCUCMD=1";
                         strTmp = "MCU Version";
 
-                        if (spCom_SendData(str))
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             AddProsessInfo(strTmp, "Doing", "Read Version");
@@ -667,9 +667,9 @@ namespace CommandUC.Comm
                         pStep = ProcessStep.ChkMcuVer;
                         AddProsessInfo("Check Device Status", "Done", "Device status ready");
 
-                        str = "AT+MCUCMD=1";
+                        command = "AT+MCUCMD=1";
 
-                        if (spCom_SendData(str))
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             AddProsessInfo("MCU Version", "Doing", "Read Version");
@@ -711,10 +711,10 @@ namespace CommandUC.Comm
 
                             pStep = ProcessStep.CheckSubEdition;
 
-                            str = string.Format("AT+CSUB");
+                            command = string.Format("AT+CSUB");
                             AddProsessInfo("Firmware Version", "Doing", "");
 
-                            if (spCom_SendData(str))
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 sendTimer.Interval = 200;
@@ -730,10 +730,10 @@ namespace CommandUC.Comm
                             bMcuv = false;
                             pStep = ProcessStep.CheckSubEdition;
 
-                            str = string.Format("AT+CSUB");
+                            command = string.Format("AT+CSUB");
                             AddProsessInfo("Firmware Version", "Doing", "");
 
-                            if (spCom_SendData(str))
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 sendTimer.Interval = 2000;
@@ -770,11 +770,11 @@ namespace CommandUC.Comm
                     }
                     else if (dataRecv.StartsWith("OK"))
                     {
-                        str = string.Format("ATI");
+                        command = string.Format("ATI");
 
                         bSubEdition = false;
 
-                        if (spCom_SendData(str))
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             sendTimer.Interval = 200;
@@ -805,8 +805,8 @@ namespace CommandUC.Comm
                                 // This announces the total line count. The timer repeats the
                                 // announcement up to 4 more times at 200 ms until "Ready OK"
                                 // arrives.
-                                str = string.Format("AT+MCUBIN=0,{0}", lines.Length);
-                                if (spCom_SendData(str))
+                                command = string.Format("AT+MCUBIN=0,{0}", lines.Length);
+                                if (spCom_SendData(command))
                                 {
                                     ShowMessage("Send firmware to device", Color.Red);
                                     sendTimer.Stop();
@@ -844,8 +844,8 @@ namespace CommandUC.Comm
                         // be acknowledged and later lines get 2 s.
                         if (curLine < lines.Length)
                         {
-                            str = String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
-                            if (spCom_SendData(str))
+                            command = String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 sendTimer.Interval = 3000;
@@ -876,8 +876,8 @@ namespace CommandUC.Comm
 
                         if (curLine < lines.Length)
                         {
-                            str = String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
-                            if (spCom_SendData(str))
+                            command = String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 AddProsessInfo("Send data", "Doing", String.Format("Line: {0}", (curLine + 1)));
@@ -905,8 +905,8 @@ namespace CommandUC.Comm
                         // AT+MCUBIN=2 tells the device to apply the received image. sendTimer
                         // stays stopped from here on, so progress and the end of this step come
                         // only from device lines and the 30 s TimeOut.
-                        str = "AT+MCUBIN=2";
-                        if (spCom_SendData(str))
+                        command = "AT+MCUBIN=2";
+                        if (spCom_SendData(command))
                         {
                             ShowMessage("Upgrading", Color.Red);
                             sendTimer.Stop();
@@ -926,10 +926,10 @@ namespace CommandUC.Comm
                         // transfer, not each line.
                         if (curLine < lines.Length)
                         {
-                            str = String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
+                            command = String.Format("AT+MCUBIN=1,{0},{1}", curLine + 1, lines[curLine]);
                             if (reSendCnt < 50)
                             {
-                                if (spCom_SendData(str))
+                                if (spCom_SendData(command))
                                 {
                                     sendTimer.Stop();
                                     String sctask = "Resend data {0} times";
@@ -969,8 +969,8 @@ namespace CommandUC.Comm
                     // The progress line for the last line is recorded as Done. It is tested before
                     // the general "Updated Line" branch below, which would otherwise show it as
                     // Doing.
-                    var str1 = string.Format("+MCUBIN:Updated Line{0}", lines.Length);
-                    if (dataRecv.IndexOf(str1, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)//Updated Line11679 OK
+                    var expectedDone = string.Format("+MCUBIN:Updated Line{0}", lines.Length);
+                    if (dataRecv.IndexOf(expectedDone, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)//Updated Line11679 OK
                     {
                         AddProsessInfo("Upgrading", "Done", dataRecv);
                     }
@@ -1074,8 +1074,8 @@ namespace CommandUC.Comm
                 // not examined, and the tick in WaitForNetwork reports success.
                 case ProcessStep.MonitorNetwork:
                     {
-                        str = "AT+MCUCMD=14";
-                        spCom_SendData(str);
+                        command = "AT+MCUCMD=14";
+                        spCom_SendData(command);
                         pStep = ProcessStep.WaitForNetwork;
                     }
                     break;
@@ -1096,7 +1096,7 @@ namespace CommandUC.Comm
             String task = string.Format("{0}\tRecv: {1}", DateTime.Now.ToString(), dataRecv);
             WriteLine(task);
 
-            string str = "", strTmp = "";
+            string command = "", strTmp = "";
             #region
 
             switch (pStep)
@@ -1107,8 +1107,8 @@ namespace CommandUC.Comm
                         pStep = ProcessStep.ChkEdition;
                         AddProsessInfo("Wake up device", "Done", "Wake up success");
 
-                        str = "ATE1";
-                        if (spCom_SendData(str))
+                        command = "ATE1";
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             sendTimer.Start();
@@ -1125,7 +1125,7 @@ namespace CommandUC.Comm
                         AddProsessInfo("Wake up device", "Done", "Wake up success");
                         var fileName = Path.GetFileName(filePath);
 
-                        str = "AT+BLUENRG=1";
+                        command = "AT+BLUENRG=1";
                         strTmp = "BLE Version";
 
                         // As in the MCU path, this file goes to F3ChkDevice and the timer polls
@@ -1138,7 +1138,7 @@ namespace CommandUC.Comm
                         else
                         {
                             sendTimer.Stop();
-                            if (spCom_SendData(str))
+                            if (spCom_SendData(command))
                             {
                                 // This blocks the receive handler for 1 s. Lines parsed after the
                                 // pause see pStep as ChkMcuVer, where only the echoed
@@ -1149,10 +1149,10 @@ namespace CommandUC.Comm
                             pStep = ProcessStep.ChkMcuVer;
                         }
 
-                        str = "AT+BLUENRG=16";
+                        command = "AT+BLUENRG=16";
                         strTmp = "BLE Version";
 
-                        if (spCom_SendData(str))
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             AddProsessInfo(strTmp, "Doing", "Read Version");
@@ -1170,9 +1170,9 @@ namespace CommandUC.Comm
                         pStep = ProcessStep.ChkMcuVer;
                         AddProsessInfo("Check Device Status", "Done", "Device status ready");
 
-                        str = "AT+BLUENRG=16";
+                        command = "AT+BLUENRG=16";
 
-                        if (spCom_SendData(str))
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             AddProsessInfo("BLE Version", "Doing", "Read Version");
@@ -1211,10 +1211,10 @@ namespace CommandUC.Comm
 
                             pStep = ProcessStep.CheckSubEdition;
 
-                            str = string.Format("AT+CSUB");
+                            command = string.Format("AT+CSUB");
                             AddProsessInfo("Firmware Version", "Doing", "");
 
-                            if (spCom_SendData(str))
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 sendTimer.Interval = 200;
@@ -1230,10 +1230,10 @@ namespace CommandUC.Comm
                             bMcuv = false;
                             pStep = ProcessStep.CheckSubEdition;
 
-                            str = string.Format("AT+CSUB");
+                            command = string.Format("AT+CSUB");
                             AddProsessInfo("Firmware Version", "Doing", "");
 
-                            if (spCom_SendData(str))
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 sendTimer.Interval = 2000;
@@ -1270,11 +1270,11 @@ namespace CommandUC.Comm
                     }
                     else if (dataRecv.StartsWith("OK"))
                     {
-                        str = string.Format("ATI");
+                        command = string.Format("ATI");
 
                         bSubEdition = false;
 
-                        if (spCom_SendData(str))
+                        if (spCom_SendData(command))
                         {
                             sendTimer.Stop();
                             sendTimer.Interval = 200;
@@ -1299,9 +1299,9 @@ namespace CommandUC.Comm
                             if (fmVer.Contains(devName) || fmVer.Contains("GV300CEU") || fmVer.Contains("GV310LAU") || fmVer.Contains("GV350CEU") || fmVer.Contains("CL10") || mcuName.Equals(devName) || (((fmVer.IndexOf("GL530", StringComparison.OrdinalIgnoreCase) >= 0 || fmVer.IndexOf("TRA-520", StringComparison.OrdinalIgnoreCase) >= 0) && devName.IndexOf("GL520", StringComparison.OrdinalIgnoreCase) >= 0) || ((fmVer.IndexOf("GL50R", StringComparison.OrdinalIgnoreCase) >= 0 && fmVer.IndexOf("_UBI", StringComparison.OrdinalIgnoreCase) >= 0 && devName.IndexOf("GL50B", StringComparison.OrdinalIgnoreCase) >= 0) || fmVer.IndexOf("GL300W", StringComparison.OrdinalIgnoreCase) >= 0 )))
                             {
                                 pStep = ProcessStep.GiveSize;
-                                str = string.Format("AT+BLEBIN=0,{0}", linesBLE.Count);
+                                command = string.Format("AT+BLEBIN=0,{0}", linesBLE.Count);
                        
-                                if (spCom_SendData(str))
+                                if (spCom_SendData(command))
                                 {
                                     ShowMessage("Send firmware to device", Color.Red);
                                     sendTimer.Stop();
@@ -1349,9 +1349,9 @@ namespace CommandUC.Comm
                             SharedClass.Helpers.SharedPublicHelper sphelper = new SharedClass.Helpers.SharedPublicHelper();
                             strBil.Append((sphelper.CRC8(linesBLE[curLine])).ToString("X2"));
 
-                            str = String.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, strBil);
+                            command = String.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, strBil);
 
-                            if (spCom_SendData(str))
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 // Unlike the MCU path, the interval stays at 3 s for every chunk,
@@ -1390,8 +1390,8 @@ namespace CommandUC.Comm
                             SharedClass.Helpers.SharedPublicHelper sphelper = new SharedClass.Helpers.SharedPublicHelper();
                             strBil.Append((sphelper.CRC8(linesBLE[curLine])).ToString("X2"));
 
-                            str = String.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, strBil);
-                            if (spCom_SendData(str))
+                            command = String.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, strBil);
+                            if (spCom_SendData(command))
                             {
                                 sendTimer.Stop();
                                 AddProsessInfo("Send data", "Doing", String.Format("Line: {0}", (curLine + 1)));
@@ -1415,8 +1415,8 @@ namespace CommandUC.Comm
                     {
                         AddProsessInfo("Send data", "Done", dataRecv);
                         pStep = ProcessStep.BeginToUpgrade;
-                        str = "AT+BLEBIN=2";
-                        if (spCom_SendData(str))
+                        command = "AT+BLEBIN=2";
+                        if (spCom_SendData(command))
                         {
                             ShowMessage("Upgrading", Color.Red);
                             sendTimer.Stop();
@@ -1442,11 +1442,11 @@ namespace CommandUC.Comm
                             SharedClass.Helpers.SharedPublicHelper sphelper = new SharedClass.Helpers.SharedPublicHelper();
                             strBil.Append((sphelper.CRC8(linesBLE[curLine])).ToString("X2"));
 
-                            str = String.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, strBil);
+                            command = String.Format("AT+BLEBIN=1,{0},{1}", curLine + 1, strBil);
 
                             if (reSendCnt < 50)
                             {
-                                if (spCom_SendData(str))
+                                if (spCom_SendData(command))
                                 {
                                     sendTimer.Stop();
                                     String sctask = "Resend data {0} times";
@@ -1480,8 +1480,8 @@ namespace CommandUC.Comm
                     }
                     break;
                 case ProcessStep.BeginToUpgrade:
-                    var str1 = string.Format("+BLEBIN:Updated Line{0}", linesBLE.Count);
-                    if (dataRecv.IndexOf(str1, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)//Updated Line11679 OK
+                    var expectedDone = string.Format("+BLEBIN:Updated Line{0}", linesBLE.Count);
+                    if (dataRecv.IndexOf(expectedDone, StringComparison.OrdinalIgnoreCase) >= 0 && dataRecv.IndexOf("OK", StringComparison.OrdinalIgnoreCase) >= 0)//Updated Line11679 OK
                     {
                         AddProsessInfo("Upgrading", "Done", dataRecv);
                     }
@@ -1579,8 +1579,8 @@ namespace CommandUC.Comm
                     break;
                 case ProcessStep.MonitorNetwork:
                     {
-                        str = "AT+MCUCMD=14";
-                        spCom_SendData(str);
+                        command = "AT+MCUCMD=14";
+                        spCom_SendData(command);
                         pStep = ProcessStep.WaitForNetwork;
                     }
                     break;
