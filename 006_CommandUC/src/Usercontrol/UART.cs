@@ -113,7 +113,7 @@ namespace CommandUC.Usercontrol
             // Items to drop are collected first and removed afterwards, because removing from
             // Items while enumerating it throws.
             List<string> tobeRemove = new List<string>();
-            List<string> tobeRemove1 = new List<string>();
+            List<string> modesToRemove = new List<string>();
             try
             {
                 switch (deviceTypeName)
@@ -135,23 +135,23 @@ namespace CommandUC.Usercontrol
                         }
                         if (tobeRemove != null && tobeRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove)
+                            foreach (string port in tobeRemove)
                             {
-                                CB_UART_SerialPort.Items.Remove(item1);
+                                CB_UART_SerialPort.Items.Remove(port);
                             }
                         }
                         foreach (string item in CB_UART_Mode.Items)
                         {
                             if (item.Split('-')[0] != "2")
                             {
-                                tobeRemove1.Add(item);
+                                modesToRemove.Add(item);
                             }
                         }
-                        if (tobeRemove1 != null && tobeRemove1.Count > 0)
+                        if (modesToRemove != null && modesToRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove1)
+                            foreach (string mode in modesToRemove)
                             {
-                                CB_UART_Mode.Items.Remove(item1);
+                                CB_UART_Mode.Items.Remove(mode);
                             }
                         }
                         break;
@@ -169,23 +169,23 @@ namespace CommandUC.Usercontrol
                         }
                         if (tobeRemove != null && tobeRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove)
+                            foreach (string port in tobeRemove)
                             {
-                                CB_UART_SerialPort.Items.Remove(item1);
+                                CB_UART_SerialPort.Items.Remove(port);
                             }
                         }
                         foreach (string item in CB_UART_Mode.Items)
                         {
                             if (item.Split('-')[0] != "2")
                             {
-                                tobeRemove1.Add(item);
+                                modesToRemove.Add(item);
                             }
                         }
-                        if (tobeRemove1 != null && tobeRemove1.Count > 0)
+                        if (modesToRemove != null && modesToRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove1)
+                            foreach (string mode in modesToRemove)
                             {
-                                CB_UART_Mode.Items.Remove(item1);
+                                CB_UART_Mode.Items.Remove(mode);
                             }
                         }
                         break;
@@ -203,23 +203,23 @@ namespace CommandUC.Usercontrol
                         }
                         if (tobeRemove != null && tobeRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove)
+                            foreach (string port in tobeRemove)
                             {
-                                CB_UART_SerialPort.Items.Remove(item1);
+                                CB_UART_SerialPort.Items.Remove(port);
                             }
                         }
                         foreach (string item in CB_UART_Mode.Items)
                         {
                             if (item.Split('-')[0] != "2")
                             {
-                                tobeRemove1.Add(item);
+                                modesToRemove.Add(item);
                             }
                         }
-                        if (tobeRemove1 != null && tobeRemove1.Count > 0)
+                        if (modesToRemove != null && modesToRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove1)
+                            foreach (string mode in modesToRemove)
                             {
-                                CB_UART_Mode.Items.Remove(item1);
+                                CB_UART_Mode.Items.Remove(mode);
                             }
                         }
                         break;
@@ -233,14 +233,14 @@ namespace CommandUC.Usercontrol
                         {
                             if (item.Split('-')[0] != "2")
                             {
-                                tobeRemove1.Add(item);
+                                modesToRemove.Add(item);
                             }
                         }
-                        if (tobeRemove1 != null && tobeRemove1.Count > 0)
+                        if (modesToRemove != null && modesToRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove1)
+                            foreach (string mode in modesToRemove)
                             {
-                                CB_UART_Mode.Items.Remove(item1);
+                                CB_UART_Mode.Items.Remove(mode);
                             }
                         }
                         break;
@@ -253,14 +253,14 @@ namespace CommandUC.Usercontrol
                         {
                             if (item.Split('-')[0] != "2")
                             {
-                                tobeRemove1.Add(item);
+                                modesToRemove.Add(item);
                             }
                         }
-                        if (tobeRemove1 != null && tobeRemove1.Count > 0)
+                        if (modesToRemove != null && modesToRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove1)
+                            foreach (string mode in modesToRemove)
                             {
-                                CB_UART_Mode.Items.Remove(item1);
+                                CB_UART_Mode.Items.Remove(mode);
                             }
                         }
                         break;
@@ -273,14 +273,14 @@ namespace CommandUC.Usercontrol
                         {
                             if (item.Split('-')[0] != "2")
                             {
-                                tobeRemove1.Add(item);
+                                modesToRemove.Add(item);
                             }
                         }
-                        if (tobeRemove1 != null && tobeRemove1.Count > 0)
+                        if (modesToRemove != null && modesToRemove.Count > 0)
                         {
-                            foreach (string item1 in tobeRemove1)
+                            foreach (string mode in modesToRemove)
                             {
-                                CB_UART_Mode.Items.Remove(item1);
+                                CB_UART_Mode.Items.Remove(mode);
                             }
                         }
                         break;
