@@ -178,16 +178,16 @@ namespace CommandUC.Usercontrol
                 // from its own group ID field so the values are tied to that group, and the first
                 // selection is restored after all records are read.
                 string[] source = str.Split(new char[] { '+' });
-                string str2 = this.CB_BTBCN_GroupID.Real_Value;
+                string savedGroupId = this.CB_BTBCN_GroupID.Real_Value;
                 if (source.Count<string>() > 0)
                 {
-                    foreach (string str3 in source)
+                    foreach (string record in source)
                     {
-                        if (!string.IsNullOrWhiteSpace(str3))
+                        if (!string.IsNullOrWhiteSpace(record))
                         {
-                            string[] strArray2 = str3.Split(new char[] { ',' });
-                            this.CB_BTBCN_GroupID.Real_Value = strArray2[5 + PublicParams.IndexAdd];
-                            for (int j = PublicParams.StartIndexParseCommand; j < (strArray2.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str.ToString())); j++)
+                            string[] recordFields = record.Split(new char[] { ',' });
+                            this.CB_BTBCN_GroupID.Real_Value = recordFields[5 + PublicParams.IndexAdd];
+                            for (int j = PublicParams.StartIndexParseCommand; j < (recordFields.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str.ToString())); j++)
                             {
                                 // Position 2 is the beacon type. A value that matches no item
                                 // prefix before '-' (for example "81" from "81-iBeacon") is
@@ -195,7 +195,7 @@ namespace CommandUC.Usercontrol
                                 // parse.
                                 if (((j - (PublicParams.StartIndexParseCommand - 1)) == 2))
                                 {
-                                    string typeValue = strArray2[j];
+                                    string typeValue = recordFields[j];
                                     bool isValidType = false;
 
                                     foreach (var item in CB_BTBCN_Type.Items)
@@ -216,14 +216,14 @@ namespace CommandUC.Usercontrol
 
                                 // A field that fails to parse marks the result false, but the
                                 // remaining fields are still read.
-                                if (!base.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strArray2[j]))
+                                if (!base.Dic_Index_ControlObj[j - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(recordFields[j]))
                                 {
                                     flag = false;
                                 }
                             }
                         }
                     }
-                    this.CB_BTBCN_GroupID.Real_Value = str2;
+                    this.CB_BTBCN_GroupID.Real_Value = savedGroupId;
                 }
             }
             catch (Exception ex)

@@ -191,26 +191,26 @@ namespace CommandUC.Usercontrol
             {
                 // A reply can hold several records joined by '+'. Each record sets the controls in
                 // turn, so they end up holding the last record's values.
-                string[] strArray = str.Split(new char[] { '+' });
+                string[] records = str.Split(new char[] { '+' });
                 string real_Value = this.CB_BindID.Real_Value;
-                if (strArray.Count<string>() > 0)
+                if (records.Count<string>() > 0)
                 {
-                    foreach (string str1 in strArray)
+                    foreach (string record in records)
                     {
                         // Skips empty pieces, such as the one left by a trailing '+'.
-                        if (!string.IsNullOrWhiteSpace(str1))
+                        if (!string.IsNullOrWhiteSpace(record))
                         {
-                            string[] strArray1 = str1.Split(new char[] { ',' });
+                            string[] recordFields = record.Split(new char[] { ',' });
                             // Selects the record's slot before its fields are parsed.
-                            this.CB_BindID.Real_Value = strArray1[5 + CommandUC.Comm.PublicParams.IndexAdd];
+                            this.CB_BindID.Real_Value = recordFields[5 + CommandUC.Comm.PublicParams.IndexAdd];
                             // Each field from StartIndexParseCommand onward maps to control index
                             // i - (StartIndexParseCommand - 1), so the first parsed field goes to
                             // control 1 (Bind ID) and the rest follow in key order. The loop stops
                             // GetStartIndexParseCommandLength(str) fields before the end of the
                             // record.
-                            for (int i = CommandUC.Comm.PublicParams.StartIndexParseCommand; i < (strArray1.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str)); i++)
+                            for (int i = CommandUC.Comm.PublicParams.StartIndexParseCommand; i < (recordFields.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(str)); i++)
                             {
-                                if (!this.Dic_Index_ControlObj[i - (CommandUC.Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(strArray1[i]))
+                                if (!this.Dic_Index_ControlObj[i - (CommandUC.Comm.PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(recordFields[i]))
                                 {
                                     // A field that fails to parse marks the result as failed, but
                                     // the remaining fields are still parsed.

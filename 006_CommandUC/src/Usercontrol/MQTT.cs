@@ -44,10 +44,10 @@ namespace CommandUC.Usercontrol
             // If the protocol has no "MQTT" defaults for fields 6 and 8, both topics stay empty.
             foreach (var key in UCStaticParams.device_obj.Protocol_Obj.Dic_Commands_IdxDetails.Where(w => w.Key == "MQTT"))
             {
-                foreach (var key1 in key.Value.Where(w => w.Key == 6 || w.Key == 8))
+                foreach (var fieldDetail in key.Value.Where(w => w.Key == 6 || w.Key == 8))
                 {
-                    if (key1.Key == 6) subscribe = key1.Value.Default;
-                    if (key1.Key == 8) publish = key1.Value.Default;
+                    if (fieldDetail.Key == 6) subscribe = fieldDetail.Value.Default;
+                    if (fieldDetail.Key == 8) publish = fieldDetail.Value.Default;
                 }
             }
 
@@ -162,15 +162,15 @@ namespace CommandUC.Usercontrol
                     foreach (var item in strArr)
                     {
                         if (string.IsNullOrWhiteSpace(item)) continue;
-                        var str1 = item.Split(',');
+                        var recordFields = item.Split(',');
                         // Column 7 of each reply record holds the server ID. It is selected before
                         // parsing so the values land under that ID.
-                        CB_SERVERID.Real_Value = str1[7];
-                        for (int i = PublicParams.StartIndexParseCommand; i < str1.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(""); i++)
+                        CB_SERVERID.Real_Value = recordFields[7];
+                        for (int i = PublicParams.StartIndexParseCommand; i < recordFields.Length - StaticPublicHelpers.GetStartIndexParseCommandLength(""); i++)
                         {
                             // Maps a reply column to a control entry. With StartIndexParseCommand
                             // at 7, column 7 goes to entry 1 and column 20 to entry 14.
-                            if (!Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(str1[i]))
+                            if (!Dic_Index_ControlObj[i - (PublicParams.StartIndexParseCommand - 1)].Parse_Control_Value(recordFields[i]))
                                 result = false;
                         }
                     }
