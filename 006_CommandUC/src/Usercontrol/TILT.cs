@@ -207,22 +207,22 @@ namespace CommandUC.Usercontrol
 
         public override string GetCommandContext(object sender, EventArgs e)
         {
-            string str = string.Empty;
+            string commandText = string.Empty;
             // Reads keys i+1 for i from 0 to Count-1, so keys must run from 1 with no gap. A
             // missing key throws KeyNotFoundException.
             for (int i = 0; i < this.Dic_Index_ControlObj.Keys.Count; i++)
             {
                 if (i == 2)
                 {
-                    string str2 = this.Dic_Index_ControlObj[i + 1].Get_Control_Value();
+                    string calibration = this.Dic_Index_ControlObj[i + 1].Get_Control_Value();
 
                     // Calibration "0" is sent as an empty field. ParseCommand maps an empty field
                     // back to the first combo item, so the pair round-trips.
-                    str = str + ((str2 == "0") ? "" : str2) + ",";
+                    commandText = commandText + ((calibration == "0") ? "" : calibration) + ",";
                     // This runs on every command build. Besides returning text, it keeps the axis
                     // inputs disabled while calibration is 90 or 91, since those options do not
                     // use the typed axis values.
-                    if (str2 == "90" || str2 == "91")
+                    if (calibration == "90" || calibration == "91")
                     {
                         this.NUD_Y.Enabled = false;
                         this.NUD_X.Enabled = false;
@@ -237,20 +237,20 @@ namespace CommandUC.Usercontrol
                 }
                 else
                 {
-                    str = str + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
+                    commandText = commandText + this.Dic_Index_ControlObj[i + 1].Get_Control_Value() + ",";
                 }
             }
 
             // The text is empty only when the map has no entries, and then no prefix is added.
-            if(!string.IsNullOrEmpty(str))
+            if(!string.IsNullOrEmpty(commandText))
             {
                 // Each value already ends in a comma, so the result is "AT@TILT=<password>," then
                 // one field per key, each followed by a comma, then "FFFF$". The 14-key map gives
                 // 14 commas after the password's comma.
-                str = $"AT@{Command}={StaticPublicHelpers.GetDevicePassword()},{str}FFFF$";
+                commandText = $"AT@{Command}={StaticPublicHelpers.GetDevicePassword()},{commandText}FFFF$";
             }
             
-            return str;
+            return commandText;
         }
 
         public override bool ParseCommand(string str)
