@@ -271,10 +271,10 @@ namespace CommandUC.Usercontrol
                 // above. A non-numeric entry makes int.Parse throw, and the parse reports false.
                 if (!string.IsNullOrEmpty(array[9 + Convert.ToInt32(PublicParams.IndexAdd)]))
                 {
-                    string[] array2 = array[9 + Convert.ToInt32(PublicParams.IndexAdd)].Split('|');
-                    for (int j = 0; j < array2.Length; j++)
+                    string[] ids = array[9 + Convert.ToInt32(PublicParams.IndexAdd)].Split('|');
+                    for (int j = 0; j < ids.Length; j++)
                     {
-                        string item = array2[j];
+                        string item = ids[j];
                         this.list_dataids.Add(int.Parse(item));
                     }
                 }
