@@ -1598,7 +1598,7 @@ namespace CommandUC.Usercontrol
                             // false, and any remaining pieces are not parsed.
                             string triggerSource = tempArr[5 + PublicParams.IndexAdd];
 
-                            bool flag1 = false;
+                            bool isKnownTriggerSource = false;
                             if (CB_OUT_TRIGGER_SOURCE.Items.Count > 0)
                             {
                                 foreach (string itemTemp in CB_OUT_TRIGGER_SOURCE.Items)
@@ -1612,14 +1612,14 @@ namespace CommandUC.Usercontrol
                                         }
                                         if (itemTempS == triggerSource)
                                         {
-                                            flag1 = true;
+                                            isKnownTriggerSource = true;
                                             break;
                                         }
                                     }
                                 }
                             }
 
-                            if (flag1 && triggerSource != "-1")
+                            if (isKnownTriggerSource && triggerSource != "-1")
                             {
                                 // A trigger that is not in the list, or "-1", leaves the current
                                 // selection as it is.
