@@ -138,11 +138,11 @@ namespace CommandUC.Usercontrol
                         foreach (var item in str_array_number.ToList())
                         {
                             temp++;
-                            foreach (var item1 in temp_list)
+                            foreach (var typeItem in temp_list)
                             {
-                                if (item1.Index == temp)
+                                if (typeItem.Index == temp)
                                 {
-                                    item1.Value = item;
+                                    typeItem.Value = item;
                                     break;
                                 }
                             }
