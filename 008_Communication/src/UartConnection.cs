@@ -1112,34 +1112,34 @@ namespace Communication
                                         {
                                             if (!string.IsNullOrWhiteSpace(read_command))
                                             {
-                                                List<string> tempList1 = new List<string>();
-                                                List<string> tempList2 = new List<string>();
+                                                List<string> qryRecords = new List<string>();
+                                                List<string> rebuiltRecords = new List<string>();
                                                 // Rebuilds the reply as QRY records only, each
                                                 // ending in '$'. For example, "+QRY:A,1$OK+QRY:B,2$"
                                                 // becomes "+QRY:A,1$+QRY:B,2$", dropping the "OK"
                                                 // between records. Text with no '+' at all is kept
                                                 // whole.
-                                                string[] tempstr1 = read_command.Split('+');
-                                                if (tempstr1.Length > 1)
+                                                string[] plusParts = read_command.Split('+');
+                                                if (plusParts.Length > 1)
                                                 {
-                                                    foreach (var item in tempstr1)
+                                                    foreach (var item in plusParts)
                                                     {
                                                         if (!string.IsNullOrWhiteSpace(item))
                                                         {
                                                             if (item.Contains("QRY") && item.Contains("$") && !item.Contains("+"))
                                                             {
-                                                                tempList1.Add("+" + item);
+                                                                qryRecords.Add("+" + item);
                                                             }
                                                         }
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    tempList1.Add(read_command);
+                                                    qryRecords.Add(read_command);
                                                 }
-                                                foreach (var item in tempList1)
+                                                foreach (var item in qryRecords)
                                                 {
-                                                    string[] tempstr2 = item.Split('$');
+                                                    string[] dollarParts = item.Split('$');
                                                     try
                                                     {
                                                         // A "+QRY:CMD" record with more than one '$' carries
@@ -1150,36 +1150,36 @@ namespace Communication
                                                             char charToCount = '$';
                                                             if (item.Count(c => c == charToCount) > 1)
                                                             {
-                                                                tempstr2 = new string[] { item };
+                                                                dollarParts = new string[] { item };
                                                             }
                                                         }
                                                     }
                                                     catch (Exception)
                                                     {
                                                     }
-                                                    if (tempstr2.Length > 1)
+                                                    if (dollarParts.Length > 1)
                                                     {
-                                                        foreach (var item2 in tempstr2)
+                                                        foreach (var part in dollarParts)
                                                         {
-                                                            if (!string.IsNullOrWhiteSpace(item2))
+                                                            if (!string.IsNullOrWhiteSpace(part))
                                                             {
-                                                                if (item2.Contains("+QRY") && !item2.Contains("$"))
+                                                                if (part.Contains("+QRY") && !part.Contains("$"))
                                                                 {
-                                                                    tempList2.Add(item2 + "$");
+                                                                    rebuiltRecords.Add(part + "$");
                                                                 }
                                                             }
                                                         }
                                                     }
                                                     else
                                                     {
-                                                        tempList2.Add(item);
+                                                        rebuiltRecords.Add(item);
                                                     }
                                                 }
                                                 // If nothing survived the filtering, the unsplit
                                                 // reply is passed on unchanged.
-                                                if (tempList2.Count > 0)
+                                                if (rebuiltRecords.Count > 0)
                                                 {
-                                                    read_command = string.Join("", tempList2.ToArray());
+                                                    read_command = string.Join("", rebuiltRecords.ToArray());
                                                 }
                                             }
 
@@ -2143,36 +2143,36 @@ namespace Communication
                 {
                     if (!string.IsNullOrWhiteSpace(recv_str))
                     {
-                        string str1 = recv_str;
-                        string str2 = recv_str;
+                        string probeText = recv_str;
+                        string receivedText = recv_str;
                         try
                         {
-                            if (str1.Contains("+PROBE:"))
+                            if (probeText.Contains("+PROBE:"))
                             {
-                                if (str1.Substring(str1.IndexOf("+PROBE:")).Contains("$\r\n") || str1.Substring(str1.IndexOf("+PROBE:")).Contains("$\n") || str1.Substring(recv_str.IndexOf("+PROBE:")).Contains("$\r"))
+                                if (probeText.Substring(probeText.IndexOf("+PROBE:")).Contains("$\r\n") || probeText.Substring(probeText.IndexOf("+PROBE:")).Contains("$\n") || probeText.Substring(recv_str.IndexOf("+PROBE:")).Contains("$\r"))
                                 {
                                     // Set before the fields are parsed, so a reply that fails to
                                     // parse still reads as done.
                                     isReadProbe = 2;
-                                    str1 = str1.Substring(str1.IndexOf("+PROBE:") + "+PROBE:".Length);
+                                    probeText = probeText.Substring(probeText.IndexOf("+PROBE:") + "+PROBE:".Length);
                                     Boolean isend = false;
 
-                                    if (str1.Contains("$\r\n"))
+                                    if (probeText.Contains("$\r\n"))
                                     {
-                                        str1 = str1.Substring(0, str1.IndexOf("$\r\n"));
+                                        probeText = probeText.Substring(0, probeText.IndexOf("$\r\n"));
                                         isend = true;
                                     }
-                                    if (str1.Contains("$\n") && !isend)
+                                    if (probeText.Contains("$\n") && !isend)
                                     {
-                                        str1 = str1.Substring(0, str1.IndexOf("$\n"));
+                                        probeText = probeText.Substring(0, probeText.IndexOf("$\n"));
                                         isend = true;
                                     }
-                                    if (str1.Contains("$\r") && !isend)
+                                    if (probeText.Contains("$\r") && !isend)
                                     {
-                                        str1 = str1.Substring(0, str1.IndexOf("$\r"));
+                                        probeText = probeText.Substring(0, probeText.IndexOf("$\r"));
                                         isend = true;
                                     }
-                                    string[] arrStr = str1.Split(',');
+                                    string[] arrStr = probeText.Split(',');
                                     if (tempProbeArgs == null)
                                     {
                                         tempProbeArgs = new ProbeArgs();
@@ -2215,7 +2215,7 @@ namespace Communication
                         }
                         catch (Exception ex)
                         {
-                            Uart_SaveErrorLog(String.Format("+PROBE:【{0}】;【{1}】;Error:{2}", str1, str2, ex.ToString()));
+                            Uart_SaveErrorLog(String.Format("+PROBE:【{0}】;【{1}】;Error:{2}", probeText, receivedText, ex.ToString()));
                         }
                     }
                 }
@@ -2542,17 +2542,17 @@ namespace Communication
             {
                 return false;
             }
-            SerialPort sp1 = new SerialPort();
-            sp1.PortName = portname;
-            sp1.BaudRate = StaticReference.list_baud[0];
-            sp1.NewLine = "\r\n";
+            SerialPort independentPort = new SerialPort();
+            independentPort.PortName = portname;
+            independentPort.BaudRate = StaticReference.list_baud[0];
+            independentPort.NewLine = "\r\n";
             try
             {
-                sp1.Open();
-                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open successfully", sp1.PortName), directionType: Uart_DirectionType.Write);
+                independentPort.Open();
+                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open successfully", independentPort.PortName), directionType: Uart_DirectionType.Write);
                 foreach (var item in str)
                 {
-                    sp1.WriteLine(item);
+                    independentPort.WriteLine(item);
                 }				
                 Uart_SaveInfoLog(string.Join(";", str), directionType: Uart_DirectionType.Write);
                 if (After_Write_Event != null & isEvent)
@@ -2562,20 +2562,20 @@ namespace Communication
                     arge.Write_Data = string.Join(";", str);
                     After_Write_Event(this, arge);
                 }
-                if (sp1.IsOpen)
+                if (independentPort.IsOpen)
                 {
-                    sp1.Close();
-                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", sp1.PortName), directionType: Uart_DirectionType.Write);
+                    independentPort.Close();
+                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", independentPort.PortName), directionType: Uart_DirectionType.Write);
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open exception ：【{1}】", sp1.PortName, ex.Message), directionType: Uart_DirectionType.Write);
-                if (sp1.IsOpen)
+                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open exception ：【{1}】", independentPort.PortName, ex.Message), directionType: Uart_DirectionType.Write);
+                if (independentPort.IsOpen)
                 {
-                    sp1.Close();
-                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", sp1.PortName), directionType: Uart_DirectionType.Write);
+                    independentPort.Close();
+                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", independentPort.PortName), directionType: Uart_DirectionType.Write);
                 }
                 return false;
             }
@@ -2587,15 +2587,15 @@ namespace Communication
             {
                 return false;
             }
-            SerialPort sp1 = new SerialPort();
-            sp1.PortName = portname;
-            sp1.BaudRate = StaticReference.list_baud[0];
-            sp1.NewLine = "\r\n";
+            SerialPort independentPort = new SerialPort();
+            independentPort.PortName = portname;
+            independentPort.BaudRate = StaticReference.list_baud[0];
+            independentPort.NewLine = "\r\n";
             try
             {
-                sp1.Open();
-                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open successfully", sp1.PortName), directionType: Uart_DirectionType.Write);
-                sp1.WriteLine(str);
+                independentPort.Open();
+                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open successfully", independentPort.PortName), directionType: Uart_DirectionType.Write);
+                independentPort.WriteLine(str);
                 Uart_SaveInfoLog(str, directionType: Uart_DirectionType.Write);
                 if (After_Write_Event != null & isEvent)
                 {
@@ -2604,20 +2604,20 @@ namespace Communication
                     arge.Write_Data = str;
                     After_Write_Event(this, arge);
                 }
-                if (sp1.IsOpen)
+                if (independentPort.IsOpen)
                 {
-                    sp1.Close();
-                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", sp1.PortName), directionType: Uart_DirectionType.Write);
+                    independentPort.Close();
+                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", independentPort.PortName), directionType: Uart_DirectionType.Write);
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open exception ：【{1}】", sp1.PortName, ex.Message), directionType: Uart_DirectionType.Write);
-                if (sp1.IsOpen)
+                Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 open exception ：【{1}】", independentPort.PortName, ex.Message), directionType: Uart_DirectionType.Write);
+                if (independentPort.IsOpen)
                 {
-                    sp1.Close();
-                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", sp1.PortName), directionType: Uart_DirectionType.Write);
+                    independentPort.Close();
+                    Uart_SaveInfoLog(string.Format("Independently - Serial port【{0}】 close successfully", independentPort.PortName), directionType: Uart_DirectionType.Write);
                 }
                 return false;
             }
@@ -2789,17 +2789,17 @@ namespace Communication
                     }
                     String str_sw = String.Empty;
                     String str_hw = String.Empty;
-                    foreach (string item1 in strs)
+                    foreach (string line in strs)
                     {
-                        if (item1.Contains(sw))
+                        if (line.Contains(sw))
                         {
-                            int start = item1.IndexOf(sw) + sw.Length;
-                            str_sw = item1.Substring(start).Trim().Replace("\r", "").Replace("\n", "");
+                            int start = line.IndexOf(sw) + sw.Length;
+                            str_sw = line.Substring(start).Trim().Replace("\r", "").Replace("\n", "");
                         }
-                        if (item1.Contains(hw))
+                        if (line.Contains(hw))
                         {
-                            int start = item1.IndexOf(hw) + hw.Length;
-                            str_hw = item1.Substring(start).Trim().Replace("\r", "").Replace("\n", "");
+                            int start = line.IndexOf(hw) + hw.Length;
+                            str_hw = line.Substring(start).Trim().Replace("\r", "").Replace("\n", "");
                         }
                     }
                     software_revision = str_sw;
@@ -2833,12 +2833,12 @@ namespace Communication
         {
             // The version is the line right after the one containing the ReadSw command text,
             // trimmed.
-            string[] str1 = str.Split('\n');
-            for (int i = 0; i < str1.Length; i++)
+            string[] lines = str.Split('\n');
+            for (int i = 0; i < lines.Length; i++)
             {
-                if (str1[i].Contains(StaticReference.dic_step_command[Command_Step.ReadSw]))
+                if (lines[i].Contains(StaticReference.dic_step_command[Command_Step.ReadSw]))
                 {
-                    return str1[i + 1].Trim();
+                    return lines[i + 1].Trim();
                 }
             }
             return string.Empty;
@@ -2853,12 +2853,12 @@ namespace Communication
         {
             // The version is the line right after the one containing the ReadHw command text,
             // trimmed.
-            string[] str1 = str.Split('\n');
-            for (int i = 0; i < str1.Length; i++)
+            string[] lines = str.Split('\n');
+            for (int i = 0; i < lines.Length; i++)
             {
-                if (str1[i].Contains(StaticReference.dic_step_command[Command_Step.ReadHw]))
+                if (lines[i].Contains(StaticReference.dic_step_command[Command_Step.ReadHw]))
                 {
-                    return str1[i + 1].Trim();
+                    return lines[i + 1].Trim();
                 }
             }
             return string.Empty;
@@ -2980,9 +2980,9 @@ namespace Communication
 
                             //截取，将报头部分截取掉
                             int index = ota_file_header_len;
-                            int count1 = upgrade_file_buf.Length - index;
-                            Array.Copy(upgrade_file_buf, index, upgrade_file_buf, 0, count1);
-                            Array.Resize<byte>(ref upgrade_file_buf, count1);
+                            int bodyLength = upgrade_file_buf.Length - index;
+                            Array.Copy(upgrade_file_buf, index, upgrade_file_buf, 0, bodyLength);
+                            Array.Resize<byte>(ref upgrade_file_buf, bodyLength);
                         }
                     }
                 }
@@ -3791,10 +3791,10 @@ namespace Communication
 
                             //截取，将报头部分截取掉
                             int index = transfer_ota_file_header_len;
-                            int count1 = transfer_file_buf.Length - index;
-                            Array.Copy(transfer_file_buf, index, transfer_file_buf, 0, count1);
-                            Array.Resize<byte>(ref transfer_file_buf, count1);
-                            transfer_file_length = count1;
+                            int bodyLength = transfer_file_buf.Length - index;
+                            Array.Copy(transfer_file_buf, index, transfer_file_buf, 0, bodyLength);
+                            Array.Resize<byte>(ref transfer_file_buf, bodyLength);
+                            transfer_file_length = bodyLength;
                         }
                     }
                 }
@@ -4674,21 +4674,21 @@ namespace Communication
                 string str_verifyver = string.Empty;
                 //Signal SIM Echo Test 回显中，XX. 相对版本信息，
                 // H/W: v2.0, Release: _GL355A_R07A10V35\nGL355AAAB09A01M0G_OCPU_13C_PRJGL_01.163+GL355AAAF04M0R_OCPU_PRJGL_00.115 
-                string str1 = Encoding.Default.GetString(upgrade_receive_data, 0, upgrade_receive_count);
+                string replyText = Encoding.Default.GetString(upgrade_receive_data, 0, upgrade_receive_count);
 
                 //如果是基带升级的文件是GL601的开头的，那么判断版本更新时，只要_R在末尾的，都可以更新
                 if (upgrade_device_name.StartsWith("GL601") || upgrade_device_name.StartsWith("GL601_R"))
                 {
                     // For file names with the prefix tested here, a reply containing either of the
                     // two listed markers skips the version check.
-                    if (str1.Contains("GL601M_R") || str1.Contains("GL601CEU_R"))
+                    if (replyText.Contains("GL601M_R") || replyText.Contains("GL601CEU_R"))
                     { return EnmVerifyVersion.Skip; }
                 }
 
                 {
                     //基带升级中，判断是否升级成功时，升级版本file name中包含设备名，但_后续的版本信息比较特殊，需要查找包，解析处相应名称
 
-                    int index = str1.IndexOf("_R");
+                    int index = replyText.IndexOf("_R");
 
                     if (index != -1)
                     {
@@ -4696,12 +4696,12 @@ namespace Communication
                         // it, with V not among the last two characters, and keeps the first
                         // CRLF-delimited line; for example, "..._R07A10V35\r\n..." gives
                         // "R07A10V35".
-                        string apkStr = str1.Substring(index + 1);
-                        int len1 = apkStr.IndexOf('R');
-                        int len2 = apkStr.IndexOf('A');
-                        int len3 = apkStr.IndexOf('V');
+                        string apkStr = replyText.Substring(index + 1);
+                        int rIndex = apkStr.IndexOf('R');
+                        int aIndex = apkStr.IndexOf('A');
+                        int vIndex = apkStr.IndexOf('V');
 
-                        if (len1 != -1 && len2 != -1 && len3 != -1 && len3 < apkStr.Length - 2)
+                        if (rIndex != -1 && aIndex != -1 && vIndex != -1 && vIndex < apkStr.Length - 2)
                         {
 
                             str_verifyver = apkStr.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)[0];
@@ -4789,10 +4789,10 @@ namespace Communication
             string deviceSecond = InterceptCharacters(deviceVersion, 2);
             string deviceThird = InterceptCharacters(deviceVersion, 3);
 
-            string localVersion1 = localFirst + "." + localSecond + "." + localThird;
-            string deviceVersion1 = deviceFirst + "." + deviceSecond + "." + deviceThird;
+            string localDottedVersion = localFirst + "." + localSecond + "." + localThird;
+            string deviceDottedVersion = deviceFirst + "." + deviceSecond + "." + deviceThird;
 
-            return CheckVer(localVersion1, deviceVersion1);
+            return CheckVer(localDottedVersion, deviceDottedVersion);
         }
 
         /// <summary>
@@ -4814,21 +4814,21 @@ namespace Communication
                 return true;
             }
 
-            String[] arry1 = localVer.Split('.');
-            String[] arry2 = releaseVersion.Split('.');
+            String[] localFields = localVer.Split('.');
+            String[] releaseFields = releaseVersion.Split('.');
 
-            for (int i = 0; i < arry1.Length; i++)
+            for (int i = 0; i < localFields.Length; i++)
             {
                 try
                 {
-                    if (int.Parse(arry1[i]) > int.Parse(arry2[i]))
+                    if (int.Parse(localFields[i]) > int.Parse(releaseFields[i]))
                     {
                         isRet = true;
                         break;
                     }
                     else
                     {
-                        if (int.Parse(arry1[i]) == int.Parse(arry2[i]))
+                        if (int.Parse(localFields[i]) == int.Parse(releaseFields[i]))
                         {
                             continue;
                         }
