@@ -147,6 +147,15 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void CustomBitMask_GivesTheRequestedWidthWhenTheTopBitIsSet()
+        {
+            var mask = new CustomBitMask(8);
+            mask.SetBit(7, true);
+            Assert.Equal("80", mask.GetMask(2));
+            Assert.Equal("0", new CustomBitMask().GetMask(0));
+        }
+
+        [Fact]
         public void SaveErrorLog_WritesUnderTheWorkingDirectory()
         {
             string day = DateTime.Now.ToString("yyyyMMdd");

@@ -52,8 +52,9 @@ namespace SharedClass.Comm
         public string GetMask(int padLeftLength=0)
         {
             // ToString("X") adds a leading 0 when the top digit is 8 to F, keeping the value
-            // positive: 128 gives "080". Padding only lengthens the result and never truncates it.
-            string hexMask = _mask.ToString("X");
+            // positive: 128 gives "080". Leading 0s are trimmed (one kept for 0), so 128 gives "80".
+            // Padding only lengthens the result and never truncates it.
+            string hexMask = _mask.ToString("X").TrimStart('0').PadLeft(1, '0');
             string binaryMask = String.Join("", hexMask.Select(c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(4, '0')));
           
             if(padLeftLength>0)
