@@ -496,6 +496,32 @@ namespace Program.Tests
             Assert.Equal("113.9", KMLHelpers.ReadKML(kml).Placemark.Single().Point.coordinatesList[0].Longitude);
         }
 
+        /// <summary>The single-port test server's window, shown on the main window's UI thread.</summary>
+        private SinglePortServerForm OpenSinglePortServer()
+        {
+            return (SinglePortServerForm)Ui(() => { SinglePortServerForm single = new SinglePortServerForm(); single.Show(); return single; });
+        }
+
+        [Fact]
+        public void Start_ANonNumericPortIsRefusedWithAMessage()
+        {
+            SinglePortServerForm single = OpenSinglePortServer();
+            try
+            {
+                Ui(() => ((TextBox)Member(single, "TB_PORT")).Text = "9x00");
+                Ui(() => Call(single, "BTN_START_Click", null, EventArgs.Empty));
+                Assert.Equal("Please fill a valid network port", Ui(() => ((Label)Member(single, "LB_TIP")).Text));
+                Assert.Equal("Start", Ui(() => ((Button)Member(single, "BTN_START")).Text));
+            }
+            finally
+            {
+                Ui(() => { single.Close(); return null; });
+            }
+            Ui(() => ((TextBox)Member(form, "TB_TCP_PORT")).Text = "9x00");
+            Assert.Contains("Please fill a valid network port", AnswerDialog(() => Call(form, "BTN_START_TCP_Click", null, EventArgs.Empty), DialogResult.OK));
+            Assert.Equal("Start TCP", Ui(() => ((Button)Member(form, "BTN_START_TCP")).Text));
+        }
+
         [Fact]
         public void XmlClass_ANewLayoutTypeFieldIsKeyedLikeATypeField()
         {

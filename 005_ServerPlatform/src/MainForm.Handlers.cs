@@ -74,15 +74,15 @@ namespace ServerPlatform
                         // Type line is read as the TCP port.
                         if (configProtocolType == Comm.Net_Type.TCP)
                         {
-                            // A blank value is parsed as "0", so the text box will show "0" rather
-                            // than staying empty. A non-numeric value makes int.Parse throw out of
-                            // Load. The UDP branch below follows the same rules.
-                            net_port_tcp = int.Parse(string.IsNullOrWhiteSpace(line.Replace("Port:", "")) == true ? "0" : line.Replace("Port:", ""));
+                            // A blank or non-numeric value is read as 0, so the text box will show
+                            // "0" rather than staying empty. The UDP branch below follows the same
+                            // rules.
+                            int.TryParse(line.Replace("Port:", ""), out net_port_tcp);
                             port_tcp = net_port_tcp.ToString();
                         }
                         else if (configProtocolType == Comm.Net_Type.UDP)
                         {
-                            net_port_udp = int.Parse(string.IsNullOrWhiteSpace(line.Replace("Port:", "")) == true ? "0" : line.Replace("Port:", ""));
+                            int.TryParse(line.Replace("Port:", ""), out net_port_udp);
                             port_udp = net_port_udp.ToString();
                         }
                     }
@@ -432,12 +432,16 @@ namespace ServerPlatform
                     frm.ShowDialog();
                     return;
                 }
+                else if (!int.TryParse(this.TB_TCP_PORT.Text.Trim(), out int port))
+                {
+                    MyMessageBox frm = new MyMessageBox(this, OperationType.Fail, "Please fill a valid network port");
+                    frm.ShowDialog();
+                    return;
+                }
                 else
                 {
                     net_type_tcp = Comm.Net_Type.TCP;
-                    // The port box has only been checked for emptiness. Non-numeric text makes
-                    // int.Parse throw.
-                    net_port_tcp = int.Parse(this.TB_TCP_PORT.Text.Trim());
+                    net_port_tcp = port;
 
                     CurrentPortNumberTcp = TB_TCP_PORT.Text.Trim();
                     CurrentIsSSL = CHECK_SSL.Checked;
@@ -655,11 +659,16 @@ namespace ServerPlatform
             #region Start
             if (BTN_START_UDP.Text.Contains("Start"))
             {
-                // With an empty port only the message is shown. The else branch does nothing, so
-                // the counters and button text stay unchanged.
+                // With an empty or non-numeric port only the message is shown. Starting is all in
+                // the last else branch, so the counters and button text stay unchanged.
                 if (string.IsNullOrEmpty(this.TB_UDP_PORT.Text.Trim()))
                 {
                     MyMessageBox frm = new MyMessageBox(this, OperationType.Fail, "Please fill the network port first");
+                    frm.ShowDialog();
+                }
+                else if (!int.TryParse(this.TB_UDP_PORT.Text.Trim(), out int port))
+                {
+                    MyMessageBox frm = new MyMessageBox(this, OperationType.Fail, "Please fill a valid network port");
                     frm.ShowDialog();
                 }
                 else
@@ -668,8 +677,7 @@ namespace ServerPlatform
                     CHECK_SACK_UDP.Checked = true;
 
                     net_type_udp = Comm.Net_Type.UDP;
-                    // Non-numeric text in the UDP port box makes int.Parse throw.
-                    net_port_udp = int.Parse(this.TB_UDP_PORT.Text.Trim());
+                    net_port_udp = port;
 
                     CurrentPortNumberUdp = TB_UDP_PORT.Text.Trim();
 

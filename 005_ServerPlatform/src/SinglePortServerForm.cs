@@ -127,9 +127,14 @@ namespace ServerPlatform
                     LB_TIP.Text = "Please fill the network port first";
                     return;
                 }
+                if (!int.TryParse(this.TB_PORT.Text.Trim(), out int port))
+                {
+                    LB_TIP.Text = "Please fill a valid network port";
+                    return;
+                }
 
                 net_type = this.CB_TYPE.SelectedIndex == 0 ? Net_Type.TCP : Net_Type.UDP;
-                net_port = int.Parse(this.TB_PORT.Text.Trim());
+                net_port = port;
 
                 report_server = new MyServer();
                 report_server.NewRequestReceived += report_server_NewRequestReceived;
