@@ -523,6 +523,33 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SinglePortServer_RightClickDeletesADeviceEntry()
+        {
+            SinglePortServerForm single = OpenSinglePortServer();
+            try
+            {
+                int port = FreePort();
+                Ui(() => ((TextBox)Member(single, "TB_PORT")).Text = port.ToString());
+                Ui(() => Call(single, "BTN_START_Click", null, EventArgs.Empty));
+                Panel list = (Panel)Member(single, "PANEL_NAVIGATION");
+                using (TcpClient device = new TcpClient("127.0.0.1", port))
+                {
+                    byte[] frame = ReportFrame(Imei, 1);
+                    device.GetStream().Write(frame, 0, frame.Length);
+                    Button entry = WaitFor(() => (Button)Ui(() => list.Controls.OfType<Button>().FirstOrDefault()));
+                    Ui(() => Call(entry, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                    Ui(() => { ((ToolStripMenuItem)Member(single, "deleteToolStripMenuItem")).PerformClick(); return null; });
+                    Assert.Equal(0, Ui(() => list.Controls.OfType<Button>().Count()));
+                    Assert.Equal(0, Ui(() => ((IDictionary)Member(single, "dic_uniqueid_uc")).Count));
+                }
+            }
+            finally
+            {
+                Ui(() => { if (((Button)Member(single, "BTN_START")).Text == "Stop") Call(single, "BTN_START_Click", null, EventArgs.Empty); single.Close(); return null; });
+            }
+        }
+
+        [Fact]
         public void XmlClass_ANewLayoutTypeFieldIsKeyedLikeATypeField()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");

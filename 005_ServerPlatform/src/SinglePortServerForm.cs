@@ -299,6 +299,7 @@ namespace ServerPlatform
             sbtn.TextAlign = ContentAlignment.MiddleLeft;
             sbtn.Text = unique_id;
             sbtn.Click += command_link_Click;
+            sbtn.MouseDown += sbtn_MouseDown;
             // Highlights the entry as soon as it is pressed, before Click fires.
             sbtn.MouseDown += (object sender, MouseEventArgs e) =>
             {
