@@ -249,30 +249,33 @@ namespace ServerPlatform
                     // pause.
                     if (group.Report_Status != Report_Status.UNFINISHED)
                     {
-                        // Routing tries the unique ID first, then the session. Only when both miss
-                        // is a new view built and added to all three dictionaries.
-                        if (dic_uniqueid_uc.Keys.Contains(group.Unique_ID))
+                        // Routing runs on the UI thread, as the side list's click, delete and
+                        // closing do, so the three dictionaries are never read and changed at once.
+                        // It tries the unique ID first, then the session. Only when both miss is a
+                        // new view built and added to all three dictionaries.
+                        this.Invoke((Action)(() =>
                         {
-                            dic_uniqueid_uc[group.Unique_ID].Report_Handle(group);
-                        }
-                        else if (dic_session_uc.Keys.Contains(group.My_Session))
-                        {
-                            dic_session_uc[group.My_Session].Report_Handle(group);
+                            if (dic_uniqueid_uc.Keys.Contains(group.Unique_ID))
+                            {
+                                dic_uniqueid_uc[group.Unique_ID].Report_Handle(group);
+                            }
+                            else if (dic_session_uc.Keys.Contains(group.My_Session))
+                            {
+                                dic_session_uc[group.My_Session].Report_Handle(group);
 
-                        }
-                        else
-                        {
-                            UC u = new UC(group.My_Session, group.Unique_ID);
-                            u.Dock = DockStyle.Fill;
-                            u.Report_Handle(group);
-                            dic_session_uc.Add(group.My_Session, u);
-                            dic_uniqueid_uc.Add(group.Unique_ID, u);
-                            // add_link and BTN_Perform_Click are called from this thread, so both
-                            // marshal onto the UI thread with Invoke.
-                            Button btn = add_link(group.Unique_ID);
-                            dic_button_uc.Add(btn, u);
-                            BTN_Perform_Click(btn);
-                        }
+                            }
+                            else
+                            {
+                                UC u = new UC(group.My_Session, group.Unique_ID);
+                                u.Dock = DockStyle.Fill;
+                                u.Report_Handle(group);
+                                dic_session_uc.Add(group.My_Session, u);
+                                dic_uniqueid_uc.Add(group.Unique_ID, u);
+                                Button btn = add_link(group.Unique_ID);
+                                dic_button_uc.Add(btn, u);
+                                BTN_Perform_Click(btn);
+                            }
+                        }));
                         Thread.Sleep(100);
                     }
                 }
