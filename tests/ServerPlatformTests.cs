@@ -496,6 +496,21 @@ namespace Program.Tests
             Assert.Equal("113.9", KMLHelpers.ReadKML(kml).Placemark.Single().Point.coordinatesList[0].Longitude);
         }
 
+        [Fact]
+        public void Kml_GeneratingTwiceOnOneDayGivesOneDocument()
+        {
+            string name = "twice_" + Guid.NewGuid().ToString("N");
+            var point = new ServerPlatform.Models.PlacemarkModel
+            {
+                Point = new ServerPlatform.Models.CoordinatesModel { coordinatesList = new System.Collections.Generic.List<ServerPlatform.Models.coordinatesModel> { new ServerPlatform.Models.coordinatesModel { Longitude = "113.9", Latitude = "22.5" } } }
+            };
+            KMLHelpers.GenerateGNSS(new[] { point }.ToList(), name, false);
+            string gnss = FindFile("*" + name + ".gnss");
+            KMLHelpers.GenerateKML(gnss, name);
+            Assert.Equal("Success", KMLHelpers.GenerateKML(gnss, name));
+            Assert.Equal("113.9", KMLHelpers.ReadKML(FindFile("*" + name + ".kml")).Placemark.Single().Point.coordinatesList[0].Longitude);
+        }
+
         /// <summary>The single-port test server's window, shown on the main window's UI thread.</summary>
         private SinglePortServerForm OpenSinglePortServer()
         {

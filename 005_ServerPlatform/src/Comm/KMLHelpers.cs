@@ -1350,7 +1350,7 @@ namespace ServerPlatform.Comm
         /// </summary>
         /// <param name="gnssPath"></param>
         /// <param name="sourceFileName">指定生成的Kml源工程文件名称</param>
-        /// <param name="isSourceFileDelete">当源文件存在还是否删除重新生成，默认不删除</param>
+        /// <param name="isSourceFileDelete">当源文件存在时是否先删除，默认不删除；文件内容总是重新生成</param>
         /// <returns></returns>
         public static string GenerateKML(string gnssPath, string sourceFileName = "", bool isSourceFileDelete = false, string imei = "")
         {
@@ -1365,8 +1365,8 @@ namespace ServerPlatform.Comm
                 // it is named like the .gnss; without one it is KML_[imei_]yyyyMMdd.kml.
                 string kmlPath = getFilePath(EnmOperationFileType.KML, "", sourceFileName, imei);
 
-                // The file is opened in Append mode below, so without this deletion the new
-                // document is written after whatever the file already holds.
+                // The file is opened in Create mode below, so the new document replaces whatever
+                // the file already holds, with or without this deletion.
                 if (isSourceFileDelete)
                 {
                     try
@@ -1379,7 +1379,7 @@ namespace ServerPlatform.Comm
                     catch (Exception) { }
                 }
 
-                StreamWriter kmlWriter = new StreamWriter(new FileStream(kmlPath, FileMode.Append));
+                StreamWriter kmlWriter = new StreamWriter(new FileStream(kmlPath, FileMode.Create));
                 StringBuilder kmlStrBuilder = new StringBuilder();
                 kmlStrBuilder.AppendLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                 // ReadKML binds its "ns" prefix to whatever xmlns the document declares, so files
