@@ -649,7 +649,7 @@ namespace LanmeTec
                         // The port name is a Unicode string stored directly after the fixed-size
                         // part of the broadcast structure, so it is read at LParam plus the size
                         // of that fixed part.
-                        portName = Marshal.PtrToStringUni((IntPtr)((int)m.LParam + Marshal.SizeOf(PortFixPart)));
+                        portName = Marshal.PtrToStringUni((IntPtr)(m.LParam.ToInt64() + Marshal.SizeOf(PortFixPart)));
                     }
                     // The work goes to a background thread so the message loop is not blocked
                     // while a port is opened and probed. setCOM then moves itself back to the UI
@@ -668,7 +668,7 @@ namespace LanmeTec
                     if (stPortHead.dbch_devicetype == DBT_DEVTYP_PORT)
                     {
                         DEV_BROADCAST_PORT_Fixed PortFixPart = (DEV_BROADCAST_PORT_Fixed)Marshal.PtrToStructure(m.LParam, typeof(DEV_BROADCAST_PORT_Fixed));
-                        portName = Marshal.PtrToStringUni((IntPtr)((int)m.LParam + Marshal.SizeOf(PortFixPart)));
+                        portName = Marshal.PtrToStringUni((IntPtr)(m.LParam.ToInt64() + Marshal.SizeOf(PortFixPart)));
                     }
                     Thread thread = new Thread(() =>
                     {
