@@ -517,6 +517,7 @@ namespace LanmeTec
                                     lock (loading_thread_lock)
                                     {
                                         scanninggif = new ScanningGif(this);
+                                        scanninggif.Shown += (s, e) => { if (!is_scanninggif) ((Form)s).Close(); };
                                         scanninggif.ShowDialog();
                                     }
                                 });
