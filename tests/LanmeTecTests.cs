@@ -213,6 +213,38 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SignInWindows_ListTheVersionsBesideAConfigFileNamedWithoutFourParts()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "SystemConfig"));
+            File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", Path.GetFileName(shippedXml)));
+            // A copy kept under a shorter name: its version is empty.
+            File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", "DEMO_V2.xml"));
+            string previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                RunSta(() =>
+                {
+                    foreach (Func<Form> open in new Func<Form>[] { () => new Login(new UartConnection(), false), () => new LanmeTec.ChildForms.COMWizard(new UartConnection()) })
+                    {
+                        using (Form window = open())
+                        {
+                            window.Show();
+                            ((ComboBox)window.Controls.Find("CB_DEVICETYPE", true).Single()).SelectedItem = "DEMO";
+                            ComboBox versions = (ComboBox)window.Controls.Find("CB_PROTOCOLVER", true).Single();
+                            Assert.Contains(versions.Items.Cast<object>(), v => v.ToString().EndsWith("01"));
+                        }
+                    }
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previous;
+            }
+        }
+
+        [Fact]
         public void MenuWindows_OpenWithTheirControlsInside()
         {
             UCStaticParams.device_obj = XmlClass.ParseXml(shippedXml);

@@ -266,9 +266,9 @@ namespace LanmeTec.ChildForms
         {
             this.CB_PROTOCOLVER.Items.Clear();
             // Versions sort numerically after stripping V, v, A and a, highest first, so "V12"
-            // (12) ranks above "V3" (3). Every file's version must be digits once those letters
-            // are gone; otherwise Convert.ToInt32 throws and the version list is not rebuilt.
-            var orderList = this.list_xmlinfo.OrderByDescending(o => Convert.ToInt32(o.protocol_version.Replace("V", "").Replace("v", "").Replace("A", "").Replace("a", "")));
+            // (12) ranks above "V3" (3). A version that is not digits once those letters are gone,
+            // such as the empty one from a file name without four parts, sorts as 0.
+            var orderList = this.list_xmlinfo.OrderByDescending(o => int.TryParse(o.protocol_version.Replace("V", "").Replace("v", "").Replace("A", "").Replace("a", ""), out int ver) ? ver : 0);
             foreach (var xi in orderList)
             {
                 string _deviceType = this.CB_DEVICETYPE.Text;

@@ -188,8 +188,8 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
             this.CB_PROTOCOLVER.Items.Clear();
             // Versions are ordered by number once "V" or "v" is removed, so "V10" sorts before
             // "V9". A version that is not a plain integer after stripping, including the empty one
-            // from a file name without four parts, makes Convert.ToInt32 throw.
-            foreach (XmlInfo info in list_xmlinfo.OrderByDescending(o => Convert.ToInt32(o.protocol_version.Replace("V", "").Replace("v", ""))))
+            // from a file name without four parts, sorts as 0.
+            foreach (XmlInfo info in list_xmlinfo.OrderByDescending(o => int.TryParse(o.protocol_version.Replace("V", "").Replace("v", ""), out int ver) ? ver : 0))
             {
                 if (info.project_name == CB_DEVICETYPE.Text && !CB_PROTOCOLVER.Items.Contains(info.protocol_version))
                     CB_PROTOCOLVER.Items.Add(info.protocol_version);
