@@ -106,6 +106,38 @@ namespace Program.Tests
             }
         }
 
+        [Fact]
+        public void DependentFiles_OnTheFirstRunInstallAdbFromTheUpdateServerStandIn()
+        {
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "UpdateServer", "start.sh");
+            var start = new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["UPDATE_PORT"] = "18766";
+            // A program folder without temp/, as on the first run.
+            string root = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            FieldInfo rootPath = typeof(UpgradeHelper).GetField("rootPath", BindingFlags.NonPublic | BindingFlags.Static);
+            object startup = rootPath.GetValue(null);
+            string files = Shared_StaticParams.dependentFileServerUrl;
+            using (Process process = Process.Start(start))
+            {
+                try
+                {
+                    for (int i = 0; i < 150 && !Listening(18766); i++)
+                        Thread.Sleep(200);
+                    Shared_StaticParams.dependentFileServerUrl = "http://127.0.0.1:18766/extra/";
+                    rootPath.SetValue(null, root);
+                    Assert.True(UpgradeHelper.DownloadDependentFile_Adb().IsSuccess);
+                    Assert.True(File.Exists(Path.Combine(root, "adb.exe")));
+                }
+                finally
+                {
+                    rootPath.SetValue(null, startup);
+                    Shared_StaticParams.dependentFileServerUrl = files;
+                    process.Kill();
+                }
+            }
+        }
+
         private static bool Listening(int port)
         {
             try

@@ -910,7 +910,7 @@ namespace LanmeTec.Comm
             OperationResult operationResult = new OperationResult();
             string downloadUrl = dependentFileServerUrl + "adb.zip";
             string saveFolder = rootPath + "\\temp\\adb";
-            string saveZipFullPath = saveFolder + "adb.zip";
+            string saveZipFullPath = Path.Combine(rootPath, "temp", "adb.zip");
 
             try
             {
@@ -935,6 +935,7 @@ namespace LanmeTec.Comm
                     {
                     }
 
+                    Directory.CreateDirectory(Path.GetDirectoryName(saveZipFullPath));
                     using (WebClient client = new WebClient())
                     {
                         client.DownloadFile(downloadUrl, saveZipFullPath);
@@ -994,7 +995,7 @@ namespace LanmeTec.Comm
             OperationResult operationResult = new OperationResult();
             string downloadUrl = dependentFileServerUrl + "FlashToolsCLI_V4.0.4.zip";
             string saveFolder = rootPath + "\\temp\\FlashToolsCLI_V4.0.4";
-            string saveZipFullPath = saveFolder + "FlashToolsCLI_V4.0.4.zip";
+            string saveZipFullPath = Path.Combine(rootPath, "temp", "FlashToolsCLI_V4.0.4.zip");
 
             try
             {
@@ -1030,6 +1031,7 @@ namespace LanmeTec.Comm
                     {
                     }
 
+                    Directory.CreateDirectory(Path.GetDirectoryName(saveZipFullPath));
                     using (WebClient client = new WebClient())
                     {
                         client.DownloadFile(downloadUrl, saveZipFullPath);
