@@ -300,6 +300,65 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Import_OfAnotherVersionsFileClosesTheOverlayWhenTheLocalSearchFails()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "SystemConfig"));
+            File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", Path.GetFileName(shippedXml)));
+            // A copy kept under a name without underscores: the search cannot take the project name from it.
+            File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", "DEMOV2.xml"));
+            string cfg = Path.Combine(dir, "v2.cfg");
+            File.WriteAllText(cfg, "{\r\n    \"ProtocolVersion\": 2,\r\n    \"Config0\":{\r\n    }\r\n}\r\n");
+            string previous = Environment.CurrentDirectory, version = StaticParams.login_protocolver, project = StaticParams.login_projectname, type = StaticParams.login_devicetype;
+            ProbeArgs probe = StaticParams.probe_obj;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                StaticParams.login_protocolver = "01";
+                StaticParams.login_projectname = "";
+                StaticParams.login_devicetype = "DEMO";
+                StaticParams.probe_obj = new ProbeArgs { Protocol_Type = "01" };
+                RunSta(() =>
+                {
+                    MainForm form = new MainForm();
+                    bool failed = false;
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            Button ok = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                            if (ok != null)
+                            {
+                                // Mono's file dialog: the file name box stands beside Open.
+                                open.Controls.OfType<ComboBox>().Single(c => c.Top == ok.Top).Text = cfg;
+                                ok.PerformClick();
+                            }
+                            else if (open is CustomMessageBox)
+                            {
+                                failed = true;
+                                open.Close();
+                            }
+                        }
+                    };
+                    timer.Start();
+                    typeof(MainForm).GetMethod("Import_Configuration", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    timer.Stop();
+                    Assert.True(failed);
+                    Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is OpaqueLayer && f.Visible);
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previous;
+                StaticParams.login_protocolver = version;
+                StaticParams.login_projectname = project;
+                StaticParams.login_devicetype = type;
+                StaticParams.probe_obj = probe;
+            }
+        }
+
+        [Fact]
         public void ReadAll_ConfigurationReplyFillsThePagesOfTheRunningConfiguration()
         {
             UCStaticParams.device_obj = XmlClass.ParseXml(shippedXml);

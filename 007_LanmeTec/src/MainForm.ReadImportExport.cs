@@ -609,6 +609,8 @@ namespace LanmeTec
                     }
                     catch (Exception ex)
                     {
+                        // Closes the version switch's overlay when a step after its Show fails.
+                        opaque_layer?.Close();
                         PublicHelpers.SaveErrorLog(ex.ToString());
                         CustomMessageBox msg = new CustomMessageBox(this, false, OperationType.Other, "Import fail");
                         msg.ShowDialog();
