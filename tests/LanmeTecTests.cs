@@ -411,6 +411,47 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SignIn_WrongPasswordBoxShowsOnTheUiThreadWhileTheConnectThreadWaits()
+        {
+            RunSta(() =>
+            {
+                using (Login login = new Login(new UartConnection(), false))
+                {
+                    login.Show();
+                    CustomMessageBox shown = null;
+                    bool onUiThread = false, returned = false;
+                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        shown = shown ?? Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault();
+                        if (shown == null)
+                            return;
+                        timer.Stop();
+                        onUiThread = !shown.InvokeRequired;
+                        shown.Close();
+                    };
+                    timer.Start();
+                    // The wrong password's probe answer, raised on the connect thread as UartConnection does.
+                    Thread connect = new Thread(() =>
+                    {
+                        typeof(Login).GetMethod("uart_connection_After_Connect_Event", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login,
+                            new object[] { null, new ProbeArgs { Conn_Status = Command_Status.Command_Ok, Is_Correct_Password = false, Conn_Portname = "/dev/ttyUSB9" } });
+                        returned = true;
+                    });
+                    connect.Start();
+                    DateTime until = DateTime.Now.AddSeconds(10);
+                    while (!returned && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.True(returned);
+                    Assert.True(onUiThread);
+                }
+            });
+        }
+
+        [Fact]
         public void CommandResultBox_ShowsOnTheUiThreadOverTheMainWindowWhileTheSerialThreadWaits()
         {
             RunSta(() =>

@@ -348,10 +348,16 @@ namespace LanmeTec.AutoSizeAdaptive.ChildForms
         /// <summary>
         /// Login succeeds only when the status is Ok and the password is correct. The type and
         /// version the device reports are stored, not the combo selections. A failed connection
-        /// warns only when Is_Prompt_Message is set and is otherwise silent.
+        /// warns only when Is_Prompt_Message is set and is otherwise silent. The event comes on the
+        /// connect thread, so the handler runs again on the UI thread, where its dialogs belong.
         /// </summary>
         private void uart_connection_After_Connect_Event(object sender, Communication.ProbeArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Communication.UartConnection.AfterConnectEventHandle(uart_connection_After_Connect_Event), sender, e);
+                return;
+            }
             if (e.Conn_Status == Communication.Command_Status.Command_Ok)
             {
                 if (e.Is_Correct_Password)
