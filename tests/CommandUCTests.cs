@@ -283,6 +283,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void DSSAndVOLUME_SendTheEventsTheirListsShow()
+        {
+            UCStaticParams.Current_Operation_Preset = OperationPreset.Preset0;
+            UCStaticParams.Device_Password_Original = "pw";
+            var dss = new CommandUC.Usercontrol.DSS();
+            ((CheckedListBox)dss.Controls.Find("CLB_DSS_EventSelection", true)[0]).SetItemChecked(1, true);
+            Assert.Equal("AT@DSS=pw,,0,,2,,,,,,,FFFF$", dss.Command_Context);
+            Assert.True(dss.ParseCommand("+QRY:DSS,a,b,c,d,e,f,,1,,1|3,2,,,,,,FFFF,20260101,0001$"));
+            Assert.Equal("AT@DSS=pw,,1,,1|3,2,,,,,,FFFF$", dss.Command_Context);
+
+            // A new VOLUME page ticks every DSM and ADAS alert.
+            var volume = new CommandUC.Usercontrol.VOLUME();
+            Assert.Equal("AT@VOLUME=pw,,2,3,1,1|2|3|4,0,1|2|3|4|5,1|2|3,,FFFF$", volume.Command_Context);
+        }
+
+        [Fact]
         public void GetCurrentDeviceProtocols_FindsAModelByItsNameAlone()
         {
             StaticParams.probe_obj = null;

@@ -433,6 +433,10 @@ namespace CommandUC
                 {
                     (control as CheckBox).CheckedChanged += Control_ValueChanged;
                 }
+                else if (control is CheckedListBox)
+                {
+                    (control as CheckedListBox).ItemCheck += Control_ValueChanged;
+                }
                 Wire_Controls(control);
             }
         }
