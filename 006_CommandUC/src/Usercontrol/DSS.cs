@@ -163,16 +163,14 @@ namespace CommandUC.Usercontrol
                     if ((i - (PublicParams.StartIndexParseCommand - 1)) == 4)
                     {
                         string eventSeletion = cmdSplit[i];
-                        // An empty field leaves the current ticks unchanged instead of clearing
-                        // them.
+                        // All ticks are cleared first, so only the ids in the field stay
+                        // checked, and an empty field leaves none checked.
+                        for (int j = 0; j < CLB_DSS_EventSelection.Items.Count; j++)
+                        {
+                            CLB_DSS_EventSelection.SetItemChecked(j, false);
+                        }
                         if (!string.IsNullOrWhiteSpace(eventSeletion))
                         {
-                            // All ticks are cleared first, so only the ids in the field stay
-                            // checked.
-                            for (int j = 0; j < CLB_DSS_EventSelection.Items.Count; j++)
-                            {
-                                CLB_DSS_EventSelection.SetItemChecked(j, false);
-                            }
                             foreach (var item in eventSeletion.Split('|'))
                             {
                                 for (int j = 0; j < CLB_DSS_EventSelection.Items.Count; j++)
