@@ -292,9 +292,9 @@ namespace Program.Tests
             Assert.Equal("AT@DSS=pw,,0,,2,,,,,,,FFFF$", dss.Command_Context);
             Assert.True(dss.ParseCommand("+QRY:DSS,a,b,c,d,e,f,,1,,1|3,2,,,,,,FFFF,20260101,0001$"));
             Assert.Equal("AT@DSS=pw,,1,,1|3,2,,,,,,FFFF$", dss.Command_Context);
-            // An empty event field: none selected.
-            Assert.True(dss.ParseCommand("+QRY:DSS,a,b,c,d,e,f,,1,,,2,,,,,,FFFF,20260101,0001$"));
-            Assert.Equal("AT@DSS=pw,,1,,,2,,,,,,FFFF$", dss.Command_Context);
+            // Empty event fields: none selected.
+            Assert.True(dss.ParseCommand("+QRY:DSS,a,b,c,d,e,f,,1,,,,,,,,,FFFF,20260101,0001$"));
+            Assert.Equal("AT@DSS=pw,,1,,,,,,,,,FFFF$", dss.Command_Context);
 
             // A new VOLUME page ticks every DSM and ADAS alert.
             var volume = new CommandUC.Usercontrol.VOLUME();

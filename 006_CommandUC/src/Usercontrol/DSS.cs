@@ -187,12 +187,12 @@ namespace CommandUC.Usercontrol
                     else if ((i - (PublicParams.StartIndexParseCommand - 1)) == 5)
                     {
                         string eventSeletion = cmdSplit[i];
+                        for (int j = 0; j < CLB_DSS_ADASEventSelection.Items.Count; j++)
+                        {
+                            CLB_DSS_ADASEventSelection.SetItemChecked(j, false);
+                        }
                         if (!string.IsNullOrWhiteSpace(eventSeletion))
                         {
-                            for (int j = 0; j < CLB_DSS_ADASEventSelection.Items.Count; j++)
-                            {
-                                CLB_DSS_ADASEventSelection.SetItemChecked(j, false);
-                            }
                             foreach (var item in eventSeletion.Split('|'))
                             {
                                 for (int j = 0; j < CLB_DSS_ADASEventSelection.Items.Count; j++)
