@@ -97,8 +97,7 @@ namespace CommandUC.Usercontrol
 
             Refresh_CommandContext();
 
-            // Default ticks for a new panel. A reply parsed later replaces them only when its
-            // field is not blank.
+            // Default ticks for a new panel. A reply parsed later replaces them.
             if (isShowP8)
             {
                 CLB_VOLUME_EventSelection.SetItemChecked(0, true);
@@ -299,15 +298,14 @@ namespace CommandUC.Usercontrol
                         #region Event Selection
 
                         var eventStr = temp[i];
-                        // Unlike the check boxes, an empty or blank field leaves the current ticks
-                        // as they are.
+                        // As with the check boxes, all ticks are cleared first, so an empty or
+                        // blank field leaves none checked.
+                        for (int j = 0; j < CLB_VOLUME_EventSelection.Items.Count; j++)
+                        {
+                            CLB_VOLUME_EventSelection.SetItemChecked(j, false);
+                        }
                         if (!string.IsNullOrWhiteSpace(eventStr))
                         {
-                            for (int j = 0; j < CLB_VOLUME_EventSelection.Items.Count; j++)
-                            {
-                                CLB_VOLUME_EventSelection.SetItemChecked(j, false);
-                            }
-
                             var items = eventStr.Split('|');
                             foreach (var item in items)
                             {
