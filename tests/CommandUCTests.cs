@@ -299,8 +299,8 @@ namespace Program.Tests
             // A new VOLUME page ticks every DSM and ADAS alert.
             var volume = new CommandUC.Usercontrol.VOLUME();
             Assert.Equal("AT@VOLUME=pw,,2,3,1,1|2|3|4,0,1|2|3|4|5,1|2|3,,FFFF$", volume.Command_Context);
-            Assert.True(volume.ParseCommand("+QRY:VOLUME,a,b,c,d,e,f,,2,3,1,1,0,,1|2|3,,FFFF,20260101,0001$"));
-            Assert.Equal("AT@VOLUME=pw,,2,3,1,1,0,,1|2|3,,FFFF$", volume.Command_Context);
+            Assert.True(volume.ParseCommand("+QRY:VOLUME,a,b,c,d,e,f,,2,3,1,1,0,,,,FFFF,20260101,0001$"));
+            Assert.Equal("AT@VOLUME=pw,,2,3,1,1,0,,,,FFFF$", volume.Command_Context);
         }
 
         [Fact]

@@ -328,13 +328,12 @@ namespace CommandUC.Usercontrol
                         #region Event Selection ADAS
 
                         var eventStr_ADAS = temp[i];
+                        for (int j = 0; j < CLB_VOLUME_ADASEventSelection.Items.Count; j++)
+                        {
+                            CLB_VOLUME_ADASEventSelection.SetItemChecked(j, false);
+                        }
                         if (!string.IsNullOrWhiteSpace(eventStr_ADAS))
                         {
-                            for (int j = 0; j < CLB_VOLUME_ADASEventSelection.Items.Count; j++)
-                            {
-                                CLB_VOLUME_ADASEventSelection.SetItemChecked(j, false);
-                            }
-
                             var items = eventStr_ADAS.Split('|');
                             foreach (var item in items)
                             {
