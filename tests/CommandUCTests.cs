@@ -304,6 +304,30 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void DataIDForm_ChangesTheCallersIdsOnlyOnConfirm()
+        {
+            var previous = UCStaticParams.device_obj;
+            UCStaticParams.device_obj = new DeviceObj();
+            UCStaticParams.device_obj.Protocol_Obj.List_DataIds.AddRange(new[] { 1, 2, 3 });
+            try
+            {
+                var ids = new List<int> { 3, 1 };
+                List<int> confirmed = null;
+                var form = new CommandUC.ChildForms.DataIDForm(null, ids);
+                form.ConfirmEvent += list => confirmed = list;
+                form.Show();
+                form.Controls.Find("PANEL_SINGLE", true)[0].Controls.OfType<CHECK>().Single(c => (int)c.Tag == 2).Checked = true;
+                Assert.Equal(new[] { 3, 1 }, ids);
+                ((Button)form.Controls.Find("BTN_CONFIRM", true)[0]).PerformClick();
+                Assert.Equal(new[] { 1, 2, 3 }, confirmed);
+            }
+            finally
+            {
+                UCStaticParams.device_obj = previous;
+            }
+        }
+
+        [Fact]
         public void GetCurrentDeviceProtocols_FindsAModelByItsNameAlone()
         {
             StaticParams.probe_obj = null;

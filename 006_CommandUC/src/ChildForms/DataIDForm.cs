@@ -21,9 +21,8 @@ namespace CommandUC.ChildForms
             InitializeComponent();
             PublicHelpers.SET_FORM_BORDER(this);
 
-            // This keeps the caller's list rather than a copy, so every checkbox toggle changes
-            // the caller's list before Confirm is pressed.
-            list_selected_dataids = list_dataids;
+            // A copy, so the checkbox toggles reach the caller only through Confirm.
+            list_selected_dataids = new List<int>(list_dataids);
 
             string result_dataids = string.Empty;
             foreach (int dataid in list_dataids)
