@@ -1269,10 +1269,10 @@ namespace CommandUC.Comm
             }
 
             DirectoryInfo directoryInfo = new DirectoryInfo(path);
-            FileInfo[] fileInfo_list = directoryInfo.GetFiles();
 
             try
             {
+                FileInfo[] fileInfo_list = directoryInfo.GetFiles();
                 foreach (FileInfo fileInfo in fileInfo_list)
                 {
                     try

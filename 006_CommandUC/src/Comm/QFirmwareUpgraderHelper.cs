@@ -924,10 +924,9 @@ namespace CommandUC.Comm
 
             DirectoryInfo dirInfo = new DirectoryInfo(path);
 
-            FileInfo[] fileInfo = dirInfo.GetFiles();
-
             try
             {
+                FileInfo[] fileInfo = dirInfo.GetFiles();
                 foreach (FileInfo fi in fileInfo)
                 {
                     try
