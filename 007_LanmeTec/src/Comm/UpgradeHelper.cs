@@ -1489,9 +1489,9 @@ namespace LanmeTec.Comm
                 return false;
             }
             DirectoryInfo folder = new DirectoryInfo(path);
-            FileInfo[] fileInfo = folder.GetFiles();
             try
             {
+                FileInfo[] fileInfo = folder.GetFiles();
                 foreach (var item in fileInfo)
                 {
                     try

@@ -280,9 +280,9 @@ namespace LanmeTec.Comm
             if (!Directory.Exists(path))
                 return false;
             var di = new DirectoryInfo(path);
-            System.IO.FileInfo[] files = di.GetFiles();
             try
             {
+                System.IO.FileInfo[] files = di.GetFiles();
                 foreach (System.IO.FileInfo f in files)
                 {
                     try
