@@ -178,12 +178,19 @@ namespace Program.Tests
             });
         }
 
-        [Fact]
-        public void MainForm_SignsInOnTheProbeAnswerAndShowsTheDevicePages()
+        /// <summary>A new folder holding SystemConfig with the shipped protocol file, to run a window in.</summary>
+        private static string FolderWithTheShippedConfig()
         {
             string dir = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "SystemConfig"));
             File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", Path.GetFileName(shippedXml)));
+            return dir;
+        }
+
+        [Fact]
+        public void MainForm_SignsInOnTheProbeAnswerAndShowsTheDevicePages()
+        {
+            string dir = FolderWithTheShippedConfig();
             string previous = Environment.CurrentDirectory;
             Environment.CurrentDirectory = dir;
             try
@@ -247,9 +254,7 @@ namespace Program.Tests
         [Fact]
         public void SignInWindows_ListTheVersionsBesideAConfigFileNamedWithoutFourParts()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "SystemConfig"));
-            File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", Path.GetFileName(shippedXml)));
+            string dir = FolderWithTheShippedConfig();
             // A copy kept under a shorter name: its version is empty.
             File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", "DEMO_V2.xml"));
             string previous = Environment.CurrentDirectory;
@@ -302,9 +307,7 @@ namespace Program.Tests
         [Fact]
         public void Import_OfAnotherVersionsFileClosesTheOverlayWhenTheLocalSearchFails()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "SystemConfig"));
-            File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", Path.GetFileName(shippedXml)));
+            string dir = FolderWithTheShippedConfig();
             // A copy kept under a name without underscores: the search cannot take the project name from it.
             File.Copy(shippedXml, Path.Combine(dir, "SystemConfig", "DEMOV2.xml"));
             string cfg = Path.Combine(dir, "v2.cfg");
@@ -418,37 +421,49 @@ namespace Program.Tests
                 using (Login login = new Login(new UartConnection(), false))
                 {
                     login.Show();
-                    CustomMessageBox shown = null;
-                    bool onUiThread = false, returned = false;
-                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                    timer.Tick += (s, e) =>
-                    {
-                        shown = shown ?? Application.OpenForms.OfType<CustomMessageBox>().FirstOrDefault();
-                        if (shown == null)
-                            return;
-                        timer.Stop();
-                        onUiThread = !shown.InvokeRequired;
-                        shown.Close();
-                    };
-                    timer.Start();
                     // The wrong password's probe answer, raised on the connect thread as UartConnection does.
-                    Thread connect = new Thread(() =>
-                    {
+                    ShownOnTheUiThreadFromAWorkerThread<CustomMessageBox>(() =>
                         typeof(Login).GetMethod("uart_connection_After_Connect_Event", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login,
-                            new object[] { null, new ProbeArgs { Conn_Status = Command_Status.Command_Ok, Is_Correct_Password = false, Conn_Portname = "/dev/ttyUSB9" } });
-                        returned = true;
-                    });
-                    connect.Start();
-                    DateTime until = DateTime.Now.AddSeconds(10);
-                    while (!returned && DateTime.Now < until)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
-                    Assert.True(returned);
-                    Assert.True(onUiThread);
+                            new object[] { null, new ProbeArgs { Conn_Status = Command_Status.Command_Ok, Is_Correct_Password = false, Conn_Portname = "/dev/ttyUSB9" } }));
                 }
             });
+        }
+
+        /// <summary>
+        /// Runs raise on a worker thread, as UartConnection raises its events, and returns the box
+        /// of type T that it shows. The box must be shown on the UI thread while the worker waits.
+        /// </summary>
+        private static T ShownOnTheUiThreadFromAWorkerThread<T>(Action raise) where T : Form
+        {
+            T shown = null;
+            bool onUiThread = false, returned = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                shown = shown ?? Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (shown == null)
+                    return;
+                timer.Stop();
+                onUiThread = !shown.InvokeRequired;
+                Assert.False(returned);
+                shown.Close();
+            };
+            timer.Start();
+            Thread worker = new Thread(() =>
+            {
+                raise();
+                returned = true;
+            });
+            worker.Start();
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (!returned && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(returned);
+            Assert.True(onUiThread);
+            return shown;
         }
 
         [Fact]
@@ -458,36 +473,10 @@ namespace Program.Tests
             {
                 MainForm form = new MainForm();
                 IntPtr handle = form.Handle;
-                MyMessageBox shown = null;
-                bool onUiThread = false, returned = false;
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    shown = shown ?? Application.OpenForms.OfType<MyMessageBox>().FirstOrDefault();
-                    if (shown == null)
-                        return;
-                    timer.Stop();
-                    onUiThread = !shown.InvokeRequired;
-                    Assert.False(returned);
-                    shown.Close();
-                };
-                timer.Start();
                 // The single read's result, raised on the serial thread as UartConnection does.
-                Thread serial = new Thread(() =>
-                {
+                MyMessageBox shown = ShownOnTheUiThreadFromAWorkerThread<MyMessageBox>(() =>
                     typeof(MainForm).GetMethod("uart_connection_After_Command_Event", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
-                        new object[] { null, new AfterCommandEventArgs { Is_Single_Operation = true, Command_Result = true, CommandType = Command_Type.Read, Single_Shown_Command = "PIN" } });
-                    returned = true;
-                });
-                serial.Start();
-                DateTime until = DateTime.Now.AddSeconds(10);
-                while (!returned && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-                Assert.True(returned);
-                Assert.True(onUiThread);
+                        new object[] { null, new AfterCommandEventArgs { Is_Single_Operation = true, Command_Result = true, CommandType = Command_Type.Read, Single_Shown_Command = "PIN" } }));
                 Assert.Same(form, shown.Owner);
             });
         }
