@@ -145,7 +145,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void RoundedCorners_KeepAButtonDrawnAfterItsFirstPaint()
+        public void RoundedCorners_KeepAControlDrawableAfterTheyPaintIt()
         {
             // Contact us's Send: the handler sets the Region its next paints are clipped to.
             using (var form = new Form { BackColor = Color.White })
@@ -157,6 +157,15 @@ namespace Program.Tests
                 button.DrawToBitmap(bmp, button.ClientRectangle);
                 button.DrawToBitmap(bmp, button.ClientRectangle);
                 Assert.Equal(Color.Navy.ToArgb(), bmp.GetPixel(37, 15).ToArgb());
+            }
+            // A text box's border outline, drawn on a Paint handler's Graphics, leaves it usable.
+            using (var panel = new Panel { Size = new Size(75, 30) })
+            using (var bmp = new Bitmap(75, 30))
+            {
+                panel.Paint += (s, e) => PublicHelpers.SetWindowRegionCustomRoundedCorners(e.Graphics, Color.Gray, 75, 30);
+                panel.Paint += (s, e) => e.Graphics.FillRectangle(Brushes.Navy, 30, 10, 10, 10);
+                panel.DrawToBitmap(bmp, panel.ClientRectangle);
+                Assert.Equal(Color.Navy.ToArgb(), bmp.GetPixel(35, 15).ToArgb());
             }
         }
 

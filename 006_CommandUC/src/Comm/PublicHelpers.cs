@@ -1249,10 +1249,6 @@ namespace CommandUC.Comm
 
             Pen p = new System.Drawing.Pen(color, 1);
             g.DrawPath(p, gp);
-
-            // g is disposed here, so the Graphics passed in must not be drawn with afterwards by
-            // the caller. This includes a Paint handler's e.Graphics.
-            g.Dispose();
         }
 
         /// <summary>
