@@ -116,6 +116,9 @@ namespace CommandUC.Comm
 
             cbComList = _cbComList;
             cbBaudrate = _cbBaudrate;
+            // The ticks change controls, so they run on the port list's UI thread.
+            sendTimer.SynchronizingObject = cbComList;
+            TimeOut.SynchronizingObject = cbComList;
             if (!string.IsNullOrWhiteSpace(_filePath))
             {
                 filePath = _filePath;
@@ -537,8 +540,9 @@ namespace CommandUC.Comm
         /// <param name="e"></param>
         private void spCom_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // SerialPort raises this event on a worker thread. ComListening tells
-            // DisposeSerialPort that a handler is still running.
+            // SerialPort raises this event on a worker thread, so each sentence is parsed on the
+            // UI thread through Invoke. ComListening tells DisposeSerialPort that a handler is
+            // still running.
             if (ComDisposing) return;
             ComListening = true;
 
@@ -566,7 +570,7 @@ namespace CommandUC.Comm
                             // other line goes to the parser bound in OpenSerialPort.
                             if (sentenceText.Contains("") && !sentenceText.Contains("SENSOR ID") && !sentenceText.Contains("BAT_CTRL_ON:"))
                             {
-                                dataReceived(sentenceText);
+                                cbComList.Invoke(dataReceived, new object[] { sentenceText });
                             }
                         }
                     }
@@ -1754,7 +1758,7 @@ namespace CommandUC.Comm
         private void sendTimer_Tick(object sender, EventArgs e)
         {
            
-                // Elapsed is raised on a pool thread, and AutoReset would fire again during slow
+                // Elapsed is queued to the UI thread, and AutoReset would queue it again during slow
                 // work. So the timer is stopped first, and each branch restarts it only when
                 // another tick is wanted.
                 sendTimer.Stop();
@@ -1847,7 +1851,7 @@ namespace CommandUC.Comm
                         }
                         break;
                     // Parser failures only set pStep to FailOrCancel and errStr, and the port is
-                    // closed here on the timer thread. DisposeSerialPort spins until ComListening
+                    // closed here in the timer tick. DisposeSerialPort spins until ComListening
                     // clears, and spCom_DataReceived keeps it set while the parser runs, so
                     // closing from inside the parser would never return.
                     case ProcessStep.FailOrCancel: //Send data error
