@@ -1660,6 +1660,7 @@ namespace CommandUC.Comm
                     sendTimer = new System.Timers.Timer();
                     sendTimer.Interval = sendTimerInterval;
                     sendTimer.AutoReset = true;
+                    sendTimer.SynchronizingObject = cbComList;
                     sendTimer.Elapsed += new System.Timers.ElapsedEventHandler(sendTimer_Tick);
                 }
                 sendTimer.Stop();
