@@ -76,16 +76,11 @@ namespace Program.Tests
         [Fact]
         public void UpdateCheck_FindsTheNewerReleaseAndItsNoteOnTheUpdateServerStandIn()
         {
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "UpdateServer", "start.sh");
-            var start = new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false };
-            start.EnvironmentVariables["UPDATE_PORT"] = "18765";
             string server = Shared_StaticParams.serverUrl;
-            using (Process process = Process.Start(start))
+            using (Process process = StartUpdateServer(18765))
             {
                 try
                 {
-                    for (int i = 0; i < 150 && !Listening(18765); i++)
-                        Thread.Sleep(200);
                     Shared_StaticParams.serverUrl = "http://127.0.0.1:18765/projects/";
                     // Asked at the start and again by Tool Update, then the release note is fetched.
                     UpgradeHelper.GetRemoteProjectInfo("8001", "");
@@ -109,21 +104,16 @@ namespace Program.Tests
         [Fact]
         public void DependentFiles_OnTheFirstRunInstallAdbFromTheUpdateServerStandIn()
         {
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "UpdateServer", "start.sh");
-            var start = new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false };
-            start.EnvironmentVariables["UPDATE_PORT"] = "18766";
             // A program folder without temp/, as on the first run.
             string root = Path.Combine(Path.GetTempPath(), "LanmeTecTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(root);
             FieldInfo rootPath = typeof(UpgradeHelper).GetField("rootPath", BindingFlags.NonPublic | BindingFlags.Static);
             object startup = rootPath.GetValue(null);
             string files = Shared_StaticParams.dependentFileServerUrl;
-            using (Process process = Process.Start(start))
+            using (Process process = StartUpdateServer(18766))
             {
                 try
                 {
-                    for (int i = 0; i < 150 && !Listening(18766); i++)
-                        Thread.Sleep(200);
                     Shared_StaticParams.dependentFileServerUrl = "http://127.0.0.1:18766/extra/";
                     rootPath.SetValue(null, root);
                     Assert.True(UpgradeHelper.DownloadDependentFile_Adb().IsSuccess);
@@ -136,6 +126,18 @@ namespace Program.Tests
                     process.Kill();
                 }
             }
+        }
+
+        /// <summary>The update server stand-in, started on the given port and waited for until it listens.</summary>
+        private static Process StartUpdateServer(int port)
+        {
+            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "UpdateServer", "start.sh");
+            var start = new ProcessStartInfo("bash", "\"" + script + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["UPDATE_PORT"] = port.ToString();
+            Process process = Process.Start(start);
+            for (int i = 0; i < 150 && !Listening(port); i++)
+                Thread.Sleep(200);
+            return process;
         }
 
         private static bool Listening(int port)
